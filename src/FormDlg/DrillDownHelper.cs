@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MELDADEX.APP.Common;
+using MELDADEX.APP.Resources;
+using MELDADEX.APP.ServiceClient;
+using MELDADEX.POP.Common;
+using MELDADEX.POP.FormData;
+using MELDADEX.POP.RP;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.Forms;
+
+namespace MELDADEX.POP.FormDlg
+{
+    /// <summary>
+    /// Static helper; all reports share one session for the whole process.
+    /// </summary>
+    public class DrillDownHelper
+    {
+        #region Private Members
+
+        /// <summary>
+        /// Set on first access to SRSession and never cleared.
+        /// </summary>
+        static MELDADEX.SR.Rules.Session objSR;
+
+        #endregion
+
+        #region Public Methods
+
+        public static void ShowItemDrillDown(object item, ActionType drillDown, Dictionary<string, string> filterExpression)
+        {
+            switch (drillDown)
+            {
+                case ActionType.OpenLabelWizard:
+                    OpenPrintLabelWizard(item, filterExpression);
+                    break;
+                case ActionType.ShowReport:
+                    var reportname = (string)item;
+                    // The report type is set before the same report is triggered.
+                    SRSession.ReportTrigger.SetReportType(reportname);
+                    SRSession.ReportTrigger.TriggerReport( reportname , filterExpression);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Opens the Print Label Wizard
+        /// </summary>
+        public static void OpenPrintLabelWizard(object items, Dictionary<string, string> filterExpression)
+        {
+            frmWizard _f = new frmWizard(items);
+            _f.filterExpression = filterExpression;
+            _f.ShowDialog();
+        }
+
+        /// <summary>
+        /// Lazily wires the action handler, parent form and database connection once.
+        /// Global.Session must be a SessionRMS or the cast throws.
+        /// </summary>
+        public static MELDADEX.SR.Rules.Session SRSession
+        {
+            get
+            {
+                if ( objSR == null)
+                {
+                    objSR = MELDADEX.SR.Rules.Session.Create();
+                    objSR.onActionPerfomed += ObjSR_onActionPerfomed;
+                    objSR.ParentForm = Global.MDIController.Form;
+                    objSR.Database.OpenConnection(((SessionRMS)Global.Session).ConnectionString);
+                    objSR.Command.PrepareCommands();
+                }
+                return objSR;
+
+
+            }
+        }
+
+        /// <summary>
+        /// Called by the report viewer. Params, as text, carry the e-mail details. Errors go to a
+        /// message box instead of the viewer.
+        /// </summary>
+        private static void ObjSR_onActionPerfomed(ToolButtonEventArgs obj)
+        {
+            try
+            {
+                if (obj == null) return;
+                string emailDetails = Convert.ToString(obj.Params);
+                if (emailDetails == null) return;
+                OrderPrintManager.SendEmail(string.Empty, string.Empty, emailDetails);
+            }
+            catch (Exception ce)
+            {
+                MessageBox.Show(ce.Message,AppResource.STORE_OPR_MANAGER);
+            }
+        }
+
+        #endregion
+    }
+}
