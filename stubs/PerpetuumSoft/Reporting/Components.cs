@@ -379,7 +379,9 @@ namespace PerpetuumSoft.Reporting.Components
                 e.HasMorePages = false;
                 return;
             }
-            GdiPagePainter.Paint(e.Graphics, _document.Pages[_next]);
+            // Printer surfaces measure in hundredths of an inch.
+            e.Graphics.PageUnit = GraphicsUnit.Display;
+            GdiPagePainter.Paint(e.Graphics, _document.Pages[_next], 100f / 300f, 1f);
             _next++;
             e.HasMorePages = _next < _document.Pages.Count;
         }

@@ -66,11 +66,10 @@ namespace PerpetuumSoft.Reporting.DOM
         public ScriptLanguage ScriptLanguage { get; set; }
 
         /// <summary>The unit the author measures in (kept by its name in the file).</summary>
-        [XmlIgnore]
+        [XmlIgnore, Browsable(false)]
         public Unit MetricUnit { get; set; }
 
         /// <summary>Name of MetricUnit, for the file and the designer.</summary>
-        [Browsable(false)]
         public string MetricUnitName
         {
             get { return MetricUnit == null ? Unit.Centimeter.Name : MetricUnit.Name; }

@@ -194,6 +194,8 @@ namespace PerpetuumSoft.Reporting.Rendering
             NewPage();
             RenderedPage l_First = _page;
 
+            if (RenderManualGrid(template)) return;
+
             foreach (ReportControl l_Control in template.Controls.Where(c => c.Visible && !(c is PageHeader) && !(c is PageFooter)).OrderBy(c => c.Location.Y).ToList())
             {
                 if (l_Control is DataBand l_DataBand)
@@ -203,6 +205,79 @@ namespace PerpetuumSoft.Reporting.Rendering
                 else
                     RenderControl(l_First, l_Control, _left, _bodyTop);
             }
+        }
+
+        /// <summary>
+        /// Manual build scripts are not run. A page whose script walks a data source
+        /// (StartNavigator("source")) and places its detail bands by row and column steps
+        /// (UsedHeight = rowNumber * step, ColumnDX = columnNumber * step) is laid out as that grid:
+        /// the parameters startRow and startColumn give the first page's first cell, rowLength + 1
+        /// cells make a row and rowLimit rows a page. Returns false for any other page.
+        /// </summary>
+        private bool RenderManualGrid(Page template)
+        {
+            string l_Script = template.ManualBuildScript;
+            if (string.IsNullOrEmpty(l_Script)) return false;
+            System.Text.RegularExpressions.Match l_Source = System.Text.RegularExpressions.Regex.Match(l_Script, "StartNavigator\\(\\s*\"([^\"]+)\"\\s*\\)");
+            System.Text.RegularExpressions.Match l_RowStep = System.Text.RegularExpressions.Regex.Match(l_Script, "UsedHeight\\s*=\\s*rowNumber\\s*\\*\\s*([0-9.,Ee+-]+)\\s*;");
+            System.Text.RegularExpressions.Match l_ColumnStep = System.Text.RegularExpressions.Regex.Match(l_Script, "ColumnDX\\s*=\\s*columnNumber\\s*\\*\\s*([0-9.,Ee+-]+)\\s*;");
+            List<ReportBand> l_Details = template.Controls.OfType<ReportBand>().Where(b => b.Visible && !(b is PageHeader) && !(b is PageFooter)).ToList();
+            if (!l_Source.Success || !l_RowStep.Success || !l_ColumnStep.Success || l_Details.Count == 0) return false;
+
+            double l_RowGap = ParseNumber(l_RowStep.Groups[1].Value);
+            double l_ColumnGap = ParseNumber(l_ColumnStep.Groups[1].Value);
+            int l_StartRow = ParameterNumber("startRow", 0);
+            int l_StartColumn = ParameterNumber("startColumn", 0);
+            int l_RowLength = ParameterNumber("rowLength", 0);
+            int l_RowLimit = Math.Max(1, ParameterNumber("rowLimit", int.MaxValue));
+            string l_SourceName = l_Source.Groups[1].Value;
+            IList l_Rows = ResolveRows(l_SourceName);
+
+            int l_LabelInRow = l_StartColumn;
+            int l_RowNumber = l_StartRow;
+            int l_ColumnNumber = l_StartColumn;
+            for (int i = 0; i < l_Rows.Count; i++)
+            {
+                if (l_RowNumber >= l_RowLimit)
+                {
+                    NewPage();
+                    l_RowNumber = 0;
+                }
+                _currentRows[l_SourceName] = l_Rows[i];
+                _lastRow = l_Rows[i];
+                double l_Y = _bodyTop + l_RowNumber * l_RowGap;
+                double l_X = _left + l_ColumnNumber * l_ColumnGap;
+                foreach (ReportBand l_Detail in l_Details)
+                {
+                    RenderBandContent(_page, l_Detail, l_X + l_Detail.Location.X, l_Y);
+                    l_Y += l_Detail.Size.Y;
+                }
+                l_ColumnNumber++;
+                l_LabelInRow++;
+                if (l_LabelInRow > l_RowLength)
+                {
+                    l_LabelInRow = 0;
+                    l_ColumnNumber = 0;
+                    l_RowNumber++;
+                }
+            }
+            _currentRows.Remove(l_SourceName);
+            return true;
+        }
+
+        private int ParameterNumber(string name, int fallback)
+        {
+            Parameter l_Parameter = _document.Parameters[name];
+            object l_Value = l_Parameter == null ? null : l_Parameter.Value ?? l_Parameter.DefaultValue;
+            if (l_Value == null || Convert.ToString(l_Value, CultureInfo.InvariantCulture).Trim().Length == 0) return fallback;
+            return (int)Math.Round(ParseNumber(Convert.ToString(l_Value, CultureInfo.InvariantCulture)));
+        }
+
+        private static double ParseNumber(string text)
+        {
+            // The script's numbers were written with the writer's culture; accept ',' as the
+            // decimal separator too.
+            return double.Parse(text.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         private void NewPage()
@@ -673,29 +748,39 @@ namespace PerpetuumSoft.Reporting.Rendering
 
     #region Painting
     /// <summary>
-    /// Draws a rendered page on a GDI+ surface (preview and printing). The caller sets the
-    /// surface's scale; drawing is in InternalUnit (GraphicsUnit.Document).
+    /// Draws a rendered page on a GDI+ surface (preview and printing). Positions are converted to
+    /// the surface's unit here and fonts are scaled by the zoom, so the surface's own page unit
+    /// and scale are left as they are.
     /// </summary>
     public static class GdiPagePainter
     {
-        /// <summary>Draws the page's items with their top-left corner at the origin.</summary>
+        /// <summary>Draws the page at real size in pixels, its top-left corner at the origin.</summary>
         public static void Paint(Graphics graphics, RenderedPage page)
         {
-            GraphicsUnit l_OldUnit = graphics.PageUnit;
-            graphics.PageUnit = GraphicsUnit.Document;
+            graphics.PageUnit = GraphicsUnit.Pixel;
+            Paint(graphics, page, graphics.DpiX / 300f, 1f);
+        }
+
+        /// <summary>
+        /// Draws the page; factor converts InternalUnit to the surface's unit, zoom scales the
+        /// fonts (1 = real size).
+        /// </summary>
+        public static void Paint(Graphics graphics, RenderedPage page, float factor, float zoom)
+        {
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             foreach (RenderedItem l_Item in page.Items)
             {
-                RectangleF l_Box = new RectangleF((float)l_Item.X, (float)l_Item.Y, (float)l_Item.Width, (float)l_Item.Height);
+                RectangleF l_Box = new RectangleF((float)l_Item.X * factor, (float)l_Item.Y * factor, (float)l_Item.Width * factor, (float)l_Item.Height * factor);
                 if (l_Item is RenderedText l_Text)
                 {
+                    Font l_Source = l_Text.Font ?? SystemFonts.DefaultFont;
+                    using (Font l_Font = new Font(l_Source.FontFamily, l_Source.SizeInPoints * zoom, l_Source.Style, GraphicsUnit.Point))
                     using (StringFormat l_Format = ToStringFormat(l_Text.Align, l_Text.WordWrap))
                     using (Brush l_Brush = new SolidBrush(l_Text.Color.IsEmpty ? Color.Black : l_Text.Color))
                     {
-                        graphics.DrawString(l_Text.Text, l_Text.Font ?? SystemFonts.DefaultFont, l_Brush, l_Box, l_Format);
+                        graphics.DrawString(l_Text.Text, l_Font, l_Brush, l_Box, l_Format);
                     }
-                    if (l_Text.Border)
-                        using (Pen l_Pen = new Pen(Color.Black, 2f)) graphics.DrawRectangle(l_Pen, l_Box.X, l_Box.Y, l_Box.Width, l_Box.Height);
+                    if (l_Text.Border) graphics.DrawRectangle(Pens.Black, l_Box.X, l_Box.Y, l_Box.Width, l_Box.Height);
                 }
                 else if (l_Item is RenderedImage l_Image)
                 {
@@ -705,20 +790,19 @@ namespace PerpetuumSoft.Reporting.Rendering
                 {
                     if (!l_Shape.FillColor.IsEmpty && l_Shape.FillColor.A > 0)
                         using (Brush l_Brush = new SolidBrush(l_Shape.FillColor)) graphics.FillRectangle(l_Brush, l_Box);
-                    using (Pen l_Pen = new Pen(l_Shape.LineColor.IsEmpty ? Color.Black : l_Shape.LineColor, 2f))
+                    using (Pen l_Pen = new Pen(l_Shape.LineColor.IsEmpty ? Color.Black : l_Shape.LineColor))
                         graphics.DrawRectangle(l_Pen, l_Box.X, l_Box.Y, l_Box.Width, l_Box.Height);
                 }
                 else if (l_Item is RenderedBarCode l_BarCode)
                 {
-                    PaintBarCode(graphics, l_BarCode, l_Box);
+                    PaintBarCode(graphics, l_BarCode, l_Box, zoom);
                 }
             }
-            graphics.PageUnit = l_OldUnit;
         }
 
-        private static void PaintBarCode(Graphics graphics, RenderedBarCode barCode, RectangleF box)
+        private static void PaintBarCode(Graphics graphics, RenderedBarCode barCode, RectangleF box, float zoom)
         {
-            using (Font l_Font = new Font("Arial", 8f))
+            using (Font l_Font = new Font("Arial", 8f * zoom, GraphicsUnit.Point))
             {
                 float l_TextHeight = barCode.ShowText || barCode.Modules == null ? l_Font.GetHeight(graphics) : 0f;
                 if (barCode.Modules != null)

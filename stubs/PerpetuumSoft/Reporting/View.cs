@@ -91,8 +91,7 @@ namespace PerpetuumSoft.Reporting.Preview
             var l_State = e.Graphics.Save();
             e.Graphics.TranslateTransform(10, 10);
             e.Graphics.SetClip(new RectangleF(0, 0, l_Width, l_Height));
-            e.Graphics.PageScale = _zoom;
-            GdiPagePainter.Paint(e.Graphics, l_Page);
+            GdiPagePainter.Paint(e.Graphics, l_Page, e.Graphics.DpiX / 300f * _zoom, _zoom);
             e.Graphics.Restore(l_State);
         }
     }
@@ -219,7 +218,7 @@ namespace PerpetuumSoft.Reporting.View
             Size = new Size(900, 650);
             StartPosition = FormStartPosition.CenterParent;
 
-            SplitContainer l_Split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 320 };
+            SplitContainer l_Split = new SplitContainer { Dock = DockStyle.Fill };
             l_Split.Panel1.Controls.Add(_tree);
             l_Split.Panel2.Controls.Add(_grid);
 
@@ -240,6 +239,7 @@ namespace PerpetuumSoft.Reporting.View
 
             Controls.Add(l_Split);
             Controls.Add(l_Tools);
+            l_Split.SplitterDistance = 360;
 
             _tree.AfterSelect += (s, e) => _grid.SelectedObject = e.Node == null ? null : e.Node.Tag;
             _grid.PropertyValueChanged += (s, e) =>
