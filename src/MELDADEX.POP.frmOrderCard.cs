@@ -6,7 +6,7 @@ using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Resources;
 using MELDADEX.POP.BO;
-using MELDADEX.POP.BO.boOrder;
+using static MELDADEX.POP.BO.boOrder;
 using MELDADEX.POP.RP;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms;

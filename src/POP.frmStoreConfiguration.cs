@@ -3,7 +3,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.APP.Resources;
 using MELDADEX.APP.ServiceClient;
-using MELDADEX.POP.BO.boGlAccount;
+using static MELDADEX.POP.BO.boGlAccount;
 using MELDADEX.POP.DB;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;

@@ -13,6 +13,7 @@ using MELDADEX.RMSPOP.Forms;
 using MELDADEX.APP.BO;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
+using CommonEvents = MELDADEX.RMSPOP.Forms.CommonEvents;
 
 namespace MELDADEX.POP
 {

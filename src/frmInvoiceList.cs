@@ -21,10 +21,11 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.SR.Rules;
-using SR = MELDADEX.APP.Resources.AppResource;
+using Base = MELDADEX.RMSPOP.Forms.Base;
 
 namespace MELDADEX.POP
 {
+    using SR = MELDADEX.APP.Resources.AppResource;
     public class frmInvoiceList : MELDADEX.RMSPOP.Forms.Base.frmBaseList
     {
         private System.ComponentModel.IContainer components;

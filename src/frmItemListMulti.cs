@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Core.Shared.Contracts;

@@ -12,7 +12,6 @@ using MELDADEX.APP.Core;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Resources;
-using MELDADEX.EventArgs;
 using MELDADEX.Framework;
 using MELDADEX.Framework.DB;
 using MELDADEX.POP.BO;

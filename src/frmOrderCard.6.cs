@@ -16,7 +16,7 @@ using Global = MELDADEX.RMSPOP.Forms.GlobalRMS;
 using SelneRia.POS.Core.Shared.Contracts;
 
 using MELDADEX.POP.BO;
-using MELDADEX.POP.BO.boOrder;
+using static MELDADEX.POP.BO.boOrder;
 using Ref = MELDADEX.POP.DB.Constant.Reference;
 using MELDADEX.POP.DB;
 using MELDADEX.POP.Entity;

@@ -47,6 +47,7 @@ using MELDADEX.Framework.License.LicenseSpring.Common;
 using MELDADEX.RMS.AddOn.Domain;
 using RetailHero.POS.Device.ReceiptPrinter;
 using RetailHero.POS.Receipt.Domain;
+using Contracts = MELDADEX.APP.Core.Shared.Contracts;
 
 namespace MELDADEX.POP
 {

@@ -24,6 +24,7 @@ using MELDADEX.APP.Core.Shared;
 using MELDADEX.POP.DB;
 using SelneRia.POS.Core.Shared;
 using MELDADEX.APP.Common;
+using Resources = MELDADEX.APP.Resources;
 
 namespace MELDADEX.POP
 {

@@ -27,6 +27,7 @@ using System.Collections.Generic;
 using MELDADEX.SR.Core.Shared;
 using System.Linq;
 using Infragistics.Win.UltraWinEditors;
+using Resources = MELDADEX.APP.Resources;
 
 
 

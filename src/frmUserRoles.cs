@@ -6,6 +6,7 @@ using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
+using CommonEvents = MELDADEX.RMSPOP.Forms.CommonEvents;
 
 namespace MELDADEX.POP
 {

@@ -9,7 +9,7 @@ namespace MELDADEX.POP.FormDlg
     using MELDADEX.APP.Forms;
     using MELDADEX.APP.Resources;
     using MELDADEX.POP.Models.ImportExport;
-    using MELDADEX.POP.Models.ImportExport.HeaderContentAttribute;
+    using static MELDADEX.POP.Models.ImportExport.HeaderContentAttribute;
     using MELDADEX.RMSPOP.Common;
     using MELDADEX.RMSPOP.DB;
     using MELDADEX.RMSPOP.Forms;
