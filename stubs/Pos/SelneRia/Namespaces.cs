@@ -1,6 +1,7 @@
 // Stand-in written for this program: the SelneRia POS library namespaces that the program imports
-// without using a type of them. The POS library itself is not present; each namespace only has to
-// exist for the program's `using` lines, so it holds one internal marker type.
+// without using a type of them (and PosDatabase, the POS library's database setting). The POS
+// library itself is not present; each namespace only has to exist for the program's `using` lines,
+// so it holds one internal marker type.
 
 namespace SelneRia.Data.QueryFactory
 {
@@ -24,7 +25,15 @@ namespace SelneRia.POS.Core
 
 namespace SelneRia.POS.Core.Shared
 {
-    internal static class NamespaceMarker { }
+    /// <summary>
+    /// The store database the POS library reads (tenders, POS profiles). The host program sets
+    /// the connection string at start; while it is empty the library reads nothing.
+    /// </summary>
+    public static class PosDatabase
+    {
+        /// <summary>Connection string of the store database.</summary>
+        public static string ConnectionString { get; set; }
+    }
 }
 
 namespace SelneRia.POS.Core.Shared.Contracts

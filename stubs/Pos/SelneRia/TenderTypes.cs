@@ -1,7 +1,7 @@
 // Stand-in written for this program: the tender list of the SelneRia POS library
 // (SelneRia.POS.Core.Shared.Enumerations), used by the batch opening/closing amount screen. The POS
-// library is not present; this reads the host's tenders through SqlClient when the host gives it a
-// connection string, and keeps no tender totals of its own.
+// library is not present; this reads the host's tenders through SqlClient when the host has set
+// PosDatabase.ConnectionString (else the list is empty), and keeps no tender totals of its own.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -25,14 +25,6 @@ namespace SelneRia.POS.Core.Shared.Enumerations
     /// </summary>
     public class TenderTypes
     {
-        #region Properties
-        /// <summary>
-        /// Connection string of the store database. While it is empty no tender can be read and the
-        /// list comes back empty (with its columns).
-        /// </summary>
-        public static string ConnectionString { get; set; }
-        #endregion
-
         #region Methods
         /// <summary>
         /// One row per tender: ID, TENDERTOTALID, AdditionalDetailType, Description, ExchangeRate,
@@ -55,13 +47,22 @@ namespace SelneRia.POS.Core.Shared.Enumerations
             l_Table.Columns.Add("CLOSEFOREIGN", typeof(decimal));
             l_Table.Columns.Add("DBTIMESTAMP", typeof(byte[]));
 
-            if (string.IsNullOrEmpty(ConnectionString)) return l_Table;
+            string l_ConnectionString = SelneRia.POS.Core.Shared.PosDatabase.ConnectionString;
+            if (string.IsNullOrEmpty(l_ConnectionString)) return l_Table;
 
             DataTable l_Tenders = new DataTable();
-            using (SqlConnection l_Cn = new SqlConnection(ConnectionString))
-            using (SqlDataAdapter l_Da = new SqlDataAdapter("SELECT T.ID, T.Description, T.AdditionalDetailType, C.ExchangeRate, C.LocaleID FROM Tender T LEFT JOIN Currency C ON C.ID = T.CurrencyID ORDER BY T.DisplayOrder, T.ID", l_Cn))
+            try
             {
-                l_Da.Fill(l_Tenders);
+                using (SqlConnection l_Cn = new SqlConnection(l_ConnectionString))
+                using (SqlDataAdapter l_Da = new SqlDataAdapter("SELECT T.ID, T.Description, T.AdditionalDetailType, C.ExchangeRate, C.LocaleID FROM Tender T LEFT JOIN Currency C ON C.ID = T.CurrencyID ORDER BY T.ID", l_Cn))
+                {
+                    l_Da.Fill(l_Tenders);
+                }
+            }
+            catch (SqlException)
+            {
+                // A store database without tender tables has no tenders.
+                return l_Table;
             }
             foreach (DataRow l_Row in l_Tenders.Rows)
             {
