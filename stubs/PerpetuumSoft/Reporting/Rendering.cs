@@ -441,7 +441,7 @@ namespace PerpetuumSoft.Reporting.Rendering
         /// The records of a data source name: a source of the report manager ("Name" or
         /// "Name.Table" for a table of a data set), else a data source of the document.
         /// </summary>
-        private IList ResolveRows(string name)
+        internal IList ResolveRows(string name)
         {
             if (string.IsNullOrEmpty(name)) return new object[0];
             if (_dataCache.TryGetValue(name, out IList l_Cached)) return l_Cached;
@@ -485,6 +485,21 @@ namespace PerpetuumSoft.Reporting.Rendering
             if (source is IList l_List) return l_List;
             if (source is IEnumerable l_Enumerable && !(source is string)) return l_Enumerable.Cast<object>().ToList();
             return new[] { source };
+        }
+
+        /// <summary>
+        /// The field names of a data source name (as a data band names it): the columns of a table,
+        /// or the properties of the listed objects.
+        /// </summary>
+        public static string[] GetFieldNames(Document document, ObjectPointerCollection dataSources, string dataSource)
+        {
+            IList l_Rows = new ReportRenderer(document, dataSources).ResolveRows(dataSource);
+            if (l_Rows is DataView l_View) return l_View.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+            if (l_Rows is ITypedList l_Typed) return l_Typed.GetItemProperties(null).Cast<PropertyDescriptor>().Select(p => p.Name).ToArray();
+            object l_First = l_Rows.Count > 0 ? l_Rows[0] : null;
+            if (l_First == null) return new string[0];
+            if (l_First is DataRow l_Row) return l_Row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+            return TypeDescriptor.GetProperties(l_First).Cast<PropertyDescriptor>().Select(p => p.Name).ToArray();
         }
 
         /// <summary>A field of a record: a column of a data row, or a property of an object.</summary>

@@ -231,6 +231,7 @@ namespace PerpetuumSoft.Reporting.View
                 l_Add.DropDownItems.Add(l_Type.Name, null, (s, e) => AddControl(l_Kind));
             }
             l_Tools.Items.Add(l_Add);
+            l_Tools.Items.Add(new ToolStripButton("Add fields", null, (s, e) => AddFields()) { ToolTipText = "Adds a caption header and a detail with one text box per field of the selected data band's data source." });
             l_Tools.Items.Add(new ToolStripButton("Delete", null, (s, e) => DeleteSelected()));
             l_Tools.Items.Add(new ToolStripSeparator());
             l_Tools.Items.Add(new ToolStripButton("Preview", null, (s, e) => PreviewDocument()));
@@ -330,6 +331,59 @@ namespace PerpetuumSoft.Reporting.View
             l_Container.Controls.Add(l_Control);
             _changed = true;
             FillTree(l_Control);
+        }
+
+        /// <summary>
+        /// Gives the selected data band a header of captions and a detail of bound text boxes, one
+        /// per field of its data source, side by side across the band's width.
+        /// </summary>
+        private void AddFields()
+        {
+            DataBand l_Band = null;
+            for (TreeNode l_Node = _tree.SelectedNode; l_Node != null && l_Band == null; l_Node = l_Node.Parent)
+                l_Band = l_Node.Tag as DataBand;
+            if (l_Band == null)
+            {
+                MessageBox.Show(this, "Select a data band first.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            string[] l_Fields;
+            try
+            {
+                l_Fields = ReportRenderer.GetFieldNames(_document, _slot.Manager == null ? null : _slot.Manager.DataSources, l_Band.DataSource);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (l_Fields.Length == 0)
+            {
+                MessageBox.Show(this, string.Format("The data source \"{0}\" gives no fields.", l_Band.DataSource), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            Page l_Page = null;
+            for (ReportControl l_Parent = l_Band.Parent; l_Parent != null && l_Page == null; l_Parent = l_Parent.Parent) l_Page = l_Parent as Page;
+            double l_Width = l_Page == null ? l_Band.Size.X : l_Page.GetPageSize().X - l_Page.Margins.Left - l_Page.Margins.Right;
+            double l_Height = Framework.Drawing.Unit.Convert(0.6, Framework.Drawing.Unit.Centimeter, Framework.Drawing.Unit.InternalUnit);
+            double l_Cell = l_Width / l_Fields.Length;
+
+            DataBandHeader l_Header = new DataBandHeader { Name = l_Band.Name + "Header", Size = new Framework.Drawing.Vector(l_Width, l_Height) };
+            Detail l_Detail = new Detail { Name = l_Band.Name + "Detail", Size = new Framework.Drawing.Vector(l_Width, l_Height) };
+            for (int i = 0; i < l_Fields.Length; i++)
+            {
+                Framework.Drawing.Vector l_Location = new Framework.Drawing.Vector(i * l_Cell, 0);
+                Framework.Drawing.Vector l_Size = new Framework.Drawing.Vector(l_Cell, l_Height);
+                l_Header.Controls.Add(new DOM.TextBox { Name = "caption" + (i + 1), Text = l_Fields[i], Location = l_Location, Size = l_Size, Font = new Font("Arial", 9f, FontStyle.Bold) });
+                DOM.TextBox l_Value = new DOM.TextBox { Name = "field" + (i + 1), Location = l_Location, Size = l_Size };
+                l_Value.DataBindings.Add(new ReportDataBinding("Value", string.Format("{0}[\"{1}\"]", l_Band.Name, l_Fields[i])));
+                l_Detail.Controls.Add(l_Value);
+            }
+            l_Band.Controls.Add(l_Header);
+            l_Band.Controls.Add(l_Detail);
+            _changed = true;
+            FillTree(l_Detail);
         }
 
         private void DeleteSelected()
