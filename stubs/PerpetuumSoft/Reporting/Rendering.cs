@@ -2,7 +2,8 @@
 // (PerpetuumSoft.Reporting.Rendering). The engine is not present; ReportRenderer is this program's
 // own small renderer: it lays a document's bands out on pages and fills its data bands, text boxes,
 // pictures and barcodes from the data sources it is given. Scripts are kept in the document but not
-// run. The rendered pages are drawn by GdiPagePainter (preview, printing) and by the PDF export.
+// run (a label page whose manual script places its detail in a grid is laid out as that grid). The
+// rendered pages are drawn by GdiPagePainter (preview, printing) and by the PDF export.
 using System;
 using System.Collections;
 using System.Collections.Generic;
