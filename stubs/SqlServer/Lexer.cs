@@ -170,7 +170,10 @@ namespace SqlServer
         }
 
         /// <summary>Writes tokens as SQLite text.</summary>
-        public static string Write(IEnumerable<Tok> toks)
+        public static string Write(IEnumerable<Tok> toks) => Write(toks, false);
+
+        /// <summary>Writes tokens as SQLite text; with collate, string literals compare as SQL Server's collation does.</summary>
+        public static string Write(IEnumerable<Tok> toks, bool collate)
         {
             var sb = new StringBuilder();
             Tok prev = null;
@@ -179,7 +182,10 @@ namespace SqlServer
                 if (prev != null && !(t.IsOp(".") || prev.IsOp(".") || t.IsOp(",") || t.IsOp(")") || prev.IsOp("(") || (t.IsOp("(") && prev.IsName))) sb.Append(' ');
                 switch (t.Kind)
                 {
-                    case TokKind.String: sb.Append('\'').Append(t.Text.Replace("'", "''")).Append('\''); break;
+                    case TokKind.String:
+                        sb.Append('\'').Append(t.Text.Replace("'", "''")).Append('\'');
+                        if (collate && !(prev != null && prev.Is("AS"))) sb.Append(" COLLATE TSQL");
+                        break;
                     case TokKind.Quoted: sb.Append('[').Append(t.Text).Append(']'); break;
                     case TokKind.Word: sb.Append(t.Text.StartsWith("#") ? "[" + t.Text + "]" : t.Text); break;
                     case TokKind.Number:

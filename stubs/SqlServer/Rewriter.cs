@@ -107,10 +107,12 @@ namespace SqlServer
         /// <summary>Full rewrite of normalized T-SQL tokens into SQLite text.</summary>
         public string ToSqlite(List<Tok> t)
         {
+            _typer = new Typer(Catalog, VarType);
+            _sources = Typer.Sources(t);
             var x = Fx(t, 0, t.Count);
             x = Top(x);
             x = Plus(x);
-            return Lexer.Write(x);
+            return Lexer.Write(x, true);
         }
 
         private static List<Tok> Call(string name, params List<Tok>[] args)
@@ -155,7 +157,7 @@ namespace SqlServer
                         case "DATENAME": r.AddRange(Call("tsql_datename", Part(0), A(1))); break;
                         case "CONVERT":
                         case "TRY_CONVERT":
-                            r.AddRange(Call("tsql_convert", new List<Tok> { Tok.Str(string.Concat(args[0].Select(a => a.Kind == TokKind.Op && a.Text == "," ? "," : a.Text))) }, A(1), A(2)));
+                            r.AddRange(Call("tsql_convert", new List<Tok> { Tok.Str(string.Concat(args[0].Select(a => a.Text))) }, A(1), A(2), SourceType(args[0], args[1])));
                             break;
                         case "CAST":
                         case "TRY_CAST":
@@ -169,7 +171,7 @@ namespace SqlServer
                                 }
                                 if (asAt < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.");
                                 string type = string.Concat(t.Skip(asAt + 1).Take(c - asAt - 1).Select(a => a.Text));
-                                r.AddRange(Call("tsql_convert", new List<Tok> { Tok.Str(type) }, Fx(t, i + 2, asAt), new List<Tok> { Tok.Word("NULL") }));
+                                r.AddRange(Call("tsql_convert", new List<Tok> { Tok.Str(type) }, Fx(t, i + 2, asAt), new List<Tok> { Tok.Word("NULL") }, SourceType(t.GetRange(asAt + 1, c - asAt - 1), t.GetRange(i + 2, asAt - i - 2))));
                                 break;
                             }
                         case "OBJECT_ID":
@@ -228,6 +230,17 @@ namespace SqlServer
                 r.Add(k);
             }
             return r;
+        }
+
+        private Typer _typer;
+        private Dictionary<string, object> _sources;
+
+        /// <summary>The source type of a value converted to text ('money' prints two decimals), or NULL.</summary>
+        private List<Tok> SourceType(List<Tok> target, List<Tok> expr)
+        {
+            if (!SqlType.Parse(string.Concat(target.Select(a => a.Text))).IsString || _typer == null) return new List<Tok> { Tok.Word("NULL") };
+            var st = _typer.TypeOf(expr, _sources);
+            return new List<Tok> { st.Kind == SqlKind.Unknown ? Tok.Word("NULL") : Tok.Str(st.ToString()) };
         }
 
         public static string TableVar(string name) => "#" + name;

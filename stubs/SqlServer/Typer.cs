@@ -142,7 +142,7 @@ namespace SqlServer
                 else continue;
                 if (j < t.Count && t[j].Is("AS")) j++;
                 if (j < t.Count && t[j].IsName && !NotAlias.Contains(t[j].Text) && !(t[j].Kind == TokKind.Word && (t[j].Is("WITH") || t[j].Is("NOLOCK")))) name = t[j].Text;
-                if (name != null) map[name] = src;
+                if (name != null && !map.ContainsKey(name)) map[name] = src;
             }
             return map;
         }
@@ -212,6 +212,7 @@ namespace SqlServer
             var sub = (List<Tok>)src;
             var items = Items(sub, 0, out _);
             var subSources = Sources(sub);
+            List<SqlType> types = null;
             foreach (var it in items)
             {
                 if (it.Star)
@@ -223,7 +224,8 @@ namespace SqlServer
                 }
                 if (string.Equals(it.OutName, column, StringComparison.OrdinalIgnoreCase))
                 {
-                    return TypeOf(it.Expr, subSources);
+                    types ??= SelectTypes(sub, 0, items);
+                    return types[items.IndexOf(it)];
                 }
             }
             return SqlType.Unknown;
