@@ -689,6 +689,8 @@ namespace SqlServer
             if (head.Count > 1 && head[0].IsOp("(") && Lexer.Close(head, 0) == head.Count - 1) head = head.GetRange(1, head.Count - 2);
             var pvars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
             var pnames = new List<string>();
+            var supplied = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var defaults = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (var p in Lexer.SplitCommas(head, 0, head.Count))
             {
                 if (p.Count < 2 || p[0].Kind != TokKind.Var) continue;
@@ -696,6 +698,7 @@ namespace SqlServer
                 var type = SqlType.Parse(string.Concat(p.Skip(1).Take((eq < 0 ? p.Count : eq) - 1).Where(q => !q.Is("OUTPUT") && !q.Is("OUT") && !q.Is("AS")).Select(q => q.Text)));
                 object dflt = eq > 0 ? Scalar(p.Skip(eq + 1).ToList()) : null;
                 pvars[p[0].Text] = new Variable { Type = type, Value = dflt };
+                if (eq > 0 || p.Any(q => q.Is("OUTPUT") || q.Is("OUT"))) defaults.Add(p[0].Text);
                 pnames.Add(p[0].Text);
             }
             for (int n = 0; n < named.Count; n++)
@@ -704,8 +707,21 @@ namespace SqlServer
                 if (pn == null || !pvars.TryGetValue(pn, out var pv2)) throw new SqlError(8144, "Procedure or function " + bare + " has too many arguments specified.");
                 var val = Scalar(named[n].Expr);
                 pv2.Value = pv2.Type.Kind == SqlKind.Unknown ? val : Conv.ConvertTo(val, pv2.Type);
+                supplied.Add(pn);
             }
-            RunNested(Lexer.Write(toks.Skip(asAt + 1)), pvars);
+            foreach (var p in pnames)
+            {
+                if (!supplied.Contains(p) && !defaults.Contains(p)) throw new SqlError(201, "Procedure or function '" + bare + "' expects parameter '" + p + "', which was not supplied.");
+            }
+            bool noCount = NoCount;
+            try
+            {
+                RunNested(Lexer.Write(toks.Skip(asAt + 1)), pvars);
+            }
+            finally
+            {
+                NoCount = noCount;
+            }
             if (resultVar != null && Vars.ContainsKey(resultVar)) Assign(resultVar, 0L);
         }
 

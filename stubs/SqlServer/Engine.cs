@@ -13,6 +13,7 @@ namespace SqlServer
         public Dictionary<string, Variable> Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
         public bool NoCount;
         public bool FmtOnly;
+        public bool NoBrowseTable;
         public long RowCount;
         public int LastError;
         private (ushort Status, ushort Cmd, long Count)? _pending;
@@ -453,6 +454,7 @@ namespace SqlServer
                 x.Add(k);
             }
             var rs = Query(ToSqlite(x), x, Markers(t, items, types, typer, -1));
+            if (NoBrowseTable) KeyInfo(t, items, rs);
             Send(rs);
         }
 
@@ -472,6 +474,36 @@ namespace SqlServer
                 string q = stars.Count == 1 && stars[0].Expr.Count >= 3 ? stars[0].Expr[0].Text : null;
                 return (name, typer.Column(sources, q, name), true);
             };
+        }
+
+        /// <summary>Base table and key columns of a one-table SELECT (asked for by CommandBehavior.KeyInfo).</summary>
+        private void KeyInfo(List<Tok> t, List<SelectItem> items, ResultSet rs)
+        {
+            var sources = Typer.Sources(t);
+            if (sources.Values.Distinct().Count() != 1 || !(sources.Values.First() is string table) || t.Any(k => k.Is("GROUP") || k.Is("UNION") || k.Is("DISTINCT"))) return;
+            var cols = Catalog.Columns(table);
+            if (cols == null) return;
+            var keys = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            bool identity = false;
+            using (var cmd = Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, type FROM pragma_table_info($t) WHERE pk > 0";
+                cmd.Parameters.AddWithValue("$t", table);
+                using var r = cmd.ExecuteReader();
+                while (r.Read())
+                {
+                    keys.Add(r.GetString(0));
+                    identity |= r.GetString(1) == "integer";
+                }
+            }
+            rs.BaseTable = Catalog.Bare(table);
+            foreach (var c in rs.Columns)
+            {
+                var it = items.FirstOrDefault(i => !i.Star && string.Equals(i.OutName, c.Name, StringComparison.OrdinalIgnoreCase));
+                c.FromTable = cols.ContainsKey(c.Name) && (it == null || it.IsColumnRef);
+                c.Key = c.FromTable && keys.Contains(c.Name);
+                c.Identity = c.Key && identity && keys.Count == 1;
+            }
         }
 
         private static bool InOrderBy(List<Tok> t, int i)
@@ -630,6 +662,7 @@ namespace SqlServer
             string val = t.Count > 2 ? t[^1].Upper : "";
             if (opt == "NOCOUNT") NoCount = val == "ON";
             else if (opt == "FMTONLY") FmtOnly = val == "ON";
+            else if (opt == "NO_BROWSETABLE") NoBrowseTable = val == "ON";
         }
 
         #endregion

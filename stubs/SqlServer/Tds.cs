@@ -129,6 +129,9 @@ namespace SqlServer
     {
         public string Name;
         public SqlType Type;
+        public bool Key;
+        public bool Identity;
+        public bool FromTable;
     }
 
     /// <summary>A buffered result set: columns and SQLite values (long, double, string, byte[], null).</summary>
@@ -136,6 +139,9 @@ namespace SqlServer
     {
         public List<ResultColumn> Columns = new List<ResultColumn>();
         public List<object[]> Rows = new List<object[]>();
+
+        /// <summary>The one base table of the columns, for key information (CommandBehavior.KeyInfo).</summary>
+        public string BaseTable;
     }
 
     /// <summary>An error shaped as SQL Server's.</summary>
@@ -416,9 +422,27 @@ namespace SqlServer
             {
                 var c = rs.Columns[i];
                 Int(0);
-                UShort(0x0009);
+                UShort(0x0009 | (c.Identity ? 0x10 : 0));
                 TypeInfo(c.Type, plp[i]);
                 BVarChar(c.Name);
+            }
+            if (rs.BaseTable != null)
+            {
+                Sized(0xA4, w =>
+                {
+                    w.Byte(1);
+                    w.UsVarChar(rs.BaseTable);
+                });
+                Sized(0xA5, w =>
+                {
+                    for (int i = 0; i < rs.Columns.Count; i++)
+                    {
+                        var c = rs.Columns[i];
+                        w.Byte(i + 1);
+                        w.Byte(c.FromTable ? 1 : 0);
+                        w.Byte((c.FromTable ? 0 : 0x04) | (c.Key ? 0x08 : 0));
+                    }
+                });
             }
             if (metaOnly) return;
             foreach (var row in rs.Rows)
