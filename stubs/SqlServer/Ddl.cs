@@ -46,6 +46,7 @@ namespace SqlServer
                     output = x.GetRange(outAt + 1, end - outAt - 1);
                     x.RemoveRange(outAt, end - outAt);
                 }
+                NormalizeInsertDates(x);
                 int execAt = TopLevel(x, "EXEC");
                 if (execAt < 0) execAt = TopLevel(x, "EXECUTE");
                 if (execAt > 0)
@@ -94,6 +95,37 @@ namespace SqlServer
             }
             int n = NonQuery(ToSqlite(x), x);
             Done(cmd, n, true);
+        }
+
+        /// <summary>INSERT ... (cols) VALUES ('2024-01-01', ...): dates stored as SQL Server compares them.</summary>
+        private void NormalizeInsertDates(List<Tok> x)
+        {
+            if (x.Count < 4 || !x[3].IsOp("(")) return;
+            int close = Lexer.Close(x, 3);
+            int values = close + 1;
+            if (values >= x.Count || !x[values].Is("VALUES")) return;
+            var cols = Lexer.SplitCommas(x, 4, close).Select(c => c.Count > 0 ? c[^1].Text : "").ToList();
+            string table = x[2].Text;
+            var dates = cols.Select(c => Catalog.ColumnType(table, c).Kind == SqlKind.DateTime).ToList();
+            if (!dates.Contains(true)) return;
+            int i = values + 1;
+            while (i < x.Count && x[i].IsOp("("))
+            {
+                int end = Lexer.Close(x, i);
+                int k = 0, depth = 0;
+                for (int j = i + 1; j < end; j++)
+                {
+                    if (x[j].IsOp("(")) depth++;
+                    else if (x[j].IsOp(")")) depth--;
+                    else if (depth == 0 && x[j].IsOp(",")) k++;
+                    else if (depth == 0 && k < dates.Count && dates[k] && x[j].Kind == TokKind.String && (x[j - 1].IsOp(",") || x[j - 1].IsOp("(")) && (x[j + 1].IsOp(",") || x[j + 1].IsOp(")")) && Conv.TryDate(x[j].Text, out var d))
+                    {
+                        x[j] = Tok.Str(Conv.Date(d));
+                    }
+                }
+                i = end + 1;
+                if (i < x.Count && x[i].IsOp(",")) i++;
+            }
         }
 
         private void InsertExec(List<Tok> x, int execAt)

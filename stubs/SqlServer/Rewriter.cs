@@ -109,7 +109,7 @@ namespace SqlServer
         {
             _typer = new Typer(Catalog, VarType);
             _sources = Typer.Sources(t);
-            var x = Fx(t, 0, t.Count);
+            var x = Fx(DateLiterals(t), 0, t.Count);
             x = Top(x);
             x = Plus(x);
             return Lexer.Write(x, true);
@@ -230,6 +230,30 @@ namespace SqlServer
                 r.Add(k);
             }
             return r;
+        }
+
+        private static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<", ">", "<=", ">=", "<>", "!=" };
+
+        /// <summary>A date string compared with a datetime column is written as stored ('2024-01-31' = midnight).</summary>
+        private List<Tok> DateLiterals(List<Tok> t)
+        {
+            List<Tok> r = null;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Kind != TokKind.String || !Conv.TryDate(t[i].Text, out var d) || t[i].Text.Length < 6) continue;
+                int col = -1;
+                if (i >= 2 && (t[i - 1].Kind == TokKind.Op && Comparisons.Contains(t[i - 1].Text) || t[i - 1].Is("BETWEEN"))) col = i - 2;
+                else if (i + 2 < t.Count && t[i + 1].Kind == TokKind.Op && Comparisons.Contains(t[i + 1].Text)) col = i + 2;
+                else if (i >= 4 && t[i - 1].Is("AND") && t[i - 3].Is("BETWEEN")) col = i - 4;
+                if (col < 0 || !t[col].IsName) continue;
+                string q = null, name = t[col].Text;
+                if (col >= 2 && t[col - 1].IsOp(".") && t[col - 2].IsName && col < i) q = t[col - 2].Text;
+                else if (col + 2 < t.Count && t[col + 1].IsOp(".") && t[col + 2].IsName && col > i) { q = name; name = t[col + 2].Text; }
+                if (_typer.Column(_sources, q, name).Kind != SqlKind.DateTime) continue;
+                r ??= new List<Tok>(t);
+                r[i] = Tok.Str(Conv.Date(d));
+            }
+            return r ?? t;
         }
 
         private Typer _typer;
