@@ -1,0 +1,20 @@
+namespace MELDADEX.APP.Core.Shared.Contracts
+{
+    /// <summary>
+    /// One level of a quantity discount: from <see cref="Quantity"/> units on, the regular price
+    /// and the A, B and C prices.
+    /// </summary>
+    public class QuantityDiscount
+    {
+        /// <summary>Quantity from which the level applies.</summary>
+        public decimal Quantity { get; set; }
+        /// <summary>Regular price.</summary>
+        public decimal Price { get; set; }
+        /// <summary>Price level A.</summary>
+        public decimal PriceA { get; set; }
+        /// <summary>Price level B.</summary>
+        public decimal PriceB { get; set; }
+        /// <summary>Price level C.</summary>
+        public decimal PriceC { get; set; }
+    }
+}

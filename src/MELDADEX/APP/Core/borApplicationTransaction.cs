@@ -1,0 +1,31 @@
+using System.Data.SqlClient;
+
+namespace MELDADEX.APP.Core
+{
+    /// <summary>
+    /// A database transaction shared by the steps of one application operation.
+    /// </summary>
+    public class borApplicationTransaction
+    {
+        /// <summary>
+        /// A transaction on an open connection.
+        /// </summary>
+        public borApplicationTransaction(SqlTransaction transaction)
+        {
+            Transaction = transaction;
+        }
+
+        /// <summary>
+        /// The transaction.
+        /// </summary>
+        public SqlTransaction Transaction { get; private set; }
+
+        /// <summary>
+        /// The connection of the transaction.
+        /// </summary>
+        public SqlConnection Connection
+        {
+            get { return Transaction != null ? Transaction.Connection : null; }
+        }
+    }
+}

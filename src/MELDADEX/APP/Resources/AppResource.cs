@@ -1,0 +1,3268 @@
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+
+namespace MELDADEX.APP.Resources
+{
+    /// <summary>
+    /// Strongly typed access to the application's user-interface strings, kept in AppResource.resx.
+    /// Each property reads its string from the resource manager in the current UI culture.
+    /// </summary>
+    public class AppResource
+    {
+        #region Fields
+        private static ResourceManager _resourceMan;
+        private static CultureInfo _resourceCulture;
+        #endregion
+
+        #region Resource manager
+        /// <summary>
+        /// The resource manager that reads AppResource.resx from this assembly.
+        /// </summary>
+        public static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (_resourceMan == null)
+                {
+                    _resourceMan = new ResourceManager("MELDADEX.APP.Resources.AppResource", typeof(AppResource).Assembly);
+                }
+                return _resourceMan;
+            }
+        }
+
+        /// <summary>
+        /// The culture the strings are read in; null reads them in the current UI culture.
+        /// </summary>
+        public static CultureInfo Culture
+        {
+            get { return _resourceCulture; }
+            set { _resourceCulture = value; }
+        }
+
+        /// <summary>
+        /// Reads the string stored under <paramref name="name"/>, or null when there is none.
+        /// </summary>
+        public static string GetString(string name)
+        {
+            return ResourceManager.GetString(name, _resourceCulture);
+        }
+
+        /// <summary>
+        /// A blank toolbar image of the standard small size.
+        /// </summary>
+        private static Bitmap BlankImage()
+        {
+            return new Bitmap(24, 24);
+        }
+        #endregion
+
+        #region Images
+        /// <summary>
+        /// Toolbar image COMPLETEORDER (a blank placeholder).
+        /// </summary>
+        public static Bitmap COMPLETEORDER
+        {
+            get { return BlankImage(); }
+        }
+
+        /// <summary>
+        /// Toolbar image EDITORDER (a blank placeholder).
+        /// </summary>
+        public static Bitmap EDITORDER
+        {
+            get { return BlankImage(); }
+        }
+
+        /// <summary>
+        /// Toolbar image FIND (a blank placeholder).
+        /// </summary>
+        public static Bitmap FIND
+        {
+            get { return BlankImage(); }
+        }
+
+        /// <summary>
+        /// Toolbar image RELEASEORDER (a blank placeholder).
+        /// </summary>
+        public static Bitmap RELEASEORDER
+        {
+            get { return BlankImage(); }
+        }
+
+        #endregion
+
+        #region Strings
+        /// <summary>Looks up "Account No.".</summary>
+        public static string ACCOUNTLISTEDIT_LBL_ACCNO { get { return ResourceManager.GetString("ACCOUNTLISTEDIT_LBL_ACCNO", _resourceCulture); } }
+        /// <summary>Looks up "Type".</summary>
+        public static string ACCOUNTLISTEDIT_LBL_TYPE { get { return ResourceManager.GetString("ACCOUNTLISTEDIT_LBL_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Allow Customer At POS".</summary>
+        public static string ALLOW_CUST_AT_POS { get { return ResourceManager.GetString("ALLOW_CUST_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Allow POS Serial No. Creation".</summary>
+        public static string ALLOW_POS_SERIAL_NO_CREATION { get { return ResourceManager.GetString("ALLOW_POS_SERIAL_NO_CREATION", _resourceCulture); } }
+        /// <summary>Looks up "Always Display Find Items".</summary>
+        public static string ALWAYS_DISPLAY_FIND_ITEMS { get { return ResourceManager.GetString("ALWAYS_DISPLAY_FIND_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Always Display Find Window".</summary>
+        public static string ALWAYS_DISPLAY_FIND_WINDOW { get { return ResourceManager.GetString("ALWAYS_DISPLAY_FIND_WINDOW", _resourceCulture); } }
+        /// <summary>Looks up "Application Configuration".</summary>
+        public static string APP_Configuration { get { return ResourceManager.GetString("APP_Configuration", _resourceCulture); } }
+        /// <summary>Looks up "Purchase Order Processing".</summary>
+        public static string APP_PRODCT_NAME { get { return ResourceManager.GetString("APP_PRODCT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "The application must be restarted. Restart now?".</summary>
+        public static string APPRESTARTMSG { get { return ResourceManager.GetString("APPRESTARTMSG", _resourceCulture); } }
+        /// <summary>Looks up "Ask correct order.".</summary>
+        public static string ASK_CORRECT_ORDER_MSG { get { return ResourceManager.GetString("ASK_CORRECT_ORDER_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Assembly Itemlc".</summary>
+        public static string ASSEMBLY_ITEMLC { get { return ResourceManager.GetString("ASSEMBLY_ITEMLC", _resourceCulture); } }
+        /// <summary>Looks up "Delete".</summary>
+        public static string ATN_Delete { get { return ResourceManager.GetString("ATN_Delete", _resourceCulture); } }
+        /// <summary>Looks up "Edit".</summary>
+        public static string ATN_Edit { get { return ResourceManager.GetString("ATN_Edit", _resourceCulture); } }
+        /// <summary>Looks up "Print".</summary>
+        public static string ATN_Print { get { return ResourceManager.GetString("ATN_Print", _resourceCulture); } }
+        /// <summary>Looks up "View".</summary>
+        public static string ATN_View { get { return ResourceManager.GetString("ATN_View", _resourceCulture); } }
+        /// <summary>Looks up "Auto Close Change Screen".</summary>
+        public static string AUTO_CLOSE_CHANGE_SCREEN { get { return ResourceManager.GetString("AUTO_CLOSE_CHANGE_SCREEN", _resourceCulture); } }
+        /// <summary>Looks up "Auto Shipping".</summary>
+        public static string AUTO_SHIPPING { get { return ResourceManager.GetString("AUTO_SHIPPING", _resourceCulture); } }
+        /// <summary>Looks up "Batch".</summary>
+        public static string BATCH_FORM_CAPTION { get { return ResourceManager.GetString("BATCH_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Batchcard".</summary>
+        public static string BATCHCARD_FORM_CAPTION { get { return ResourceManager.GetString("BATCHCARD_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Attribute Lookup Code".</summary>
+        public static string BTN_ATTR_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_ATTR_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Cancel".</summary>
+        public static string BTN_CANCEL { get { return ResourceManager.GetString("BTN_CANCEL", _resourceCulture); } }
+        /// <summary>Looks up "Opening".</summary>
+        public static string BTN_CAPTION_OPENING { get { return ResourceManager.GetString("BTN_CAPTION_OPENING", _resourceCulture); } }
+        /// <summary>Looks up "Receipt Printer 1".</summary>
+        public static string BTN_CAPTION_RECEIPT_PRINTER_1 { get { return ResourceManager.GetString("BTN_CAPTION_RECEIPT_PRINTER_1", _resourceCulture); } }
+        /// <summary>Looks up "Receipt Printer 2".</summary>
+        public static string BTN_CAPTION_RECEIPT_PRINTER_2 { get { return ResourceManager.GetString("BTN_CAPTION_RECEIPT_PRINTER_2", _resourceCulture); } }
+        /// <summary>Looks up "Windows Printer".</summary>
+        public static string BTN_CAPTION_WINDOWS_PRINTER { get { return ResourceManager.GetString("BTN_CAPTION_WINDOWS_PRINTER", _resourceCulture); } }
+        /// <summary>Looks up "Z".</summary>
+        public static string BTN_CAPTION_Z { get { return ResourceManager.GetString("BTN_CAPTION_Z", _resourceCulture); } }
+        /// <summary>Looks up "Child Description".</summary>
+        public static string BTN_CHIELD_DESC { get { return ResourceManager.GetString("BTN_CHIELD_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Child Lookup Code".</summary>
+        public static string BTN_CHILED_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_CHILED_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Choose Cols".</summary>
+        public static string BTN_CHOOSE_COLS { get { return ResourceManager.GetString("BTN_CHOOSE_COLS", _resourceCulture); } }
+        /// <summary>Looks up "Copy".</summary>
+        public static string BTN_COPY { get { return ResourceManager.GetString("BTN_COPY", _resourceCulture); } }
+        /// <summary>Looks up "Finish".</summary>
+        public static string BTN_FINISH { get { return ResourceManager.GetString("BTN_FINISH", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Lookup Code".</summary>
+        public static string BTN_MAT_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_MAT_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Next".</summary>
+        public static string BTN_NEXT { get { return ResourceManager.GetString("BTN_NEXT", _resourceCulture); } }
+        /// <summary>Looks up "Ok".</summary>
+        public static string BTN_OK { get { return ResourceManager.GetString("BTN_OK", _resourceCulture); } }
+        /// <summary>Looks up "Set Quantity".</summary>
+        public static string BTN_SET_QTY { get { return ResourceManager.GetString("BTN_SET_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Shipments".</summary>
+        public static string BTN_SHIPMENTS { get { return ResourceManager.GetString("BTN_SHIPMENTS", _resourceCulture); } }
+        /// <summary>Looks up "Toolbar Save Open Designer".</summary>
+        public static string BTN_TOOLBAR_SAVE_OPEN_DESIGNER { get { return ResourceManager.GetString("BTN_TOOLBAR_SAVE_OPEN_DESIGNER", _resourceCulture); } }
+        /// <summary>Looks up "Wizard".</summary>
+        public static string BTN_WIZARD { get { return ResourceManager.GetString("BTN_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Calc Cost Kits".</summary>
+        public static string CALC_COST_KITS { get { return ResourceManager.GetString("CALC_COST_KITS", _resourceCulture); } }
+        /// <summary>Looks up "Cannot change released transfer.".</summary>
+        public static string CANNOT_CHANGE_RELEASED_TRANSFER_MSG { get { return ResourceManager.GetString("CANNOT_CHANGE_RELEASED_TRANSFER_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Batch Print".</summary>
+        public static string CAP_BATCH_PRINT { get { return ResourceManager.GetString("CAP_BATCH_PRINT", _resourceCulture); } }
+        /// <summary>Looks up "Card Charge Card".</summary>
+        public static string CARD_CHARGE_CARD { get { return ResourceManager.GetString("CARD_CHARGE_CARD", _resourceCulture); } }
+        /// <summary>Looks up "Card Column Inactive".</summary>
+        public static string CARD_COLUMN_INACTIVE { get { return ResourceManager.GetString("CARD_COLUMN_INACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Card Ext Description".</summary>
+        public static string CARD_EXT_DESC { get { return ResourceManager.GetString("CARD_EXT_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Card Tax Code".</summary>
+        public static string CARD_TAX_CODE { get { return ResourceManager.GetString("CARD_TAX_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Categorycode".</summary>
+        public static string CATEGORYCODE { get { return ResourceManager.GetString("CATEGORYCODE", _resourceCulture); } }
+        /// <summary>Looks up "Check New Check".</summary>
+        public static string CHECK_NEW_CHECK { get { return ResourceManager.GetString("CHECK_NEW_CHECK", _resourceCulture); } }
+        /// <summary>Looks up "Active".</summary>
+        public static string CHK_ACTIVE { get { return ResourceManager.GetString("CHK_ACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Allow Item Duplicate".</summary>
+        public static string CHK_ALLOW_ITEM_DUPLICATE { get { return ResourceManager.GetString("CHK_ALLOW_ITEM_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "Asc".</summary>
+        public static string CHK_ASC { get { return ResourceManager.GetString("CHK_ASC", _resourceCulture); } }
+        /// <summary>Looks up "Assembly Items".</summary>
+        public static string CHK_ASSEMBLY_ITEMS { get { return ResourceManager.GetString("CHK_ASSEMBLY_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Auto Release Order".</summary>
+        public static string CHK_AUTO_RELEASE_ORDER { get { return ResourceManager.GetString("CHK_AUTO_RELEASE_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Bid Flag".</summary>
+        public static string CHK_BID_FLAG { get { return ResourceManager.GetString("CHK_BID_FLAG", _resourceCulture); } }
+        /// <summary>Looks up "Block Purchase Order".</summary>
+        public static string CHK_BLOCK_PURCHASE_ORDER { get { return ResourceManager.GetString("CHK_BLOCK_PURCHASE_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Block Shipping TO".</summary>
+        public static string CHK_BLOCK_SHIPPING_TO { get { return ResourceManager.GetString("CHK_BLOCK_SHIPPING_TO", _resourceCulture); } }
+        /// <summary>Looks up "Check Mpq".</summary>
+        public static string CHK_CHECK_MPQ { get { return ResourceManager.GetString("CHK_CHECK_MPQ", _resourceCulture); } }
+        /// <summary>Looks up "Child Reorder".</summary>
+        public static string CHK_CHILD_REORDER { get { return ResourceManager.GetString("CHK_CHILD_REORDER", _resourceCulture); } }
+        /// <summary>Looks up "Credit Item Aliases".</summary>
+        public static string CHK_CR_ITEM_ALIASES { get { return ResourceManager.GetString("CHK_CR_ITEM_ALIASES", _resourceCulture); } }
+        /// <summary>Looks up "Description".</summary>
+        public static string CHK_DESC { get { return ResourceManager.GetString("CHK_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Disable Order".</summary>
+        public static string CHK_DISABLE_ORDER { get { return ResourceManager.GetString("CHK_DISABLE_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Do Not Allow Change PO When Shipped".</summary>
+        public static string CHK_DO_NOT_ALLOW_CHANGE_PO_WHEN_SHIPPED { get { return ResourceManager.GetString("CHK_DO_NOT_ALLOW_CHANGE_PO_WHEN_SHIPPED", _resourceCulture); } }
+        /// <summary>Looks up "Entry Price Rounding".</summary>
+        public static string CHK_ENTRY_PRICE_ROUNDING { get { return ResourceManager.GetString("CHK_ENTRY_PRICE_ROUNDING", _resourceCulture); } }
+        /// <summary>Looks up "Formula Price Rounding".</summary>
+        public static string CHK_FORMULA_PRICE_ROUNDING { get { return ResourceManager.GetString("CHK_FORMULA_PRICE_ROUNDING", _resourceCulture); } }
+        /// <summary>Looks up "Hide Matrix Header".</summary>
+        public static string CHK_HIDE_MATRIX_HEADER { get { return ResourceManager.GetString("CHK_HIDE_MATRIX_HEADER", _resourceCulture); } }
+        /// <summary>Looks up "Item On Sale".</summary>
+        public static string CHK_ITEM_ON_SALE { get { return ResourceManager.GetString("CHK_ITEM_ON_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Kit Reorder".</summary>
+        public static string CHK_KIT_REORDER { get { return ResourceManager.GetString("CHK_KIT_REORDER", _resourceCulture); } }
+        /// <summary>Looks up "Landed Cost Recv Merchandise".</summary>
+        public static string CHK_LANDED_COST_RECV_MERCHANDISE { get { return ResourceManager.GetString("CHK_LANDED_COST_RECV_MERCHANDISE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Items".</summary>
+        public static string CHK_LOT_MAT_ITEMS { get { return ResourceManager.GetString("CHK_LOT_MAT_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Attribute".</summary>
+        public static string CHK_MAT_ATTR { get { return ResourceManager.GetString("CHK_MAT_ATTR", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Attribute".</summary>
+        public static string CHK_MATRIX_ATTR { get { return ResourceManager.GetString("CHK_MATRIX_ATTR", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Items".</summary>
+        public static string CHK_MATRIX_ITEMS { get { return ResourceManager.GetString("CHK_MATRIX_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Seq".</summary>
+        public static string CHK_MATRIX_SEQ { get { return ResourceManager.GetString("CHK_MATRIX_SEQ", _resourceCulture); } }
+        /// <summary>Looks up "Override".</summary>
+        public static string CHK_OVERRIDE { get { return ResourceManager.GetString("CHK_OVERRIDE", _resourceCulture); } }
+        /// <summary>Looks up "Return Local Currency".</summary>
+        public static string CHK_RETURN_LOCAL_CURR { get { return ResourceManager.GetString("CHK_RETURN_LOCAL_CURR", _resourceCulture); } }
+        /// <summary>Looks up "Save Discount".</summary>
+        public static string CHK_SAVE_DISCOUNT { get { return ResourceManager.GetString("CHK_SAVE_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Serial No.".</summary>
+        public static string CHK_SERIAL_NO { get { return ResourceManager.GetString("CHK_SERIAL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Currency".</summary>
+        public static string CHK_SUPP_CURRENCY { get { return ResourceManager.GetString("CHK_SUPP_CURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "User Field".</summary>
+        public static string CHK_USER_FIELD { get { return ResourceManager.GetString("CHK_USER_FIELD", _resourceCulture); } }
+        /// <summary>Looks up "Wiz Standard Items".</summary>
+        public static string CHK_WIZ_STANDARD_ITEMS { get { return ResourceManager.GetString("CHK_WIZ_STANDARD_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Add".</summary>
+        public static string CMD_ADD { get { return ResourceManager.GetString("CMD_ADD", _resourceCulture); } }
+        /// <summary>Looks up "All".</summary>
+        public static string CMD_ALL { get { return ResourceManager.GetString("CMD_ALL", _resourceCulture); } }
+        /// <summary>Looks up "Back".</summary>
+        public static string CMD_BACK { get { return ResourceManager.GetString("CMD_BACK", _resourceCulture); } }
+        /// <summary>Looks up "Cancel".</summary>
+        public static string CMD_CANCEL { get { return ResourceManager.GetString("CMD_CANCEL", _resourceCulture); } }
+        /// <summary>Looks up "Child Description".</summary>
+        public static string CMD_CHILD_DESC { get { return ResourceManager.GetString("CMD_CHILD_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Child Lookup Code".</summary>
+        public static string CMD_CHILD_LOOKUP_CODE { get { return ResourceManager.GetString("CMD_CHILD_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Close".</summary>
+        public static string CMD_CLOSE { get { return ResourceManager.GetString("CMD_CLOSE", _resourceCulture); } }
+        /// <summary>Looks up "Commit".</summary>
+        public static string CMD_COMMIT { get { return ResourceManager.GetString("CMD_COMMIT", _resourceCulture); } }
+        /// <summary>Looks up "Create Compo".</summary>
+        public static string CMD_CREATE_COMPO { get { return ResourceManager.GetString("CMD_CREATE_COMPO", _resourceCulture); } }
+        /// <summary>Looks up "Finish".</summary>
+        public static string CMD_FINISH { get { return ResourceManager.GetString("CMD_FINISH", _resourceCulture); } }
+        /// <summary>Looks up "Help".</summary>
+        public static string CMD_HELP { get { return ResourceManager.GetString("CMD_HELP", _resourceCulture); } }
+        /// <summary>Looks up "Load Filter".</summary>
+        public static string CMD_LOAD_FILTER { get { return ResourceManager.GetString("CMD_LOAD_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Match".</summary>
+        public static string CMD_MATCH { get { return ResourceManager.GetString("CMD_MATCH", _resourceCulture); } }
+        /// <summary>Looks up "Next".</summary>
+        public static string CMD_NEXT { get { return ResourceManager.GetString("CMD_NEXT", _resourceCulture); } }
+        /// <summary>Looks up "Ok".</summary>
+        public static string CMD_OK { get { return ResourceManager.GetString("CMD_OK", _resourceCulture); } }
+        /// <summary>Looks up "Print Receipt".</summary>
+        public static string CMD_PRINT_RECEIPT { get { return ResourceManager.GetString("CMD_PRINT_RECEIPT", _resourceCulture); } }
+        /// <summary>Looks up "Property".</summary>
+        public static string CMD_PROPERTY { get { return ResourceManager.GetString("CMD_PROPERTY", _resourceCulture); } }
+        /// <summary>Looks up "Quick Scan".</summary>
+        public static string CMD_QUICK_SCAN { get { return ResourceManager.GetString("CMD_QUICK_SCAN", _resourceCulture); } }
+        /// <summary>Looks up "Remove All".</summary>
+        public static string CMD_REMOVE_ALL { get { return ResourceManager.GetString("CMD_REMOVE_ALL", _resourceCulture); } }
+        /// <summary>Looks up "Revaluatepo".</summary>
+        public static string CMD_REVALUATEPO { get { return ResourceManager.GetString("CMD_REVALUATEPO", _resourceCulture); } }
+        /// <summary>Looks up "Run".</summary>
+        public static string CMD_RUN { get { return ResourceManager.GetString("CMD_RUN", _resourceCulture); } }
+        /// <summary>Looks up "Select".</summary>
+        public static string CMD_SELECT { get { return ResourceManager.GetString("CMD_SELECT", _resourceCulture); } }
+        /// <summary>Looks up "Wizard".</summary>
+        public static string CMD_WIZARD { get { return ResourceManager.GetString("CMD_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Account Name".</summary>
+        public static string COL_ACC_NAME { get { return ResourceManager.GetString("COL_ACC_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Account Number".</summary>
+        public static string COL_ACC_NUM { get { return ResourceManager.GetString("COL_ACC_NUM", _resourceCulture); } }
+        /// <summary>Looks up "Account Number".</summary>
+        public static string COL_ACCOUNT_NUMBER { get { return ResourceManager.GetString("COL_ACCOUNT_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Allowed".</summary>
+        public static string COL_ALLOWED { get { return ResourceManager.GetString("COL_ALLOWED", _resourceCulture); } }
+        /// <summary>Looks up "Amount".</summary>
+        public static string COL_AMOUNT { get { return ResourceManager.GetString("COL_AMOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Account No.".</summary>
+        public static string COL_CAP_ACC_NO { get { return ResourceManager.GetString("COL_CAP_ACC_NO", _resourceCulture); } }
+        /// <summary>Looks up "Batch Name".</summary>
+        public static string COL_CAP_BATCH_NAME { get { return ResourceManager.GetString("COL_CAP_BATCH_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Bid".</summary>
+        public static string COL_CAP_BID { get { return ResourceManager.GetString("COL_CAP_BID", _resourceCulture); } }
+        /// <summary>Looks up "Calc".</summary>
+        public static string COL_CAP_CALC { get { return ResourceManager.GetString("COL_CAP_CALC", _resourceCulture); } }
+        /// <summary>Looks up "Closed".</summary>
+        public static string COL_CAP_CLOSED { get { return ResourceManager.GetString("COL_CAP_CLOSED", _resourceCulture); } }
+        /// <summary>Looks up "Code".</summary>
+        public static string COL_CAP_CODE { get { return ResourceManager.GetString("COL_CAP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Cont Name".</summary>
+        public static string COL_CAP_CONT_NAME { get { return ResourceManager.GetString("COL_CAP_CONT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Count Date".</summary>
+        public static string COL_CAP_COUNT_DATE { get { return ResourceManager.GetString("COL_CAP_COUNT_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Currency".</summary>
+        public static string COL_CAP_CURR { get { return ResourceManager.GetString("COL_CAP_CURR", _resourceCulture); } }
+        /// <summary>Looks up "Delverystatus".</summary>
+        public static string COL_CAP_DELVERYSTATUS { get { return ResourceManager.GetString("COL_CAP_DELVERYSTATUS", _resourceCulture); } }
+        /// <summary>Looks up "Department".</summary>
+        public static string COL_CAP_DEPT { get { return ResourceManager.GetString("COL_CAP_DEPT", _resourceCulture); } }
+        /// <summary>Looks up "Dimension Details".</summary>
+        public static string COL_CAP_DIMENSION_DETAILS { get { return ResourceManager.GetString("COL_CAP_DIMENSION_DETAILS", _resourceCulture); } }
+        /// <summary>Looks up "Ending Date".</summary>
+        public static string COL_CAP_ENDING_DATE { get { return ResourceManager.GetString("COL_CAP_ENDING_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Ext Doc No.".</summary>
+        public static string COL_CAP_EXT_DOC_NO { get { return ResourceManager.GetString("COL_CAP_EXT_DOC_NO", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Cost".</summary>
+        public static string COL_CAP_INVOICE_COST { get { return ResourceManager.GetString("COL_CAP_INVOICE_COST", _resourceCulture); } }
+        /// <summary>Looks up "Invoicestatus".</summary>
+        public static string COL_CAP_INVOICESTATUS { get { return ResourceManager.GetString("COL_CAP_INVOICESTATUS", _resourceCulture); } }
+        /// <summary>Looks up "Limit Base On".</summary>
+        public static string COL_CAP_LIMIT_BASE_ON { get { return ResourceManager.GetString("COL_CAP_LIMIT_BASE_ON", _resourceCulture); } }
+        /// <summary>Looks up "Limit Holder".</summary>
+        public static string COL_CAP_LIMIT_HOLDER { get { return ResourceManager.GetString("COL_CAP_LIMIT_HOLDER", _resourceCulture); } }
+        /// <summary>Looks up "Limit Period".</summary>
+        public static string COL_CAP_LIMIT_PERIOD { get { return ResourceManager.GetString("COL_CAP_LIMIT_PERIOD", _resourceCulture); } }
+        /// <summary>Looks up "Limit Type".</summary>
+        public static string COL_CAP_LIMIT_TYPE { get { return ResourceManager.GetString("COL_CAP_LIMIT_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Limit Val".</summary>
+        public static string COL_CAP_LIMIT_VAL { get { return ResourceManager.GetString("COL_CAP_LIMIT_VAL", _resourceCulture); } }
+        /// <summary>Looks up "Line".</summary>
+        public static string COL_CAP_LINE { get { return ResourceManager.GetString("COL_CAP_LINE", _resourceCulture); } }
+        /// <summary>Looks up "Minimum Quantity".</summary>
+        public static string COL_CAP_MIN_QTY { get { return ResourceManager.GetString("COL_CAP_MIN_QTY", _resourceCulture); } }
+        /// <summary>Looks up "New Price".</summary>
+        public static string COL_CAP_NEW_PRICE { get { return ResourceManager.GetString("COL_CAP_NEW_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Opened".</summary>
+        public static string COL_CAP_OPENED { get { return ResourceManager.GetString("COL_CAP_OPENED", _resourceCulture); } }
+        /// <summary>Looks up "Orderno".</summary>
+        public static string COL_CAP_ORDERNO { get { return ResourceManager.GetString("COL_CAP_ORDERNO", _resourceCulture); } }
+        /// <summary>Looks up "Posting Date".</summary>
+        public static string COL_CAP_POSTING_DATE { get { return ResourceManager.GetString("COL_CAP_POSTING_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Price".</summary>
+        public static string COL_CAP_PRICE { get { return ResourceManager.GetString("COL_CAP_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Pricea".</summary>
+        public static string COL_CAP_PRICEA { get { return ResourceManager.GetString("COL_CAP_PRICEA", _resourceCulture); } }
+        /// <summary>Looks up "Priceb".</summary>
+        public static string COL_CAP_PRICEB { get { return ResourceManager.GetString("COL_CAP_PRICEB", _resourceCulture); } }
+        /// <summary>Looks up "Pricec".</summary>
+        public static string COL_CAP_PRICEC { get { return ResourceManager.GetString("COL_CAP_PRICEC", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Avil".</summary>
+        public static string COL_CAP_QTY_AVIL { get { return ResourceManager.GetString("COL_CAP_QTY_AVIL", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Inventory".</summary>
+        public static string COL_CAP_QTY_INV { get { return ResourceManager.GetString("COL_CAP_QTY_INV", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Needed".</summary>
+        public static string COL_CAP_QTY_NEEDED { get { return ResourceManager.GetString("COL_CAP_QTY_NEEDED", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Order".</summary>
+        public static string COL_CAP_QTY_ORDER { get { return ResourceManager.GetString("COL_CAP_QTY_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Qtyon Hand".</summary>
+        public static string COL_CAP_QTYON_HAND { get { return ResourceManager.GetString("COL_CAP_QTYON_HAND", _resourceCulture); } }
+        /// <summary>Looks up "Reorder No.".</summary>
+        public static string COL_CAP_REORDER_NO { get { return ResourceManager.GetString("COL_CAP_REORDER_NO", _resourceCulture); } }
+        /// <summary>Looks up "Reorder Number".</summary>
+        public static string COL_CAP_REORDER_NUM { get { return ResourceManager.GetString("COL_CAP_REORDER_NUM", _resourceCulture); } }
+        /// <summary>Looks up "Replacement Cost".</summary>
+        public static string COL_CAP_REPLACEMENT_COST { get { return ResourceManager.GetString("COL_CAP_REPLACEMENT_COST", _resourceCulture); } }
+        /// <summary>Looks up "Starting Date".</summary>
+        public static string COL_CAP_STARTING_DATE { get { return ResourceManager.GetString("COL_CAP_STARTING_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 1".</summary>
+        public static string COL_CAP_SUB_DESC1 { get { return ResourceManager.GetString("COL_CAP_SUB_DESC1", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 2".</summary>
+        public static string COL_CAP_SUB_DESC2 { get { return ResourceManager.GetString("COL_CAP_SUB_DESC2", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 3".</summary>
+        public static string COL_CAP_SUB_DESC3 { get { return ResourceManager.GetString("COL_CAP_SUB_DESC3", _resourceCulture); } }
+        /// <summary>Looks up "Supplier".</summary>
+        public static string COL_CAP_SUPPLIER { get { return ResourceManager.GetString("COL_CAP_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Transfer From".</summary>
+        public static string COL_CAP_TRANSFER_FROM { get { return ResourceManager.GetString("COL_CAP_TRANSFER_FROM", _resourceCulture); } }
+        /// <summary>Looks up "Accept Food Stamps For Items".</summary>
+        public static string COL_Caption_AcceptFoodStampsForItems { get { return ResourceManager.GetString("COL_Caption_AcceptFoodStampsForItems", _resourceCulture); } }
+        /// <summary>Looks up "Active".</summary>
+        public static string COL_Caption_ACTIVE { get { return ResourceManager.GetString("COL_Caption_ACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Binlocation".</summary>
+        public static string COL_CAPTION_BINLOCATION { get { return ResourceManager.GetString("COL_CAPTION_BINLOCATION", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales After Date".</summary>
+        public static string COL_Caption_BlockSalesAfterDate { get { return ResourceManager.GetString("COL_Caption_BlockSalesAfterDate", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales Before Date".</summary>
+        public static string COL_Caption_BlockSalesBeforeDate { get { return ResourceManager.GetString("COL_Caption_BlockSalesBeforeDate", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales Reason".</summary>
+        public static string COL_Caption_BlockSalesReason { get { return ResourceManager.GetString("COL_Caption_BlockSalesReason", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales Schedule".</summary>
+        public static string COL_Caption_BlockSalesSchedule { get { return ResourceManager.GetString("COL_Caption_BlockSalesSchedule", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales Type".</summary>
+        public static string COL_Caption_BlockSalesType { get { return ResourceManager.GetString("COL_Caption_BlockSalesType", _resourceCulture); } }
+        /// <summary>Looks up "Buydown Price".</summary>
+        public static string COL_Caption_BuydownPrice { get { return ResourceManager.GetString("COL_Caption_BuydownPrice", _resourceCulture); } }
+        /// <summary>Looks up "Buydown Quantity".</summary>
+        public static string COL_Caption_BuydownQuantity { get { return ResourceManager.GetString("COL_Caption_BuydownQuantity", _resourceCulture); } }
+        /// <summary>Looks up "Cost".</summary>
+        public static string COL_CAPTION_COST { get { return ResourceManager.GetString("COL_CAPTION_COST", _resourceCulture); } }
+        /// <summary>Looks up "Item Is Available On Website".</summary>
+        public static string COL_Caption_ItemIsAvailableOnWebsite { get { return ResourceManager.GetString("COL_Caption_ItemIsAvailableOnWebsite", _resourceCulture); } }
+        /// <summary>Looks up "Item Is Not Discountable At POS".</summary>
+        public static string COL_Caption_ItemIsNotDiscountableAtPOS { get { return ResourceManager.GetString("COL_Caption_ItemIsNotDiscountableAtPOS", _resourceCulture); } }
+        /// <summary>Looks up "Item Is Taxable".</summary>
+        public static string COL_Caption_ItemIsTaxable { get { return ResourceManager.GetString("COL_Caption_ItemIsTaxable", _resourceCulture); } }
+        /// <summary>Looks up "May Not Be Placed On Purchase Order".</summary>
+        public static string COL_Caption_MayNotBePlacedOnPurchaseOrder { get { return ResourceManager.GetString("COL_Caption_MayNotBePlacedOnPurchaseOrder", _resourceCulture); } }
+        /// <summary>Looks up "Price Must Be Entered At POS".</summary>
+        public static string COL_Caption_PriceMustBeEnteredAtPOS { get { return ResourceManager.GetString("COL_Caption_PriceMustBeEnteredAtPOS", _resourceCulture); } }
+        /// <summary>Looks up "Promotional Cost".</summary>
+        public static string COL_CAPTION_PROMOTIONAL_COST { get { return ResourceManager.GetString("COL_CAPTION_PROMOTIONAL_COST", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Discount".</summary>
+        public static string COL_Caption_QuantityDiscount { get { return ResourceManager.GetString("COL_Caption_QuantityDiscount", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Entry At POS Not Allowed".</summary>
+        public static string COL_Caption_QuantityEntryAtPOSNotAllowed { get { return ResourceManager.GetString("COL_Caption_QuantityEntryAtPOSNotAllowed", _resourceCulture); } }
+        /// <summary>Looks up "Reorder Point".</summary>
+        public static string COL_CAPTION_REORDER_POINT { get { return ResourceManager.GetString("COL_CAPTION_REORDER_POINT", _resourceCulture); } }
+        /// <summary>Looks up "Replacement Cost".</summary>
+        public static string COL_CAPTION_REPLACEMENT_COST { get { return ResourceManager.GetString("COL_CAPTION_REPLACEMENT_COST", _resourceCulture); } }
+        /// <summary>Looks up "Restock Level".</summary>
+        public static string COL_CAPTION_RESTOCK_LEVEL { get { return ResourceManager.GetString("COL_CAPTION_RESTOCK_LEVEL", _resourceCulture); } }
+        /// <summary>Looks up "Tare Weight".</summary>
+        public static string COL_CAPTION_TARE_WEIGHT { get { return ResourceManager.GetString("COL_CAPTION_TARE_WEIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Type".</summary>
+        public static string COL_CAPTION_TYPE { get { return ResourceManager.GetString("COL_CAPTION_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Cashierright".</summary>
+        public static string COL_CASHIERRIGHT { get { return ResourceManager.GetString("COL_CASHIERRIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Catg".</summary>
+        public static string COL_CATG { get { return ResourceManager.GetString("COL_CATG", _resourceCulture); } }
+        /// <summary>Looks up "City".</summary>
+        public static string COL_CITY { get { return ResourceManager.GetString("COL_CITY", _resourceCulture); } }
+        /// <summary>Looks up "Company".</summary>
+        public static string COL_COMPANY { get { return ResourceManager.GetString("COL_COMPANY", _resourceCulture); } }
+        /// <summary>Looks up "Contact".</summary>
+        public static string COL_CONTACT { get { return ResourceManager.GetString("COL_CONTACT", _resourceCulture); } }
+        /// <summary>Looks up "Counted".</summary>
+        public static string COL_COUNTED { get { return ResourceManager.GetString("COL_COUNTED", _resourceCulture); } }
+        /// <summary>Looks up "Country".</summary>
+        public static string COL_COUNTRY { get { return ResourceManager.GetString("COL_COUNTRY", _resourceCulture); } }
+        /// <summary>Looks up "Customerid".</summary>
+        public static string COL_CUSTOMERID { get { return ResourceManager.GetString("COL_CUSTOMERID", _resourceCulture); } }
+        /// <summary>Looks up "Date Posted".</summary>
+        public static string COL_DATE_POSTED { get { return ResourceManager.GetString("COL_DATE_POSTED", _resourceCulture); } }
+        /// <summary>Looks up "Delete No.".</summary>
+        public static string COL_DEL_NO { get { return ResourceManager.GetString("COL_DEL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Deltas".</summary>
+        public static string COL_DELTAS { get { return ResourceManager.GetString("COL_DELTAS", _resourceCulture); } }
+        /// <summary>Looks up "Department".</summary>
+        public static string COL_DEPT { get { return ResourceManager.GetString("COL_DEPT", _resourceCulture); } }
+        /// <summary>Looks up "Dont Order".</summary>
+        public static string COL_DONT_ORDER { get { return ResourceManager.GetString("COL_DONT_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Email".</summary>
+        public static string COL_EMAIL { get { return ResourceManager.GetString("COL_EMAIL", _resourceCulture); } }
+        /// <summary>Looks up "Field Position".</summary>
+        public static string COL_FIELD_POSITION { get { return ResourceManager.GetString("COL_FIELD_POSITION", _resourceCulture); } }
+        /// <summary>Looks up "Field Type".</summary>
+        public static string COL_FIELD_TYPE { get { return ResourceManager.GetString("COL_FIELD_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Fixed".</summary>
+        public static string COL_FIXED { get { return ResourceManager.GetString("COL_FIXED", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Date".</summary>
+        public static string COL_INVOICE_DATE { get { return ResourceManager.GetString("COL_INVOICE_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Invoice No.".</summary>
+        public static string COL_INVOICE_NO { get { return ResourceManager.GetString("COL_INVOICE_NO", _resourceCulture); } }
+        /// <summary>Looks up "Label".</summary>
+        public static string COL_LABEL { get { return ResourceManager.GetString("COL_LABEL", _resourceCulture); } }
+        /// <summary>Looks up "Last Ordered".</summary>
+        public static string COL_LAST_ORDERED { get { return ResourceManager.GetString("COL_LAST_ORDERED", _resourceCulture); } }
+        /// <summary>Looks up "Last Received".</summary>
+        public static string COL_LAST_RECEIVED { get { return ResourceManager.GetString("COL_LAST_RECEIVED", _resourceCulture); } }
+        /// <summary>Looks up "Length".</summary>
+        public static string COL_LENGTH { get { return ResourceManager.GetString("COL_LENGTH", _resourceCulture); } }
+        /// <summary>Looks up "Limit Code".</summary>
+        public static string COL_LIMIT_CODE { get { return ResourceManager.GetString("COL_LIMIT_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Limit Description".</summary>
+        public static string COL_LIMIT_DESC { get { return ResourceManager.GetString("COL_LIMIT_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Line No.".</summary>
+        public static string COL_LINE_NO { get { return ResourceManager.GetString("COL_LINE_NO", _resourceCulture); } }
+        /// <summary>Looks up "Lot Size".</summary>
+        public static string COL_LOT_SIZE { get { return ResourceManager.GetString("COL_LOT_SIZE", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Layout".</summary>
+        public static string COL_MATRIX_LAYOUT { get { return ResourceManager.GetString("COL_MATRIX_LAYOUT", _resourceCulture); } }
+        /// <summary>Looks up "Minimum Order Amount".</summary>
+        public static string COL_MIN_ORDER_AMT { get { return ResourceManager.GetString("COL_MIN_ORDER_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Modified".</summary>
+        public static string COL_MODIFIED { get { return ResourceManager.GetString("COL_MODIFIED", _resourceCulture); } }
+        /// <summary>Looks up "Open".</summary>
+        public static string COL_OPEN { get { return ResourceManager.GetString("COL_OPEN", _resourceCulture); } }
+        /// <summary>Looks up "Order Source".</summary>
+        public static string COL_ORDER_SOURCE { get { return ResourceManager.GetString("COL_ORDER_SOURCE", _resourceCulture); } }
+        /// <summary>Looks up "Phone".</summary>
+        public static string COL_PHONE { get { return ResourceManager.GetString("COL_PHONE", _resourceCulture); } }
+        /// <summary>Looks up "Purch Tax".</summary>
+        public static string COL_PURCH_TAX { get { return ResourceManager.GetString("COL_PURCH_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Purch UOM".</summary>
+        public static string COL_PURCH_UOM { get { return ResourceManager.GetString("COL_PURCH_UOM", _resourceCulture); } }
+        /// <summary>Looks up "Quantity".</summary>
+        public static string COL_QTY { get { return ResourceManager.GetString("COL_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Iss".</summary>
+        public static string COL_QTY_ISS { get { return ResourceManager.GetString("COL_QTY_ISS", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Rcv".</summary>
+        public static string COL_QTY_RCV { get { return ResourceManager.GetString("COL_QTY_RCV", _resourceCulture); } }
+        /// <summary>Looks up "Ref".</summary>
+        public static string COL_REF { get { return ResourceManager.GetString("COL_REF", _resourceCulture); } }
+        /// <summary>Looks up "S".</summary>
+        public static string COL_S { get { return ResourceManager.GetString("COL_S", _resourceCulture); } }
+        /// <summary>Looks up "Sale Schedule".</summary>
+        public static string COL_SALE_SCHEDULE { get { return ResourceManager.GetString("COL_SALE_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Shiptocity".</summary>
+        public static string COL_SHIPTOCITY { get { return ResourceManager.GetString("COL_SHIPTOCITY", _resourceCulture); } }
+        /// <summary>Looks up "Shiptocountry".</summary>
+        public static string COL_SHIPTOCOUNTRY { get { return ResourceManager.GetString("COL_SHIPTOCOUNTRY", _resourceCulture); } }
+        /// <summary>Looks up "Shiptostate".</summary>
+        public static string COL_SHIPTOSTATE { get { return ResourceManager.GetString("COL_SHIPTOSTATE", _resourceCulture); } }
+        /// <summary>Looks up "Shiptozipcode".</summary>
+        public static string COL_SHIPTOZIPCODE { get { return ResourceManager.GetString("COL_SHIPTOZIPCODE", _resourceCulture); } }
+        /// <summary>Looks up "State".</summary>
+        public static string COL_STATE { get { return ResourceManager.GetString("COL_STATE", _resourceCulture); } }
+        /// <summary>Looks up "Storeid".</summary>
+        public static string COL_STOREID { get { return ResourceManager.GetString("COL_STOREID", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Inventory No.".</summary>
+        public static string COL_SUPP_INV_NO { get { return ResourceManager.GetString("COL_SUPP_INV_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Code".</summary>
+        public static string COL_SUPPLIER_CODE { get { return ResourceManager.GetString("COL_SUPPLIER_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Delete No.".</summary>
+        public static string COL_SUPPLIER_DEL_NO { get { return ResourceManager.GetString("COL_SUPPLIER_DEL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Name".</summary>
+        public static string COL_SUPPLIER_NAME { get { return ResourceManager.GetString("COL_SUPPLIER_NAME", _resourceCulture); } }
+        /// <summary>Looks up "T".</summary>
+        public static string COL_T { get { return ResourceManager.GetString("COL_T", _resourceCulture); } }
+        /// <summary>Looks up "Tax Base".</summary>
+        public static string COL_TAX_BASE { get { return ResourceManager.GetString("COL_TAX_BASE", _resourceCulture); } }
+        /// <summary>Looks up "Tax Code".</summary>
+        public static string COL_TAX_CODE { get { return ResourceManager.GetString("COL_TAX_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Transfer".</summary>
+        public static string COL_TRANSFER { get { return ResourceManager.GetString("COL_TRANSFER", _resourceCulture); } }
+        /// <summary>Looks up "Zip".</summary>
+        public static string COL_ZIP { get { return ResourceManager.GetString("COL_ZIP", _resourceCulture); } }
+        /// <summary>Looks up "Attribute".</summary>
+        public static string CONCAT_COL_ATTR { get { return ResourceManager.GetString("CONCAT_COL_ATTR", _resourceCulture); } }
+        /// <summary>Looks up "Codes".</summary>
+        public static string CONCAT_COL_CODES { get { return ResourceManager.GetString("CONCAT_COL_CODES", _resourceCulture); } }
+        /// <summary>Looks up "Config Option Purchase Order Show Hide Details Pane Description".</summary>
+        public static string CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_DETAILS_PANE_DESCRIPTION { get { return ResourceManager.GetString("CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_DETAILS_PANE_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "Config Option Purchase Order Show Hide Option".</summary>
+        public static string CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_OPTION { get { return ResourceManager.GetString("CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_OPTION", _resourceCulture); } }
+        /// <summary>Looks up "Config Option Supplier Cost Update Description".</summary>
+        public static string CONFIG_OPTION_SUPP_COST_UPDATE_DESCRIPTION { get { return ResourceManager.GetString("CONFIG_OPTION_SUPP_COST_UPDATE_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "Config Option Update Supplier Cost Taxrate From PO".</summary>
+        public static string CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO { get { return ResourceManager.GetString("CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO", _resourceCulture); } }
+        /// <summary>Looks up "Confirm Item Save".</summary>
+        public static string CONFIRM_ITEM_SAVE { get { return ResourceManager.GetString("CONFIRM_ITEM_SAVE", _resourceCulture); } }
+        /// <summary>Looks up "Connect TO HQ".</summary>
+        public static string CONNECT_TO_HQ { get { return ResourceManager.GetString("CONNECT_TO_HQ", _resourceCulture); } }
+        /// <summary>Looks up "Constant 1".</summary>
+        public static string CONSTANT1 { get { return ResourceManager.GetString("CONSTANT1", _resourceCulture); } }
+        /// <summary>Looks up "Constant 2".</summary>
+        public static string CONSTANT2 { get { return ResourceManager.GetString("CONSTANT2", _resourceCulture); } }
+        /// <summary>Looks up "Constant 3".</summary>
+        public static string CONSTANT3 { get { return ResourceManager.GetString("CONSTANT3", _resourceCulture); } }
+        /// <summary>Looks up "Ctl Loc Grid 0".</summary>
+        public static string CTL_LOC_GRID0 { get { return ResourceManager.GetString("CTL_LOC_GRID0", _resourceCulture); } }
+        /// <summary>Looks up "Ctl Loc Grid 1".</summary>
+        public static string CTL_LOC_GRID1 { get { return ResourceManager.GetString("CTL_LOC_GRID1", _resourceCulture); } }
+        /// <summary>Looks up "Ctl Std Flt Af".</summary>
+        public static string CTL_STD_FLT_AF { get { return ResourceManager.GetString("CTL_STD_FLT_AF", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Alphanum Az Az 09".</summary>
+        public static string CTLUSERFIELD_ALPHANUM_AZ__az_09 { get { return ResourceManager.GetString("CTLUSERFIELD_ALPHANUM_AZ__az_09", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Lowercase Alphanum Az 09".</summary>
+        public static string CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Lowercase Az".</summary>
+        public static string CTLUSERFIELD_LOWERCASE_az { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_az", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Numbers 09".</summary>
+        public static string CTLUSERFIELD_NUMBERS_09 { get { return ResourceManager.GetString("CTLUSERFIELD_NUMBERS_09", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Uppercase Alphanum Az 09".</summary>
+        public static string CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
+        /// <summary>Looks up "Ctluserfield Uppercase Az".</summary>
+        public static string CTLUSERFIELD_UPPERCASE_AZ { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_AZ", _resourceCulture); } }
+        /// <summary>Looks up "Customer Account Number".</summary>
+        public static string CUST_ACC_NUM { get { return ResourceManager.GetString("CUST_ACC_NUM", _resourceCulture); } }
+        /// <summary>Looks up "Fname".</summary>
+        public static string CUST_LBL_FNAME { get { return ResourceManager.GetString("CUST_LBL_FNAME", _resourceCulture); } }
+        /// <summary>Looks up "Lname".</summary>
+        public static string CUST_LBL_LNAME { get { return ResourceManager.GetString("CUST_LBL_LNAME", _resourceCulture); } }
+        /// <summary>Looks up "Notes".</summary>
+        public static string CUST_LBL_NOTES { get { return ResourceManager.GetString("CUST_LBL_NOTES", _resourceCulture); } }
+        /// <summary>Looks up "Voucher".</summary>
+        public static string CUST_LBL_VOUCHER { get { return ResourceManager.GetString("CUST_LBL_VOUCHER", _resourceCulture); } }
+        /// <summary>Looks up "Additional".</summary>
+        public static string CUST_TAB_ADDITIONAL { get { return ResourceManager.GetString("CUST_TAB_ADDITIONAL", _resourceCulture); } }
+        /// <summary>Looks up "Custoptional".</summary>
+        public static string CUST_TAB_CUSTOPTIONAL { get { return ResourceManager.GetString("CUST_TAB_CUSTOPTIONAL", _resourceCulture); } }
+        /// <summary>Looks up "Date Ddmmyy".</summary>
+        public static string DATE_DDMMYY { get { return ResourceManager.GetString("DATE_DDMMYY", _resourceCulture); } }
+        /// <summary>Looks up "Department Code".</summary>
+        public static string DEPT_CODE { get { return ResourceManager.GetString("DEPT_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Description".</summary>
+        public static string DESCRIPTION_CAPTION { get { return ResourceManager.GetString("DESCRIPTION_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Discount Mixmatch Percentoff".</summary>
+        public static string DISCOUNT_MIXMATCH_PERCENTOFF { get { return ResourceManager.GetString("DISCOUNT_MIXMATCH_PERCENTOFF", _resourceCulture); } }
+        /// <summary>Looks up "Discount Mixmatch Unitprice".</summary>
+        public static string DISCOUNT_MIXMATCH_UNITPRICE { get { return ResourceManager.GetString("DISCOUNT_MIXMATCH_UNITPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Discount Option 1".</summary>
+        public static string DISCOUNT_OPTION1_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION1_LBL", _resourceCulture); } }
+        /// <summary>Looks up "Discount Option 2".</summary>
+        public static string DISCOUNT_OPTION2_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION2_LBL", _resourceCulture); } }
+        /// <summary>Looks up "Discount Option 3".</summary>
+        public static string DISCOUNT_OPTION3_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION3_LBL", _resourceCulture); } }
+        /// <summary>Looks up "Discount Option 4".</summary>
+        public static string DISCOUNT_OPTION4_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION4_LBL", _resourceCulture); } }
+        /// <summary>Looks up "Discount Xy Percentoff".</summary>
+        public static string DISCOUNT_XY_PERCENTOFF { get { return ResourceManager.GetString("DISCOUNT_XY_PERCENTOFF", _resourceCulture); } }
+        /// <summary>Looks up "Discount Xy Unitprice".</summary>
+        public static string DISCOUNT_XY_UNITPRICE { get { return ResourceManager.GetString("DISCOUNT_XY_UNITPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Display Out Of Stock".</summary>
+        public static string DISPLAY_OUT_OF_STOCK { get { return ResourceManager.GetString("DISPLAY_OUT_OF_STOCK", _resourceCulture); } }
+        /// <summary>Looks up "Display Unknown Item Screen".</summary>
+        public static string DISPLAY_UNKNOWN_ITEM_SCREEN { get { return ResourceManager.GetString("DISPLAY_UNKNOWN_ITEM_SCREEN", _resourceCulture); } }
+        /// <summary>Looks up "Do Not Allow TO Edit I Tem Cost".</summary>
+        public static string DO_NOT_ALLOW_TO_EDIT_iTEM_COST { get { return ResourceManager.GetString("DO_NOT_ALLOW_TO_EDIT_iTEM_COST", _resourceCulture); } }
+        /// <summary>Looks up "Donot Allow Sale Items Out Of Stock".</summary>
+        public static string DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK { get { return ResourceManager.GetString("DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK", _resourceCulture); } }
+        /// <summary>Looks up "Dont Remb List Sorts".</summary>
+        public static string DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("DONT_REMB_LIST_SORTS", _resourceCulture); } }
+        /// <summary>Looks up "Dont Round Food Stamps".</summary>
+        public static string DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
+        /// <summary>Looks up "Eanble Back Order".</summary>
+        public static string EANBLE_BACK_ORDER { get { return ResourceManager.GetString("EANBLE_BACK_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Enable Force Logon Each Sale".</summary>
+        public static string ENABLE_FORCE_LOGON_EACH_SALE { get { return ResourceManager.GetString("ENABLE_FORCE_LOGON_EACH_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Enable Globle Customer".</summary>
+        public static string ENABLE_GLOBLE_CUST { get { return ResourceManager.GetString("ENABLE_GLOBLE_CUST", _resourceCulture); } }
+        /// <summary>Looks up "Enable Rms Network Service".</summary>
+        public static string ENABLE_RMS_NETWORK_SERVICE { get { return ResourceManager.GetString("ENABLE_RMS_NETWORK_SERVICE", _resourceCulture); } }
+        /// <summary>Looks up "Enforce Unique Serial No.".</summary>
+        public static string ENFORCE_UNIQUE_SERIAL_NO { get { return ResourceManager.GetString("ENFORCE_UNIQUE_SERIAL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Len phy inventory wizard: {0}".</summary>
+        public static string ERR_MSG_LEN_PHY_INV_WIZARD { get { return ResourceManager.GetString("ERR_MSG_LEN_PHY_INV_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "No. data.".</summary>
+        public static string ERR_MSG_NO_DATA { get { return ResourceManager.GetString("ERR_MSG_NO_DATA", _resourceCulture); } }
+        /// <summary>Looks up "Phy inventory wizard: {0}".</summary>
+        public static string ERR_MSG_PHY_INV_WIZARD { get { return ResourceManager.GetString("ERR_MSG_PHY_INV_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Store cannot same.".</summary>
+        public static string ERR_MSG_STORE_CANNOT_SAME { get { return ResourceManager.GetString("ERR_MSG_STORE_CANNOT_SAME", _resourceCulture); } }
+        /// <summary>Looks up "Unique combination.".</summary>
+        public static string ERR_UNIQUE_COMBINATION { get { return ResourceManager.GetString("ERR_UNIQUE_COMBINATION", _resourceCulture); } }
+        /// <summary>Looks up "Error Getdatareader".</summary>
+        public static string ERROR_GETDATAREADER { get { return ResourceManager.GetString("ERROR_GETDATAREADER", _resourceCulture); } }
+        /// <summary>Looks up "Do you want to exit the application?".</summary>
+        public static string EXITMSG { get { return ResourceManager.GetString("EXITMSG", _resourceCulture); } }
+        /// <summary>Looks up "Item Category".</summary>
+        public static string FLD_ITEM_CAT { get { return ResourceManager.GetString("FLD_ITEM_CAT", _resourceCulture); } }
+        /// <summary>Looks up "Item Lc".</summary>
+        public static string FLD_ITEM_LC { get { return ResourceManager.GetString("FLD_ITEM_LC", _resourceCulture); } }
+        /// <summary>Looks up "Item Quantity".</summary>
+        public static string FLD_ITEM_QTY { get { return ResourceManager.GetString("FLD_ITEM_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Item Supplier".</summary>
+        public static string FLD_ITEM_SUPP { get { return ResourceManager.GetString("FLD_ITEM_SUPP", _resourceCulture); } }
+        /// <summary>Looks up "Item Type 0".</summary>
+        public static string FLD_ITEM_TYPE0 { get { return ResourceManager.GetString("FLD_ITEM_TYPE0", _resourceCulture); } }
+        /// <summary>Looks up "Force Open Close Amts".</summary>
+        public static string FORCE_OPEN_CLOSE_AMTS { get { return ResourceManager.GetString("FORCE_OPEN_CLOSE_AMTS", _resourceCulture); } }
+        /// <summary>Looks up "Profile".</summary>
+        public static string FORM_CAPTION_PROFILE { get { return ResourceManager.GetString("FORM_CAPTION_PROFILE", _resourceCulture); } }
+        /// <summary>Looks up "Barc".</summary>
+        public static string FRM_CONF_OPT_BARC { get { return ResourceManager.GetString("FRM_CONF_OPT_BARC", _resourceCulture); } }
+        /// <summary>Looks up "Op".</summary>
+        public static string FRM_CONF_TAB_OP { get { return ResourceManager.GetString("FRM_CONF_TAB_OP", _resourceCulture); } }
+        /// <summary>Looks up "Cost Adjustment Wiz".</summary>
+        public static string FRM_COST_ADJUSTMENT_WIZ { get { return ResourceManager.GetString("FRM_COST_ADJUSTMENT_WIZ", _resourceCulture); } }
+        /// <summary>Looks up "Header Open And Closed Batches".</summary>
+        public static string FRM_HEADER_OPEN_AND_CLOSED_BATCHES { get { return ResourceManager.GetString("FRM_HEADER_OPEN_AND_CLOSED_BATCHES", _resourceCulture); } }
+        /// <summary>Looks up "Import Data".</summary>
+        public static string FRM_IMPORT_DATA { get { return ResourceManager.GetString("FRM_IMPORT_DATA", _resourceCulture); } }
+        /// <summary>Looks up "Item Cost".</summary>
+        public static string FRM_ITEM_COST { get { return ResourceManager.GetString("FRM_ITEM_COST", _resourceCulture); } }
+        /// <summary>Looks up "List Search 2".</summary>
+        public static string FRM_LIST_SEARCH2 { get { return ResourceManager.GetString("FRM_LIST_SEARCH2", _resourceCulture); } }
+        /// <summary>Looks up "Listset".</summary>
+        public static string FRM_LISTSET { get { return ResourceManager.GetString("FRM_LISTSET", _resourceCulture); } }
+        /// <summary>Looks up "Listview".</summary>
+        public static string FRM_LISTVIEW { get { return ResourceManager.GetString("FRM_LISTVIEW", _resourceCulture); } }
+        /// <summary>Looks up "Name Account".</summary>
+        public static string FRM_NAME_ACCOUNT { get { return ResourceManager.GetString("FRM_NAME_ACCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Name Discount".</summary>
+        public static string FRM_NAME_DISCOUNT { get { return ResourceManager.GetString("FRM_NAME_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Name Item".</summary>
+        public static string FRM_NAME_ITEM { get { return ResourceManager.GetString("FRM_NAME_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Name item.".</summary>
+        public static string FRM_NAME_ITEM_MSG { get { return ResourceManager.GetString("FRM_NAME_ITEM_MSG", _resourceCulture); } }
+        /// <summary>Looks up "001".</summary>
+        public static string FRM_PRICERND_TXT_001 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_001", _resourceCulture); } }
+        /// <summary>Looks up "002".</summary>
+        public static string FRM_PRICERND_TXT_002 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_002", _resourceCulture); } }
+        /// <summary>Looks up "003".</summary>
+        public static string FRM_PRICERND_TXT_003 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_003", _resourceCulture); } }
+        /// <summary>Looks up "004".</summary>
+        public static string FRM_PRICERND_TXT_004 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_004", _resourceCulture); } }
+        /// <summary>Looks up "006".</summary>
+        public static string FRM_PRICERND_TXT_006 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_006", _resourceCulture); } }
+        /// <summary>Looks up "Name".</summary>
+        public static string FRM_PSW_TXT_NAME { get { return ResourceManager.GetString("FRM_PSW_TXT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Reindex".</summary>
+        public static string FRM_REINDEX { get { return ResourceManager.GetString("FRM_REINDEX", _resourceCulture); } }
+        /// <summary>Looks up "Select Code".</summary>
+        public static string FRM_SELECT_CODE { get { return ResourceManager.GetString("FRM_SELECT_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Select Name".</summary>
+        public static string FRM_SELECT_NAME { get { return ResourceManager.GetString("FRM_SELECT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Title New Query".</summary>
+        public static string FRM_TITLE_NEW_QUERY { get { return ResourceManager.GetString("FRM_TITLE_NEW_QUERY", _resourceCulture); } }
+        /// <summary>Looks up "The settings have changed. The application will now restart.".</summary>
+        public static string GLOBLE_APP_RESTART { get { return ResourceManager.GetString("GLOBLE_APP_RESTART", _resourceCulture); } }
+        /// <summary>Looks up "Grb Salesrepr Comm".</summary>
+        public static string GRB_SALESREPR_COMM { get { return ResourceManager.GetString("GRB_SALESREPR_COMM", _resourceCulture); } }
+        /// <summary>Looks up "Grid Header Batch".</summary>
+        public static string GRID_HEADER_BATCH { get { return ResourceManager.GetString("GRID_HEADER_BATCH", _resourceCulture); } }
+        /// <summary>Looks up "Block Sales".</summary>
+        public static string GRP_BLOCK_SALES { get { return ResourceManager.GetString("GRP_BLOCK_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Data Options".</summary>
+        public static string GRP_CAPTION_DATA_OPTIONS { get { return ResourceManager.GetString("GRP_CAPTION_DATA_OPTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Manage Aliases".</summary>
+        public static string GRP_CAPTION_MANAGE_ALIASES { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_ALIASES", _resourceCulture); } }
+        /// <summary>Looks up "Manage Kits".</summary>
+        public static string GRP_CAPTION_MANAGE_KITS { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_KITS", _resourceCulture); } }
+        /// <summary>Looks up "Manage Serials".</summary>
+        public static string GRP_CAPTION_MANAGE_SERIALS { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SERIALS", _resourceCulture); } }
+        /// <summary>Looks up "Manage Substi".</summary>
+        public static string GRP_CAPTION_MANAGE_SUBSTI { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SUBSTI", _resourceCulture); } }
+        /// <summary>Looks up "Manage Supplier".</summary>
+        public static string GRP_CAPTION_MANAGE_SUPP { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SUPP", _resourceCulture); } }
+        /// <summary>Looks up "Commission Basis".</summary>
+        public static string GRP_COMMISSION_BASIS { get { return ResourceManager.GetString("GRP_COMMISSION_BASIS", _resourceCulture); } }
+        /// <summary>Looks up "Commission Schedule".</summary>
+        public static string GRP_COMMISSION_SCHEDULE { get { return ResourceManager.GetString("GRP_COMMISSION_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Import File Specification".</summary>
+        public static string GRP_IMPORT_FILE_SPECIFICATION { get { return ResourceManager.GetString("GRP_IMPORT_FILE_SPECIFICATION", _resourceCulture); } }
+        /// <summary>Looks up "Item Lookup Codes".</summary>
+        public static string GRP_ITEM_LOOKUP_CODES { get { return ResourceManager.GetString("GRP_ITEM_LOOKUP_CODES", _resourceCulture); } }
+        /// <summary>Looks up "Last Counted".</summary>
+        public static string GRP_LAST_COUNTED { get { return ResourceManager.GetString("GRP_LAST_COUNTED", _resourceCulture); } }
+        /// <summary>Looks up "Number Of Label Per Item".</summary>
+        public static string GRP_NUM_OF_LABEL_PER_ITEM { get { return ResourceManager.GetString("GRP_NUM_OF_LABEL_PER_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Order Guidence".</summary>
+        public static string GRP_ORDER_GUIDENCE { get { return ResourceManager.GetString("GRP_ORDER_GUIDENCE", _resourceCulture); } }
+        /// <summary>Looks up "Over Limit".</summary>
+        public static string GRP_OVER_LIMIT { get { return ResourceManager.GetString("GRP_OVER_LIMIT", _resourceCulture); } }
+        /// <summary>Looks up "Price Bounds".</summary>
+        public static string GRP_PRICE_BOUNDS { get { return ResourceManager.GetString("GRP_PRICE_BOUNDS", _resourceCulture); } }
+        /// <summary>Looks up "Sales History".</summary>
+        public static string GRP_SALES_HISTORY { get { return ResourceManager.GetString("GRP_SALES_HISTORY", _resourceCulture); } }
+        /// <summary>Looks up "Selection Opt".</summary>
+        public static string GRP_SELECTION_OPT { get { return ResourceManager.GetString("GRP_SELECTION_OPT", _resourceCulture); } }
+        /// <summary>Looks up "Grpbox Options".</summary>
+        public static string GRPBOX_OPTIONS { get { return ResourceManager.GetString("GRPBOX_OPTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Hist Posted Rcpts".</summary>
+        public static string HIST_POSTED_RCPTS { get { return ResourceManager.GetString("HIST_POSTED_RCPTS", _resourceCulture); } }
+        /// <summary>Looks up "Import Order Log Not Belong TO Selected Supplier".</summary>
+        public static string ImportOrder_Log_NotBelongToSelectedSupplier { get { return ResourceManager.GetString("ImportOrder_Log_NotBelongToSelectedSupplier", _resourceCulture); } }
+        /// <summary>Looks up "Import Order Log Not Exist".</summary>
+        public static string ImportOrder_Log_NotExist { get { return ResourceManager.GetString("ImportOrder_Log_NotExist", _resourceCulture); } }
+        /// <summary>Looks up "Import Order Log Not On Order: {0}".</summary>
+        public static string ImportOrder_Log_NotOnOrder { get { return ResourceManager.GetString("ImportOrder_Log_NotOnOrder", _resourceCulture); } }
+        /// <summary>Looks up "Import Order Log Not Order".</summary>
+        public static string ImportOrder_Log_NotOrder { get { return ResourceManager.GetString("ImportOrder_Log_NotOrder", _resourceCulture); } }
+        /// <summary>Looks up "Increment Next Number By Is Not A Valid Number".</summary>
+        public static string INCREMENT_NEXT_NUMBER_BY_IS_NOT_A_VALID_NUMBER { get { return ResourceManager.GetString("INCREMENT_NEXT_NUMBER_BY_IS_NOT_A_VALID_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Credit Note".</summary>
+        public static string INV_CR_NOTE { get { return ResourceManager.GetString("INV_CR_NOTE", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Invoice".</summary>
+        public static string INV_INVOICE { get { return ResourceManager.GetString("INV_INVOICE", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Physicalinventory".</summary>
+        public static string INV_PHYSICALINVENTORY { get { return ResourceManager.GetString("INV_PHYSICALINVENTORY", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Supplier".</summary>
+        public static string INV_SUPPLIER { get { return ResourceManager.GetString("INV_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Suppliers".</summary>
+        public static string INV_SUPPLIERS { get { return ResourceManager.GetString("INV_SUPPLIERS", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Worksheet Purchase".</summary>
+        public static string INV_WKSH_PURCHASE { get { return ResourceManager.GetString("INV_WKSH_PURCHASE", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Worksheet Trin".</summary>
+        public static string INV_WKSH_TRIN { get { return ResourceManager.GetString("INV_WKSH_TRIN", _resourceCulture); } }
+        /// <summary>Looks up "Comment".</summary>
+        public static string INVOICE_LBL_COMMENT { get { return ResourceManager.GetString("INVOICE_LBL_COMMENT", _resourceCulture); } }
+        /// <summary>Looks up "Cur".</summary>
+        public static string INVOICE_LBL_CUR { get { return ResourceManager.GetString("INVOICE_LBL_CUR", _resourceCulture); } }
+        /// <summary>Looks up "Delitemcost".</summary>
+        public static string INVOICE_LBL_DELITEMCOST { get { return ResourceManager.GetString("INVOICE_LBL_DELITEMCOST", _resourceCulture); } }
+        /// <summary>Looks up "Deliveryno".</summary>
+        public static string INVOICE_LBL_DELIVERYNO { get { return ResourceManager.GetString("INVOICE_LBL_DELIVERYNO", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Amount".</summary>
+        public static string INVOICE_LBL_INV_AMT { get { return ResourceManager.GetString("INVOICE_LBL_INV_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Dt".</summary>
+        public static string INVOICE_LBL_INV_DT { get { return ResourceManager.GetString("INVOICE_LBL_INV_DT", _resourceCulture); } }
+        /// <summary>Looks up "Invdis".</summary>
+        public static string INVOICE_LBL_INVDIS { get { return ResourceManager.GetString("INVOICE_LBL_INVDIS", _resourceCulture); } }
+        /// <summary>Looks up "Invoiceno".</summary>
+        public static string INVOICE_LBL_INVOICENO { get { return ResourceManager.GetString("INVOICE_LBL_INVOICENO", _resourceCulture); } }
+        /// <summary>Looks up "Invoicestatus".</summary>
+        public static string INVOICE_LBL_INVOICESTATUS { get { return ResourceManager.GetString("INVOICE_LBL_INVOICESTATUS", _resourceCulture); } }
+        /// <summary>Looks up "Itemcost".</summary>
+        public static string INVOICE_LBL_ITEMCOST { get { return ResourceManager.GetString("INVOICE_LBL_ITEMCOST", _resourceCulture); } }
+        /// <summary>Looks up "Localcur".</summary>
+        public static string INVOICE_LBL_LOCALCUR { get { return ResourceManager.GetString("INVOICE_LBL_LOCALCUR", _resourceCulture); } }
+        /// <summary>Looks up "Postingdt".</summary>
+        public static string INVOICE_LBL_POSTINGDT { get { return ResourceManager.GetString("INVOICE_LBL_POSTINGDT", _resourceCulture); } }
+        /// <summary>Looks up "Purchaser".</summary>
+        public static string INVOICE_LBL_PURCHASER { get { return ResourceManager.GetString("INVOICE_LBL_PURCHASER", _resourceCulture); } }
+        /// <summary>Looks up "Qtydelni".</summary>
+        public static string INVOICE_LBL_QTYDELNI { get { return ResourceManager.GetString("INVOICE_LBL_QTYDELNI", _resourceCulture); } }
+        /// <summary>Looks up "Referance".</summary>
+        public static string INVOICE_LBL_REFERANCE { get { return ResourceManager.GetString("INVOICE_LBL_REFERANCE", _resourceCulture); } }
+        /// <summary>Looks up "Salestax".</summary>
+        public static string INVOICE_LBL_SALESTAX { get { return ResourceManager.GetString("INVOICE_LBL_SALESTAX", _resourceCulture); } }
+        /// <summary>Looks up "Subtotal".</summary>
+        public static string INVOICE_LBL_SUBTOTAL { get { return ResourceManager.GetString("INVOICE_LBL_SUBTOTAL", _resourceCulture); } }
+        /// <summary>Looks up "Suppinv No.".</summary>
+        public static string INVOICE_LBL_SUPPINV_NO { get { return ResourceManager.GetString("INVOICE_LBL_SUPPINV_NO", _resourceCulture); } }
+        /// <summary>Looks up "Suppliername".</summary>
+        public static string INVOICE_LBL_SUPPLIERNAME { get { return ResourceManager.GetString("INVOICE_LBL_SUPPLIERNAME", _resourceCulture); } }
+        /// <summary>Looks up "Terms".</summary>
+        public static string INVOICE_LBL_TERMS { get { return ResourceManager.GetString("INVOICE_LBL_TERMS", _resourceCulture); } }
+        /// <summary>Looks up "Invoiceitemcard".</summary>
+        public static string INVOICEITEMCARD_FORM_CAPTION { get { return ResourceManager.GetString("INVOICEITEMCARD_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Details".</summary>
+        public static string INVOICEITEMCARD_LBL_DETAILS { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_DETAILS", _resourceCulture); } }
+        /// <summary>Looks up "Extcost".</summary>
+        public static string INVOICEITEMCARD_LBL_EXTCOST { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_EXTCOST", _resourceCulture); } }
+        /// <summary>Looks up "Linedis".</summary>
+        public static string INVOICEITEMCARD_LBL_LINEDIS { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_LINEDIS", _resourceCulture); } }
+        /// <summary>Looks up "Lineno".</summary>
+        public static string INVOICEITEMCARD_LBL_LINENO { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_LINENO", _resourceCulture); } }
+        /// <summary>Looks up "Orderno".</summary>
+        public static string INVOICEITEMCARD_LBL_ORDERNO { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_ORDERNO", _resourceCulture); } }
+        /// <summary>Looks up "Ordernumber".</summary>
+        public static string INVOICEITEMCARD_LBL_ORDERNUMBER { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_ORDERNUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Unitcost".</summary>
+        public static string INVOICEITEMCARD_LBL_UNITCOST { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_UNITCOST", _resourceCulture); } }
+        /// <summary>Looks up "Invoices".</summary>
+        public static string INVOICES_FORM_CAPTION { get { return ResourceManager.GetString("INVOICES_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Caption 1".</summary>
+        public static string INVOICES_TAB_CAPTION1 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION1", _resourceCulture); } }
+        /// <summary>Looks up "Caption 2".</summary>
+        public static string INVOICES_TAB_CAPTION2 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION2", _resourceCulture); } }
+        /// <summary>Looks up "Caption 3".</summary>
+        public static string INVOICES_TAB_CAPTION3 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION3", _resourceCulture); } }
+        /// <summary>Looks up "Item Barcode".</summary>
+        public static string ITEM_BARCODE_CAPTION { get { return ResourceManager.GetString("ITEM_BARCODE_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Availqty".</summary>
+        public static string ITEM_COLCAP_AVAILQTY { get { return ResourceManager.GetString("ITEM_COLCAP_AVAILQTY", _resourceCulture); } }
+        /// <summary>Looks up "Extdesc".</summary>
+        public static string ITEM_COLCAP_EXTDESC { get { return ResourceManager.GetString("ITEM_COLCAP_EXTDESC", _resourceCulture); } }
+        /// <summary>Looks up "Itemlc".</summary>
+        public static string ITEM_COLCAP_ITEMLC { get { return ResourceManager.GetString("ITEM_COLCAP_ITEMLC", _resourceCulture); } }
+        /// <summary>Looks up "Itemty".</summary>
+        public static string ITEM_COLCAP_ITEMTY { get { return ResourceManager.GetString("ITEM_COLCAP_ITEMTY", _resourceCulture); } }
+        /// <summary>Looks up "Lastcost".</summary>
+        public static string ITEM_COLCAP_LASTCOST { get { return ResourceManager.GetString("ITEM_COLCAP_LASTCOST", _resourceCulture); } }
+        /// <summary>Looks up "Lastsold".</summary>
+        public static string ITEM_COLCAP_LASTSOLD { get { return ResourceManager.GetString("ITEM_COLCAP_LASTSOLD", _resourceCulture); } }
+        /// <summary>Looks up "Pricea".</summary>
+        public static string ITEM_COLCAP_PRICEA { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEA", _resourceCulture); } }
+        /// <summary>Looks up "Priceb".</summary>
+        public static string ITEM_COLCAP_PRICEB { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEB", _resourceCulture); } }
+        /// <summary>Looks up "Pricec".</summary>
+        public static string ITEM_COLCAP_PRICEC { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEC", _resourceCulture); } }
+        /// <summary>Looks up "Subdesc 1".</summary>
+        public static string ITEM_COLCAP_SUBDESC1 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC1", _resourceCulture); } }
+        /// <summary>Looks up "Subdesc 2".</summary>
+        public static string ITEM_COLCAP_SUBDESC2 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC2", _resourceCulture); } }
+        /// <summary>Looks up "Subdesc 3".</summary>
+        public static string ITEM_COLCAP_SUBDESC3 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC3", _resourceCulture); } }
+        /// <summary>Looks up "Supname".</summary>
+        public static string ITEM_COLCAP_SUPNAME { get { return ResourceManager.GetString("ITEM_COLCAP_SUPNAME", _resourceCulture); } }
+        /// <summary>Looks up "Item Lookup Code Has Been Assigned".</summary>
+        public static string ITEM_LOOKUP_CODE_HAS_BEEN_ASSIGNED { get { return ResourceManager.GetString("ITEM_LOOKUP_CODE_HAS_BEEN_ASSIGNED", _resourceCulture); } }
+        /// <summary>Looks up "Item Lookup Codes Cannot Exceed 25 Characters".</summary>
+        public static string ITEM_LOOKUP_CODES_CANNOT_EXCEED_25_CHARACTERS { get { return ResourceManager.GetString("ITEM_LOOKUP_CODES_CANNOT_EXCEED_25_CHARACTERS", _resourceCulture); } }
+        /// <summary>Looks up "Item Move His Report".</summary>
+        public static string ITEM_MOVE_HIS_REPORT { get { return ResourceManager.GetString("ITEM_MOVE_HIS_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Item Purch UOM".</summary>
+        public static string ITEM_PURCH_UOM { get { return ResourceManager.GetString("ITEM_PURCH_UOM", _resourceCulture); } }
+        /// <summary>Looks up "Currencycode".</summary>
+        public static string ITEMADDPRICE_LBL_CURRENCYCODE { get { return ResourceManager.GetString("ITEMADDPRICE_LBL_CURRENCYCODE", _resourceCulture); } }
+        /// <summary>Looks up "Supcost".</summary>
+        public static string ITEMADDPRICE_LBL_SUPCOST { get { return ResourceManager.GetString("ITEMADDPRICE_LBL_SUPCOST", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard".</summary>
+        public static string ITEMCARD_FORM_CAPTION { get { return ResourceManager.GetString("ITEMCARD_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Current".</summary>
+        public static string ITEMCARD_GRB_CURRENT { get { return ResourceManager.GetString("ITEMCARD_GRB_CURRENT", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb History".</summary>
+        public static string ITEMCARD_GRB_HISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_HISTORY", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Kpidata".</summary>
+        public static string ITEMCARD_GRB_KPIDATA { get { return ResourceManager.GetString("ITEMCARD_GRB_KPIDATA", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Orderguidance".</summary>
+        public static string ITEMCARD_GRB_ORDERGUIDANCE { get { return ResourceManager.GetString("ITEMCARD_GRB_ORDERGUIDANCE", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Orderhistory".</summary>
+        public static string ITEMCARD_GRB_ORDERHISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_ORDERHISTORY", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Reorder".</summary>
+        public static string ITEMCARD_GRB_REORDER { get { return ResourceManager.GetString("ITEMCARD_GRB_REORDER", _resourceCulture); } }
+        /// <summary>Looks up "Itemcard Grb Salehistory".</summary>
+        public static string ITEMCARD_GRB_SALEHISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_SALEHISTORY", _resourceCulture); } }
+        /// <summary>Looks up "Binloc".</summary>
+        public static string ITEMCARD_LBL_BINLOC { get { return ResourceManager.GetString("ITEMCARD_LBL_BINLOC", _resourceCulture); } }
+        /// <summary>Looks up "Childquantity".</summary>
+        public static string ITEMCARD_LBL_CHILDQUANTITY { get { return ResourceManager.GetString("ITEMCARD_LBL_CHILDQUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Childreorder".</summary>
+        public static string ITEMCARD_LBL_CHILDREORDER { get { return ResourceManager.GetString("ITEMCARD_LBL_CHILDREORDER", _resourceCulture); } }
+        /// <summary>Looks up "Donotorder".</summary>
+        public static string ITEMCARD_LBL_DONOTORDER { get { return ResourceManager.GetString("ITEMCARD_LBL_DONOTORDER", _resourceCulture); } }
+        /// <summary>Looks up "Item Type".</summary>
+        public static string ITEMCARD_LBL_ITEMTYPE { get { return ResourceManager.GetString("ITEMCARD_LBL_ITEMTYPE", _resourceCulture); } }
+        /// <summary>Looks up "Memberof".</summary>
+        public static string ITEMCARD_LBL_MEMBEROF { get { return ResourceManager.GetString("ITEMCARD_LBL_MEMBEROF", _resourceCulture); } }
+        /// <summary>Looks up "Parentitem".</summary>
+        public static string ITEMCARD_LBL_PARENTITEM { get { return ResourceManager.GetString("ITEMCARD_LBL_PARENTITEM", _resourceCulture); } }
+        /// <summary>Looks up "Purchaseuom".</summary>
+        public static string ITEMCARD_LBL_PURCHASEUOM { get { return ResourceManager.GetString("ITEMCARD_LBL_PURCHASEUOM", _resourceCulture); } }
+        /// <summary>Looks up "Tarewt".</summary>
+        public static string ITEMCARD_LBL_TAREWT { get { return ResourceManager.GetString("ITEMCARD_LBL_TAREWT", _resourceCulture); } }
+        /// <summary>Looks up "Unitofm".</summary>
+        public static string ITEMCARD_LBL_UNITOFM { get { return ResourceManager.GetString("ITEMCARD_LBL_UNITOFM", _resourceCulture); } }
+        /// <summary>Looks up "Unmqty 1".</summary>
+        public static string ITEMCARD_LBL_UNMQTY1 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY1", _resourceCulture); } }
+        /// <summary>Looks up "Unmqty 2".</summary>
+        public static string ITEMCARD_LBL_UNMQTY2 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY2", _resourceCulture); } }
+        /// <summary>Looks up "Unmqty 3".</summary>
+        public static string ITEMCARD_LBL_UNMQTY3 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY3", _resourceCulture); } }
+        /// <summary>Looks up "Caption".</summary>
+        public static string ITEMCARD_TAB_CAPTION { get { return ResourceManager.GetString("ITEMCARD_TAB_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Purchase".</summary>
+        public static string ITEMCARD_TAB_PURCHASE { get { return ResourceManager.GetString("ITEMCARD_TAB_PURCHASE", _resourceCulture); } }
+        /// <summary>Looks up "Pricerules".</summary>
+        public static string ITEMFORMULA_CMD_PRICERULES { get { return ResourceManager.GetString("ITEMFORMULA_CMD_PRICERULES", _resourceCulture); } }
+        /// <summary>Looks up "Itemformula".</summary>
+        public static string ITEMFORMULA_FORM_CAPTION { get { return ResourceManager.GetString("ITEMFORMULA_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Itemformula Grb Fieldname".</summary>
+        public static string ITEMFORMULA_GRB_FIELDNAME { get { return ResourceManager.GetString("ITEMFORMULA_GRB_FIELDNAME", _resourceCulture); } }
+        /// <summary>Looks up "Rounding".</summary>
+        public static string ITEMFORMULA_LBL_ROUNDING { get { return ResourceManager.GetString("ITEMFORMULA_LBL_ROUNDING", _resourceCulture); } }
+        /// <summary>Looks up "Itemlist".</summary>
+        public static string ITEMLIST_FORM_CAPTION { get { return ResourceManager.GetString("ITEMLIST_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Itemlookupcode".</summary>
+        public static string ITEMLOOKUPCODE { get { return ResourceManager.GetString("ITEMLOOKUPCODE", _resourceCulture); } }
+        /// <summary>Looks up "Itemmatrix".</summary>
+        public static string ITEMMATRIX_FORM_CAPTION { get { return ResourceManager.GetString("ITEMMATRIX_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Dim".</summary>
+        public static string ITEMMATRIX_LBL_DIM { get { return ResourceManager.GetString("ITEMMATRIX_LBL_DIM", _resourceCulture); } }
+        /// <summary>Looks up "Itemmove".</summary>
+        public static string ITEMMOVE_FORM_CAPTION { get { return ResourceManager.GetString("ITEMMOVE_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Pon".</summary>
+        public static string ITEMMOVE_LBL_PON { get { return ResourceManager.GetString("ITEMMOVE_LBL_PON", _resourceCulture); } }
+        /// <summary>Looks up "Quantity".</summary>
+        public static string ITEMMOVE_LBL_QUANTITY { get { return ResourceManager.GetString("ITEMMOVE_LBL_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Serial".</summary>
+        public static string ITEMMOVE_LBL_SERIAL { get { return ResourceManager.GetString("ITEMMOVE_LBL_SERIAL", _resourceCulture); } }
+        /// <summary>Looks up "Trans".</summary>
+        public static string ITEMMOVE_LBL_TRANS { get { return ResourceManager.GetString("ITEMMOVE_LBL_TRANS", _resourceCulture); } }
+        /// <summary>Looks up "Itemprice".</summary>
+        public static string ITEMPRICE_FORM_CAPTION { get { return ResourceManager.GetString("ITEMPRICE_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Itemprice Grb Buydownpricing".</summary>
+        public static string ITEMPRICE_GRB_BUYDOWNPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_BUYDOWNPRICING", _resourceCulture); } }
+        /// <summary>Looks up "Itemprice Grb Genpricing".</summary>
+        public static string ITEMPRICE_GRB_GENPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_GENPRICING", _resourceCulture); } }
+        /// <summary>Looks up "Itemprice Grb Pricebound".</summary>
+        public static string ITEMPRICE_GRB_PRICEBOUND { get { return ResourceManager.GetString("ITEMPRICE_GRB_PRICEBOUND", _resourceCulture); } }
+        /// <summary>Looks up "Itemprice Grb Salepricing".</summary>
+        public static string ITEMPRICE_GRB_SALEPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_SALEPRICING", _resourceCulture); } }
+        /// <summary>Looks up "Cost".</summary>
+        public static string ITEMPRICE_LBL_COST { get { return ResourceManager.GetString("ITEMPRICE_LBL_COST", _resourceCulture); } }
+        /// <summary>Looks up "Localcost".</summary>
+        public static string ITEMPRICE_LBL_LOCALCOST { get { return ResourceManager.GetString("ITEMPRICE_LBL_LOCALCOST", _resourceCulture); } }
+        /// <summary>Looks up "Minorder".</summary>
+        public static string ITEMPRICE_LBL_MINORDER { get { return ResourceManager.GetString("ITEMPRICE_LBL_MINORDER", _resourceCulture); } }
+        /// <summary>Looks up "Mpq".</summary>
+        public static string ITEMPRICE_LBL_MPQ { get { return ResourceManager.GetString("ITEMPRICE_LBL_MPQ", _resourceCulture); } }
+        /// <summary>Looks up "Primary".</summary>
+        public static string ITEMPRICE_LBL_PRIMARY { get { return ResourceManager.GetString("ITEMPRICE_LBL_PRIMARY", _resourceCulture); } }
+        /// <summary>Looks up "Reorder".</summary>
+        public static string ITEMPRICE_LBL_REORDER { get { return ResourceManager.GetString("ITEMPRICE_LBL_REORDER", _resourceCulture); } }
+        /// <summary>Looks up "Supplier".</summary>
+        public static string ITEMPRICE_LBL_SUPPLIER { get { return ResourceManager.GetString("ITEMPRICE_LBL_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Supplier".</summary>
+        public static string ITEMPRICE_TAB_LBL_SUPPLIER { get { return ResourceManager.GetString("ITEMPRICE_TAB_LBL_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Itemonsale".</summary>
+        public static string ITEMPRICING_CHK_ITEMONSALE { get { return ResourceManager.GetString("ITEMPRICING_CHK_ITEMONSALE", _resourceCulture); } }
+        /// <summary>Looks up "Lowerbound".</summary>
+        public static string ITEMPRICING_LBL_LOWERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_LOWERBOUND", _resourceCulture); } }
+        /// <summary>Looks up "Msrp".</summary>
+        public static string ITEMPRICING_LBL_MSRP { get { return ResourceManager.GetString("ITEMPRICING_LBL_MSRP", _resourceCulture); } }
+        /// <summary>Looks up "Profitmargin".</summary>
+        public static string ITEMPRICING_LBL_PROFITMARGIN { get { return ResourceManager.GetString("ITEMPRICING_LBL_PROFITMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Saleprice".</summary>
+        public static string ITEMPRICING_LBL_SALEPRICE { get { return ResourceManager.GetString("ITEMPRICING_LBL_SALEPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Upperbound".</summary>
+        public static string ITEMPRICING_LBL_UPPERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_UPPERBOUND", _resourceCulture); } }
+        /// <summary>Looks up "Buydnprice".</summary>
+        public static string ITEMPRICING_OPT_BUYDNPRICE { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Buydnqun".</summary>
+        public static string ITEMPRICING_OPT_BUYDNQUN { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNQUN", _resourceCulture); } }
+        /// <summary>Looks up "Period".</summary>
+        public static string ITEMPRICING_OPT_PERIOD { get { return ResourceManager.GetString("ITEMPRICING_OPT_PERIOD", _resourceCulture); } }
+        /// <summary>Looks up "Schedule".</summary>
+        public static string ITEMPRICING_OPT_SCHEDULE { get { return ResourceManager.GetString("ITEMPRICING_OPT_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "UOM".</summary>
+        public static string ITEMPRICING_OPT_UOM { get { return ResourceManager.GetString("ITEMPRICING_OPT_UOM", _resourceCulture); } }
+        /// <summary>Looks up "Itemprofile Checktitle: {0}".</summary>
+        public static string ITEMPROFILE_CHECKTITLE { get { return ResourceManager.GetString("ITEMPROFILE_CHECKTITLE", _resourceCulture); } }
+        /// <summary>Looks up "Landscape".</summary>
+        public static string LABELDESIGNER_CHK_LANDSCAPE { get { return ResourceManager.GetString("LABELDESIGNER_CHK_LANDSCAPE", _resourceCulture); } }
+        /// <summary>Looks up "Portrait".</summary>
+        public static string LABELDESIGNER_CHK_PORTRAIT { get { return ResourceManager.GetString("LABELDESIGNER_CHK_PORTRAIT", _resourceCulture); } }
+        /// <summary>Looks up "Bottommargin".</summary>
+        public static string LABELDESIGNER_LBL_BOTTOMMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_BOTTOMMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Colmargin".</summary>
+        public static string LABELDESIGNER_LBL_COLMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_COLMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Cols".</summary>
+        public static string LABELDESIGNER_LBL_COLS { get { return ResourceManager.GetString("LABELDESIGNER_LBL_COLS", _resourceCulture); } }
+        /// <summary>Looks up "Entername".</summary>
+        public static string LABELDESIGNER_LBL_ENTERNAME { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ENTERNAME", _resourceCulture); } }
+        /// <summary>Looks up "Existinglabel".</summary>
+        public static string LABELDESIGNER_LBL_EXISTINGLABEL { get { return ResourceManager.GetString("LABELDESIGNER_LBL_EXISTINGLABEL", _resourceCulture); } }
+        /// <summary>Looks up "Gridsize".</summary>
+        public static string LABELDESIGNER_LBL_GRIDSIZE { get { return ResourceManager.GetString("LABELDESIGNER_LBL_GRIDSIZE", _resourceCulture); } }
+        /// <summary>Looks up "Height".</summary>
+        public static string LABELDESIGNER_LBL_HEIGHT { get { return ResourceManager.GetString("LABELDESIGNER_LBL_HEIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Leftmargin".</summary>
+        public static string LABELDESIGNER_LBL_LEFTMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_LEFTMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Orientation".</summary>
+        public static string LABELDESIGNER_LBL_ORIENTATION { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ORIENTATION", _resourceCulture); } }
+        /// <summary>Looks up "Rightmargin".</summary>
+        public static string LABELDESIGNER_LBL_RIGHTMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_RIGHTMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Rowmargin".</summary>
+        public static string LABELDESIGNER_LBL_ROWMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ROWMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Rows".</summary>
+        public static string LABELDESIGNER_LBL_ROWS { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ROWS", _resourceCulture); } }
+        /// <summary>Looks up "Topmargin".</summary>
+        public static string LABELDESIGNER_LBL_TOPMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_TOPMARGIN", _resourceCulture); } }
+        /// <summary>Looks up "Unit".</summary>
+        public static string LABELDESIGNER_LBL_UNIT { get { return ResourceManager.GetString("LABELDESIGNER_LBL_UNIT", _resourceCulture); } }
+        /// <summary>Looks up "Width".</summary>
+        public static string LABELDESIGNER_LBL_WIDTH { get { return ResourceManager.GetString("LABELDESIGNER_LBL_WIDTH", _resourceCulture); } }
+        /// <summary>Looks up "Labeldesigner Properties".</summary>
+        public static string LABELDESIGNER_PROPERTIES { get { return ResourceManager.GetString("LABELDESIGNER_PROPERTIES", _resourceCulture); } }
+        /// <summary>Looks up "2 Diamensions".</summary>
+        public static string LBL_2_DIAMENSIONS { get { return ResourceManager.GetString("LBL_2_DIAMENSIONS", _resourceCulture); } }
+        /// <summary>Looks up "3 Diamensions".</summary>
+        public static string LBL_3_DIAMENSIONS { get { return ResourceManager.GetString("LBL_3_DIAMENSIONS", _resourceCulture); } }
+        /// <summary>Looks up "Account Name".</summary>
+        public static string LBL_ACC_NAME { get { return ResourceManager.GetString("LBL_ACC_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Account Number".</summary>
+        public static string LBL_ACC_NUMBER { get { return ResourceManager.GetString("LBL_ACC_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Account Type".</summary>
+        public static string LBL_ACC_TYPE { get { return ResourceManager.GetString("LBL_ACC_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Accountlockout".</summary>
+        public static string LBL_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_ACCOUNTLOCKOUT", _resourceCulture); } }
+        /// <summary>Looks up "Action".</summary>
+        public static string LBL_ACTION { get { return ResourceManager.GetString("LBL_ACTION", _resourceCulture); } }
+        /// <summary>Looks up "Add Change Quantity".</summary>
+        public static string LBL_ADD_CHANGE_QTY { get { return ResourceManager.GetString("LBL_ADD_CHANGE_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Alias".</summary>
+        public static string LBL_ALIAS { get { return ResourceManager.GetString("LBL_ALIAS", _resourceCulture); } }
+        /// <summary>Looks up "Allow Open Tare".</summary>
+        public static string LBL_ALLOW_OPEN_TARE { get { return ResourceManager.GetString("LBL_ALLOW_OPEN_TARE", _resourceCulture); } }
+        /// <summary>Looks up "Apply Formula TO All Rows".</summary>
+        public static string LBL_APPLY_FORMULA_TO_ALL_ROWS { get { return ResourceManager.GetString("LBL_APPLY_FORMULA_TO_ALL_ROWS", _resourceCulture); } }
+        /// <summary>Looks up "Apply Formula TO This Selection".</summary>
+        public static string LBL_APPLY_FORMULA_TO_THIS_SELECTION { get { return ResourceManager.GetString("LBL_APPLY_FORMULA_TO_THIS_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "Assembly Header Edit: {0}, {1}".</summary>
+        public static string LBL_ASSEMBLY_HEADER_EDIT { get { return ResourceManager.GetString("LBL_ASSEMBLY_HEADER_EDIT", _resourceCulture); } }
+        /// <summary>Looks up "Assign".</summary>
+        public static string LBL_ASSIGN { get { return ResourceManager.GetString("LBL_ASSIGN", _resourceCulture); } }
+        /// <summary>Looks up "Attribute 1".</summary>
+        public static string LBL_ATTR1 { get { return ResourceManager.GetString("LBL_ATTR1", _resourceCulture); } }
+        /// <summary>Looks up "Auto Add".</summary>
+        public static string LBL_AUTO_ADD { get { return ResourceManager.GetString("LBL_AUTO_ADD", _resourceCulture); } }
+        /// <summary>Looks up "Auto Generate No.".</summary>
+        public static string LBL_AUTO_GENERATE_NO { get { return ResourceManager.GetString("LBL_AUTO_GENERATE_NO", _resourceCulture); } }
+        /// <summary>Looks up "Autogenerated".</summary>
+        public static string LBL_AUTOGENERATED { get { return ResourceManager.GetString("LBL_AUTOGENERATED", _resourceCulture); } }
+        /// <summary>Looks up "Back".</summary>
+        public static string LBL_BACK { get { return ResourceManager.GetString("LBL_BACK", _resourceCulture); } }
+        /// <summary>Looks up "Back Order".</summary>
+        public static string LBL_BACK_ORDER { get { return ResourceManager.GetString("LBL_BACK_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Barcode".</summary>
+        public static string LBL_BARCODE { get { return ResourceManager.GetString("LBL_BARCODE", _resourceCulture); } }
+        /// <summary>Looks up "Batch Glaccounts".</summary>
+        public static string LBL_BATCH_GLACCOUNTS { get { return ResourceManager.GetString("LBL_BATCH_GLACCOUNTS", _resourceCulture); } }
+        /// <summary>Looks up "Bin Location".</summary>
+        public static string LBL_BIN_LOCATION { get { return ResourceManager.GetString("LBL_BIN_LOCATION", _resourceCulture); } }
+        /// <summary>Looks up "Binlocation".</summary>
+        public static string LBL_BINLOCATION { get { return ResourceManager.GetString("LBL_BINLOCATION", _resourceCulture); } }
+        /// <summary>Looks up "Block After".</summary>
+        public static string LBL_BLOCK_AFTER { get { return ResourceManager.GetString("LBL_BLOCK_AFTER", _resourceCulture); } }
+        /// <summary>Looks up "Block Before".</summary>
+        public static string LBL_BLOCK_BEFORE { get { return ResourceManager.GetString("LBL_BLOCK_BEFORE", _resourceCulture); } }
+        /// <summary>Looks up "Block Effect".</summary>
+        public static string LBL_BLOCK_EFFECT { get { return ResourceManager.GetString("LBL_BLOCK_EFFECT", _resourceCulture); } }
+        /// <summary>Looks up "Block Effect TO Schedule".</summary>
+        public static string LBL_BLOCK_EFFECT_TO_SCHEDULE { get { return ResourceManager.GetString("LBL_BLOCK_EFFECT_TO_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Block Sale For Item".</summary>
+        public static string LBL_BLOCK_SALE_FOR_ITEM { get { return ResourceManager.GetString("LBL_BLOCK_SALE_FOR_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Breakout".</summary>
+        public static string LBL_BREAKOUT { get { return ResourceManager.GetString("LBL_BREAKOUT", _resourceCulture); } }
+        /// <summary>Looks up "Build".</summary>
+        public static string LBL_BUILD { get { return ResourceManager.GetString("LBL_BUILD", _resourceCulture); } }
+        /// <summary>Looks up "Buydown Price".</summary>
+        public static string LBL_BUYDOWN_PRICE { get { return ResourceManager.GetString("LBL_BUYDOWN_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Buydown Quantity".</summary>
+        public static string LBL_BUYDOWN_QTY { get { return ResourceManager.GetString("LBL_BUYDOWN_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Calc".</summary>
+        public static string LBL_CALC { get { return ResourceManager.GetString("LBL_CALC", _resourceCulture); } }
+        /// <summary>Looks up "Calc Order".</summary>
+        public static string LBL_CALC_ORDER { get { return ResourceManager.GetString("LBL_CALC_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Cashierentered".</summary>
+        public static string LBL_CASHIERENTERED { get { return ResourceManager.GetString("LBL_CASHIERENTERED", _resourceCulture); } }
+        /// <summary>Looks up "Category".</summary>
+        public static string LBL_CATEGORY { get { return ResourceManager.GetString("LBL_CATEGORY", _resourceCulture); } }
+        /// <summary>Looks up "Change Inactive".</summary>
+        public static string LBL_CHANGE_INACTIVE { get { return ResourceManager.GetString("LBL_CHANGE_INACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Change Tax Exempt".</summary>
+        public static string LBL_CHANGE_TAX_EXEMPT { get { return ResourceManager.GetString("LBL_CHANGE_TAX_EXEMPT", _resourceCulture); } }
+        /// <summary>Looks up "Check".</summary>
+        public static string LBL_CHECK { get { return ResourceManager.GetString("LBL_CHECK", _resourceCulture); } }
+        /// <summary>Looks up "Checks".</summary>
+        public static string LBL_CHECKS { get { return ResourceManager.GetString("LBL_CHECKS", _resourceCulture); } }
+        /// <summary>Looks up "Child Quantity".</summary>
+        public static string LBL_CHIELD_QTY { get { return ResourceManager.GetString("LBL_CHIELD_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Chile Reorder".</summary>
+        public static string LBL_CHILE_REORDER { get { return ResourceManager.GetString("LBL_CHILE_REORDER", _resourceCulture); } }
+        /// <summary>Looks up "Clear".</summary>
+        public static string LBL_CLEAR { get { return ResourceManager.GetString("LBL_CLEAR", _resourceCulture); } }
+        /// <summary>Looks up "Closing".</summary>
+        public static string LBL_CLOSING { get { return ResourceManager.GetString("LBL_CLOSING", _resourceCulture); } }
+        /// <summary>Looks up "Code".</summary>
+        public static string LBL_CODE { get { return ResourceManager.GetString("LBL_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Count".</summary>
+        public static string LBL_COL_COUNT { get { return ResourceManager.GetString("LBL_COL_COUNT", _resourceCulture); } }
+        /// <summary>Looks up "Collapse All".</summary>
+        public static string LBL_COLLAPSE_ALL { get { return ResourceManager.GetString("LBL_COLLAPSE_ALL", _resourceCulture); } }
+        /// <summary>Looks up "Column".</summary>
+        public static string LBL_COLUMN { get { return ResourceManager.GetString("LBL_COLUMN", _resourceCulture); } }
+        /// <summary>Looks up "Comment Delimiter".</summary>
+        public static string LBL_COMMENT_DELIMITER { get { return ResourceManager.GetString("LBL_COMMENT_DELIMITER", _resourceCulture); } }
+        /// <summary>Looks up "Commit".</summary>
+        public static string LBL_COMMIT { get { return ResourceManager.GetString("LBL_COMMIT", _resourceCulture); } }
+        /// <summary>Looks up "Commit Changes".</summary>
+        public static string LBL_COMMIT_CHANGES { get { return ResourceManager.GetString("LBL_COMMIT_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Committed".</summary>
+        public static string LBL_COMMITTED { get { return ResourceManager.GetString("LBL_COMMITTED", _resourceCulture); } }
+        /// <summary>Looks up "Complete".</summary>
+        public static string LBL_COMPLETE { get { return ResourceManager.GetString("LBL_COMPLETE", _resourceCulture); } }
+        /// <summary>Looks up "Completed".</summary>
+        public static string LBL_COMPLETED { get { return ResourceManager.GetString("LBL_COMPLETED", _resourceCulture); } }
+        /// <summary>Looks up "Compo Items".</summary>
+        public static string LBL_COMPO_ITEMS { get { return ResourceManager.GetString("LBL_COMPO_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Contact Name".</summary>
+        public static string LBL_CONTACT_NAME { get { return ResourceManager.GetString("LBL_CONTACT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Copy Header".</summary>
+        public static string LBL_COPY_HEADER { get { return ResourceManager.GetString("LBL_COPY_HEADER", _resourceCulture); } }
+        /// <summary>Looks up "Copy Order".</summary>
+        public static string LBL_COPY_ORDER { get { return ResourceManager.GetString("LBL_COPY_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Copyof Single Item".</summary>
+        public static string LBL_COPYOF_SINGLE_ITEM { get { return ResourceManager.GetString("LBL_COPYOF_SINGLE_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Cost".</summary>
+        public static string LBL_COST { get { return ResourceManager.GetString("LBL_COST", _resourceCulture); } }
+        /// <summary>Looks up "Cost Adjustment Task".</summary>
+        public static string LBL_COST_ADJUSTMENT_TASK { get { return ResourceManager.GetString("LBL_COST_ADJUSTMENT_TASK", _resourceCulture); } }
+        /// <summary>Looks up "Cost Disri Method".</summary>
+        public static string LBL_COST_DISRI_METHOD { get { return ResourceManager.GetString("LBL_COST_DISRI_METHOD", _resourceCulture); } }
+        /// <summary>Looks up "Create Item".</summary>
+        public static string LBL_CREATE_ITEM { get { return ResourceManager.GetString("LBL_CREATE_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Create Mode".</summary>
+        public static string LBL_CREATE_MODE { get { return ResourceManager.GetString("LBL_CREATE_MODE", _resourceCulture); } }
+        /// <summary>Looks up "Create Purchase Orders".</summary>
+        public static string LBL_CREATE_PURCHASE_ORDERS { get { return ResourceManager.GetString("LBL_CREATE_PURCHASE_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Create Transferin Orders".</summary>
+        public static string LBL_CREATE_TRANSFERIN_ORDERS { get { return ResourceManager.GetString("LBL_CREATE_TRANSFERIN_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Credit Account".</summary>
+        public static string LBL_CREDIT_ACCOUNT { get { return ResourceManager.GetString("LBL_CREDIT_ACCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Credit Amount".</summary>
+        public static string LBL_CREDIT_AMT { get { return ResourceManager.GetString("LBL_CREDIT_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Credit Date".</summary>
+        public static string LBL_CREDIT_DATE { get { return ResourceManager.GetString("LBL_CREDIT_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Credit Invoice".</summary>
+        public static string LBL_CREDIT_INVOICE { get { return ResourceManager.GetString("LBL_CREDIT_INVOICE", _resourceCulture); } }
+        /// <summary>Looks up "Credit No.".</summary>
+        public static string LBL_CREDIT_NO { get { return ResourceManager.GetString("LBL_CREDIT_NO", _resourceCulture); } }
+        /// <summary>Looks up "Credit Status".</summary>
+        public static string LBL_CREDIT_STATUS { get { return ResourceManager.GetString("LBL_CREDIT_STATUS", _resourceCulture); } }
+        /// <summary>Looks up "Currency".</summary>
+        public static string LBL_CURR { get { return ResourceManager.GetString("LBL_CURR", _resourceCulture); } }
+        /// <summary>Looks up "Currency Exchange Rate".</summary>
+        public static string LBL_CURR_EXCHANGE_RATE { get { return ResourceManager.GetString("LBL_CURR_EXCHANGE_RATE", _resourceCulture); } }
+        /// <summary>Looks up "Current Contents Imported".</summary>
+        public static string LBL_CURRENT_CONTENTS_IMPORTED { get { return ResourceManager.GetString("LBL_CURRENT_CONTENTS_IMPORTED", _resourceCulture); } }
+        /// <summary>Looks up "Customer".</summary>
+        public static string LBL_CUSTOMER { get { return ResourceManager.GetString("LBL_CUSTOMER", _resourceCulture); } }
+        /// <summary>Looks up "Data Error".</summary>
+        public static string LBL_DATA_ERROR { get { return ResourceManager.GetString("LBL_DATA_ERROR", _resourceCulture); } }
+        /// <summary>Looks up "Data Opt".</summary>
+        public static string LBL_DATA_OPT { get { return ResourceManager.GetString("LBL_DATA_OPT", _resourceCulture); } }
+        /// <summary>Looks up "Date Created".</summary>
+        public static string LBL_DATE_CREATED { get { return ResourceManager.GetString("LBL_DATE_CREATED", _resourceCulture); } }
+        /// <summary>Looks up "Day".</summary>
+        public static string LBL_DAY { get { return ResourceManager.GetString("LBL_DAY", _resourceCulture); } }
+        /// <summary>Looks up "Days".</summary>
+        public static string LBL_DAYS { get { return ResourceManager.GetString("LBL_DAYS", _resourceCulture); } }
+        /// <summary>Looks up "Debit Accoutn".</summary>
+        public static string LBL_DEBIT_ACCOUTN { get { return ResourceManager.GetString("LBL_DEBIT_ACCOUTN", _resourceCulture); } }
+        /// <summary>Looks up "Default Tender".</summary>
+        public static string LBL_DEFAULT_TENDER { get { return ResourceManager.GetString("LBL_DEFAULT_TENDER", _resourceCulture); } }
+        /// <summary>Looks up "Define New Item Prop".</summary>
+        public static string LBL_DEFINE_NEW_ITEM_PROP { get { return ResourceManager.GetString("LBL_DEFINE_NEW_ITEM_PROP", _resourceCulture); } }
+        /// <summary>Looks up "Delivery Date".</summary>
+        public static string LBL_DELIVERY_DATE { get { return ResourceManager.GetString("LBL_DELIVERY_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Delivery Notes".</summary>
+        public static string LBL_DELIVERY_NOTES { get { return ResourceManager.GetString("LBL_DELIVERY_NOTES", _resourceCulture); } }
+        /// <summary>Looks up "Delivery Number".</summary>
+        public static string LBL_DELIVERY_NUMBER { get { return ResourceManager.GetString("LBL_DELIVERY_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Deposit".</summary>
+        public static string LBL_DEPOSIT { get { return ResourceManager.GetString("LBL_DEPOSIT", _resourceCulture); } }
+        /// <summary>Looks up "Description".</summary>
+        public static string LBL_DESCRIPTION { get { return ResourceManager.GetString("LBL_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "Description Item Settings".</summary>
+        public static string LBL_DESCRIPTION_ITEM_SETTINGS { get { return ResourceManager.GetString("LBL_DESCRIPTION_ITEM_SETTINGS", _resourceCulture); } }
+        /// <summary>Looks up "Dim Comp Item".</summary>
+        public static string LBL_DIM_COMP_ITEM { get { return ResourceManager.GetString("LBL_DIM_COMP_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Dimension".</summary>
+        public static string LBL_DIMENSION { get { return ResourceManager.GetString("LBL_DIMENSION", _resourceCulture); } }
+        /// <summary>Looks up "Dimentions".</summary>
+        public static string LBL_DIMENTIONS { get { return ResourceManager.GetString("LBL_DIMENTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Discount Rate".</summary>
+        public static string LBL_DISC_RATE { get { return ResourceManager.GetString("LBL_DISC_RATE", _resourceCulture); } }
+        /// <summary>Looks up "Discount".</summary>
+        public static string LBL_DISCOUNT { get { return ResourceManager.GetString("LBL_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Discount Odd Items".</summary>
+        public static string LBL_DISCOUNT_ODD_ITEMS { get { return ResourceManager.GetString("LBL_DISCOUNT_ODD_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Display These Qtys".</summary>
+        public static string LBL_DISPLAY_THESE_QTYS { get { return ResourceManager.GetString("LBL_DISPLAY_THESE_QTYS", _resourceCulture); } }
+        /// <summary>Looks up "Doc Date".</summary>
+        public static string LBL_DOC_DATE { get { return ResourceManager.GetString("LBL_DOC_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Doc Number".</summary>
+        public static string LBL_DOC_NUM { get { return ResourceManager.GetString("LBL_DOC_NUM", _resourceCulture); } }
+        /// <summary>Looks up "Document".</summary>
+        public static string LBL_DOCUMENT { get { return ResourceManager.GetString("LBL_DOCUMENT", _resourceCulture); } }
+        /// <summary>Looks up "Dont Round Result".</summary>
+        public static string LBL_DONT_ROUND_RESULT { get { return ResourceManager.GetString("LBL_DONT_ROUND_RESULT", _resourceCulture); } }
+        /// <summary>Looks up "Due Days".</summary>
+        public static string LBL_DUE_DAYS { get { return ResourceManager.GetString("LBL_DUE_DAYS", _resourceCulture); } }
+        /// <summary>Looks up "Enable".</summary>
+        public static string LBL_ENABLE { get { return ResourceManager.GetString("LBL_ENABLE", _resourceCulture); } }
+        /// <summary>Looks up "Enable Use Auto Item Lookup Code".</summary>
+        public static string LBL_ENABLE_USE_AUTO_ITEM_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_ENABLE_USE_AUTO_ITEM_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "End Price".</summary>
+        public static string LBL_END_PRICE { get { return ResourceManager.GetString("LBL_END_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Enforce Limit Per".</summary>
+        public static string LBL_ENFORCE_LIMIT_PER { get { return ResourceManager.GetString("LBL_ENFORCE_LIMIT_PER", _resourceCulture); } }
+        /// <summary>Looks up "Entries".</summary>
+        public static string LBL_ENTRIES { get { return ResourceManager.GetString("LBL_ENTRIES", _resourceCulture); } }
+        /// <summary>Looks up "Entries TO Add".</summary>
+        public static string LBL_ENTRIES_TO_ADD { get { return ResourceManager.GetString("LBL_ENTRIES_TO_ADD", _resourceCulture); } }
+        /// <summary>Looks up "Entries TO Update".</summary>
+        public static string LBL_ENTRIES_TO_UPDATE { get { return ResourceManager.GetString("LBL_ENTRIES_TO_UPDATE", _resourceCulture); } }
+        /// <summary>Looks up "Entries With Errors".</summary>
+        public static string LBL_ENTRIES_WITH_ERRORS { get { return ResourceManager.GetString("LBL_ENTRIES_WITH_ERRORS", _resourceCulture); } }
+        /// <summary>Looks up "Exam".</summary>
+        public static string LBL_EXAM { get { return ResourceManager.GetString("LBL_EXAM", _resourceCulture); } }
+        /// <summary>Looks up "Exp".</summary>
+        public static string LBL_EXP { get { return ResourceManager.GetString("LBL_EXP", _resourceCulture); } }
+        /// <summary>Looks up "Expand All".</summary>
+        public static string LBL_EXPAND_ALL { get { return ResourceManager.GetString("LBL_EXPAND_ALL", _resourceCulture); } }
+        /// <summary>Looks up "Expected".</summary>
+        public static string LBL_EXPECTED { get { return ResourceManager.GetString("LBL_EXPECTED", _resourceCulture); } }
+        /// <summary>Looks up "Expiration".</summary>
+        public static string LBL_EXPIRATION { get { return ResourceManager.GetString("LBL_EXPIRATION", _resourceCulture); } }
+        /// <summary>Looks up "Explaination".</summary>
+        public static string LBL_EXPLAINATION { get { return ResourceManager.GetString("LBL_EXPLAINATION", _resourceCulture); } }
+        /// <summary>Looks up "Export Data".</summary>
+        public static string LBL_EXPORT_DATA { get { return ResourceManager.GetString("LBL_EXPORT_DATA", _resourceCulture); } }
+        /// <summary>Looks up "Export File Specification".</summary>
+        public static string LBL_EXPORT_FILE_SPECIFICATION { get { return ResourceManager.GetString("LBL_EXPORT_FILE_SPECIFICATION", _resourceCulture); } }
+        /// <summary>Looks up "Export TO Excel".</summary>
+        public static string LBL_EXPORT_TO_EXCEL { get { return ResourceManager.GetString("LBL_EXPORT_TO_EXCEL", _resourceCulture); } }
+        /// <summary>Looks up "Export TO PDF".</summary>
+        public static string LBL_EXPORT_TO_PDF { get { return ResourceManager.GetString("LBL_EXPORT_TO_PDF", _resourceCulture); } }
+        /// <summary>Looks up "Ext".</summary>
+        public static string LBL_EXT { get { return ResourceManager.GetString("LBL_EXT", _resourceCulture); } }
+        /// <summary>Looks up "Ext Description".</summary>
+        public static string LBL_EXT_DESC { get { return ResourceManager.GetString("LBL_EXT_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Extended".</summary>
+        public static string LBL_EXTENDED { get { return ResourceManager.GetString("LBL_EXTENDED", _resourceCulture); } }
+        /// <summary>Looks up "Extended Price".</summary>
+        public static string LBL_EXTENDED_PRICE { get { return ResourceManager.GetString("LBL_EXTENDED_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Fav Breakaway Item".</summary>
+        public static string LBL_FAV_BREAKAWAY_ITEM { get { return ResourceManager.GetString("LBL_FAV_BREAKAWAY_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Fax".</summary>
+        public static string LBL_FAX { get { return ResourceManager.GetString("LBL_FAX", _resourceCulture); } }
+        /// <summary>Looks up "Fax Number".</summary>
+        public static string LBL_FAX_NUMBER { get { return ResourceManager.GetString("LBL_FAX_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Field Delimiter".</summary>
+        public static string LBL_FIELD_DELIMITER { get { return ResourceManager.GetString("LBL_FIELD_DELIMITER", _resourceCulture); } }
+        /// <summary>Looks up "Field Enclosed".</summary>
+        public static string LBL_FIELD_ENCLOSED { get { return ResourceManager.GetString("LBL_FIELD_ENCLOSED", _resourceCulture); } }
+        /// <summary>Looks up "Field Matching".</summary>
+        public static string LBL_FIELD_MATCHING { get { return ResourceManager.GetString("LBL_FIELD_MATCHING", _resourceCulture); } }
+        /// <summary>Looks up "File Format".</summary>
+        public static string LBL_FILE_FORMAT { get { return ResourceManager.GetString("LBL_FILE_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "File import.".</summary>
+        public static string LBL_FILE_IMPORT_MSG { get { return ResourceManager.GetString("LBL_FILE_IMPORT_MSG", _resourceCulture); } }
+        /// <summary>Looks up "File Import 1".</summary>
+        public static string LBL_FILE_IMPORT_MSG1 { get { return ResourceManager.GetString("LBL_FILE_IMPORT_MSG1", _resourceCulture); } }
+        /// <summary>Looks up "File TO Import".</summary>
+        public static string LBL_FILE_TO_IMPORT { get { return ResourceManager.GetString("LBL_FILE_TO_IMPORT", _resourceCulture); } }
+        /// <summary>Looks up "File Type".</summary>
+        public static string LBL_FILE_TYPE { get { return ResourceManager.GetString("LBL_FILE_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Filter".</summary>
+        public static string LBL_FILTER { get { return ResourceManager.GetString("LBL_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Filter Specification".</summary>
+        public static string LBL_FILTER_SPECIFICATION { get { return ResourceManager.GetString("LBL_FILTER_SPECIFICATION", _resourceCulture); } }
+        /// <summary>Looks up "Financecharge Annualintrate".</summary>
+        public static string LBL_FINANCECHARGE_ANNUALINTRATE { get { return ResourceManager.GetString("LBL_FINANCECHARGE_ANNUALINTRATE", _resourceCulture); } }
+        /// <summary>Looks up "Fixed Amount".</summary>
+        public static string LBL_FIXED_AMT { get { return ResourceManager.GetString("LBL_FIXED_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Fixed Tare Weight".</summary>
+        public static string LBL_FIXED_TARE_WEIGHT { get { return ResourceManager.GetString("LBL_FIXED_TARE_WEIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Fole format.".</summary>
+        public static string LBL_FOLE_FORMAT_MSG { get { return ResourceManager.GetString("LBL_FOLE_FORMAT_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Formatted".</summary>
+        public static string LBL_FORMATTED { get { return ResourceManager.GetString("LBL_FORMATTED", _resourceCulture); } }
+        /// <summary>Looks up "Fuctions".</summary>
+        public static string LBL_FUCTIONS { get { return ResourceManager.GetString("LBL_FUCTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Gen Selection".</summary>
+        public static string LBL_GEN_SELECTION { get { return ResourceManager.GetString("LBL_GEN_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "General".</summary>
+        public static string LBL_GENERAL { get { return ResourceManager.GetString("LBL_GENERAL", _resourceCulture); } }
+        /// <summary>Looks up "General Description".</summary>
+        public static string LBL_GENERAL_DESCRIPTION { get { return ResourceManager.GetString("LBL_GENERAL_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "Generation Selection Opt 1".</summary>
+        public static string LBL_GENERATION_SELECTION_OPT1 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT1", _resourceCulture); } }
+        /// <summary>Looks up "Generation Selection Opt 2".</summary>
+        public static string LBL_GENERATION_SELECTION_OPT2 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT2", _resourceCulture); } }
+        /// <summary>Looks up "Generation Selection Opt 3".</summary>
+        public static string LBL_GENERATION_SELECTION_OPT3 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT3", _resourceCulture); } }
+        /// <summary>Looks up "Generation Selection Opt 4".</summary>
+        public static string LBL_GENERATION_SELECTION_OPT4 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT4", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection".</summary>
+        public static string LBL_GROUP_SELECTION { get { return ResourceManager.GetString("LBL_GROUP_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection Opt 1".</summary>
+        public static string LBL_GROUP_SELECTION_OPT1 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT1", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection Opt 2".</summary>
+        public static string LBL_GROUP_SELECTION_OPT2 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT2", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection Opt 3".</summary>
+        public static string LBL_GROUP_SELECTION_OPT3 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT3", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection Opt 4".</summary>
+        public static string LBL_GROUP_SELECTION_OPT4 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT4", _resourceCulture); } }
+        /// <summary>Looks up "Group Selection Opt 5".</summary>
+        public static string LBL_GROUP_SELECTION_OPT5 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT5", _resourceCulture); } }
+        /// <summary>Looks up "Hide Comments".</summary>
+        public static string LBL_HIDE_COMMENTS { get { return ResourceManager.GetString("LBL_HIDE_COMMENTS", _resourceCulture); } }
+        /// <summary>Looks up "Hide Cost Info In".</summary>
+        public static string LBL_HIDE_COST_INFO_IN { get { return ResourceManager.GetString("LBL_HIDE_COST_INFO_IN", _resourceCulture); } }
+        /// <summary>Looks up "History".</summary>
+        public static string LBL_HISTORY { get { return ResourceManager.GetString("LBL_HISTORY", _resourceCulture); } }
+        /// <summary>Looks up "Home".</summary>
+        public static string LBL_HOME { get { return ResourceManager.GetString("LBL_HOME", _resourceCulture); } }
+        /// <summary>Looks up "Ignore".</summary>
+        public static string LBL_IGNORE { get { return ResourceManager.GetString("LBL_IGNORE", _resourceCulture); } }
+        /// <summary>Looks up "Import File".</summary>
+        public static string LBL_IMPORT_FILE { get { return ResourceManager.GetString("LBL_IMPORT_FILE", _resourceCulture); } }
+        /// <summary>Looks up "Import option.".</summary>
+        public static string LBL_IMPORT_OPTION_MSG { get { return ResourceManager.GetString("LBL_IMPORT_OPTION_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Import Rms Orders".</summary>
+        public static string LBL_IMPORT_RMS_ORDERS { get { return ResourceManager.GetString("LBL_IMPORT_RMS_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Inactive".</summary>
+        public static string LBL_INACTIVE { get { return ResourceManager.GetString("LBL_INACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Include Close Orders".</summary>
+        public static string LBL_INCLUDE_CLOSE_ORDERS { get { return ResourceManager.GetString("LBL_INCLUDE_CLOSE_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Increment Next Number By".</summary>
+        public static string LBL_INCREMENT_NEXT_NUMBER_BY { get { return ResourceManager.GetString("LBL_INCREMENT_NEXT_NUMBER_BY", _resourceCulture); } }
+        /// <summary>Looks up "Inter Store".</summary>
+        public static string LBL_INTER_STORE { get { return ResourceManager.GetString("LBL_INTER_STORE", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Amount".</summary>
+        public static string LBL_INVOICE_AMT { get { return ResourceManager.GetString("LBL_INVOICE_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Charge Card".</summary>
+        public static string LBL_INVOICE_CHARGE_CARD { get { return ResourceManager.GetString("LBL_INVOICE_CHARGE_CARD", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Filter".</summary>
+        public static string LBL_INVOICE_FILTER { get { return ResourceManager.GetString("LBL_INVOICE_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Glaccunts".</summary>
+        public static string LBL_INVOICE_GLACCUNTS { get { return ResourceManager.GetString("LBL_INVOICE_GLACCUNTS", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Lines".</summary>
+        public static string LBL_INVOICE_LINES { get { return ResourceManager.GetString("LBL_INVOICE_LINES", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Number".</summary>
+        public static string LBL_INVOICE_NUMBER { get { return ResourceManager.GetString("LBL_INVOICE_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Invoice Status".</summary>
+        public static string LBL_INVOICE_STATUS { get { return ResourceManager.GetString("LBL_INVOICE_STATUS", _resourceCulture); } }
+        /// <summary>Looks up "Invoicing".</summary>
+        public static string LBL_INVOICING { get { return ResourceManager.GetString("LBL_INVOICING", _resourceCulture); } }
+        /// <summary>Looks up "Item".</summary>
+        public static string LBL_ITEM { get { return ResourceManager.GetString("LBL_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Item Buyx Gety Forz".</summary>
+        public static string LBL_ITEM_BUYX_GETY_FORZ { get { return ResourceManager.GetString("LBL_ITEM_BUYX_GETY_FORZ", _resourceCulture); } }
+        /// <summary>Looks up "Item Committed".</summary>
+        public static string LBL_ITEM_COMMITTED { get { return ResourceManager.GetString("LBL_ITEM_COMMITTED", _resourceCulture); } }
+        /// <summary>Looks up "Item Creation Setting".</summary>
+        public static string LBL_ITEM_CREATION_SETTING { get { return ResourceManager.GetString("LBL_ITEM_CREATION_SETTING", _resourceCulture); } }
+        /// <summary>Looks up "Item Description".</summary>
+        public static string LBL_ITEM_DESC { get { return ResourceManager.GetString("LBL_ITEM_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Item Discount".</summary>
+        public static string LBL_ITEM_DISCOUNT { get { return ResourceManager.GetString("LBL_ITEM_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Item Discount At POS".</summary>
+        public static string LBL_ITEM_DISCOUNT_AT_POS { get { return ResourceManager.GetString("LBL_ITEM_DISCOUNT_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Item Discount Scheme".</summary>
+        public static string LBL_ITEM_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_DISCOUNT_SCHEME", _resourceCulture); } }
+        /// <summary>Looks up "Item Enter Price At POS".</summary>
+        public static string LBL_ITEM_ENTER_PRICE_AT_POS { get { return ResourceManager.GetString("LBL_ITEM_ENTER_PRICE_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Item Food Stamps".</summary>
+        public static string LBL_ITEM_FOOD_STAMPS { get { return ResourceManager.GetString("LBL_ITEM_FOOD_STAMPS", _resourceCulture); } }
+        /// <summary>Looks up "Item Inactive".</summary>
+        public static string LBL_ITEM_INACTIVE { get { return ResourceManager.GetString("LBL_ITEM_INACTIVE", _resourceCulture); } }
+        /// <summary>Looks up "Item Lookup Code".</summary>
+        public static string LBL_ITEM_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_ITEM_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Item Message".</summary>
+        public static string LBL_ITEM_MESSAGE { get { return ResourceManager.GetString("LBL_ITEM_MESSAGE", _resourceCulture); } }
+        /// <summary>Looks up "Item Mix Match Discount Scheme".</summary>
+        public static string LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME", _resourceCulture); } }
+        /// <summary>Looks up "Item Not Discount Scheme".</summary>
+        public static string LBL_ITEM_NOT_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_NOT_DISCOUNT_SCHEME", _resourceCulture); } }
+        /// <summary>Looks up "Item On Website".</summary>
+        public static string LBL_ITEM_ON_WEBSITE { get { return ResourceManager.GetString("LBL_ITEM_ON_WEBSITE", _resourceCulture); } }
+        /// <summary>Looks up "Item Onhand".</summary>
+        public static string LBL_ITEM_ONHAND { get { return ResourceManager.GetString("LBL_ITEM_ONHAND", _resourceCulture); } }
+        /// <summary>Looks up "Item Onorder".</summary>
+        public static string LBL_ITEM_ONORDER { get { return ResourceManager.GetString("LBL_ITEM_ONORDER", _resourceCulture); } }
+        /// <summary>Looks up "Item Picture".</summary>
+        public static string LBL_ITEM_PICTURE { get { return ResourceManager.GetString("LBL_ITEM_PICTURE", _resourceCulture); } }
+        /// <summary>Looks up "Item Profile".</summary>
+        public static string LBL_ITEM_PROFILE { get { return ResourceManager.GetString("LBL_ITEM_PROFILE", _resourceCulture); } }
+        /// <summary>Looks up "Item Quantity".</summary>
+        public static string LBL_ITEM_QTY { get { return ResourceManager.GetString("LBL_ITEM_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Item Quantity".</summary>
+        public static string LBL_ITEM_QUANTITY { get { return ResourceManager.GetString("LBL_ITEM_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Item Repl Cost".</summary>
+        public static string LBL_ITEM_REPL_COST { get { return ResourceManager.GetString("LBL_ITEM_REPL_COST", _resourceCulture); } }
+        /// <summary>Looks up "Item Selection".</summary>
+        public static string LBL_ITEM_SELECTION { get { return ResourceManager.GetString("LBL_ITEM_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "Item Serial No. Count".</summary>
+        public static string LBL_ITEM_SERIAL_NO_COUNT { get { return ResourceManager.GetString("LBL_ITEM_SERIAL_NO_COUNT", _resourceCulture); } }
+        /// <summary>Looks up "Item Settings".</summary>
+        public static string LBL_ITEM_SETTINGS { get { return ResourceManager.GetString("LBL_ITEM_SETTINGS", _resourceCulture); } }
+        /// <summary>Looks up "Item Tax".</summary>
+        public static string LBL_ITEM_TAX { get { return ResourceManager.GetString("LBL_ITEM_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Itemcannotreturn".</summary>
+        public static string LBL_ITEMCANNOTRETURN { get { return ResourceManager.GetString("LBL_ITEMCANNOTRETURN", _resourceCulture); } }
+        /// <summary>Looks up "Itemcannotsold".</summary>
+        public static string LBL_ITEMCANNOTSOLD { get { return ResourceManager.GetString("LBL_ITEMCANNOTSOLD", _resourceCulture); } }
+        /// <summary>Looks up "Itemqtyonhand".</summary>
+        public static string LBL_ITEMQTYONHAND { get { return ResourceManager.GetString("LBL_ITEMQTYONHAND", _resourceCulture); } }
+        /// <summary>Looks up "Label".</summary>
+        public static string LBL_LABEL { get { return ResourceManager.GetString("LBL_LABEL", _resourceCulture); } }
+        /// <summary>Looks up "Label Format".</summary>
+        public static string LBL_LABEL_FORMAT { get { return ResourceManager.GetString("LBL_LABEL_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Labels".</summary>
+        public static string LBL_LABELS { get { return ResourceManager.GetString("LBL_LABELS", _resourceCulture); } }
+        /// <summary>Looks up "Landed Cost".</summary>
+        public static string LBL_LANDED_COST { get { return ResourceManager.GetString("LBL_LANDED_COST", _resourceCulture); } }
+        /// <summary>Looks up "Last Ordered".</summary>
+        public static string LBL_LAST_ORDERED { get { return ResourceManager.GetString("LBL_LAST_ORDERED", _resourceCulture); } }
+        /// <summary>Looks up "Last Received".</summary>
+        public static string LBL_LAST_RECEIVED { get { return ResourceManager.GetString("LBL_LAST_RECEIVED", _resourceCulture); } }
+        /// <summary>Looks up "Last Sold".</summary>
+        public static string LBL_LAST_SOLD { get { return ResourceManager.GetString("LBL_LAST_SOLD", _resourceCulture); } }
+        /// <summary>Looks up "Level A".</summary>
+        public static string LBL_LEVEL_A { get { return ResourceManager.GetString("LBL_LEVEL_A", _resourceCulture); } }
+        /// <summary>Looks up "Level B".</summary>
+        public static string LBL_LEVEL_B { get { return ResourceManager.GetString("LBL_LEVEL_B", _resourceCulture); } }
+        /// <summary>Looks up "Level C".</summary>
+        public static string LBL_LEVEL_C { get { return ResourceManager.GetString("LBL_LEVEL_C", _resourceCulture); } }
+        /// <summary>Looks up "Linkedtender".</summary>
+        public static string LBL_LINKEDTENDER { get { return ResourceManager.GetString("LBL_LINKEDTENDER", _resourceCulture); } }
+        /// <summary>Looks up "List Options".</summary>
+        public static string LBL_LIST_OPTIONS { get { return ResourceManager.GetString("LBL_LIST_OPTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Lockout Period".</summary>
+        public static string LBL_LOCKOUT_PERIOD { get { return ResourceManager.GetString("LBL_LOCKOUT_PERIOD", _resourceCulture); } }
+        /// <summary>Looks up "Logonattempt Fail".</summary>
+        public static string LBL_LOGONATTEMPT_FAIL { get { return ResourceManager.GetString("LBL_LOGONATTEMPT_FAIL", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Code".</summary>
+        public static string LBL_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Code Format".</summary>
+        public static string LBL_LOOKUP_CODE_FORMAT { get { return ResourceManager.GetString("LBL_LOOKUP_CODE_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Code Length".</summary>
+        public static string LBL_LOOKUP_CODE_LENGTH { get { return ResourceManager.GetString("LBL_LOOKUP_CODE_LENGTH", _resourceCulture); } }
+        /// <summary>Looks up "Lookupcode".</summary>
+        public static string LBL_LOOKUPCODE { get { return ResourceManager.GetString("LBL_LOOKUPCODE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Header Edit: {0}, {1}".</summary>
+        public static string LBL_LOTMATRIX_HEADER_EDIT { get { return ResourceManager.GetString("LBL_LOTMATRIX_HEADER_EDIT", _resourceCulture); } }
+        /// <summary>Looks up "Low Cost Supplier".</summary>
+        public static string LBL_LOW_COST_SUPP { get { return ResourceManager.GetString("LBL_LOW_COST_SUPP", _resourceCulture); } }
+        /// <summary>Looks up "Lower Bound".</summary>
+        public static string LBL_LOWER_BOUND { get { return ResourceManager.GetString("LBL_LOWER_BOUND", _resourceCulture); } }
+        /// <summary>Looks up "Make Price Multiple".</summary>
+        public static string LBL_MAKE_PRICE_MULTIPLE { get { return ResourceManager.GetString("LBL_MAKE_PRICE_MULTIPLE", _resourceCulture); } }
+        /// <summary>Looks up "Manage Supplier Cost".</summary>
+        public static string LBL_MANAGE_SUPP_COST { get { return ResourceManager.GetString("LBL_MANAGE_SUPP_COST", _resourceCulture); } }
+        /// <summary>Looks up "Manage Tares".</summary>
+        public static string LBL_MANAGE_TARES { get { return ResourceManager.GetString("LBL_MANAGE_TARES", _resourceCulture); } }
+        /// <summary>Looks up "Manager User Roles".</summary>
+        public static string LBL_MANAGER_USER_ROLES { get { return ResourceManager.GetString("LBL_MANAGER_USER_ROLES", _resourceCulture); } }
+        /// <summary>Looks up "Manual".</summary>
+        public static string LBL_MANUAL { get { return ResourceManager.GetString("LBL_MANUAL", _resourceCulture); } }
+        /// <summary>Looks up "Manual Update".</summary>
+        public static string LBL_MANUAL_UPDATE { get { return ResourceManager.GetString("LBL_MANUAL_UPDATE", _resourceCulture); } }
+        /// <summary>Looks up "Mask".</summary>
+        public static string LBL_MASK { get { return ResourceManager.GetString("LBL_MASK", _resourceCulture); } }
+        /// <summary>Looks up "Matr Lookup Code".</summary>
+        public static string LBL_MATR_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_MATR_LOOKUP_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Matrix".</summary>
+        public static string LBL_MATRIX { get { return ResourceManager.GetString("LBL_MATRIX", _resourceCulture); } }
+        /// <summary>Looks up "Matrix Header Edit: {0}, {1}".</summary>
+        public static string LBL_MATRIX_HEADER_EDIT { get { return ResourceManager.GetString("LBL_MATRIX_HEADER_EDIT", _resourceCulture); } }
+        /// <summary>Looks up "Maximum Commission".</summary>
+        public static string LBL_MAX_COMMISSION { get { return ResourceManager.GetString("LBL_MAX_COMMISSION", _resourceCulture); } }
+        /// <summary>Looks up "Maximum".</summary>
+        public static string LBL_MAXIMUM { get { return ResourceManager.GetString("LBL_MAXIMUM", _resourceCulture); } }
+        /// <summary>Looks up "Meldadex Tax".</summary>
+        public static string LBL_MELDADEX_TAX { get { return ResourceManager.GetString("LBL_MELDADEX_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Meldadex UOM".</summary>
+        public static string LBL_MELDADEX_Uom { get { return ResourceManager.GetString("LBL_MELDADEX_Uom", _resourceCulture); } }
+        /// <summary>Looks up "Meldadex XML".</summary>
+        public static string LBL_MELDADEX_XML { get { return ResourceManager.GetString("LBL_MELDADEX_XML", _resourceCulture); } }
+        /// <summary>Looks up "Memorise".</summary>
+        public static string LBL_MEMORISE { get { return ResourceManager.GetString("LBL_MEMORISE", _resourceCulture); } }
+        /// <summary>Looks up "Method".</summary>
+        public static string LBL_METHOD { get { return ResourceManager.GetString("LBL_METHOD", _resourceCulture); } }
+        /// <summary>Looks up "Minimum Order Amount".</summary>
+        public static string LBL_MIN_ORDER_AMOUNT { get { return ResourceManager.GetString("LBL_MIN_ORDER_AMOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Minimum".</summary>
+        public static string LBL_MINIMUM { get { return ResourceManager.GetString("LBL_MINIMUM", _resourceCulture); } }
+        /// <summary>Looks up "Month".</summary>
+        public static string LBL_MONTH { get { return ResourceManager.GetString("LBL_MONTH", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Has Unique".</summary>
+        public static string LBL_MSG_SUPP_HAS_UNIQUE { get { return ResourceManager.GetString("LBL_MSG_SUPP_HAS_UNIQUE", _resourceCulture); } }
+        /// <summary>Looks up "Name".</summary>
+        public static string LBL_NAME { get { return ResourceManager.GetString("LBL_NAME", _resourceCulture); } }
+        /// <summary>Looks up "New".</summary>
+        public static string LBL_NEW { get { return ResourceManager.GetString("LBL_NEW", _resourceCulture); } }
+        /// <summary>Looks up "Next".</summary>
+        public static string LBL_NEXT { get { return ResourceManager.GetString("LBL_NEXT", _resourceCulture); } }
+        /// <summary>Looks up "Next No.".</summary>
+        public static string LBL_NEXT_NO { get { return ResourceManager.GetString("LBL_NEXT_NO", _resourceCulture); } }
+        /// <summary>Looks up "Next Number".</summary>
+        public static string LBL_NEXT_NUMBER { get { return ResourceManager.GetString("LBL_NEXT_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "No. Of Rows".</summary>
+        public static string LBL_NO_OF_ROWS { get { return ResourceManager.GetString("LBL_NO_OF_ROWS", _resourceCulture); } }
+        /// <summary>Looks up "None".</summary>
+        public static string LBL_NONE { get { return ResourceManager.GetString("LBL_NONE", _resourceCulture); } }
+        /// <summary>Looks up "Note For Matrix".</summary>
+        public static string LBL_NOTE_FOR_MATRIX { get { return ResourceManager.GetString("LBL_NOTE_FOR_MATRIX", _resourceCulture); } }
+        /// <summary>Looks up "Note For POS".</summary>
+        public static string LBL_Note_For_POS { get { return ResourceManager.GetString("LBL_Note_For_POS", _resourceCulture); } }
+        /// <summary>Looks up "Number TO Create".</summary>
+        public static string LBL_NUM_TO_CREATE { get { return ResourceManager.GetString("LBL_NUM_TO_CREATE", _resourceCulture); } }
+        /// <summary>Looks up "Numberformat".</summary>
+        public static string LBL_NUMBERFORMAT { get { return ResourceManager.GetString("LBL_NUMBERFORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Numbering".</summary>
+        public static string LBL_NUMBERING { get { return ResourceManager.GetString("LBL_NUMBERING", _resourceCulture); } }
+        /// <summary>Looks up "Numberofpass Save".</summary>
+        public static string LBL_NUMBEROFPASS_SAVE { get { return ResourceManager.GetString("LBL_NUMBEROFPASS_SAVE", _resourceCulture); } }
+        /// <summary>Looks up "Offline".</summary>
+        public static string LBL_OFFLINE { get { return ResourceManager.GetString("LBL_OFFLINE", _resourceCulture); } }
+        /// <summary>Looks up "On Hand".</summary>
+        public static string LBL_ON_HAND { get { return ResourceManager.GetString("LBL_ON_HAND", _resourceCulture); } }
+        /// <summary>Looks up "Order".</summary>
+        public static string LBL_ORDER { get { return ResourceManager.GetString("LBL_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Order All Selected Items".</summary>
+        public static string LBL_ORDER_ALL_SELECTED_ITEMS { get { return ResourceManager.GetString("LBL_ORDER_ALL_SELECTED_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Order Amount".</summary>
+        public static string LBL_ORDER_AMOUNT { get { return ResourceManager.GetString("LBL_ORDER_AMOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Order Change Card".</summary>
+        public static string LBL_ORDER_CHANGE_CARD { get { return ResourceManager.GetString("LBL_ORDER_CHANGE_CARD", _resourceCulture); } }
+        /// <summary>Looks up "Order Delivery No.".</summary>
+        public static string LBL_ORDER_DELIVERY_NO { get { return ResourceManager.GetString("LBL_ORDER_DELIVERY_NO", _resourceCulture); } }
+        /// <summary>Looks up "Order Filter".</summary>
+        public static string LBL_ORDER_FILTER { get { return ResourceManager.GetString("LBL_ORDER_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Order Item Card".</summary>
+        public static string LBL_ORDER_ITEM_CARD { get { return ResourceManager.GetString("LBL_ORDER_ITEM_CARD", _resourceCulture); } }
+        /// <summary>Looks up "Order Items Based On".</summary>
+        public static string LBL_ORDER_ITEMS_BASED_ON { get { return ResourceManager.GetString("LBL_ORDER_ITEMS_BASED_ON", _resourceCulture); } }
+        /// <summary>Looks up "Order Items Sold".</summary>
+        public static string LBL_ORDER_ITEMS_SOLD { get { return ResourceManager.GetString("LBL_ORDER_ITEMS_SOLD", _resourceCulture); } }
+        /// <summary>Looks up "Order No.".</summary>
+        public static string LBL_ORDER_NO { get { return ResourceManager.GetString("LBL_ORDER_NO", _resourceCulture); } }
+        /// <summary>Looks up "Order Setting".</summary>
+        public static string LBL_ORDER_SETTING { get { return ResourceManager.GetString("LBL_ORDER_SETTING", _resourceCulture); } }
+        /// <summary>Looks up "Order Standing".</summary>
+        public static string LBL_ORDER_STANDING { get { return ResourceManager.GetString("LBL_ORDER_STANDING", _resourceCulture); } }
+        /// <summary>Looks up "Order Type".</summary>
+        public static string LBL_ORDER_TYPE { get { return ResourceManager.GetString("LBL_ORDER_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Over".</summary>
+        public static string LBL_OVER { get { return ResourceManager.GetString("LBL_OVER", _resourceCulture); } }
+        /// <summary>Looks up "Over Quantity".</summary>
+        public static string LBL_OVER_QTY { get { return ResourceManager.GetString("LBL_OVER_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Over Short Amount".</summary>
+        public static string LBL_OVER_SHORT_AMT { get { return ResourceManager.GetString("LBL_OVER_SHORT_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Parent Item".</summary>
+        public static string LBL_PARENT_ITEM { get { return ResourceManager.GetString("LBL_PARENT_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Parent Quantity".</summary>
+        public static string LBL_PARENT_QUANTITY { get { return ResourceManager.GetString("LBL_PARENT_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Pass Complexity".</summary>
+        public static string LBL_PASS_COMPLEXITY { get { return ResourceManager.GetString("LBL_PASS_COMPLEXITY", _resourceCulture); } }
+        /// <summary>Looks up "Pass Expiration".</summary>
+        public static string LBL_PASS_EXPIRATION { get { return ResourceManager.GetString("LBL_PASS_EXPIRATION", _resourceCulture); } }
+        /// <summary>Looks up "Pass Expire Periodically".</summary>
+        public static string LBL_PASS_EXPIRE_PERIODICALLY { get { return ResourceManager.GetString("LBL_PASS_EXPIRE_PERIODICALLY", _resourceCulture); } }
+        /// <summary>Looks up "Pass Maximum Age".</summary>
+        public static string LBL_PASS_MAX_AGE { get { return ResourceManager.GetString("LBL_PASS_MAX_AGE", _resourceCulture); } }
+        /// <summary>Looks up "Pass Maxlength".</summary>
+        public static string LBL_PASS_MAXLENGTH { get { return ResourceManager.GetString("LBL_PASS_MAXLENGTH", _resourceCulture); } }
+        /// <summary>Looks up "Passhistory Preventreuse".</summary>
+        public static string LBL_PASSHISTORY_PREVENTREUSE { get { return ResourceManager.GetString("LBL_PASSHISTORY_PREVENTREUSE", _resourceCulture); } }
+        /// <summary>Looks up "Password Complexity".</summary>
+        public static string LBL_PASSWORD_COMPLEXITY { get { return ResourceManager.GetString("LBL_PASSWORD_COMPLEXITY", _resourceCulture); } }
+        /// <summary>Looks up "Password Policy Setting".</summary>
+        public static string LBL_PASSWORD_POLICY_SETTING { get { return ResourceManager.GetString("LBL_PASSWORD_POLICY_SETTING", _resourceCulture); } }
+        /// <summary>Looks up "Percent".</summary>
+        public static string LBL_PERCENT { get { return ResourceManager.GetString("LBL_PERCENT", _resourceCulture); } }
+        /// <summary>Looks up "Percent Of Profit".</summary>
+        public static string LBL_PERCENT_OF_PROFIT { get { return ResourceManager.GetString("LBL_PERCENT_OF_PROFIT", _resourceCulture); } }
+        /// <summary>Looks up "Percent Of Sale".</summary>
+        public static string LBL_PERCENT_OF_SALE { get { return ResourceManager.GetString("LBL_PERCENT_OF_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Percent Over".</summary>
+        public static string LBL_PERCENT_OVER { get { return ResourceManager.GetString("LBL_PERCENT_OVER", _resourceCulture); } }
+        /// <summary>Looks up "Percent U Value".</summary>
+        public static string LBL_PERCENT_U_VALUE { get { return ResourceManager.GetString("LBL_PERCENT_U_VALUE", _resourceCulture); } }
+        /// <summary>Looks up "Percenttext".</summary>
+        public static string LBL_PERCENTTEXT { get { return ResourceManager.GetString("LBL_PERCENTTEXT", _resourceCulture); } }
+        /// <summary>Looks up "Points".</summary>
+        public static string LBL_POINTS { get { return ResourceManager.GetString("LBL_POINTS", _resourceCulture); } }
+        /// <summary>Looks up "POS".</summary>
+        public static string LBL_POS { get { return ResourceManager.GetString("LBL_POS", _resourceCulture); } }
+        /// <summary>Looks up "Post".</summary>
+        public static string LBL_POST { get { return ResourceManager.GetString("LBL_POST", _resourceCulture); } }
+        /// <summary>Looks up "Preview".</summary>
+        public static string LBL_PREVIEW { get { return ResourceManager.GetString("LBL_PREVIEW", _resourceCulture); } }
+        /// <summary>Looks up "Price".</summary>
+        public static string LBL_PRICE { get { return ResourceManager.GetString("LBL_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Price Level A".</summary>
+        public static string LBL_PRICE_LEVEL_A { get { return ResourceManager.GetString("LBL_PRICE_LEVEL_A", _resourceCulture); } }
+        /// <summary>Looks up "Price Level B".</summary>
+        public static string LBL_PRICE_LEVEL_B { get { return ResourceManager.GetString("LBL_PRICE_LEVEL_B", _resourceCulture); } }
+        /// <summary>Looks up "Price Level C".</summary>
+        public static string LBL_PRICE_LEVEL_C { get { return ResourceManager.GetString("LBL_PRICE_LEVEL_C", _resourceCulture); } }
+        /// <summary>Looks up "Pricea".</summary>
+        public static string LBL_PRICEA { get { return ResourceManager.GetString("LBL_PRICEA", _resourceCulture); } }
+        /// <summary>Looks up "Priceb".</summary>
+        public static string LBL_PRICEB { get { return ResourceManager.GetString("LBL_PRICEB", _resourceCulture); } }
+        /// <summary>Looks up "Pricec".</summary>
+        public static string LBL_PRICEC { get { return ResourceManager.GetString("LBL_PRICEC", _resourceCulture); } }
+        /// <summary>Looks up "Pricep".</summary>
+        public static string LBL_PRICEP { get { return ResourceManager.GetString("LBL_PRICEP", _resourceCulture); } }
+        /// <summary>Looks up "Pricing Table".</summary>
+        public static string LBL_PRICING_TABLE { get { return ResourceManager.GetString("LBL_PRICING_TABLE", _resourceCulture); } }
+        /// <summary>Looks up "Primary Supplier".</summary>
+        public static string LBL_PRIMARY_SUPP { get { return ResourceManager.GetString("LBL_PRIMARY_SUPP", _resourceCulture); } }
+        /// <summary>Looks up "Print Label Wiz".</summary>
+        public static string LBL_PRINT_LABEL_WIZ { get { return ResourceManager.GetString("LBL_PRINT_LABEL_WIZ", _resourceCulture); } }
+        /// <summary>Looks up "Print List".</summary>
+        public static string LBL_PRINT_LIST { get { return ResourceManager.GetString("LBL_PRINT_LIST", _resourceCulture); } }
+        /// <summary>Looks up "Profile Matrix Seq".</summary>
+        public static string LBL_PROFILE_MATRIX_SEQ { get { return ResourceManager.GetString("LBL_PROFILE_MATRIX_SEQ", _resourceCulture); } }
+        /// <summary>Looks up "Progress".</summary>
+        public static string LBL_PROGRESS { get { return ResourceManager.GetString("LBL_PROGRESS", _resourceCulture); } }
+        /// <summary>Looks up "Purchase Order".</summary>
+        public static string LBL_PURCHASE_ORDER { get { return ResourceManager.GetString("LBL_PURCHASE_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Purchase Recpt".</summary>
+        public static string LBL_PURCHASE_RECPT { get { return ResourceManager.GetString("LBL_PURCHASE_RECPT", _resourceCulture); } }
+        /// <summary>Looks up "Purchase Required Unidose".</summary>
+        public static string LBL_PURCHASE_REQ_UNIDOSE { get { return ResourceManager.GetString("LBL_PURCHASE_REQ_UNIDOSE", _resourceCulture); } }
+        /// <summary>Looks up "Purchasing Tasks".</summary>
+        public static string LBL_PURCHASING_TASKS { get { return ResourceManager.GetString("LBL_PURCHASING_TASKS", _resourceCulture); } }
+        /// <summary>Looks up "Quantity".</summary>
+        public static string LBL_QTY { get { return ResourceManager.GetString("LBL_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Quantity At POS".</summary>
+        public static string LBL_QTY_AT_POS { get { return ResourceManager.GetString("LBL_QTY_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Counted".</summary>
+        public static string LBL_QTY_COUNTED { get { return ResourceManager.GetString("LBL_QTY_COUNTED", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Itd".</summary>
+        public static string LBL_QTY_ITD { get { return ResourceManager.GetString("LBL_QTY_ITD", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Per UOM".</summary>
+        public static string LBL_QTY_PER_UOM { get { return ResourceManager.GetString("LBL_QTY_PER_UOM", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Time".</summary>
+        public static string LBL_QTY_TIME { get { return ResourceManager.GetString("LBL_QTY_TIME", _resourceCulture); } }
+        /// <summary>Looks up "Qtyonhand".</summary>
+        public static string LBL_QTYONHAND { get { return ResourceManager.GetString("LBL_QTYONHAND", _resourceCulture); } }
+        /// <summary>Looks up "Qtyonord".</summary>
+        public static string LBL_QTYONORD { get { return ResourceManager.GetString("LBL_QTYONORD", _resourceCulture); } }
+        /// <summary>Looks up "Qtyordered".</summary>
+        public static string LBL_QTYORDERED { get { return ResourceManager.GetString("LBL_QTYORDERED", _resourceCulture); } }
+        /// <summary>Looks up "Quantity".</summary>
+        public static string LBL_QUANTITY { get { return ResourceManager.GetString("LBL_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Querysyntax".</summary>
+        public static string LBL_QUERYSYNTAX { get { return ResourceManager.GetString("LBL_QUERYSYNTAX", _resourceCulture); } }
+        /// <summary>Looks up "Reason".</summary>
+        public static string LBL_REASON { get { return ResourceManager.GetString("LBL_REASON", _resourceCulture); } }
+        /// <summary>Looks up "Recalc Cost".</summary>
+        public static string LBL_RECALC_COST { get { return ResourceManager.GetString("LBL_RECALC_COST", _resourceCulture); } }
+        /// <summary>Looks up "Recalc Cost And Dis".</summary>
+        public static string LBL_RECALC_COST_AND_DIS { get { return ResourceManager.GetString("LBL_RECALC_COST_AND_DIS", _resourceCulture); } }
+        /// <summary>Looks up "Recalc Cost Discount".</summary>
+        public static string LBL_RECALC_COST_DISCOUNT { get { return ResourceManager.GetString("LBL_RECALC_COST_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Receipt".</summary>
+        public static string LBL_RECEIPT { get { return ResourceManager.GetString("LBL_RECEIPT", _resourceCulture); } }
+        /// <summary>Looks up "Receipt Filter".</summary>
+        public static string LBL_RECEIPT_FILTER { get { return ResourceManager.GetString("LBL_RECEIPT_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Receipt List: {0}, {1}".</summary>
+        public static string LBL_RECEIPT_LIST { get { return ResourceManager.GetString("LBL_RECEIPT_LIST", _resourceCulture); } }
+        /// <summary>Looks up "Receipts".</summary>
+        public static string LBL_RECEIPTS { get { return ResourceManager.GetString("LBL_RECEIPTS", _resourceCulture); } }
+        /// <summary>Looks up "Receive".</summary>
+        public static string LBL_RECEIVE { get { return ResourceManager.GetString("LBL_RECEIVE", _resourceCulture); } }
+        /// <summary>Looks up "Ref Number".</summary>
+        public static string LBL_REF_NUMBER { get { return ResourceManager.GetString("LBL_REF_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Refresh".</summary>
+        public static string LBL_REFRESH { get { return ResourceManager.GetString("LBL_REFRESH", _resourceCulture); } }
+        /// <summary>Looks up "Reg Price".</summary>
+        public static string LBL_REG_PRICE { get { return ResourceManager.GetString("LBL_REG_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Register Hash".</summary>
+        public static string LBL_REGISTER_HASH { get { return ResourceManager.GetString("LBL_REGISTER_HASH", _resourceCulture); } }
+        /// <summary>Looks up "Release".</summary>
+        public static string LBL_RELEASE { get { return ResourceManager.GetString("LBL_RELEASE", _resourceCulture); } }
+        /// <summary>Looks up "Replacement Cost".</summary>
+        public static string LBL_REPLACEMENT_COST { get { return ResourceManager.GetString("LBL_REPLACEMENT_COST", _resourceCulture); } }
+        /// <summary>Looks up "Required Date".</summary>
+        public static string LBL_REQ_DATE { get { return ResourceManager.GetString("LBL_REQ_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Required Numdigit".</summary>
+        public static string LBL_REQUIRED_NUMDIGIT { get { return ResourceManager.GetString("LBL_REQUIRED_NUMDIGIT", _resourceCulture); } }
+        /// <summary>Looks up "Required Specialchar".</summary>
+        public static string LBL_REQUIRED_SPECIALCHAR { get { return ResourceManager.GetString("LBL_REQUIRED_SPECIALCHAR", _resourceCulture); } }
+        /// <summary>Looks up "Required Uppercaseletter".</summary>
+        public static string LBL_REQUIRED_UPPERCASELETTER { get { return ResourceManager.GetString("LBL_REQUIRED_UPPERCASELETTER", _resourceCulture); } }
+        /// <summary>Looks up "Return".</summary>
+        public static string LBL_RETURN { get { return ResourceManager.GetString("LBL_RETURN", _resourceCulture); } }
+        /// <summary>Looks up "Round Result Confi Rules".</summary>
+        public static string LBL_ROUND_RESULT_CONFI_RULES { get { return ResourceManager.GetString("LBL_ROUND_RESULT_CONFI_RULES", _resourceCulture); } }
+        /// <summary>Looks up "Round Result Down".</summary>
+        public static string LBL_ROUND_RESULT_DOWN { get { return ResourceManager.GetString("LBL_ROUND_RESULT_DOWN", _resourceCulture); } }
+        /// <summary>Looks up "Round Result Up".</summary>
+        public static string LBL_ROUND_RESULT_UP { get { return ResourceManager.GetString("LBL_ROUND_RESULT_UP", _resourceCulture); } }
+        /// <summary>Looks up "Row".</summary>
+        public static string LBL_ROW { get { return ResourceManager.GetString("LBL_ROW", _resourceCulture); } }
+        /// <summary>Looks up "Rr Buyback".</summary>
+        public static string LBL_RR_BUYBACK { get { return ResourceManager.GetString("LBL_RR_BUYBACK", _resourceCulture); } }
+        /// <summary>Looks up "Sale Price".</summary>
+        public static string LBL_SALE_PRICE { get { return ResourceManager.GetString("LBL_SALE_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Salesrepr Email".</summary>
+        public static string LBL_SALESREPR_EMAIL { get { return ResourceManager.GetString("LBL_SALESREPR_EMAIL", _resourceCulture); } }
+        /// <summary>Looks up "Salesrepr Name".</summary>
+        public static string LBL_SALESREPR_NAME { get { return ResourceManager.GetString("LBL_SALESREPR_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Sample".</summary>
+        public static string LBL_SAMPLE { get { return ResourceManager.GetString("LBL_SAMPLE", _resourceCulture); } }
+        /// <summary>Looks up "Sample 1".</summary>
+        public static string LBL_SAMPLE1 { get { return ResourceManager.GetString("LBL_SAMPLE1", _resourceCulture); } }
+        /// <summary>Looks up "Sample 2".</summary>
+        public static string LBL_SAMPLE2 { get { return ResourceManager.GetString("LBL_SAMPLE2", _resourceCulture); } }
+        /// <summary>Looks up "Schedule".</summary>
+        public static string LBL_SCHEDULE { get { return ResourceManager.GetString("LBL_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Scope".</summary>
+        public static string LBL_SCOPE { get { return ResourceManager.GetString("LBL_SCOPE", _resourceCulture); } }
+        /// <summary>Looks up "Select Coupon Format".</summary>
+        public static string LBL_SELECT_COUPON_FORMAT { get { return ResourceManager.GetString("LBL_SELECT_COUPON_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Select Dim And Attribute".</summary>
+        public static string LBL_SELECT_DIM_AND_ATTR { get { return ResourceManager.GetString("LBL_SELECT_DIM_AND_ATTR", _resourceCulture); } }
+        /// <summary>Looks up "Select Excel CSV File".</summary>
+        public static string LBL_SELECT_EXCEL_CSV_FILE { get { return ResourceManager.GetString("LBL_SELECT_EXCEL_CSV_FILE", _resourceCulture); } }
+        /// <summary>Looks up "Select Import Option".</summary>
+        public static string LBL_SELECT_IMPORT_OPTION { get { return ResourceManager.GetString("LBL_SELECT_IMPORT_OPTION", _resourceCulture); } }
+        /// <summary>Looks up "Select Pic".</summary>
+        public static string LBL_SELECT_PIC { get { return ResourceManager.GetString("LBL_SELECT_PIC", _resourceCulture); } }
+        /// <summary>Looks up "Select Quantity Values".</summary>
+        public static string LBL_SELECT_QTY_VALUES { get { return ResourceManager.GetString("LBL_SELECT_QTY_VALUES", _resourceCulture); } }
+        /// <summary>Looks up "Select Task".</summary>
+        public static string LBL_SELECT_TASK { get { return ResourceManager.GetString("LBL_SELECT_TASK", _resourceCulture); } }
+        /// <summary>Looks up "Select Text File".</summary>
+        public static string LBL_SELECT_TEXT_FILE { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE", _resourceCulture); } }
+        /// <summary>Looks up "Select Text File TO Export Data".</summary>
+        public static string LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA", _resourceCulture); } }
+        /// <summary>Looks up "Select The Local Tax".</summary>
+        public static string LBL_Select_The_Local_Tax { get { return ResourceManager.GetString("LBL_Select_The_Local_Tax", _resourceCulture); } }
+        /// <summary>Looks up "Selecter".</summary>
+        public static string LBL_SELECTER { get { return ResourceManager.GetString("LBL_SELECTER", _resourceCulture); } }
+        /// <summary>Looks up "Selection List".</summary>
+        public static string LBL_SELECTION_LIST { get { return ResourceManager.GetString("LBL_SELECTION_LIST", _resourceCulture); } }
+        /// <summary>Looks up "Serial Item".</summary>
+        public static string LBL_SERIAL_ITEM { get { return ResourceManager.GetString("LBL_SERIAL_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Serial Number".</summary>
+        public static string LBL_SERIAL_NUMBER { get { return ResourceManager.GetString("LBL_SERIAL_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Serilised Item Detail".</summary>
+        public static string LBL_SERILISED_ITEM_DETAIL { get { return ResourceManager.GetString("LBL_SERILISED_ITEM_DETAIL", _resourceCulture); } }
+        /// <summary>Looks up "Set".</summary>
+        public static string LBL_SET { get { return ResourceManager.GetString("LBL_SET", _resourceCulture); } }
+        /// <summary>Looks up "Set Dates".</summary>
+        public static string LBL_SET_DATES { get { return ResourceManager.GetString("LBL_SET_DATES", _resourceCulture); } }
+        /// <summary>Looks up "Set Field Positions".</summary>
+        public static string LBL_SET_FIELD_POSITIONS { get { return ResourceManager.GetString("LBL_SET_FIELD_POSITIONS", _resourceCulture); } }
+        /// <summary>Looks up "Set Filter".</summary>
+        public static string LBL_SET_FILTER { get { return ResourceManager.GetString("LBL_SET_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Ship".</summary>
+        public static string LBL_SHIP { get { return ResourceManager.GetString("LBL_SHIP", _resourceCulture); } }
+        /// <summary>Looks up "Ship Via".</summary>
+        public static string LBL_SHIP_VIA { get { return ResourceManager.GetString("LBL_SHIP_VIA", _resourceCulture); } }
+        /// <summary>Looks up "Shipping TO The Customer".</summary>
+        public static string LBL_Shipping_To_The_Customer { get { return ResourceManager.GetString("LBL_Shipping_To_The_Customer", _resourceCulture); } }
+        /// <summary>Looks up "Show".</summary>
+        public static string LBL_SHOW { get { return ResourceManager.GetString("LBL_SHOW", _resourceCulture); } }
+        /// <summary>Looks up "Show Comments".</summary>
+        public static string LBL_SHOW_COMMENTS { get { return ResourceManager.GetString("LBL_SHOW_COMMENTS", _resourceCulture); } }
+        /// <summary>Looks up "Show Pack Size Selection".</summary>
+        public static string LBL_SHOW_PACK_SIZE_SELECTION { get { return ResourceManager.GetString("LBL_SHOW_PACK_SIZE_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "Showdetails".</summary>
+        public static string LBL_SHOWDETAILS { get { return ResourceManager.GetString("LBL_SHOWDETAILS", _resourceCulture); } }
+        /// <summary>Looks up "Showreminder".</summary>
+        public static string LBL_SHOWREMINDER { get { return ResourceManager.GetString("LBL_SHOWREMINDER", _resourceCulture); } }
+        /// <summary>Looks up "Sort Entries By".</summary>
+        public static string LBL_SORT_ENTRIES_BY { get { return ResourceManager.GetString("LBL_SORT_ENTRIES_BY", _resourceCulture); } }
+        /// <summary>Looks up "Specified".</summary>
+        public static string LBL_SPECIFIED { get { return ResourceManager.GetString("LBL_SPECIFIED", _resourceCulture); } }
+        /// <summary>Looks up "Specify Prop Of This Item".</summary>
+        public static string LBL_SPECIFY_PROP_OF_THIS_ITEM { get { return ResourceManager.GetString("LBL_SPECIFY_PROP_OF_THIS_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Start Import Line".</summary>
+        public static string LBL_START_IMPORT_LINE { get { return ResourceManager.GetString("LBL_START_IMPORT_LINE", _resourceCulture); } }
+        /// <summary>Looks up "Start Sn 1".</summary>
+        public static string LBL_START_SN_1 { get { return ResourceManager.GetString("LBL_START_SN_1", _resourceCulture); } }
+        /// <summary>Looks up "Start Sn 2".</summary>
+        public static string LBL_START_SN_2 { get { return ResourceManager.GetString("LBL_START_SN_2", _resourceCulture); } }
+        /// <summary>Looks up "Start Sn 3".</summary>
+        public static string LBL_START_SN_3 { get { return ResourceManager.GetString("LBL_START_SN_3", _resourceCulture); } }
+        /// <summary>Looks up "Startcolumn".</summary>
+        public static string LBL_STARTCOLUMN { get { return ResourceManager.GetString("LBL_STARTCOLUMN", _resourceCulture); } }
+        /// <summary>Looks up "Startrow".</summary>
+        public static string LBL_STARTROW { get { return ResourceManager.GetString("LBL_STARTROW", _resourceCulture); } }
+        /// <summary>Looks up "Status".</summary>
+        public static string LBL_STATUS { get { return ResourceManager.GetString("LBL_STATUS", _resourceCulture); } }
+        /// <summary>Looks up "Stop".</summary>
+        public static string LBL_STOP { get { return ResourceManager.GetString("LBL_STOP", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 1".</summary>
+        public static string LBL_SUB_DESC_1 { get { return ResourceManager.GetString("LBL_SUB_DESC_1", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 2".</summary>
+        public static string LBL_SUB_DESC_2 { get { return ResourceManager.GetString("LBL_SUB_DESC_2", _resourceCulture); } }
+        /// <summary>Looks up "Sub Description 3".</summary>
+        public static string LBL_SUB_DESC_3 { get { return ResourceManager.GetString("LBL_SUB_DESC_3", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Delivery No.".</summary>
+        public static string LBL_SUPP_DELIVERY_NO { get { return ResourceManager.GetString("LBL_SUPP_DELIVERY_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Items".</summary>
+        public static string LBL_SUPP_ITEMS { get { return ResourceManager.GetString("LBL_SUPP_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Minimum Amount".</summary>
+        public static string LBL_SUPP_MIN_AMT { get { return ResourceManager.GetString("LBL_SUPP_MIN_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Mpq".</summary>
+        public static string LBL_SUPP_MPQ { get { return ResourceManager.GetString("LBL_SUPP_MPQ", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Order No.".</summary>
+        public static string LBL_SUPP_ORDER_NO { get { return ResourceManager.GetString("LBL_SUPP_ORDER_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Task".</summary>
+        public static string LBL_SUPP_TASK { get { return ResourceManager.GetString("LBL_SUPP_TASK", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Taxrate".</summary>
+        public static string LBL_SUPP_TAXRATE { get { return ResourceManager.GetString("LBL_SUPP_TAXRATE", _resourceCulture); } }
+        /// <summary>Looks up "Supplied Only".</summary>
+        public static string LBL_SUPPLIED_ONLY { get { return ResourceManager.GetString("LBL_SUPPLIED_ONLY", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Wizard".</summary>
+        public static string LBL_SUPPLIER_WIZARD { get { return ResourceManager.GetString("LBL_SUPPLIER_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Supress".</summary>
+        public static string LBL_SUPRESS { get { return ResourceManager.GetString("LBL_SUPRESS", _resourceCulture); } }
+        /// <summary>Looks up "Accounting".</summary>
+        public static string LBL_TAB_ACCOUNTING { get { return ResourceManager.GetString("LBL_TAB_ACCOUNTING", _resourceCulture); } }
+        /// <summary>Looks up "Tag Along Item".</summary>
+        public static string LBL_TAG_ALONG_ITEM { get { return ResourceManager.GetString("LBL_TAG_ALONG_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Tag Along Item 1".</summary>
+        public static string LBL_TAG_ALONG_ITEM1 { get { return ResourceManager.GetString("LBL_TAG_ALONG_ITEM1", _resourceCulture); } }
+        /// <summary>Looks up "Tag Along Quantity".</summary>
+        public static string LBL_TAG_ALONG_QUANTITY { get { return ResourceManager.GetString("LBL_TAG_ALONG_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Tare".</summary>
+        public static string LBL_TARE { get { return ResourceManager.GetString("LBL_TARE", _resourceCulture); } }
+        /// <summary>Looks up "Tare Rounding".</summary>
+        public static string LBL_TARE_ROUNDING { get { return ResourceManager.GetString("LBL_TARE_ROUNDING", _resourceCulture); } }
+        /// <summary>Looks up "Tare Weights".</summary>
+        public static string LBL_TARE_WEIGHTS { get { return ResourceManager.GetString("LBL_TARE_WEIGHTS", _resourceCulture); } }
+        /// <summary>Looks up "Task".</summary>
+        public static string LBL_TASK { get { return ResourceManager.GetString("LBL_TASK", _resourceCulture); } }
+        /// <summary>Looks up "Tax".</summary>
+        public static string LBL_TAX { get { return ResourceManager.GetString("LBL_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Tax Detail".</summary>
+        public static string LBL_TAX_DETAIL { get { return ResourceManager.GetString("LBL_TAX_DETAIL", _resourceCulture); } }
+        /// <summary>Looks up "Telephone".</summary>
+        public static string LBL_TELEPHONE { get { return ResourceManager.GetString("LBL_TELEPHONE", _resourceCulture); } }
+        /// <summary>Looks up "Tender Amounts".</summary>
+        public static string LBL_TENDER_AMOUNTS { get { return ResourceManager.GetString("LBL_TENDER_AMOUNTS", _resourceCulture); } }
+        /// <summary>Looks up "Tender Currency".</summary>
+        public static string LBL_TENDER_CURRENCY { get { return ResourceManager.GetString("LBL_TENDER_CURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "Tender Description".</summary>
+        public static string LBL_TENDER_DESCRIPTION { get { return ResourceManager.GetString("LBL_TENDER_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "0".</summary>
+        public static string LBL_TENDER_TAB_0 { get { return ResourceManager.GetString("LBL_TENDER_TAB_0", _resourceCulture); } }
+        /// <summary>Looks up "Then End Price With".</summary>
+        public static string LBL_THEN_END_PRICE_WITH { get { return ResourceManager.GetString("LBL_THEN_END_PRICE_WITH", _resourceCulture); } }
+        /// <summary>Looks up "Time".</summary>
+        public static string LBL_TIME { get { return ResourceManager.GetString("LBL_TIME", _resourceCulture); } }
+        /// <summary>Looks up "Title 1".</summary>
+        public static string LBL_TITLE1 { get { return ResourceManager.GetString("LBL_TITLE1", _resourceCulture); } }
+        /// <summary>Looks up "Title 2".</summary>
+        public static string LBL_TITLE2 { get { return ResourceManager.GetString("LBL_TITLE2", _resourceCulture); } }
+        /// <summary>Looks up "Title 3".</summary>
+        public static string LBL_TITLE3 { get { return ResourceManager.GetString("LBL_TITLE3", _resourceCulture); } }
+        /// <summary>Looks up "Title Receipt Card: {0}, {1}".</summary>
+        public static string LBL_TITLE_RECEIPT_CARD { get { return ResourceManager.GetString("LBL_TITLE_RECEIPT_CARD", _resourceCulture); } }
+        /// <summary>Looks up "TO Main".</summary>
+        public static string LBL_TO_MAIN { get { return ResourceManager.GetString("LBL_TO_MAIN", _resourceCulture); } }
+        /// <summary>Looks up "Total".</summary>
+        public static string LBL_TOTAL { get { return ResourceManager.GetString("LBL_TOTAL", _resourceCulture); } }
+        /// <summary>Looks up "Total Entries".</summary>
+        public static string LBL_TOTAL_ENTRIES { get { return ResourceManager.GetString("LBL_TOTAL_ENTRIES", _resourceCulture); } }
+        /// <summary>Looks up "Transfer In".</summary>
+        public static string LBL_TRANSFER_IN { get { return ResourceManager.GetString("LBL_TRANSFER_IN", _resourceCulture); } }
+        /// <summary>Looks up "Transfer In Out".</summary>
+        public static string LBL_TRANSFER_IN_OUT { get { return ResourceManager.GetString("LBL_TRANSFER_IN_OUT", _resourceCulture); } }
+        /// <summary>Looks up "Transfer In Requisition".</summary>
+        public static string LBL_TRANSFER_IN_REQUISITION { get { return ResourceManager.GetString("LBL_TRANSFER_IN_REQUISITION", _resourceCulture); } }
+        /// <summary>Looks up "Transfer Out".</summary>
+        public static string LBL_TRANSFER_OUT { get { return ResourceManager.GetString("LBL_TRANSFER_OUT", _resourceCulture); } }
+        /// <summary>Looks up "Type".</summary>
+        public static string LBL_TYPE { get { return ResourceManager.GetString("LBL_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "U Quantity".</summary>
+        public static string LBL_U_QTY { get { return ResourceManager.GetString("LBL_U_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Under Percent".</summary>
+        public static string LBL_UNDER_PERCENT { get { return ResourceManager.GetString("LBL_UNDER_PERCENT", _resourceCulture); } }
+        /// <summary>Looks up "Undo Delete".</summary>
+        public static string LBL_UNDO_DEL { get { return ResourceManager.GetString("LBL_UNDO_DEL", _resourceCulture); } }
+        /// <summary>Looks up "Unit Price".</summary>
+        public static string LBL_UNIT_PRICE { get { return ResourceManager.GetString("LBL_UNIT_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "UOM Quantity".</summary>
+        public static string LBL_UOM_QTY { get { return ResourceManager.GetString("LBL_UOM_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Upd Open Orders".</summary>
+        public static string LBL_UPD_OPEN_ORDERS { get { return ResourceManager.GetString("LBL_UPD_OPEN_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Upd PO".</summary>
+        public static string LBL_UPD_PO { get { return ResourceManager.GetString("LBL_UPD_PO", _resourceCulture); } }
+        /// <summary>Looks up "Updating".</summary>
+        public static string LBL_UPDATING { get { return ResourceManager.GetString("LBL_UPDATING", _resourceCulture); } }
+        /// <summary>Looks up "Upper Bound".</summary>
+        public static string LBL_UPPER_BOUND { get { return ResourceManager.GetString("LBL_UPPER_BOUND", _resourceCulture); } }
+        /// <summary>Looks up "Use Accountlockout".</summary>
+        public static string LBL_USE_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_USE_ACCOUNTLOCKOUT", _resourceCulture); } }
+        /// <summary>Looks up "Use Quantity Dis Pricing".</summary>
+        public static string LBL_USE_QTY_DIS_PRICING { get { return ResourceManager.GetString("LBL_USE_QTY_DIS_PRICING", _resourceCulture); } }
+        /// <summary>Looks up "Use Supplier Mp".</summary>
+        public static string LBL_USE_SUPP_MP { get { return ResourceManager.GetString("LBL_USE_SUPP_MP", _resourceCulture); } }
+        /// <summary>Looks up "User Roles".</summary>
+        public static string LBL_USER_ROLES { get { return ResourceManager.GetString("LBL_USER_ROLES", _resourceCulture); } }
+        /// <summary>Looks up "Vat Detail ID".</summary>
+        public static string LBL_VAT_DETAIL_ID { get { return ResourceManager.GetString("LBL_VAT_DETAIL_ID", _resourceCulture); } }
+        /// <summary>Looks up "Vat Reg No.".</summary>
+        public static string LBL_VAT_REG_NO { get { return ResourceManager.GetString("LBL_VAT_REG_NO", _resourceCulture); } }
+        /// <summary>Looks up "Voucher Expiration".</summary>
+        public static string LBL_VOUCHER_EXPIRATION { get { return ResourceManager.GetString("LBL_VOUCHER_EXPIRATION", _resourceCulture); } }
+        /// <summary>Looks up "Vouchertext".</summary>
+        public static string LBL_VOUCHERTEXT { get { return ResourceManager.GetString("LBL_VOUCHERTEXT", _resourceCulture); } }
+        /// <summary>Looks up "Warning".</summary>
+        public static string LBL_WARNING { get { return ResourceManager.GetString("LBL_WARNING", _resourceCulture); } }
+        /// <summary>Looks up "Week".</summary>
+        public static string LBL_WEEK { get { return ResourceManager.GetString("LBL_WEEK", _resourceCulture); } }
+        /// <summary>Looks up "Weight".</summary>
+        public static string LBL_WEIGHT { get { return ResourceManager.GetString("LBL_WEIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Weighted Avg".</summary>
+        public static string LBL_WEIGHTED_AVG { get { return ResourceManager.GetString("LBL_WEIGHTED_AVG", _resourceCulture); } }
+        /// <summary>Looks up "Welcome Page".</summary>
+        public static string LBL_WELCOME_PAGE { get { return ResourceManager.GetString("LBL_WELCOME_PAGE", _resourceCulture); } }
+        /// <summary>Looks up "Wiz Print Label".</summary>
+        public static string LBL_WIZ_PRINT_LABEL { get { return ResourceManager.GetString("LBL_WIZ_PRINT_LABEL", _resourceCulture); } }
+        /// <summary>Looks up "Wizard Text 1".</summary>
+        public static string LBL_WIZARD_TEXT1 { get { return ResourceManager.GetString("LBL_WIZARD_TEXT1", _resourceCulture); } }
+        /// <summary>Looks up "Wizard Text 2".</summary>
+        public static string LBL_WIZARD_TEXT2 { get { return ResourceManager.GetString("LBL_WIZARD_TEXT2", _resourceCulture); } }
+        /// <summary>Looks up "Wizard Text 3".</summary>
+        public static string LBL_WIZARD_TEXT3 { get { return ResourceManager.GetString("LBL_WIZARD_TEXT3", _resourceCulture); } }
+        /// <summary>Looks up "Worksheet".</summary>
+        public static string LBL_WORKSHEET { get { return ResourceManager.GetString("LBL_WORKSHEET", _resourceCulture); } }
+        /// <summary>Looks up "X Report".</summary>
+        public static string LBL_X_REPORT { get { return ResourceManager.GetString("LBL_X_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Year".</summary>
+        public static string LBL_YEAR { get { return ResourceManager.GetString("LBL_YEAR", _resourceCulture); } }
+        /// <summary>Looks up "Z Report".</summary>
+        public static string LBL_Z_REPORT { get { return ResourceManager.GetString("LBL_Z_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Code Format Is Not A Valid String".</summary>
+        public static string LOOKUP_CODE_FORMAT_IS_NOT_A_VALID_STRING { get { return ResourceManager.GetString("LOOKUP_CODE_FORMAT_IS_NOT_A_VALID_STRING", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Unknown Items".</summary>
+        public static string LOOKUP_UNKNOWN_ITEMS { get { return ResourceManager.GetString("LOOKUP_UNKNOWN_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Comp".</summary>
+        public static string LOTMATRIX_COMP { get { return ResourceManager.GetString("LOTMATRIX_COMP", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Comp Price".</summary>
+        public static string LOTMATRIX_COMP_PRICE { get { return ResourceManager.GetString("LOTMATRIX_COMP_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Date Validation".</summary>
+        public static string LOTMATRIX_DATE_VALIDATION { get { return ResourceManager.GetString("LOTMATRIX_DATE_VALIDATION", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Itemlc".</summary>
+        public static string LOTMATRIX_ITEMLC { get { return ResourceManager.GetString("LOTMATRIX_ITEMLC", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Item Type".</summary>
+        public static string LOTMATRIX_ITEMTYPE { get { return ResourceManager.GetString("LOTMATRIX_ITEMTYPE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Commmode".</summary>
+        public static string LOTMATRIX_PREV_COMMMODE { get { return ResourceManager.GetString("LOTMATRIX_PREV_COMMMODE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Price L Bound".</summary>
+        public static string LOTMATRIX_PREV_PRICE_L_BOUND { get { return ResourceManager.GetString("LOTMATRIX_PREV_PRICE_L_BOUND", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Price U Bound".</summary>
+        public static string LOTMATRIX_PREV_PRICE_U_BOUND { get { return ResourceManager.GetString("LOTMATRIX_PREV_PRICE_U_BOUND", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Reorderpoint".</summary>
+        public static string LOTMATRIX_PREV_REORDERPOINT { get { return ResourceManager.GetString("LOTMATRIX_PREV_REORDERPOINT", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Restocklev".</summary>
+        public static string LOTMATRIX_PREV_RESTOCKLEV { get { return ResourceManager.GetString("LOTMATRIX_PREV_RESTOCKLEV", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Sale End Date".</summary>
+        public static string LOTMATRIX_PREV_SALE_END_DATE { get { return ResourceManager.GetString("LOTMATRIX_PREV_SALE_END_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Prev Sale St Date".</summary>
+        public static string LOTMATRIX_PREV_SALE_ST_DATE { get { return ResourceManager.GetString("LOTMATRIX_PREV_SALE_ST_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Supplier".</summary>
+        public static string LOTMATRIX_SUPPLIER { get { return ResourceManager.GetString("LOTMATRIX_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Lot Matrix Tax".</summary>
+        public static string LOTMATRIX_TAX { get { return ResourceManager.GetString("LOTMATRIX_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Mark Journal Recpt As Duplicate".</summary>
+        public static string MARK_JOURNAL_RECPT_AS_DUPLICATE { get { return ResourceManager.GetString("MARK_JOURNAL_RECPT_AS_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "Mask Child Quantity".</summary>
+        public static string MASK_CHILD_QTY { get { return ResourceManager.GetString("MASK_CHILD_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Mask Department".</summary>
+        public static string MASK_DEPARTMENT { get { return ResourceManager.GetString("MASK_DEPARTMENT", _resourceCulture); } }
+        /// <summary>Looks up "Mask".</summary>
+        public static string MASK_FORM_CAPTION { get { return ResourceManager.GetString("MASK_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Mask Matrix Att".</summary>
+        public static string MASK_MATRIX_ATT { get { return ResourceManager.GetString("MASK_MATRIX_ATT", _resourceCulture); } }
+        /// <summary>Looks up "Mask Matrix De Code".</summary>
+        public static string MASK_MATRIX_DE_CODE { get { return ResourceManager.GetString("MASK_MATRIX_DE_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Mask Matrix De Number".</summary>
+        public static string MASK_MATRIX_DE_NUM { get { return ResourceManager.GetString("MASK_MATRIX_DE_NUM", _resourceCulture); } }
+        /// <summary>Looks up "Mask Matrix Description".</summary>
+        public static string MASK_MATRIX_DESC { get { return ResourceManager.GetString("MASK_MATRIX_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Mask Matrix Dim".</summary>
+        public static string MASK_MATRIX_DIM { get { return ResourceManager.GetString("MASK_MATRIX_DIM", _resourceCulture); } }
+        /// <summary>Looks up "Mask Parent Item".</summary>
+        public static string MASK_PARENT_ITEM { get { return ResourceManager.GetString("MASK_PARENT_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Mask Seque No.".</summary>
+        public static string MASK_SEQUE_NO { get { return ResourceManager.GetString("MASK_SEQUE_NO", _resourceCulture); } }
+        /// <summary>Looks up "Mask Store ID".</summary>
+        public static string MASK_STORE_ID { get { return ResourceManager.GetString("MASK_STORE_ID", _resourceCulture); } }
+        /// <summary>Looks up "Mask Sub Description".</summary>
+        public static string MASK_SUB_DESC { get { return ResourceManager.GetString("MASK_SUB_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Mask User Field".</summary>
+        public static string MASK_USER_FIELD { get { return ResourceManager.GetString("MASK_USER_FIELD", _resourceCulture); } }
+        /// <summary>Looks up "Maskcodeexample".</summary>
+        public static string MASKCODEEXAMPLE { get { return ResourceManager.GetString("MASKCODEEXAMPLE", _resourceCulture); } }
+        /// <summary>Looks up "Maskcodetitle".</summary>
+        public static string MASKCODETITLE { get { return ResourceManager.GetString("MASKCODETITLE", _resourceCulture); } }
+        /// <summary>Looks up "Maskfields".</summary>
+        public static string MASKFIELDS { get { return ResourceManager.GetString("MASKFIELDS", _resourceCulture); } }
+        /// <summary>Looks up "Matrixdim Inventory Type".</summary>
+        public static string MATRIXDIM_INV_TYPE { get { return ResourceManager.GetString("MATRIXDIM_INV_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Matrixdim Sequence".</summary>
+        public static string MATRIXDIM_SEQUENCE { get { return ResourceManager.GetString("MATRIXDIM_SEQUENCE", _resourceCulture); } }
+        /// <summary>Looks up "Matrixitem Header".</summary>
+        public static string MATRIXITEM_HEADER { get { return ResourceManager.GetString("MATRIXITEM_HEADER", _resourceCulture); } }
+        /// <summary>Looks up "Menu Customer".</summary>
+        public static string MENU_CUSTOMER { get { return ResourceManager.GetString("MENU_CUSTOMER", _resourceCulture); } }
+        /// <summary>Looks up "Merch Adv Item Update Wizard".</summary>
+        public static string MERCH_ADV_ITEM_UPDATE_WIZARD { get { return ResourceManager.GetString("MERCH_ADV_ITEM_UPDATE_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Merch Category".</summary>
+        public static string MERCH_CATEGORY { get { return ResourceManager.GetString("MERCH_CATEGORY", _resourceCulture); } }
+        /// <summary>Looks up "Merch Charges".</summary>
+        public static string MERCH_CHARGES { get { return ResourceManager.GetString("MERCH_CHARGES", _resourceCulture); } }
+        /// <summary>Looks up "Merch Department".</summary>
+        public static string MERCH_DEPT { get { return ResourceManager.GetString("MERCH_DEPT", _resourceCulture); } }
+        /// <summary>Looks up "Merch Discounts".</summary>
+        public static string MERCH_DISCOUNTS { get { return ResourceManager.GetString("MERCH_DISCOUNTS", _resourceCulture); } }
+        /// <summary>Looks up "Merch Item".</summary>
+        public static string MERCH_ITEM { get { return ResourceManager.GetString("MERCH_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Merch Item Wizard".</summary>
+        public static string MERCH_ITEM_WIZARD { get { return ResourceManager.GetString("MERCH_ITEM_WIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Designer".</summary>
+        public static string MERCH_LBL_DESIGNER { get { return ResourceManager.GetString("MERCH_LBL_DESIGNER", _resourceCulture); } }
+        /// <summary>Looks up "Merch Limitpurch".</summary>
+        public static string MERCH_LIMITPURCH { get { return ResourceManager.GetString("MERCH_LIMITPURCH", _resourceCulture); } }
+        /// <summary>Looks up "Merch Purchasers".</summary>
+        public static string MERCH_PURCHASERS { get { return ResourceManager.GetString("MERCH_PURCHASERS", _resourceCulture); } }
+        /// <summary>Looks up "Merch Sales Taxes".</summary>
+        public static string MERCH_SALES_TAXES { get { return ResourceManager.GetString("MERCH_SALES_TAXES", _resourceCulture); } }
+        /// <summary>Looks up "Merch Suppliers".</summary>
+        public static string MERCH_SUPPLIERS { get { return ResourceManager.GetString("MERCH_SUPPLIERS", _resourceCulture); } }
+        /// <summary>Looks up "Inventory Rules".</summary>
+        public static string MNU_INV_RULES { get { return ResourceManager.GetString("MNU_INV_RULES", _resourceCulture); } }
+        /// <summary>Looks up "Item Setup".</summary>
+        public static string MNU_ITEM_SETUP { get { return ResourceManager.GetString("MNU_ITEM_SETUP", _resourceCulture); } }
+        /// <summary>Looks up "Ordering Rules".</summary>
+        public static string MNU_ORDERING_RULES { get { return ResourceManager.GetString("MNU_ORDERING_RULES", _resourceCulture); } }
+        /// <summary>Looks up "Rec Add".</summary>
+        public static string MNU_REC_ADD { get { return ResourceManager.GetString("MNU_REC_ADD", _resourceCulture); } }
+        /// <summary>Looks up "Rec Delete".</summary>
+        public static string MNU_REC_DEL { get { return ResourceManager.GetString("MNU_REC_DEL", _resourceCulture); } }
+        /// <summary>Looks up "Rounding Rules".</summary>
+        public static string MNU_ROUNDING_RULES { get { return ResourceManager.GetString("MNU_ROUNDING_RULES", _resourceCulture); } }
+        /// <summary>Looks up "Store Rules".</summary>
+        public static string MNU_STORE_RULES { get { return ResourceManager.GetString("MNU_STORE_RULES", _resourceCulture); } }
+        /// <summary>Looks up "Tender".</summary>
+        public static string MNU_TENDER { get { return ResourceManager.GetString("MNU_TENDER", _resourceCulture); } }
+        /// <summary>Looks up "Unit Of Measure".</summary>
+        public static string MNU_UNIT_OF_MEASURE { get { return ResourceManager.GetString("MNU_UNIT_OF_MEASURE", _resourceCulture); } }
+        /// <summary>Looks up "Alise validation.".</summary>
+        public static string MSG_ALISE_VALIDATION { get { return ResourceManager.GetString("MSG_ALISE_VALIDATION", _resourceCulture); } }
+        /// <summary>Looks up "Ask all: {0}".</summary>
+        public static string MSG_ASK_ALL { get { return ResourceManager.GetString("MSG_ASK_ALL", _resourceCulture); } }
+        /// <summary>Looks up "Ask cancel.".</summary>
+        public static string MSG_ASK_CANCEL { get { return ResourceManager.GetString("MSG_ASK_CANCEL", _resourceCulture); } }
+        /// <summary>Looks up "Ask complete: {0}".</summary>
+        public static string MSG_ASK_COMPLETE { get { return ResourceManager.GetString("MSG_ASK_COMPLETE", _resourceCulture); } }
+        /// <summary>Looks up "Ask continue.".</summary>
+        public static string MSG_ASK_CONTINUE { get { return ResourceManager.GetString("MSG_ASK_CONTINUE", _resourceCulture); } }
+        /// <summary>Looks up "Ask delete.".</summary>
+        public static string MSG_ASK_DEL { get { return ResourceManager.GetString("MSG_ASK_DEL", _resourceCulture); } }
+        /// <summary>Looks up "Ask for rebuild indexes.".</summary>
+        public static string MSG_ASK_FOR_REBUILD_INDEXES { get { return ResourceManager.GetString("MSG_ASK_FOR_REBUILD_INDEXES", _resourceCulture); } }
+        /// <summary>Looks up "Ask ques.".</summary>
+        public static string MSG_ASK_QUES { get { return ResourceManager.GetString("MSG_ASK_QUES", _resourceCulture); } }
+        /// <summary>Looks up "Ask re.".</summary>
+        public static string MSG_ASK_RE { get { return ResourceManager.GetString("MSG_ASK_RE", _resourceCulture); } }
+        /// <summary>Looks up "Ask sure.".</summary>
+        public static string MSG_ASK_SURE { get { return ResourceManager.GetString("MSG_ASK_SURE", _resourceCulture); } }
+        /// <summary>Looks up "Ask up.".</summary>
+        public static string MSG_ASK_UP { get { return ResourceManager.GetString("MSG_ASK_UP", _resourceCulture); } }
+        /// <summary>Looks up "Assembly remove.".</summary>
+        public static string MSG_ASSEMBLY_REMOVE { get { return ResourceManager.GetString("MSG_ASSEMBLY_REMOVE", _resourceCulture); } }
+        /// <summary>Looks up "Batch is open cannot generate z report.".</summary>
+        public static string MSG_BATCH_IS_OPEN_CANNOT_GENERATE_Z_REPORT { get { return ResourceManager.GetString("MSG_BATCH_IS_OPEN_CANNOT_GENERATE_Z_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Cannot delete system admin role.".</summary>
+        public static string MSG_CANNOT_DEL_SYSTEM_ADMIN_ROLE { get { return ResourceManager.GetString("MSG_CANNOT_DEL_SYSTEM_ADMIN_ROLE", _resourceCulture); } }
+        /// <summary>Looks up "Cannot edit system admin role.".</summary>
+        public static string MSG_CANNOT_EDIT_SYSTEM_ADMIN_ROLE { get { return ResourceManager.GetString("MSG_CANNOT_EDIT_SYSTEM_ADMIN_ROLE", _resourceCulture); } }
+        /// <summary>Looks up "Central server url cannt blank.".</summary>
+        public static string MSG_CENTRAL_SERVER_URL_CANNT_BLANK { get { return ResourceManager.GetString("MSG_CENTRAL_SERVER_URL_CANNT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Changes to take effect.".</summary>
+        public static string MSG_CHANGES_TO_TAKE_EFFECT { get { return ResourceManager.GetString("MSG_CHANGES_TO_TAKE_EFFECT", _resourceCulture); } }
+        /// <summary>Looks up "Check item lookup code invalid new parent item: {0}".</summary>
+        public static string MSG_Check_ItemLookupCode_Invalid_NewParentItem { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_Invalid_NewParentItem", _resourceCulture); } }
+        /// <summary>Looks up "Check item lookup code invalid new tag along item: {0}".</summary>
+        public static string MSG_Check_ItemLookupCode_Invalid_NewTagAlongItem { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_Invalid_NewTagAlongItem", _resourceCulture); } }
+        /// <summary>Looks up "Check item lookup code val cannotpointtoitself: {0}".</summary>
+        public static string MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELF { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELF", _resourceCulture); } }
+        /// <summary>Looks up "Check item lookup code val cannotpointtoitselfparent: {0}".</summary>
+        public static string MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
+        /// <summary>Looks up "Check item lookup code val circularrelation: {0}".</summary>
+        public static string MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION", _resourceCulture); } }
+        /// <summary>Looks up "Check upperlowerbound.".</summary>
+        public static string MSG_CHECK_UPPERLOWERBOUND { get { return ResourceManager.GetString("MSG_CHECK_UPPERLOWERBOUND", _resourceCulture); } }
+        /// <summary>Looks up "Checkserialnum 1.".</summary>
+        public static string MSG_CHECKSERIALNUM_1 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_1", _resourceCulture); } }
+        /// <summary>Looks up "Checkserialnum 2.".</summary>
+        public static string MSG_CHECKSERIALNUM_2 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_2", _resourceCulture); } }
+        /// <summary>Looks up "Checkserialnum 3.".</summary>
+        public static string MSG_CHECKSERIALNUM_3 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_3", _resourceCulture); } }
+        /// <summary>Looks up "Close item without creating newcomps.".</summary>
+        public static string MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS { get { return ResourceManager.GetString("MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS", _resourceCulture); } }
+        /// <summary>Looks up "Closingtotal.".</summary>
+        public static string MSG_CLOSINGTOTAL { get { return ResourceManager.GetString("MSG_CLOSINGTOTAL", _resourceCulture); } }
+        /// <summary>Looks up "Config modify quantity: {0}".</summary>
+        public static string MSG_CONFIG_MODIFY_QTY { get { return ResourceManager.GetString("MSG_CONFIG_MODIFY_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Confirm generate z report and close batch.".</summary>
+        public static string MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH { get { return ResourceManager.GetString("MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH", _resourceCulture); } }
+        /// <summary>Looks up "Confirm storeid.".</summary>
+        public static string MSG_CONFIRM_STOREID { get { return ResourceManager.GetString("MSG_CONFIRM_STOREID", _resourceCulture); } }
+        /// <summary>Looks up "Copy system admin role.".</summary>
+        public static string MSG_COPY_SYSTEM_ADMIN_ROLE { get { return ResourceManager.GetString("MSG_COPY_SYSTEM_ADMIN_ROLE", _resourceCulture); } }
+        /// <summary>Looks up "Delete st orders.".</summary>
+        public static string MSG_DELETE_ST_ORDERS { get { return ResourceManager.GetString("MSG_DELETE_ST_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Discount qtygreterthanzero.".</summary>
+        public static string MSG_DISCOUNT_QTYGRETERTHANZERO { get { return ResourceManager.GetString("MSG_DISCOUNT_QTYGRETERTHANZERO", _resourceCulture); } }
+        /// <summary>Looks up "Duplicatenotzeroquantity notallow.".</summary>
+        public static string MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW { get { return ResourceManager.GetString("MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW", _resourceCulture); } }
+        /// <summary>Looks up "Email sent.".</summary>
+        public static string MSG_EMAIL_SENT { get { return ResourceManager.GetString("MSG_EMAIL_SENT", _resourceCulture); } }
+        /// <summary>Looks up "Enforcetocheckoption.".</summary>
+        public static string MSG_ENFORCETOCHECKOPTION { get { return ResourceManager.GetString("MSG_ENFORCETOCHECKOPTION", _resourceCulture); } }
+        /// <summary>Looks up "For continue.".</summary>
+        public static string MSG_FOR_CONTINUE { get { return ResourceManager.GetString("MSG_FOR_CONTINUE", _resourceCulture); } }
+        /// <summary>Looks up "Import.".</summary>
+        public static string MSG_IMPORT { get { return ResourceManager.GetString("MSG_IMPORT", _resourceCulture); } }
+        /// <summary>Looks up "Invalid central url format.".</summary>
+        public static string MSG_INVALID_CENTRAL_URL_FORMAT { get { return ResourceManager.GetString("MSG_INVALID_CENTRAL_URL_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Item save data.".</summary>
+        public static string MSG_ITEM_SAVEDATA { get { return ResourceManager.GetString("MSG_ITEM_SAVEDATA", _resourceCulture); } }
+        /// <summary>Looks up "Lockout period: {0}, {1}".</summary>
+        public static string MSG_LOCKOUT_PERIOD { get { return ResourceManager.GetString("MSG_LOCKOUT_PERIOD", _resourceCulture); } }
+        /// <summary>Looks up "Logon attempts: {0}, {1}".</summary>
+        public static string MSG_LOGON_ATTEMPTS { get { return ResourceManager.GetString("MSG_LOGON_ATTEMPTS", _resourceCulture); } }
+        /// <summary>Looks up "Lookupcode description exceed confirm.".</summary>
+        public static string MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM { get { return ResourceManager.GetString("MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM", _resourceCulture); } }
+        /// <summary>Looks up "Lotm attribute.".</summary>
+        public static string MSG_LOTM_ATTRIBUTE { get { return ResourceManager.GetString("MSG_LOTM_ATTRIBUTE", _resourceCulture); } }
+        /// <summary>Looks up "Lotm remove.".</summary>
+        public static string MSG_LOTM_REMOVE { get { return ResourceManager.GetString("MSG_LOTM_REMOVE", _resourceCulture); } }
+        /// <summary>Looks up "No. components to select.".</summary>
+        public static string MSG_NO_COMPONENTS_TO_SELECT { get { return ResourceManager.GetString("MSG_NO_COMPONENTS_TO_SELECT", _resourceCulture); } }
+        /// <summary>Looks up "No. rows selected.".</summary>
+        public static string MSG_NO_ROWS_SELECTED { get { return ResourceManager.GetString("MSG_NO_ROWS_SELECTED", _resourceCulture); } }
+        /// <summary>Looks up "Nopasswordsave: {0}, {1}".</summary>
+        public static string MSG_NOPASSWORDSAVE { get { return ResourceManager.GetString("MSG_NOPASSWORDSAVE", _resourceCulture); } }
+        /// <summary>Looks up "Not blank: {0}".</summary>
+        public static string MSG_NOT_BLANK { get { return ResourceManager.GetString("MSG_NOT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Number validation.".</summary>
+        public static string MSG_NUMBER_VALIDATION { get { return ResourceManager.GetString("MSG_NUMBER_VALIDATION", _resourceCulture); } }
+        /// <summary>Looks up "Openingtotal.".</summary>
+        public static string MSG_OPENINGTOTAL { get { return ResourceManager.GetString("MSG_OPENINGTOTAL", _resourceCulture); } }
+        /// <summary>Looks up "Oprt cancelled.".</summary>
+        public static string MSG_OPRT_CANCELLED { get { return ResourceManager.GetString("MSG_OPRT_CANCELLED", _resourceCulture); } }
+        /// <summary>Looks up "Order status must be open to delete.".</summary>
+        public static string MSG_ORDER_STATUS_MUST_BE_OPEN_TO_DELETE { get { return ResourceManager.GetString("MSG_ORDER_STATUS_MUST_BE_OPEN_TO_DELETE", _resourceCulture); } }
+        /// <summary>Looks up "Orders created: {0}".</summary>
+        public static string MSG_ORDERS_CREATED { get { return ResourceManager.GetString("MSG_ORDERS_CREATED", _resourceCulture); } }
+        /// <summary>Looks up "Orders imported: {0}".</summary>
+        public static string MSG_ORDERS_IMPORTED { get { return ResourceManager.GetString("MSG_ORDERS_IMPORTED", _resourceCulture); } }
+        /// <summary>Looks up "Overshort.".</summary>
+        public static string MSG_OVERSHORT { get { return ResourceManager.GetString("MSG_OVERSHORT", _resourceCulture); } }
+        /// <summary>Looks up "Page is workinprogress.".</summary>
+        public static string MSG_PAGE_IS_WORKINPROGRESS { get { return ResourceManager.GetString("MSG_PAGE_IS_WORKINPROGRESS", _resourceCulture); } }
+        /// <summary>Looks up "Pass limit: {0}, {1}".</summary>
+        public static string MSG_PASS_LIMIT { get { return ResourceManager.GetString("MSG_PASS_LIMIT", _resourceCulture); } }
+        /// <summary>Looks up "Password age limit: {0}, {1}".</summary>
+        public static string MSG_PASSWORD_AGE_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_AGE_LIMIT", _resourceCulture); } }
+        /// <summary>Looks up "Password reminder limit: {0}, {1}".</summary>
+        public static string MSG_PASSWORD_REMINDER_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_REMINDER_LIMIT", _resourceCulture); } }
+        /// <summary>Looks up "Po notcommit.".</summary>
+        public static string MSG_PO_NOTCOMMIT { get { return ResourceManager.GetString("MSG_PO_NOTCOMMIT", _resourceCulture); } }
+        /// <summary>Looks up "Po recev.".</summary>
+        public static string MSG_PO_RECEV { get { return ResourceManager.GetString("MSG_PO_RECEV", _resourceCulture); } }
+        /// <summary>Looks up "Po save changes.".</summary>
+        public static string MSG_PO_SAVE_CHANGES { get { return ResourceManager.GetString("MSG_PO_SAVE_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Pole blankmessage.".</summary>
+        public static string MSG_POLE_BLANKMESSAGE { get { return ResourceManager.GetString("MSG_POLE_BLANKMESSAGE", _resourceCulture); } }
+        /// <summary>Looks up "Post credit note.".</summary>
+        public static string MSG_POST_CREDIT_NOTE { get { return ResourceManager.GetString("MSG_POST_CREDIT_NOTE", _resourceCulture); } }
+        /// <summary>Looks up "Post invoice.".</summary>
+        public static string MSG_POST_INVOICE { get { return ResourceManager.GetString("MSG_POST_INVOICE", _resourceCulture); } }
+        /// <summary>Looks up "Preview report.".</summary>
+        public static string MSG_PREVIEW_REPORT { get { return ResourceManager.GetString("MSG_PREVIEW_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Profit margin value.".</summary>
+        public static string MSG_PROFIT_MARGIN_VALUE { get { return ResourceManager.GetString("MSG_PROFIT_MARGIN_VALUE", _resourceCulture); } }
+        /// <summary>Looks up "Profit margin value main.".</summary>
+        public static string MSG_PROFIT_MARGIN_VALUE_MAIN { get { return ResourceManager.GetString("MSG_PROFIT_MARGIN_VALUE_MAIN", _resourceCulture); } }
+        /// <summary>Looks up "Qtycomm.".</summary>
+        public static string MSG_QTYCOMM { get { return ResourceManager.GetString("MSG_QTYCOMM", _resourceCulture); } }
+        /// <summary>Looks up "Quantityprice nonzero.".</summary>
+        public static string MSG_QUANTITYPRICE_NONZERO { get { return ResourceManager.GetString("MSG_QUANTITYPRICE_NONZERO", _resourceCulture); } }
+        /// <summary>Looks up "Reason code required and prompt checkbox: {0}, {1}".</summary>
+        public static string MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX { get { return ResourceManager.GetString("MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX", _resourceCulture); } }
+        /// <summary>Looks up "Reindex successfully.".</summary>
+        public static string MSG_REINDEX_SUCCESSFULLY { get { return ResourceManager.GetString("MSG_REINDEX_SUCCESSFULLY", _resourceCulture); } }
+        /// <summary>Looks up "Reminderperiod maxage val.".</summary>
+        public static string MSG_REMINDERPERIOD_MAXAGE_VAL { get { return ResourceManager.GetString("MSG_REMINDERPERIOD_MAXAGE_VAL", _resourceCulture); } }
+        /// <summary>Looks up "Required numricdigit: {0}, {1}".</summary>
+        public static string MSG_REQUIRED_NUMRICDIGIT { get { return ResourceManager.GetString("MSG_REQUIRED_NUMRICDIGIT", _resourceCulture); } }
+        /// <summary>Looks up "Required specialcharacter: {0}, {1}".</summary>
+        public static string MSG_REQUIRED_SPECIALCHARACTER { get { return ResourceManager.GetString("MSG_REQUIRED_SPECIALCHARACTER", _resourceCulture); } }
+        /// <summary>Looks up "Required uppercaseletterno: {0}, {1}".</summary>
+        public static string MSG_REQUIRED_UPPERCASELETTERNO { get { return ResourceManager.GetString("MSG_REQUIRED_UPPERCASELETTERNO", _resourceCulture); } }
+        /// <summary>Looks up "Restart manager to effective changes.".</summary>
+        public static string MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES { get { return ResourceManager.GetString("MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Select 1 record.".</summary>
+        public static string MSG_SELECT1RECORD { get { return ResourceManager.GetString("MSG_SELECT1RECORD", _resourceCulture); } }
+        /// <summary>Looks up "Select filter.".</summary>
+        public static string MSG_SELECT_FILTER { get { return ResourceManager.GetString("MSG_SELECT_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Select item.".</summary>
+        public static string MSG_SELECT_ITEM { get { return ResourceManager.GetString("MSG_SELECT_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Select item type.".</summary>
+        public static string MSG_SELECT_ITEM_TYPE { get { return ResourceManager.GetString("MSG_SELECT_ITEM_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Select name.".</summary>
+        public static string MSG_SELECT_NAME { get { return ResourceManager.GetString("MSG_SELECT_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Select order.".</summary>
+        public static string MSG_SELECT_ORDER { get { return ResourceManager.GetString("MSG_SELECT_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Server test conn success.".</summary>
+        public static string MSG_SERVER_TEST_CONN_SUCCESS { get { return ResourceManager.GetString("MSG_SERVER_TEST_CONN_SUCCESS", _resourceCulture); } }
+        /// <summary>Looks up "Shipping delete.".</summary>
+        public static string MSG_SHIPPING_DELETE { get { return ResourceManager.GetString("MSG_SHIPPING_DELETE", _resourceCulture); } }
+        /// <summary>Looks up "Storeid cannot zero.".</summary>
+        public static string MSG_STOREID_CANNOT_ZERO { get { return ResourceManager.GetString("MSG_STOREID_CANNOT_ZERO", _resourceCulture); } }
+        /// <summary>Looks up "Title store admin.".</summary>
+        public static string MSG_TITLE_STORE_ADMIN { get { return ResourceManager.GetString("MSG_TITLE_STORE_ADMIN", _resourceCulture); } }
+        /// <summary>Looks up "Update matrixcomponent.".</summary>
+        public static string MSG_UPDATE_MATRIXCOMPONENT { get { return ResourceManager.GetString("MSG_UPDATE_MATRIXCOMPONENT", _resourceCulture); } }
+        /// <summary>Looks up "Val duplicate.".</summary>
+        public static string MSG_VAL_DUPLICATE { get { return ResourceManager.GetString("MSG_VAL_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "Val invalid 2: {0}, {1}, {2}".</summary>
+        public static string MSG_VAL_INVALID2 { get { return ResourceManager.GetString("MSG_VAL_INVALID2", _resourceCulture); } }
+        /// <summary>Looks up "Validate server port.".</summary>
+        public static string MSG_VALIDATE_SERVER_PORT { get { return ResourceManager.GetString("MSG_VALIDATE_SERVER_PORT", _resourceCulture); } }
+        /// <summary>Looks up "Validcurrency.".</summary>
+        public static string MSG_VALIDCURRENCY { get { return ResourceManager.GetString("MSG_VALIDCURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "Value in the editor is not valid.".</summary>
+        public static string MSG_VALUE_IN_THE_EDITOR_IS_NOT_VALID { get { return ResourceManager.GetString("MSG_VALUE_IN_THE_EDITOR_IS_NOT_VALID", _resourceCulture); } }
+        /// <summary>Looks up "Wiz item duplicate.".</summary>
+        public static string MSG_WIZ_ITEM_DUPLICATE { get { return ResourceManager.GetString("MSG_WIZ_ITEM_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "Wizard item duplicate.".</summary>
+        public static string MSG_WIZARD_ITEM_DUPLICATE { get { return ResourceManager.GetString("MSG_WIZARD_ITEM_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "Wizardselectlabelformat.".</summary>
+        public static string MSG_WIZARDSELECTLABELFORMAT { get { return ResourceManager.GetString("MSG_WIZARDSELECTLABELFORMAT", _resourceCulture); } }
+        /// <summary>Looks up "You do not hv permission to generate: {0}".</summary>
+        public static string MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE { get { return ResourceManager.GetString("MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE", _resourceCulture); } }
+        /// <summary>Looks up "Aval".</summary>
+        public static string MULTIITEMLIST_LBL_AVAL { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_AVAL", _resourceCulture); } }
+        /// <summary>Looks up "Price".</summary>
+        public static string MULTIITEMLIST_LBL_PRICE { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Netdisplaychannel POS".</summary>
+        public static string NETDISPLAYCHANNEL_POS { get { return ResourceManager.GetString("NETDISPLAYCHANNEL_POS", _resourceCulture); } }
+        /// <summary>Looks up "New Customer Default".</summary>
+        public static string NEW_CUST_DEFAULT { get { return ResourceManager.GetString("NEW_CUST_DEFAULT", _resourceCulture); } }
+        /// <summary>Looks up "Newassembly Item".</summary>
+        public static string NEWASSEMBLY_ITEM { get { return ResourceManager.GetString("NEWASSEMBLY_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Newlotmatrix Item".</summary>
+        public static string NEWLOTMATRIX_ITEM { get { return ResourceManager.GetString("NEWLOTMATRIX_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Description".</summary>
+        public static string NEWMATRIX_LBL_DESC { get { return ResourceManager.GetString("NEWMATRIX_LBL_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Next Number Is Not A Valid Number".</summary>
+        public static string NEXT_NUMBER_IS_NOT_A_VALID_NUMBER { get { return ResourceManager.GetString("NEXT_NUMBER_IS_NOT_A_VALID_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Notallow Customer Lookup Central".</summary>
+        public static string NOTALLOW_CUST_LOOKUP_CENTRAL { get { return ResourceManager.GetString("NOTALLOW_CUST_LOOKUP_CENTRAL", _resourceCulture); } }
+        /// <summary>Looks up "Non Inventory".</summary>
+        public static string OFFLINE_INV_MSG_NON_INV { get { return ResourceManager.GetString("OFFLINE_INV_MSG_NON_INV", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv".</summary>
+        public static string OFFLINEINV_FORM_CAPTION { get { return ResourceManager.GetString("OFFLINEINV_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Offline Quantity".</summary>
+        public static string OFFLINEINV_OFFLINE_QUANTITY { get { return ResourceManager.GetString("OFFLINEINV_OFFLINE_QUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Serialno".</summary>
+        public static string OFFLINEINV_SERIALNO { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Serialno 1".</summary>
+        public static string OFFLINEINV_SERIALNO_1 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_1", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Serialno 2".</summary>
+        public static string OFFLINEINV_SERIALNO_2 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_2", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Serialno 3".</summary>
+        public static string OFFLINEINV_SERIALNO_3 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_3", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv Serialno".</summary>
+        public static string OFFLINEINV_SERIALNO_FORM_CAPTION { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Offlineinv tomain.".</summary>
+        public static string OFFLINEINV_TOMAIN_MSG { get { return ResourceManager.GetString("OFFLINEINV_TOMAIN_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Opt 2 Update Mataching Items".</summary>
+        public static string OPT2_UPDATE_MATACHING_ITEMS { get { return ResourceManager.GetString("OPT2_UPDATE_MATACHING_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Opt 2 Update Matching And Add New".</summary>
+        public static string OPT2_UPDATE_MATCHING_AND_ADD_NEW { get { return ResourceManager.GetString("OPT2_UPDATE_MATCHING_AND_ADD_NEW", _resourceCulture); } }
+        /// <summary>Looks up "Apply TO All Row".</summary>
+        public static string OPT_APPLY_TO_ALL_ROW { get { return ResourceManager.GetString("OPT_APPLY_TO_ALL_ROW", _resourceCulture); } }
+        /// <summary>Looks up "Apply TO Selection".</summary>
+        public static string OPT_APPLY_TO_SELECTION { get { return ResourceManager.GetString("OPT_APPLY_TO_SELECTION", _resourceCulture); } }
+        /// <summary>Looks up "Character Delimited".</summary>
+        public static string OPT_CHARACTER_DELIMITED { get { return ResourceManager.GetString("OPT_CHARACTER_DELIMITED", _resourceCulture); } }
+        /// <summary>Looks up "Direct Print".</summary>
+        public static string OPT_DIRECT_PRINT { get { return ResourceManager.GetString("OPT_DIRECT_PRINT", _resourceCulture); } }
+        /// <summary>Looks up "Dont Allow Comm TO Item".</summary>
+        public static string OPT_DONT_ALLOW_COMM_TO_ITEM { get { return ResourceManager.GetString("OPT_DONT_ALLOW_COMM_TO_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Down".</summary>
+        public static string OPT_DOWN { get { return ResourceManager.GetString("OPT_DOWN", _resourceCulture); } }
+        /// <summary>Looks up "Filter".</summary>
+        public static string OPT_FILTER { get { return ResourceManager.GetString("OPT_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Fixed Length Field".</summary>
+        public static string OPT_FIXED_LENGTH_FIELD { get { return ResourceManager.GetString("OPT_FIXED_LENGTH_FIELD", _resourceCulture); } }
+        /// <summary>Looks up "Fixed Quantity".</summary>
+        public static string OPT_FIXED_QTY { get { return ResourceManager.GetString("OPT_FIXED_QTY", _resourceCulture); } }
+        /// <summary>Looks up "Issue Received Date".</summary>
+        public static string OPT_ISSUE_RECEIVED_DATE { get { return ResourceManager.GetString("OPT_ISSUE_RECEIVED_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Item Comm For Schedule".</summary>
+        public static string OPT_ITEM_COMM_FOR_SCHEDULE { get { return ResourceManager.GetString("OPT_ITEM_COMM_FOR_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Item Coom Schdule Before".</summary>
+        public static string OPT_ITEM_COOM_SCHDULE_BEFORE { get { return ResourceManager.GetString("OPT_ITEM_COOM_SCHDULE_BEFORE", _resourceCulture); } }
+        /// <summary>Looks up "Items Belong Department Category".</summary>
+        public static string OPT_ITEMS_BELONG_DEPT_CAT { get { return ResourceManager.GetString("OPT_ITEMS_BELONG_DEPT_CAT", _resourceCulture); } }
+        /// <summary>Looks up "Near".</summary>
+        public static string OPT_NEAR { get { return ResourceManager.GetString("OPT_NEAR", _resourceCulture); } }
+        /// <summary>Looks up "Order".</summary>
+        public static string OPT_ORDER { get { return ResourceManager.GetString("OPT_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Print Label For Specific Item".</summary>
+        public static string OPT_PRINT_LABEL_FOR_SPECIFIC_ITEM { get { return ResourceManager.GetString("OPT_PRINT_LABEL_FOR_SPECIFIC_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Print Label Items Supplier".</summary>
+        public static string OPT_PRINT_LABEL_ITEMS_SUPP { get { return ResourceManager.GetString("OPT_PRINT_LABEL_ITEMS_SUPP", _resourceCulture); } }
+        /// <summary>Looks up "Print Preview".</summary>
+        public static string OPT_PRINT_PREVIEW { get { return ResourceManager.GetString("OPT_PRINT_PREVIEW", _resourceCulture); } }
+        /// <summary>Looks up "Prioritize In Order".</summary>
+        public static string OPT_PRIORITIZE_IN_ORDER { get { return ResourceManager.GetString("OPT_PRIORITIZE_IN_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Quantity Order".</summary>
+        public static string OPT_QTY_ORDER { get { return ResourceManager.GetString("OPT_QTY_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Recv Recent".</summary>
+        public static string OPT_RECV_RECENT { get { return ResourceManager.GetString("OPT_RECV_RECENT", _resourceCulture); } }
+        /// <summary>Looks up "Sale Effect Account TO Schedule".</summary>
+        public static string OPT_SALE_EFFECT_ACC_TO_SCHEDULE { get { return ResourceManager.GetString("OPT_SALE_EFFECT_ACC_TO_SCHEDULE", _resourceCulture); } }
+        /// <summary>Looks up "Sale Effect For Sepcific Period".</summary>
+        public static string OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD { get { return ResourceManager.GetString("OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD", _resourceCulture); } }
+        /// <summary>Looks up "Set Dis Amount Item".</summary>
+        public static string OPT_SET_DIS_AMT_ITEM { get { return ResourceManager.GetString("OPT_SET_DIS_AMT_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Set Discount Percentage".</summary>
+        public static string OPT_SET_DISCOUNT_PERCENTAGE { get { return ResourceManager.GetString("OPT_SET_DISCOUNT_PERCENTAGE", _resourceCulture); } }
+        /// <summary>Looks up "Shippingcarservice Total".</summary>
+        public static string OPT_SHIPPINGCARSERVICE_TOTAL { get { return ResourceManager.GetString("OPT_SHIPPINGCARSERVICE_TOTAL", _resourceCulture); } }
+        /// <summary>Looks up "Shippingcarservice Weight".</summary>
+        public static string OPT_SHIPPINGCARSERVICE_WEIGHT { get { return ResourceManager.GetString("OPT_SHIPPINGCARSERVICE_WEIGHT", _resourceCulture); } }
+        /// <summary>Looks up "Stock On Hand".</summary>
+        public static string OPT_STOCK_ON_HAND { get { return ResourceManager.GetString("OPT_STOCK_ON_HAND", _resourceCulture); } }
+        /// <summary>Looks up "Tax Exclusive".</summary>
+        public static string OPT_TAX_EXCLUSIVE { get { return ResourceManager.GetString("OPT_TAX_EXCLUSIVE", _resourceCulture); } }
+        /// <summary>Looks up "Up".</summary>
+        public static string OPT_UP { get { return ResourceManager.GetString("OPT_UP", _resourceCulture); } }
+        /// <summary>Looks up "Use If Exist".</summary>
+        public static string OPT_USE_IF_EXIST { get { return ResourceManager.GetString("OPT_USE_IF_EXIST", _resourceCulture); } }
+        /// <summary>Looks up "Use Minimum Price".</summary>
+        public static string OPT_USE_MIN_PRICE { get { return ResourceManager.GetString("OPT_USE_MIN_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Value Added Tax".</summary>
+        public static string OPT_VALUE_ADDED_TAX { get { return ResourceManager.GetString("OPT_VALUE_ADDED_TAX", _resourceCulture); } }
+        /// <summary>Looks up "Localcurrency".</summary>
+        public static string ORDERCARD_CHK_LOCALCURRENCY { get { return ResourceManager.GetString("ORDERCARD_CHK_LOCALCURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "Matrixlayout".</summary>
+        public static string ORDERCARD_CHK_MATRIXLAYOUT { get { return ResourceManager.GetString("ORDERCARD_CHK_MATRIXLAYOUT", _resourceCulture); } }
+        /// <summary>Looks up "Ordercard".</summary>
+        public static string ORDERCARD_FORM_CAPTION { get { return ResourceManager.GetString("ORDERCARD_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Currency".</summary>
+        public static string ORDERCARD_LBL_CURRENCY { get { return ResourceManager.GetString("ORDERCARD_LBL_CURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "Dateplaced".</summary>
+        public static string ORDERCARD_LBL_DATEPLACED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEPLACED", _resourceCulture); } }
+        /// <summary>Looks up "Daterequired".</summary>
+        public static string ORDERCARD_LBL_DATEREQUIRED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEREQUIRED", _resourceCulture); } }
+        /// <summary>Looks up "Deliverystatus".</summary>
+        public static string ORDERCARD_LBL_DELIVERYSTATUS { get { return ResourceManager.GetString("ORDERCARD_LBL_DELIVERYSTATUS", _resourceCulture); } }
+        /// <summary>Looks up "Details".</summary>
+        public static string ORDERCARD_LBL_DETAILS { get { return ResourceManager.GetString("ORDERCARD_LBL_DETAILS", _resourceCulture); } }
+        /// <summary>Looks up "Fob".</summary>
+        public static string ORDERCARD_LBL_FOB { get { return ResourceManager.GetString("ORDERCARD_LBL_FOB", _resourceCulture); } }
+        /// <summary>Looks up "Hidedetails".</summary>
+        public static string ORDERCARD_LBL_HIDEDETAILS { get { return ResourceManager.GetString("ORDERCARD_LBL_HIDEDETAILS", _resourceCulture); } }
+        /// <summary>Looks up "Invoicedis".</summary>
+        public static string ORDERCARD_LBL_INVOICEDIS { get { return ResourceManager.GetString("ORDERCARD_LBL_INVOICEDIS", _resourceCulture); } }
+        /// <summary>Looks up "Itementries".</summary>
+        public static string ORDERCARD_LBL_ITEMENTRIES { get { return ResourceManager.GetString("ORDERCARD_LBL_ITEMENTRIES", _resourceCulture); } }
+        /// <summary>Looks up "Minordervalue".</summary>
+        public static string ORDERCARD_LBL_MINORDERVALUE { get { return ResourceManager.GetString("ORDERCARD_LBL_MINORDERVALUE", _resourceCulture); } }
+        /// <summary>Looks up "Orderdate".</summary>
+        public static string ORDERCARD_LBL_ORDERDATE { get { return ResourceManager.GetString("ORDERCARD_LBL_ORDERDATE", _resourceCulture); } }
+        /// <summary>Looks up "Orderno".</summary>
+        public static string ORDERCARD_LBL_ORDERNO { get { return ResourceManager.GetString("ORDERCARD_LBL_ORDERNO", _resourceCulture); } }
+        /// <summary>Looks up "Purchaser".</summary>
+        public static string ORDERCARD_LBL_PURCHASER { get { return ResourceManager.GetString("ORDERCARD_LBL_PURCHASER", _resourceCulture); } }
+        /// <summary>Looks up "Qtycomm".</summary>
+        public static string ORDERCARD_LBL_QTYCOMM { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYCOMM", _resourceCulture); } }
+        /// <summary>Looks up "Qtyitd".</summary>
+        public static string ORDERCARD_LBL_QTYITD { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYITD", _resourceCulture); } }
+        /// <summary>Looks up "Qtyonhand".</summary>
+        public static string ORDERCARD_LBL_QTYONHAND { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYONHAND", _resourceCulture); } }
+        /// <summary>Looks up "Qtyrtd".</summary>
+        public static string ORDERCARD_LBL_QTYRTD { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYRTD", _resourceCulture); } }
+        /// <summary>Looks up "Recalculate".</summary>
+        public static string ORDERCARD_LBL_RECALCULATE { get { return ResourceManager.GetString("ORDERCARD_LBL_RECALCULATE", _resourceCulture); } }
+        /// <summary>Looks up "Requisitioner".</summary>
+        public static string ORDERCARD_LBL_REQUISITIONER { get { return ResourceManager.GetString("ORDERCARD_LBL_REQUISITIONER", _resourceCulture); } }
+        /// <summary>Looks up "Shipto".</summary>
+        public static string ORDERCARD_LBL_SHIPTO { get { return ResourceManager.GetString("ORDERCARD_LBL_SHIPTO", _resourceCulture); } }
+        /// <summary>Looks up "Shipvia".</summary>
+        public static string ORDERCARD_LBL_SHIPVIA { get { return ResourceManager.GetString("ORDERCARD_LBL_SHIPVIA", _resourceCulture); } }
+        /// <summary>Looks up "Source".</summary>
+        public static string ORDERCARD_LBL_SOURCE { get { return ResourceManager.GetString("ORDERCARD_LBL_SOURCE", _resourceCulture); } }
+        /// <summary>Looks up "Status".</summary>
+        public static string ORDERCARD_LBL_STATUS { get { return ResourceManager.GetString("ORDERCARD_LBL_STATUS", _resourceCulture); } }
+        /// <summary>Looks up "Supplier".</summary>
+        public static string ORDERCARD_LBL_SUPPLIER { get { return ResourceManager.GetString("ORDERCARD_LBL_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Supplierorderno".</summary>
+        public static string ORDERCARD_LBL_SUPPLIERORDERNO { get { return ResourceManager.GetString("ORDERCARD_LBL_SUPPLIERORDERNO", _resourceCulture); } }
+        /// <summary>Looks up "Transfertype".</summary>
+        public static string ORDERCARD_LBL_TRANSFERTYPE { get { return ResourceManager.GetString("ORDERCARD_LBL_TRANSFERTYPE", _resourceCulture); } }
+        /// <summary>Looks up "Update".</summary>
+        public static string ORDERCARD_LBL_UPDATE { get { return ResourceManager.GetString("ORDERCARD_LBL_UPDATE", _resourceCulture); } }
+        /// <summary>Looks up "Bid".</summary>
+        public static string ORDERITEMCARD_CHK_BID { get { return ResourceManager.GetString("ORDERITEMCARD_CHK_BID", _resourceCulture); } }
+        /// <summary>Looks up "Qtyinv".</summary>
+        public static string ORDERITEMCARD_LBL_QTYINV { get { return ResourceManager.GetString("ORDERITEMCARD_LBL_QTYINV", _resourceCulture); } }
+        /// <summary>Looks up "Qtyreceive".</summary>
+        public static string ORDERITEMCARD_LBL_QTYRECEIVE { get { return ResourceManager.GetString("ORDERITEMCARD_LBL_QTYRECEIVE", _resourceCulture); } }
+        /// <summary>Looks up "Orderlist Message".</summary>
+        public static string ORDERLIST_MESSAGE { get { return ResourceManager.GetString("ORDERLIST_MESSAGE", _resourceCulture); } }
+        /// <summary>Looks up "Orderlist order: {0}".</summary>
+        public static string ORDERLIST_ORDER_MSG { get { return ResourceManager.GetString("ORDERLIST_ORDER_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Paytermcard".</summary>
+        public static string PAYTERMCARD_FORM_CAPTION { get { return ResourceManager.GetString("PAYTERMCARD_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Physical inventory calculate.".</summary>
+        public static string PHYINV_CALCULATE_MSG { get { return ResourceManager.GetString("PHYINV_CALCULATE_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Physical inventory commit.".</summary>
+        public static string PHYINV_COMMIT_MSG { get { return ResourceManager.GetString("PHYINV_COMMIT_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Non Inventory".</summary>
+        public static string PHYSICAL_INV_MSG_NON_INV { get { return ResourceManager.GetString("PHYSICAL_INV_MSG_NON_INV", _resourceCulture); } }
+        /// <summary>Looks up "Physicalinv delete.".</summary>
+        public static string PHYSICALINV_DELETE_MSG { get { return ResourceManager.GetString("PHYSICALINV_DELETE_MSG", _resourceCulture); } }
+        /// <summary>Looks up "Pole Column Description".</summary>
+        public static string POLE_COLUMN_DESCRIPTION { get { return ResourceManager.GetString("POLE_COLUMN_DESCRIPTION", _resourceCulture); } }
+        /// <summary>Looks up "Prevent Sale Inactive Items".</summary>
+        public static string PREVENT_SALE_INACTIVE_ITEMS { get { return ResourceManager.GetString("PREVENT_SALE_INACTIVE_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Previleges Allowedtoabouttrans".</summary>
+        public static string PREVILEGES_ALLOWEDTOABOUTTRANS { get { return ResourceManager.GetString("PREVILEGES_ALLOWEDTOABOUTTRANS", _resourceCulture); } }
+        /// <summary>Looks up "Print No. Sale Receipt".</summary>
+        public static string PRINT_NO_SALE_RECEIPT { get { return ResourceManager.GetString("PRINT_NO_SALE_RECEIPT", _resourceCulture); } }
+        /// <summary>Looks up "Print PO".</summary>
+        public static string Print_PO { get { return ResourceManager.GetString("Print_PO", _resourceCulture); } }
+        /// <summary>Looks up "Print TI".</summary>
+        public static string Print_TI { get { return ResourceManager.GetString("Print_TI", _resourceCulture); } }
+        /// <summary>Looks up "Print TO".</summary>
+        public static string Print_TO { get { return ResourceManager.GetString("Print_TO", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Adminrights".</summary>
+        public static string PRIVILEGES_ADMINRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_ADMINRIGHTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowdtogeneratexreports".</summary>
+        public static string PRIVILEGES_ALLOWDTOGENERATEXREPORTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWDTOGENERATEXREPORTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoaccesspricing".</summary>
+        public static string PRIVILEGES_ALLOWEDTOACCESSPRICING { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOACCESSPRICING", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtochangetaxstatus".</summary>
+        public static string PRIVILEGES_ALLOWEDTOCHANGETAXSTATUS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOCHANGETAXSTATUS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtodeleteentriesfromtrans".</summary>
+        public static string PRIVILEGES_ALLOWEDTODELETEENTRIESFROMTRANS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTODELETEENTRIESFROMTRANS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoedittimeclockentries".</summary>
+        public static string PRIVILEGES_ALLOWEDTOEDITTIMECLOCKENTRIES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOEDITTIMECLOCKENTRIES", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoenterclosingamt".</summary>
+        public static string PRIVILEGES_ALLOWEDTOENTERCLOSINGAMT { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOENTERCLOSINGAMT", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoenteropeningamt".</summary>
+        public static string PRIVILEGES_ALLOWEDTOENTEROPENINGAMT { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOENTEROPENINGAMT", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoexitpos".</summary>
+        public static string PRIVILEGES_ALLOWEDTOEXITPOS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOEXITPOS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtogeneratezandzzreports".</summary>
+        public static string PRIVILEGES_ALLOWEDTOGENERATEZANDZZREPORTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOGENERATEZANDZZREPORTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoperformcloseouts".</summary>
+        public static string PRIVILEGES_ALLOWEDTOPERFORMCLOSEOUTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMCLOSEOUTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoperformdropsandpayouts".</summary>
+        public static string PRIVILEGES_ALLOWEDTOPERFORMDROPSANDPAYOUTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMDROPSANDPAYOUTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoperformnosales".</summary>
+        public static string PRIVILEGES_ALLOWEDTOPERFORMNOSALES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMNOSALES", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtopostemptytrans".</summary>
+        public static string PRIVILEGES_ALLOWEDTOPOSTEMPTYTRANS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPOSTEMPTYTRANS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoputtransonhold".</summary>
+        public static string PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoreviewprintedjournals".</summary>
+        public static string PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoselltoempswithdis".</summary>
+        public static string PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoviewandeditallcusts".</summary>
+        public static string PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoviewcostinfor".</summary>
+        public static string PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoviewotherstimeclockentries".</summary>
+        public static string PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Allowedtoviewsalesgraphs".</summary>
+        public static string PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS", _resourceCulture); } }
+        /// <summary>Looks up "Privileges Managerrights".</summary>
+        public static string PRIVILEGES_MANAGERRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_MANAGERRIGHTS", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Details Trans".</summary>
+        public static string PROMPT_DETAILS_TRANS { get { return ResourceManager.GetString("PROMPT_DETAILS_TRANS", _resourceCulture); } }
+        /// <summary>Looks up "Prompt For Customer".</summary>
+        public static string PROMPT_FOR_CUST { get { return ResourceManager.GetString("PROMPT_FOR_CUST", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Reason Code Account Adjust".</summary>
+        public static string PROMPT_REASON_CODE_ACC_ADJUST { get { return ResourceManager.GetString("PROMPT_REASON_CODE_ACC_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Reason Code Discount".</summary>
+        public static string PROMPT_REASON_CODE_DISCOUNT { get { return ResourceManager.GetString("PROMPT_REASON_CODE_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Sales Repres".</summary>
+        public static string PROMPT_SALES_REPRES { get { return ResourceManager.GetString("PROMPT_SALES_REPRES", _resourceCulture); } }
+        /// <summary>Looks up "Purchaser Card".</summary>
+        public static string PURCHASER_CARD { get { return ResourceManager.GetString("PURCHASER_CARD", _resourceCulture); } }
+        /// <summary>Looks up "Disocunt".</summary>
+        public static string QUANTITYDIS_CHK_DISOCUNT { get { return ResourceManager.GetString("QUANTITYDIS_CHK_DISOCUNT", _resourceCulture); } }
+        /// <summary>Looks up "Quantitydis".</summary>
+        public static string QUANTITYDIS_FORM_CAPTION { get { return ResourceManager.GetString("QUANTITYDIS_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Discountprice".</summary>
+        public static string QUANTITYDIS_LBL_DISCOUNTPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_DISCOUNTPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Percent".</summary>
+        public static string QUANTITYDIS_LBL_PERCENT { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PERCENT", _resourceCulture); } }
+        /// <summary>Looks up "Price".</summary>
+        public static string QUANTITYDIS_LBL_PRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PRICE", _resourceCulture); } }
+        /// <summary>Looks up "Pricingsch".</summary>
+        public static string QUANTITYDIS_LBL_PRICINGSCH { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PRICINGSCH", _resourceCulture); } }
+        /// <summary>Looks up "Qtyfullprice".</summary>
+        public static string QUANTITYDIS_LBL_QTYFULLPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_QTYFULLPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Qtygetprice".</summary>
+        public static string QUANTITYDIS_LBL_QTYGETPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_QTYGETPRICE", _resourceCulture); } }
+        /// <summary>Looks up "Quantitydis Text".</summary>
+        public static string QUANTITYDIS_TEXT { get { return ResourceManager.GetString("QUANTITYDIS_TEXT", _resourceCulture); } }
+        /// <summary>Looks up "Accept".</summary>
+        public static string QUICKSCAN_BTN_ACCEPT { get { return ResourceManager.GetString("QUICKSCAN_BTN_ACCEPT", _resourceCulture); } }
+        /// <summary>Looks up "Done".</summary>
+        public static string QUICKSCAN_BTN_DONE { get { return ResourceManager.GetString("QUICKSCAN_BTN_DONE", _resourceCulture); } }
+        /// <summary>Looks up "Lookup".</summary>
+        public static string QUICKSCAN_BTN_LOOKUP { get { return ResourceManager.GetString("QUICKSCAN_BTN_LOOKUP", _resourceCulture); } }
+        /// <summary>Looks up "Quickscan".</summary>
+        public static string QUICKSCAN_FORM_CAPTION { get { return ResourceManager.GetString("QUICKSCAN_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Lookupcode".</summary>
+        public static string QUICKSCAN_LBL_LOOKUPCODE { get { return ResourceManager.GetString("QUICKSCAN_LBL_LOOKUPCODE", _resourceCulture); } }
+        /// <summary>Looks up "Rad Status Code".</summary>
+        public static string RAD_STATUS_CODE { get { return ResourceManager.GetString("RAD_STATUS_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Rad Status Code 0".</summary>
+        public static string RAD_STATUS_CODE_0 { get { return ResourceManager.GetString("RAD_STATUS_CODE_0", _resourceCulture); } }
+        /// <summary>Looks up "Rad Status Code 1".</summary>
+        public static string RAD_STATUS_CODE_1 { get { return ResourceManager.GetString("RAD_STATUS_CODE_1", _resourceCulture); } }
+        /// <summary>Looks up "Rad Status Code 2".</summary>
+        public static string RAD_STATUS_CODE_2 { get { return ResourceManager.GetString("RAD_STATUS_CODE_2", _resourceCulture); } }
+        /// <summary>Looks up "Radio Account Types".</summary>
+        public static string RADIO_ACC_TYPES { get { return ResourceManager.GetString("RADIO_ACC_TYPES", _resourceCulture); } }
+        /// <summary>Looks up "Radio All Custs".</summary>
+        public static string RADIO_ALL_CUSTS { get { return ResourceManager.GetString("RADIO_ALL_CUSTS", _resourceCulture); } }
+        /// <summary>Looks up "Radio All Emps".</summary>
+        public static string RADIO_ALL_EMPS { get { return ResourceManager.GetString("RADIO_ALL_EMPS", _resourceCulture); } }
+        /// <summary>Looks up "Radio Amount Purchase".</summary>
+        public static string RADIO_AMOUNT_PURCHASE { get { return ResourceManager.GetString("RADIO_AMOUNT_PURCHASE", _resourceCulture); } }
+        /// <summary>Looks up "Radio By Percentage".</summary>
+        public static string RADIO_BY_PERCENTAGE { get { return ResourceManager.GetString("RADIO_BY_PERCENTAGE", _resourceCulture); } }
+        /// <summary>Looks up "Radio By Value".</summary>
+        public static string RADIO_BY_VALUE { get { return ResourceManager.GetString("RADIO_BY_VALUE", _resourceCulture); } }
+        /// <summary>Looks up "Radio Customers".</summary>
+        public static string RADIO_CUSTOMERS { get { return ResourceManager.GetString("RADIO_CUSTOMERS", _resourceCulture); } }
+        /// <summary>Looks up "Radio Employees".</summary>
+        public static string RADIO_EMPLOYEES { get { return ResourceManager.GetString("RADIO_EMPLOYEES", _resourceCulture); } }
+        /// <summary>Looks up "Radio Item".</summary>
+        public static string RADIO_ITEM { get { return ResourceManager.GetString("RADIO_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Radio Limit Point".</summary>
+        public static string RADIO_LIMIT_POINT { get { return ResourceManager.GetString("RADIO_LIMIT_POINT", _resourceCulture); } }
+        /// <summary>Looks up "Radio Limit Unit".</summary>
+        public static string RADIO_LIMIT_UNIT { get { return ResourceManager.GetString("RADIO_LIMIT_UNIT", _resourceCulture); } }
+        /// <summary>Looks up "Rd Limit Amount".</summary>
+        public static string RD_LIMIT_AMT { get { return ResourceManager.GetString("RD_LIMIT_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Rd Limit Percent".</summary>
+        public static string RD_LIMIT_PERCENT { get { return ResourceManager.GetString("RD_LIMIT_PERCENT", _resourceCulture); } }
+        /// <summary>Looks up "Rd No. Limit".</summary>
+        public static string RD_NO_LIMIT { get { return ResourceManager.GetString("RD_NO_LIMIT", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Manual Inventory".</summary>
+        public static string REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("REASON_CODE_MANUAL_INV", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
+        public static string REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Disocunt".</summary>
+        public static string REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Drops".</summary>
+        public static string REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("REASON_CODE_REQ_DROPS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required On Returns".</summary>
+        public static string REASON_CODE_REQ_ON_RETURNS { get { return ResourceManager.GetString("REASON_CODE_REQ_ON_RETURNS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Payouts".</summary>
+        public static string REASON_CODE_REQ_PAYOUTS { get { return ResourceManager.GetString("REASON_CODE_REQ_PAYOUTS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Sales".</summary>
+        public static string REASON_CODE_REQ_SALES { get { return ResourceManager.GetString("REASON_CODE_REQ_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Tax Changes".</summary>
+        public static string REASON_CODE_REQ_TAX_CHANGES { get { return ResourceManager.GetString("REASON_CODE_REQ_TAX_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Reasoncode".</summary>
+        public static string REASONCODE_FORM_CAPTION { get { return ResourceManager.GetString("REASONCODE_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Enddate".</summary>
+        public static string REASONCODE_LBL_ENDDATE { get { return ResourceManager.GetString("REASONCODE_LBL_ENDDATE", _resourceCulture); } }
+        /// <summary>Looks up "Stdate".</summary>
+        public static string REASONCODE_LBL_STDATE { get { return ResourceManager.GetString("REASONCODE_LBL_STDATE", _resourceCulture); } }
+        /// <summary>Looks up "Rec User Code".</summary>
+        public static string REC_USER_CODE { get { return ResourceManager.GetString("REC_USER_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Layaway".</summary>
+        public static string RECEIPTFORMAT_LBL_LAYAWAY { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_LAYAWAY", _resourceCulture); } }
+        /// <summary>Looks up "Quote".</summary>
+        public static string RECEIPTFORMAT_LBL_QUOTE { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_QUOTE", _resourceCulture); } }
+        /// <summary>Looks up "Report".</summary>
+        public static string RECEIPTFORMAT_LBL_REPORT { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Sales".</summary>
+        public static string RECEIPTFORMAT_LBL_SALES { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Title".</summary>
+        public static string RECEIPTFORMAT_LBL_TITLE { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_TITLE", _resourceCulture); } }
+        /// <summary>Looks up "Workorder".</summary>
+        public static string RECEIPTFORMAT_LBL_WORKORDER { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_WORKORDER", _resourceCulture); } }
+        /// <summary>Looks up "Record Item Comments".</summary>
+        public static string RECORD_ITEM_COMMENTS { get { return ResourceManager.GetString("RECORD_ITEM_COMMENTS", _resourceCulture); } }
+        /// <summary>Looks up "Required Sales Reprevs".</summary>
+        public static string REQ_SALES_REPREVS { get { return ResourceManager.GetString("REQ_SALES_REPREVS", _resourceCulture); } }
+        /// <summary>Looks up "Required Ser No. At POS".</summary>
+        public static string REQ_SER_NO_AT_POS { get { return ResourceManager.GetString("REQ_SER_NO_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Required Ser No. When Recv Inventory".</summary>
+        public static string REQ_SER_NO_WHEN_RECV_INV { get { return ResourceManager.GetString("REQ_SER_NO_WHEN_RECV_INV", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Orders".</summary>
+        public static string REQUIRE_CUST_ORDERS { get { return ResourceManager.GetString("REQUIRE_CUST_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Quotes".</summary>
+        public static string REQUIRE_CUST_QUOTES { get { return ResourceManager.GetString("REQUIRE_CUST_QUOTES", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Sales".</summary>
+        public static string REQUIRE_CUST_SALES { get { return ResourceManager.GetString("REQUIRE_CUST_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Require Decimal Entry".</summary>
+        public static string REQUIRE_DECIMAL_ENTRY { get { return ResourceManager.GetString("REQUIRE_DECIMAL_ENTRY", _resourceCulture); } }
+        /// <summary>Looks up "Resason Code Required Phy Inventory Count Adjust".</summary>
+        public static string RESASON_CODE_REQ_PHY_INV_CNT_ADJUST { get { return ResourceManager.GetString("RESASON_CODE_REQ_PHY_INV_CNT_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Rib Group Enter Amounts".</summary>
+        public static string RIB_GROUP_ENTER_AMOUNTS { get { return ResourceManager.GetString("RIB_GROUP_ENTER_AMOUNTS", _resourceCulture); } }
+        /// <summary>Looks up "Rib Group Generate Report".</summary>
+        public static string RIB_GROUP_GENERATE_REPORT { get { return ResourceManager.GetString("RIB_GROUP_GENERATE_REPORT", _resourceCulture); } }
+        /// <summary>Looks up "Rib Group Recent Activities".</summary>
+        public static string RIB_GROUP_RECENT_ACTIVITIES { get { return ResourceManager.GetString("RIB_GROUP_RECENT_ACTIVITIES", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Manaul Invt".</summary>
+        public static string RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code No. Sale".</summary>
+        public static string RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Returns".</summary>
+        public static string RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Tax Changes".</summary>
+        public static string RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Salesrep Column Number".</summary>
+        public static string SALESREP_COLUMN_NUMBER { get { return ResourceManager.GetString("SALESREP_COLUMN_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Salesrep Column Telephone".</summary>
+        public static string SALESREP_COLUMN_TELEPHONE { get { return ResourceManager.GetString("SALESREP_COLUMN_TELEPHONE", _resourceCulture); } }
+        /// <summary>Looks up "Save Tender Info With Quotes".</summary>
+        public static string SAVE_TENDER_INFO_WITH_QUOTES { get { return ResourceManager.GetString("SAVE_TENDER_INFO_WITH_QUOTES", _resourceCulture); } }
+        /// <summary>Looks up "Savefilter".</summary>
+        public static string SAVEFILTER_FORM_CAPTION { get { return ResourceManager.GetString("SAVEFILTER_FORM_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Filtername".</summary>
+        public static string SAVEFILTER_LBL_FILTERNAME { get { return ResourceManager.GetString("SAVEFILTER_LBL_FILTERNAME", _resourceCulture); } }
+        /// <summary>Looks up "Lineno".</summary>
+        public static string SAVEFILTER_LBL_LINENO { get { return ResourceManager.GetString("SAVEFILTER_LBL_LINENO", _resourceCulture); } }
+        /// <summary>Looks up "Mode".</summary>
+        public static string SAVEFILTER_LBL_MODE { get { return ResourceManager.GetString("SAVEFILTER_LBL_MODE", _resourceCulture); } }
+        /// <summary>Looks up "Warning".</summary>
+        public static string SAVEFILTER_LBL_WARNING { get { return ResourceManager.GetString("SAVEFILTER_LBL_WARNING", _resourceCulture); } }
+        /// <summary>Looks up "Enable Force Logon Each Sale".</summary>
+        public static string SC__CHK_ENABLE_FORCE_LOGON_EACH_SALE { get { return ResourceManager.GetString("SC__CHK_ENABLE_FORCE_LOGON_EACH_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Allow Customer At POS".</summary>
+        public static string SC_CHK_ALLOW_CUST_AT_POS { get { return ResourceManager.GetString("SC_CHK_ALLOW_CUST_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Allow POS Serial No. Creation".</summary>
+        public static string SC_CHK_ALLOW_POS_SERIAL_NO_CREATION { get { return ResourceManager.GetString("SC_CHK_ALLOW_POS_SERIAL_NO_CREATION", _resourceCulture); } }
+        /// <summary>Looks up "Always Display".</summary>
+        public static string SC_CHK_ALWAYS_DISPLAY { get { return ResourceManager.GetString("SC_CHK_ALWAYS_DISPLAY", _resourceCulture); } }
+        /// <summary>Looks up "Always Display Find Items".</summary>
+        public static string SC_CHK_ALWAYS_DISPLAY_FIND_ITEMS { get { return ResourceManager.GetString("SC_CHK_ALWAYS_DISPLAY_FIND_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Auto Close Change Screen".</summary>
+        public static string SC_CHK_AUTO_CLOSE_CHANGE_SCREEN { get { return ResourceManager.GetString("SC_CHK_AUTO_CLOSE_CHANGE_SCREEN", _resourceCulture); } }
+        /// <summary>Looks up "Auto Shipping".</summary>
+        public static string SC_CHK_AUTO_SHIPPING { get { return ResourceManager.GetString("SC_CHK_AUTO_SHIPPING", _resourceCulture); } }
+        /// <summary>Looks up "Calc Cost Kits".</summary>
+        public static string SC_CHK_CALC_COST_KITS { get { return ResourceManager.GetString("SC_CHK_CALC_COST_KITS", _resourceCulture); } }
+        /// <summary>Looks up "Connect TO HQ".</summary>
+        public static string SC_CHK_CONNECT_TO_HQ { get { return ResourceManager.GetString("SC_CHK_CONNECT_TO_HQ", _resourceCulture); } }
+        /// <summary>Looks up "Display Out Of Stock".</summary>
+        public static string SC_CHK_DISPLAY_OUT_OF_STOCK { get { return ResourceManager.GetString("SC_CHK_DISPLAY_OUT_OF_STOCK", _resourceCulture); } }
+        /// <summary>Looks up "Display Unknown Item Screen".</summary>
+        public static string SC_CHK_DISPLAY_UNKNOWN_ITEM_SCREEN { get { return ResourceManager.GetString("SC_CHK_DISPLAY_UNKNOWN_ITEM_SCREEN", _resourceCulture); } }
+        /// <summary>Looks up "Donot Allow Sale Items Out Of Stock".</summary>
+        public static string SC_CHK_DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK { get { return ResourceManager.GetString("SC_CHK_DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK", _resourceCulture); } }
+        /// <summary>Looks up "Dont Remb List Sorts".</summary>
+        public static string SC_CHK_DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("SC_CHK_DONT_REMB_LIST_SORTS", _resourceCulture); } }
+        /// <summary>Looks up "Dont Round Food Stamps".</summary>
+        public static string SC_CHK_DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("SC_CHK_DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
+        /// <summary>Looks up "Eanble Back Order".</summary>
+        public static string SC_CHK_EANBLE_BACK_ORDER { get { return ResourceManager.GetString("SC_CHK_EANBLE_BACK_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Enable Globle Customer".</summary>
+        public static string SC_CHK_ENABLE_GLOBLE_CUST { get { return ResourceManager.GetString("SC_CHK_ENABLE_GLOBLE_CUST", _resourceCulture); } }
+        /// <summary>Looks up "Enable Rms Network Service".</summary>
+        public static string SC_CHK_ENABLE_RMS_NETWORK_SERVICE { get { return ResourceManager.GetString("SC_CHK_ENABLE_RMS_NETWORK_SERVICE", _resourceCulture); } }
+        /// <summary>Looks up "Enforce Unique Serial No.".</summary>
+        public static string SC_CHK_ENFORCE_UNIQUE_SERIAL_NO { get { return ResourceManager.GetString("SC_CHK_ENFORCE_UNIQUE_SERIAL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Force Open Close Amts".</summary>
+        public static string SC_CHK_FORCE_OPEN_CLOSE_AMTS { get { return ResourceManager.GetString("SC_CHK_FORCE_OPEN_CLOSE_AMTS", _resourceCulture); } }
+        /// <summary>Looks up "Lookup Unknown Items".</summary>
+        public static string SC_CHK_LOOKUP_UNKNOWN_ITEMS { get { return ResourceManager.GetString("SC_CHK_LOOKUP_UNKNOWN_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Mark Journal Recpt As Duplicate".</summary>
+        public static string SC_CHK_MARK_JOURNAL_RECPT_AS_DUPLICATE { get { return ResourceManager.GetString("SC_CHK_MARK_JOURNAL_RECPT_AS_DUPLICATE", _resourceCulture); } }
+        /// <summary>Looks up "New Customer Default".</summary>
+        public static string SC_CHK_NEW_CUST_DEFAULT { get { return ResourceManager.GetString("SC_CHK_NEW_CUST_DEFAULT", _resourceCulture); } }
+        /// <summary>Looks up "Notallow Customer Lookup Central".</summary>
+        public static string SC_CHK_NOTALLOW_CUST_LOOKUP_CENTRAL { get { return ResourceManager.GetString("SC_CHK_NOTALLOW_CUST_LOOKUP_CENTRAL", _resourceCulture); } }
+        /// <summary>Looks up "Prevent Sale Inactive Items".</summary>
+        public static string SC_CHK_PREVENT_SALE_INACTIVE_ITEMS { get { return ResourceManager.GetString("SC_CHK_PREVENT_SALE_INACTIVE_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Print No. Sale Receipt".</summary>
+        public static string SC_CHK_PRINT_NO_SALE_RECEIPT { get { return ResourceManager.GetString("SC_CHK_PRINT_NO_SALE_RECEIPT", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Details Trans".</summary>
+        public static string SC_CHK_PROMPT_DETAILS_TRANS { get { return ResourceManager.GetString("SC_CHK_PROMPT_DETAILS_TRANS", _resourceCulture); } }
+        /// <summary>Looks up "Prompt For Customer".</summary>
+        public static string SC_CHK_PROMPT_FOR_CUST { get { return ResourceManager.GetString("SC_CHK_PROMPT_FOR_CUST", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Reason Code Account Adjust".</summary>
+        public static string SC_CHK_PROMPT_REASON_CODE_ACC_ADJUST { get { return ResourceManager.GetString("SC_CHK_PROMPT_REASON_CODE_ACC_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Reason Code Discount".</summary>
+        public static string SC_CHK_PROMPT_REASON_CODE_DISCOUNT { get { return ResourceManager.GetString("SC_CHK_PROMPT_REASON_CODE_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Prompt Sales Repres".</summary>
+        public static string SC_CHK_PROMPT_SALES_REPRES { get { return ResourceManager.GetString("SC_CHK_PROMPT_SALES_REPRES", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Manual Inventory".</summary>
+        public static string SC_CHK_REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_MANUAL_INV", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Disocunt".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Drops".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DROPS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required On Returns".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_ON_RETURNS { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_ON_RETURNS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Payouts".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_PAYOUTS { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_PAYOUTS", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Sales".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_SALES { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Reason Code Required Tax Changes".</summary>
+        public static string SC_CHK_REASON_CODE_REQ_TAX_CHANGES { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_TAX_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Record Item Comments".</summary>
+        public static string SC_CHK_RECORD_ITEM_COMMENTS { get { return ResourceManager.GetString("SC_CHK_RECORD_ITEM_COMMENTS", _resourceCulture); } }
+        /// <summary>Looks up "Required Sales Reprevs".</summary>
+        public static string SC_CHK_REQ_SALES_REPREVS { get { return ResourceManager.GetString("SC_CHK_REQ_SALES_REPREVS", _resourceCulture); } }
+        /// <summary>Looks up "Required Ser No. At POS".</summary>
+        public static string SC_CHK_REQ_SER_NO_AT_POS { get { return ResourceManager.GetString("SC_CHK_REQ_SER_NO_AT_POS", _resourceCulture); } }
+        /// <summary>Looks up "Required Ser No. When Recv Inventory".</summary>
+        public static string SC_CHK_REQ_SER_NO_WHEN_RECV_INV { get { return ResourceManager.GetString("SC_CHK_REQ_SER_NO_WHEN_RECV_INV", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Orders".</summary>
+        public static string SC_CHK_REQUIRE_CUST_ORDERS { get { return ResourceManager.GetString("SC_CHK_REQUIRE_CUST_ORDERS", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Quotes".</summary>
+        public static string SC_CHK_REQUIRE_CUST_QUOTES { get { return ResourceManager.GetString("SC_CHK_REQUIRE_CUST_QUOTES", _resourceCulture); } }
+        /// <summary>Looks up "Require Customer Sales".</summary>
+        public static string SC_CHK_REQUIRE_CUST_SALES { get { return ResourceManager.GetString("SC_CHK_REQUIRE_CUST_SALES", _resourceCulture); } }
+        /// <summary>Looks up "Require Decimal Entry".</summary>
+        public static string SC_CHK_REQUIRE_DECIMAL_ENTRY { get { return ResourceManager.GetString("SC_CHK_REQUIRE_DECIMAL_ENTRY", _resourceCulture); } }
+        /// <summary>Looks up "Resason Code Required Phy Inventory Count Adjust".</summary>
+        public static string SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST { get { return ResourceManager.GetString("SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST", _resourceCulture); } }
+        /// <summary>Looks up "Return Local Currency".</summary>
+        public static string SC_CHK_RETURN_LOCAL_CURR { get { return ResourceManager.GetString("SC_CHK_RETURN_LOCAL_CURR", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Manaul Invt".</summary>
+        public static string SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code No. Sale".</summary>
+        public static string SC_CHK_RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Returns".</summary>
+        public static string SC_CHK_RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
+        /// <summary>Looks up "Rpompt Reason Code Tax Changes".</summary>
+        public static string SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
+        /// <summary>Looks up "Save Tender Info With Quotes".</summary>
+        public static string SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES { get { return ResourceManager.GetString("SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES", _resourceCulture); } }
+        /// <summary>Looks up "Share Opos Printer".</summary>
+        public static string SC_CHK_SHARE_OPOS_PRINTER { get { return ResourceManager.GetString("SC_CHK_SHARE_OPOS_PRINTER", _resourceCulture); } }
+        /// <summary>Looks up "Show Binlocation Pole Display".</summary>
+        public static string SC_CHK_SHOW_BINLOCATION_POLE_DISPLAY { get { return ResourceManager.GetString("SC_CHK_SHOW_BINLOCATION_POLE_DISPLAY", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Extend Description".</summary>
+        public static string SC_CHK_SHOW_ITEM_EXTEND_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_EXTEND_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Notes".</summary>
+        public static string SC_CHK_SHOW_ITEM_NOTES { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_NOTES", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Sub Description".</summary>
+        public static string SC_CHK_SHOW_ITEM_SUB_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_SUB_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Show Prev Defined Item Sub Description".</summary>
+        public static string SC_CHK_SHOW_PREV_DEFINED_ITEM_SUB_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_PREV_DEFINED_ITEM_SUB_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Suppress Backup Reminder".</summary>
+        public static string SC_CHK_SUPPRESS_BACKUP_REMINDER { get { return ResourceManager.GetString("SC_CHK_SUPPRESS_BACKUP_REMINDER", _resourceCulture); } }
+        /// <summary>Looks up "Synchronize Quantity Sr Nos".</summary>
+        public static string SC_CHK_SYNCHRONIZE_QTY_SR_NOS { get { return ResourceManager.GetString("SC_CHK_SYNCHRONIZE_QTY_SR_NOS", _resourceCulture); } }
+        /// <summary>Looks up "Use Blank Recpt In Journal".</summary>
+        public static string SC_CHK_USE_BLANK_RECPT_IN_JOURNAL { get { return ResourceManager.GetString("SC_CHK_USE_BLANK_RECPT_IN_JOURNAL", _resourceCulture); } }
+        /// <summary>Looks up "Use Change Calc".</summary>
+        public static string SC_CHK_USE_CHANGE_CALC { get { return ResourceManager.GetString("SC_CHK_USE_CHANGE_CALC", _resourceCulture); } }
+        /// <summary>Looks up "Utilize Random Weight Ean".</summary>
+        public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
+        /// <summary>Looks up "Utilize Random Weight Upc".</summary>
+        public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
+        /// <summary>Looks up "Seqnum".</summary>
+        public static string SEQNUM { get { return ResourceManager.GetString("SEQNUM", _resourceCulture); } }
+        /// <summary>Looks up "Setup Reason Codes".</summary>
+        public static string SETUP_REASON_CODES { get { return ResourceManager.GetString("SETUP_REASON_CODES", _resourceCulture); } }
+        /// <summary>Looks up "Setup Schedules".</summary>
+        public static string SETUP_SCHEDULES { get { return ResourceManager.GetString("SETUP_SCHEDULES", _resourceCulture); } }
+        /// <summary>Looks up "Share Opos Printer".</summary>
+        public static string SHARE_OPOS_PRINTER { get { return ResourceManager.GetString("SHARE_OPOS_PRINTER", _resourceCulture); } }
+        /// <summary>Looks up "Ship Header".</summary>
+        public static string SHIP_HEADER_CAPTION { get { return ResourceManager.GetString("SHIP_HEADER_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Show Binlocation Pole Display".</summary>
+        public static string SHOW_BINLOCATION_POLE_DISPLAY { get { return ResourceManager.GetString("SHOW_BINLOCATION_POLE_DISPLAY", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Extend Description".</summary>
+        public static string SHOW_ITEM_EXTEND_DESC { get { return ResourceManager.GetString("SHOW_ITEM_EXTEND_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Notes".</summary>
+        public static string SHOW_ITEM_NOTES { get { return ResourceManager.GetString("SHOW_ITEM_NOTES", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Sub Description".</summary>
+        public static string SHOW_ITEM_SUB_DESC { get { return ResourceManager.GetString("SHOW_ITEM_SUB_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Show Prev Defined Item Sub Description".</summary>
+        public static string SHOW_PREV_DEFINED_ITEM_SUB_DESC { get { return ResourceManager.GetString("SHOW_PREV_DEFINED_ITEM_SUB_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Store ID".</summary>
+        public static string STORE_ID { get { return ResourceManager.GetString("STORE_ID", _resourceCulture); } }
+        /// <summary>Looks up "Store Operations Admin".</summary>
+        public static string STORE_OPR_ADMIN { get { return ResourceManager.GetString("STORE_OPR_ADMIN", _resourceCulture); } }
+        /// <summary>Looks up "Store Operations Manager".</summary>
+        public static string STORE_OPR_MANAGER { get { return ResourceManager.GetString("STORE_OPR_MANAGER", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Account Cur".</summary>
+        public static string SUPPLIER_ACC_CUR { get { return ResourceManager.GetString("SUPPLIER_ACC_CUR", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Account No.".</summary>
+        public static string SUPPLIER_ACC_NO { get { return ResourceManager.GetString("SUPPLIER_ACC_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Card".</summary>
+        public static string SUPPLIER_CARD_CAPTION { get { return ResourceManager.GetString("SUPPLIER_CARD_CAPTION", _resourceCulture); } }
+        /// <summary>Looks up "Supplier City".</summary>
+        public static string SUPPLIER_CITY { get { return ResourceManager.GetString("SUPPLIER_CITY", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Contactname".</summary>
+        public static string SUPPLIER_COLUMN_CONTACTNAME { get { return ResourceManager.GetString("SUPPLIER_COLUMN_CONTACTNAME", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Faxno".</summary>
+        public static string SUPPLIER_COLUMN_FAXNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_FAXNO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Minorder".</summary>
+        public static string SUPPLIER_COLUMN_MINORDER { get { return ResourceManager.GetString("SUPPLIER_COLUMN_MINORDER", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Mpq".</summary>
+        public static string SUPPLIER_COLUMN_MPQ { get { return ResourceManager.GetString("SUPPLIER_COLUMN_MPQ", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Phno".</summary>
+        public static string SUPPLIER_COLUMN_PHNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_PHNO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Reorderno".</summary>
+        public static string SUPPLIER_COLUMN_REORDERNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_REORDERNO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Column Type".</summary>
+        public static string SUPPLIER_COLUMN_TYPE { get { return ResourceManager.GetString("SUPPLIER_COLUMN_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Country".</summary>
+        public static string SUPPLIER_COUNTRY { get { return ResourceManager.GetString("SUPPLIER_COUNTRY", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Discount".</summary>
+        public static string SUPPLIER_DISCOUNT { get { return ResourceManager.GetString("SUPPLIER_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Item".</summary>
+        public static string SUPPLIER_ITEM { get { return ResourceManager.GetString("SUPPLIER_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Minimum Amount".</summary>
+        public static string SUPPLIER_MIN_AMT { get { return ResourceManager.GetString("SUPPLIER_MIN_AMT", _resourceCulture); } }
+        /// <summary>Looks up "Supplier State".</summary>
+        public static string SUPPLIER_STATE { get { return ResourceManager.GetString("SUPPLIER_STATE", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Tax No.".</summary>
+        public static string SUPPLIER_TAX_NO { get { return ResourceManager.GetString("SUPPLIER_TAX_NO", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Taxexempt".</summary>
+        public static string SUPPLIER_TAXEXEMPT { get { return ResourceManager.GetString("SUPPLIER_TAXEXEMPT", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Term".</summary>
+        public static string SUPPLIER_TERM { get { return ResourceManager.GetString("SUPPLIER_TERM", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Webpage".</summary>
+        public static string SUPPLIER_WEBPAGE { get { return ResourceManager.GetString("SUPPLIER_WEBPAGE", _resourceCulture); } }
+        /// <summary>Looks up "Supplier Zip".</summary>
+        public static string SUPPLIER_ZIP { get { return ResourceManager.GetString("SUPPLIER_ZIP", _resourceCulture); } }
+        /// <summary>Looks up "Discount".</summary>
+        public static string SUPPLIERDIS_LBL_DISCOUNT { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_DISCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Enddate".</summary>
+        public static string SUPPLIERDIS_LBL_ENDDATE { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_ENDDATE", _resourceCulture); } }
+        /// <summary>Looks up "Minqty".</summary>
+        public static string SUPPLIERDIS_LBL_MINQTY { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_MINQTY", _resourceCulture); } }
+        /// <summary>Looks up "Startdate".</summary>
+        public static string SUPPLIERDIS_LBL_STARTDATE { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_STARTDATE", _resourceCulture); } }
+        /// <summary>Looks up "UOM".</summary>
+        public static string SUPPLIERDIS_LBL_UOM { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_UOM", _resourceCulture); } }
+        /// <summary>Looks up "Suppliers Address".</summary>
+        public static string SUPPLIERS_ADDRESS { get { return ResourceManager.GetString("SUPPLIERS_ADDRESS", _resourceCulture); } }
+        /// <summary>Looks up "Suppress Backup Reminder".</summary>
+        public static string SUPPRESS_BACKUP_REMINDER { get { return ResourceManager.GetString("SUPPRESS_BACKUP_REMINDER", _resourceCulture); } }
+        /// <summary>Looks up "Synchronize Quantity Sr Nos".</summary>
+        public static string SYNCHRONIZE_QTY_SR_NOS { get { return ResourceManager.GetString("SYNCHRONIZE_QTY_SR_NOS", _resourceCulture); } }
+        /// <summary>Looks up "Aliases".</summary>
+        public static string TAB_ALIASES { get { return ResourceManager.GetString("TAB_ALIASES", _resourceCulture); } }
+        /// <summary>Looks up "Auto Mode".</summary>
+        public static string TAB_AUTO_MODE { get { return ResourceManager.GetString("TAB_AUTO_MODE", _resourceCulture); } }
+        /// <summary>Looks up "Calculation".</summary>
+        public static string TAB_CALCULATION { get { return ResourceManager.GetString("TAB_CALCULATION", _resourceCulture); } }
+        /// <summary>Looks up "Movement".</summary>
+        public static string TAB_CAPTION_MOVEMENT { get { return ResourceManager.GetString("TAB_CAPTION_MOVEMENT", _resourceCulture); } }
+        /// <summary>Looks up "Pricing".</summary>
+        public static string TAB_CAPTION_PRICING { get { return ResourceManager.GetString("TAB_CAPTION_PRICING", _resourceCulture); } }
+        /// <summary>Looks up "Compo Item".</summary>
+        public static string TAB_COMPO_ITEM { get { return ResourceManager.GetString("TAB_COMPO_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Defaults".</summary>
+        public static string TAB_DEFAULTS { get { return ResourceManager.GetString("TAB_DEFAULTS", _resourceCulture); } }
+        /// <summary>Looks up "GL Account".</summary>
+        public static string TAB_GL_ACC { get { return ResourceManager.GetString("TAB_GL_ACC", _resourceCulture); } }
+        /// <summary>Looks up "GL Account".</summary>
+        public static string TAB_GL_ACCOUNT { get { return ResourceManager.GetString("TAB_GL_ACCOUNT", _resourceCulture); } }
+        /// <summary>Looks up "Global Option".</summary>
+        public static string TAB_GLOBAL_OPTION { get { return ResourceManager.GetString("TAB_GLOBAL_OPTION", _resourceCulture); } }
+        /// <summary>Looks up "Item Profile".</summary>
+        public static string TAB_ITEM_PROFILE { get { return ResourceManager.GetString("TAB_ITEM_PROFILE", _resourceCulture); } }
+        /// <summary>Looks up "Kit".</summary>
+        public static string TAB_KIT { get { return ResourceManager.GetString("TAB_KIT", _resourceCulture); } }
+        /// <summary>Looks up "Mandatory".</summary>
+        public static string TAB_MANDATORY { get { return ResourceManager.GetString("TAB_MANDATORY", _resourceCulture); } }
+        /// <summary>Looks up "Multi Store".</summary>
+        public static string TAB_MULTI_STORE { get { return ResourceManager.GetString("TAB_MULTI_STORE", _resourceCulture); } }
+        /// <summary>Looks up "Options".</summary>
+        public static string TAB_OPTIONS { get { return ResourceManager.GetString("TAB_OPTIONS", _resourceCulture); } }
+        /// <summary>Looks up "Result".</summary>
+        public static string TAB_RESULT { get { return ResourceManager.GetString("TAB_RESULT", _resourceCulture); } }
+        /// <summary>Looks up "Serial".</summary>
+        public static string TAB_SERIAL { get { return ResourceManager.GetString("TAB_SERIAL", _resourceCulture); } }
+        /// <summary>Looks up "Special".</summary>
+        public static string TAB_SPECIAL { get { return ResourceManager.GetString("TAB_SPECIAL", _resourceCulture); } }
+        /// <summary>Looks up "Sql".</summary>
+        public static string TAB_SQL { get { return ResourceManager.GetString("TAB_SQL", _resourceCulture); } }
+        /// <summary>Looks up "Substitutes".</summary>
+        public static string TAB_SUBSTITUTES { get { return ResourceManager.GetString("TAB_SUBSTITUTES", _resourceCulture); } }
+        /// <summary>Looks up "Templates".</summary>
+        public static string TAB_TEMPLATES { get { return ResourceManager.GetString("TAB_TEMPLATES", _resourceCulture); } }
+        /// <summary>Looks up "User Fields".</summary>
+        public static string TAB_USER_FIELDS { get { return ResourceManager.GetString("TAB_USER_FIELDS", _resourceCulture); } }
+        /// <summary>Looks up "Task 1010".</summary>
+        public static string TASK1010 { get { return ResourceManager.GetString("TASK1010", _resourceCulture); } }
+        /// <summary>Looks up "Task 1030".</summary>
+        public static string TASK1030 { get { return ResourceManager.GetString("TASK1030", _resourceCulture); } }
+        /// <summary>Looks up "Task 1040".</summary>
+        public static string TASK1040 { get { return ResourceManager.GetString("TASK1040", _resourceCulture); } }
+        /// <summary>Looks up "Task 1060".</summary>
+        public static string TASK1060 { get { return ResourceManager.GetString("TASK1060", _resourceCulture); } }
+        /// <summary>Looks up "Task 1070".</summary>
+        public static string TASK1070 { get { return ResourceManager.GetString("TASK1070", _resourceCulture); } }
+        /// <summary>Looks up "Task 1080".</summary>
+        public static string TASK1080 { get { return ResourceManager.GetString("TASK1080", _resourceCulture); } }
+        /// <summary>Looks up "Task 110".</summary>
+        public static string TASK110 { get { return ResourceManager.GetString("TASK110", _resourceCulture); } }
+        /// <summary>Looks up "Task 1120".</summary>
+        public static string TASK1120 { get { return ResourceManager.GetString("TASK1120", _resourceCulture); } }
+        /// <summary>Looks up "Task 1130".</summary>
+        public static string TASK1130 { get { return ResourceManager.GetString("TASK1130", _resourceCulture); } }
+        /// <summary>Looks up "Task 1150".</summary>
+        public static string TASK1150 { get { return ResourceManager.GetString("TASK1150", _resourceCulture); } }
+        /// <summary>Looks up "Task 1180".</summary>
+        public static string TASK1180 { get { return ResourceManager.GetString("TASK1180", _resourceCulture); } }
+        /// <summary>Looks up "Task 1190".</summary>
+        public static string TASK1190 { get { return ResourceManager.GetString("TASK1190", _resourceCulture); } }
+        /// <summary>Looks up "Task 120".</summary>
+        public static string TASK120 { get { return ResourceManager.GetString("TASK120", _resourceCulture); } }
+        /// <summary>Looks up "Task 1200".</summary>
+        public static string TASK1200 { get { return ResourceManager.GetString("TASK1200", _resourceCulture); } }
+        /// <summary>Looks up "Task 1220".</summary>
+        public static string TASK1220 { get { return ResourceManager.GetString("TASK1220", _resourceCulture); } }
+        /// <summary>Looks up "Task 1230".</summary>
+        public static string TASK1230 { get { return ResourceManager.GetString("TASK1230", _resourceCulture); } }
+        /// <summary>Looks up "Task 1240".</summary>
+        public static string TASK1240 { get { return ResourceManager.GetString("TASK1240", _resourceCulture); } }
+        /// <summary>Looks up "Task 1260".</summary>
+        public static string TASK1260 { get { return ResourceManager.GetString("TASK1260", _resourceCulture); } }
+        /// <summary>Looks up "Task 130".</summary>
+        public static string TASK130 { get { return ResourceManager.GetString("TASK130", _resourceCulture); } }
+        /// <summary>Looks up "Task 140".</summary>
+        public static string TASK140 { get { return ResourceManager.GetString("TASK140", _resourceCulture); } }
+        /// <summary>Looks up "Task 150".</summary>
+        public static string TASK150 { get { return ResourceManager.GetString("TASK150", _resourceCulture); } }
+        /// <summary>Looks up "Task 160".</summary>
+        public static string TASK160 { get { return ResourceManager.GetString("TASK160", _resourceCulture); } }
+        /// <summary>Looks up "Task 170".</summary>
+        public static string TASK170 { get { return ResourceManager.GetString("TASK170", _resourceCulture); } }
+        /// <summary>Looks up "Task 180".</summary>
+        public static string TASK180 { get { return ResourceManager.GetString("TASK180", _resourceCulture); } }
+        /// <summary>Looks up "Task 200".</summary>
+        public static string TASK200 { get { return ResourceManager.GetString("TASK200", _resourceCulture); } }
+        /// <summary>Looks up "Task 210".</summary>
+        public static string TASK210 { get { return ResourceManager.GetString("TASK210", _resourceCulture); } }
+        /// <summary>Looks up "Task 5000".</summary>
+        public static string TASK5000 { get { return ResourceManager.GetString("TASK5000", _resourceCulture); } }
+        /// <summary>Looks up "Task 5020".</summary>
+        public static string TASK5020 { get { return ResourceManager.GetString("TASK5020", _resourceCulture); } }
+        /// <summary>Looks up "Task 5030".</summary>
+        public static string TASK5030 { get { return ResourceManager.GetString("TASK5030", _resourceCulture); } }
+        /// <summary>Looks up "Task 5040".</summary>
+        public static string TASK5040 { get { return ResourceManager.GetString("TASK5040", _resourceCulture); } }
+        /// <summary>Looks up "Task 5050".</summary>
+        public static string TASK5050 { get { return ResourceManager.GetString("TASK5050", _resourceCulture); } }
+        /// <summary>Looks up "Task 5070".</summary>
+        public static string TASK5070 { get { return ResourceManager.GetString("TASK5070", _resourceCulture); } }
+        /// <summary>Looks up "Task 5080".</summary>
+        public static string TASK5080 { get { return ResourceManager.GetString("TASK5080", _resourceCulture); } }
+        /// <summary>Looks up "Task 5090".</summary>
+        public static string TASK5090 { get { return ResourceManager.GetString("TASK5090", _resourceCulture); } }
+        /// <summary>Looks up "Tbl Invoice Status Option".</summary>
+        public static string TBL_INVOICE_STATUS_OPTION { get { return ResourceManager.GetString("TBL_INVOICE_STATUS_OPTION", _resourceCulture); } }
+        /// <summary>Looks up "Tbl Item Item Type Option".</summary>
+        public static string TBL_ITEM_ITEMTYPE_OPTION { get { return ResourceManager.GetString("TBL_ITEM_ITEMTYPE_OPTION", _resourceCulture); } }
+        /// <summary>Looks up "Tender Column Description".</summary>
+        public static string TENDER_COLUMN_DESC { get { return ResourceManager.GetString("TENDER_COLUMN_DESC", _resourceCulture); } }
+        /// <summary>Looks up "Tender Column Itemlookup".</summary>
+        public static string TENDER_COLUMN_ITEMLOOKUP { get { return ResourceManager.GetString("TENDER_COLUMN_ITEMLOOKUP", _resourceCulture); } }
+        /// <summary>Looks up "Cashiername".</summary>
+        public static string TIMECLOCK_LBL_CASHIERNAME { get { return ResourceManager.GetString("TIMECLOCK_LBL_CASHIERNAME", _resourceCulture); } }
+        /// <summary>Looks up "Date".</summary>
+        public static string TIMECLOCK_LBL_DATE { get { return ResourceManager.GetString("TIMECLOCK_LBL_DATE", _resourceCulture); } }
+        /// <summary>Looks up "Save 1".</summary>
+        public static string TOOL_BTN_SAVE1 { get { return ResourceManager.GetString("TOOL_BTN_SAVE1", _resourceCulture); } }
+        /// <summary>Looks up "Tool Disocunt And Items".</summary>
+        public static string TOOL_DISOCUNT_AND_ITEMS { get { return ResourceManager.GetString("TOOL_DISOCUNT_AND_ITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Tool Exit".</summary>
+        public static string TOOL_EXIT { get { return ResourceManager.GetString("TOOL_EXIT", _resourceCulture); } }
+        /// <summary>Looks up "Tool Ribbon Save".</summary>
+        public static string TOOL_RIBBON_SAVE { get { return ResourceManager.GetString("TOOL_RIBBON_SAVE", _resourceCulture); } }
+        /// <summary>Looks up "Tovalcannotbelessthenformval".</summary>
+        public static string TOVALCANNOTBELESSTHENFORMVAL { get { return ResourceManager.GetString("TOVALCANNOTBELESSTHENFORMVAL", _resourceCulture); } }
+        /// <summary>Looks up "Action None".</summary>
+        public static string TXT_ACTION_NONE { get { return ResourceManager.GetString("TXT_ACTION_NONE", _resourceCulture); } }
+        /// <summary>Looks up "Action Remove".</summary>
+        public static string TXT_ACTION_REMOVE { get { return ResourceManager.GetString("TXT_ACTION_REMOVE", _resourceCulture); } }
+        /// <summary>Looks up "List None".</summary>
+        public static string TXT_LIST_NONE { get { return ResourceManager.GetString("TXT_LIST_NONE", _resourceCulture); } }
+        /// <summary>Looks up "New".</summary>
+        public static string TXT_NEW { get { return ResourceManager.GetString("TXT_NEW", _resourceCulture); } }
+        /// <summary>Looks up "Version".</summary>
+        public static string TXT_VERSION { get { return ResourceManager.GetString("TXT_VERSION", _resourceCulture); } }
+        /// <summary>Looks up "Ug Cost Upd Method".</summary>
+        public static string UG_COST_UPD_METHOD { get { return ResourceManager.GetString("UG_COST_UPD_METHOD", _resourceCulture); } }
+        /// <summary>Looks up "Ug Method Of Taxation".</summary>
+        public static string UG_METHOD_OF_TAXATION { get { return ResourceManager.GetString("UG_METHOD_OF_TAXATION", _resourceCulture); } }
+        /// <summary>Looks up "Ug Price Calc".</summary>
+        public static string UG_PRICE_CALC { get { return ResourceManager.GetString("UG_PRICE_CALC", _resourceCulture); } }
+        /// <summary>Looks up "Ug Tax Schedule Basis".</summary>
+        public static string UG_TAX_SCHEDULE_BASIS { get { return ResourceManager.GetString("UG_TAX_SCHEDULE_BASIS", _resourceCulture); } }
+        /// <summary>Looks up "Ug Tender Info".</summary>
+        public static string UG_TENDER_INFO { get { return ResourceManager.GetString("UG_TENDER_INFO", _resourceCulture); } }
+        /// <summary>Looks up "Box Summary".</summary>
+        public static string ULTRA_GRP_BOX_SUMMARY { get { return ResourceManager.GetString("ULTRA_GRP_BOX_SUMMARY", _resourceCulture); } }
+        /// <summary>Looks up "Uncheck Serialnum Checkbox".</summary>
+        public static string UNCHECK_SERIALNUM_CHECKBOX { get { return ResourceManager.GetString("UNCHECK_SERIALNUM_CHECKBOX", _resourceCulture); } }
+        /// <summary>Looks up "Apply".</summary>
+        public static string UPDATEPO_LBL_APPLY { get { return ResourceManager.GetString("UPDATEPO_LBL_APPLY", _resourceCulture); } }
+        /// <summary>Looks up "Datefilter".</summary>
+        public static string UPDATEPO_LBL_DATEFILTER { get { return ResourceManager.GetString("UPDATEPO_LBL_DATEFILTER", _resourceCulture); } }
+        /// <summary>Looks up "Fromdate".</summary>
+        public static string UPDATEPO_LBL_FROMDATE { get { return ResourceManager.GetString("UPDATEPO_LBL_FROMDATE", _resourceCulture); } }
+        /// <summary>Looks up "Todate".</summary>
+        public static string UPDATEPO_LBL_TODATE { get { return ResourceManager.GetString("UPDATEPO_LBL_TODATE", _resourceCulture); } }
+        /// <summary>Looks up "Use Blank Recpt In Journal".</summary>
+        public static string USE_BLANK_RECPT_IN_JOURNAL { get { return ResourceManager.GetString("USE_BLANK_RECPT_IN_JOURNAL", _resourceCulture); } }
+        /// <summary>Looks up "Use Change Calc".</summary>
+        public static string USE_CHANGE_CALC { get { return ResourceManager.GetString("USE_CHANGE_CALC", _resourceCulture); } }
+        /// <summary>Looks up "User Field Allowspace".</summary>
+        public static string USER_FIELD_ALLOWSPACE { get { return ResourceManager.GetString("USER_FIELD_ALLOWSPACE", _resourceCulture); } }
+        /// <summary>Looks up "User Field Format".</summary>
+        public static string USER_FIELD_FORMAT { get { return ResourceManager.GetString("USER_FIELD_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "User Field Listval".</summary>
+        public static string USER_FIELD_LISTVAL { get { return ResourceManager.GetString("USER_FIELD_LISTVAL", _resourceCulture); } }
+        /// <summary>Looks up "User Field Maxlength".</summary>
+        public static string USER_FIELD_MAXLENGTH { get { return ResourceManager.GetString("USER_FIELD_MAXLENGTH", _resourceCulture); } }
+        /// <summary>Looks up "Utilize Random Weight Ean".</summary>
+        public static string UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
+        /// <summary>Looks up "Utilize Random Weight Upc".</summary>
+        public static string UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
+        /// <summary>Looks up "Val Account Number Cannot Blank".</summary>
+        public static string VAL_ACC_NUM_CANNOT_BLANK { get { return ResourceManager.GetString("VAL_ACC_NUM_CANNOT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Val Account Type Cannot Blank".</summary>
+        public static string VAL_ACCOUNT_TYPE_CANNOT_BLANK { get { return ResourceManager.GetString("VAL_ACCOUNT_TYPE_CANNOT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Val Alias Different Than Lookupcode".</summary>
+        public static string VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE { get { return ResourceManager.GetString("VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE", _resourceCulture); } }
+        /// <summary>Looks up "Val Cannotpointtoitself".</summary>
+        public static string VAL_CANNOTPOINTTOITSELF { get { return ResourceManager.GetString("VAL_CANNOTPOINTTOITSELF", _resourceCulture); } }
+        /// <summary>Looks up "Val Cannotpointtoitselfparent".</summary>
+        public static string VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
+        /// <summary>Looks up "Val Circularrelation".</summary>
+        public static string VAL_CIRCULARRELATION { get { return ResourceManager.GetString("VAL_CIRCULARRELATION", _resourceCulture); } }
+        /// <summary>Looks up "Val Codeblanck".</summary>
+        public static string VAL_CODEBLANCK { get { return ResourceManager.GetString("VAL_CODEBLANCK", _resourceCulture); } }
+        /// <summary>Looks up "Val Confirmdelete".</summary>
+        public static string VAL_CONFIRMDELETE { get { return ResourceManager.GetString("VAL_CONFIRMDELETE", _resourceCulture); } }
+        /// <summary>Looks up "Val Confirmscreatecompitems".</summary>
+        public static string VAL_CONFIRMSCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_CONFIRMSCREATECOMPITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Val Dimensionunique".</summary>
+        public static string VAL_DIMENSIONUNIQUE { get { return ResourceManager.GetString("VAL_DIMENSIONUNIQUE", _resourceCulture); } }
+        /// <summary>Looks up "Val Duplicate Serial No: {0}".</summary>
+        public static string VAL_DUPLICATE_SERIAL_NO { get { return ResourceManager.GetString("VAL_DUPLICATE_SERIAL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Val Duplicatealias".</summary>
+        public static string VAL_DUPLICATEALIAS { get { return ResourceManager.GetString("VAL_DUPLICATEALIAS", _resourceCulture); } }
+        /// <summary>Looks up "Val Empty Text".</summary>
+        public static string VAL_EMPTY_TEXT { get { return ResourceManager.GetString("VAL_EMPTY_TEXT", _resourceCulture); } }
+        /// <summary>Looks up "Val Empty Text 1".</summary>
+        public static string VAL_EMPTY_TEXT1 { get { return ResourceManager.GetString("VAL_EMPTY_TEXT1", _resourceCulture); } }
+        /// <summary>Looks up "Val Enter Reason Code".</summary>
+        public static string VAL_ENTER_REASON_CODE { get { return ResourceManager.GetString("VAL_ENTER_REASON_CODE", _resourceCulture); } }
+        /// <summary>Looks up "Val Filter Not Blank".</summary>
+        public static string VAL_FILTER_NOT_BLANK { get { return ResourceManager.GetString("VAL_FILTER_NOT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Val For Blank Number".</summary>
+        public static string VAL_FOR_BLANK_NUMBER { get { return ResourceManager.GetString("VAL_FOR_BLANK_NUMBER", _resourceCulture); } }
+        /// <summary>Looks up "Val For Duplicate Supplier".</summary>
+        public static string VAL_FOR_DUPLICATE_SUPPLIER { get { return ResourceManager.GetString("VAL_FOR_DUPLICATE_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Val For Items Trans TO Main".</summary>
+        public static string VAL_FOR_ITEMS_TRANS_TO_MAIN { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANS_TO_MAIN", _resourceCulture); } }
+        /// <summary>Looks up "Val For Items Transfer Out".</summary>
+        public static string VAL_FOR_ITEMS_TRANSFER_OUT { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANSFER_OUT", _resourceCulture); } }
+        /// <summary>Looks up "Val Invalid Currency: {0}".</summary>
+        public static string VAL_INVALID_CURRENCY { get { return ResourceManager.GetString("VAL_INVALID_CURRENCY", _resourceCulture); } }
+        /// <summary>Looks up "Val Invalid Order: {0}".</summary>
+        public static string VAL_INVALID_ORDER { get { return ResourceManager.GetString("VAL_INVALID_ORDER", _resourceCulture); } }
+        /// <summary>Looks up "Val Itemchangeattributeformatrix".</summary>
+        public static string VAL_ITEMCHANGEATTRIBUTEFORMATRIX { get { return ResourceManager.GetString("VAL_ITEMCHANGEATTRIBUTEFORMATRIX", _resourceCulture); } }
+        /// <summary>Looks up "Val Itemlookupcode".</summary>
+        public static string VAL_ITEMLOOKUPCODE { get { return ResourceManager.GetString("VAL_ITEMLOOKUPCODE", _resourceCulture); } }
+        /// <summary>Looks up "Val Itemlookupcodeunique".</summary>
+        public static string VAL_ITEMLOOKUPCODEUNIQUE { get { return ResourceManager.GetString("VAL_ITEMLOOKUPCODEUNIQUE", _resourceCulture); } }
+        /// <summary>Looks up "Val Itemonedimension".</summary>
+        public static string VAL_ITEMONEDIMENSION { get { return ResourceManager.GetString("VAL_ITEMONEDIMENSION", _resourceCulture); } }
+        /// <summary>Looks up "Val Kitnotallowed".</summary>
+        public static string VAL_KITNOTALLOWED { get { return ResourceManager.GetString("VAL_KITNOTALLOWED", _resourceCulture); } }
+        /// <summary>Looks up "Val Kitstobebrokenout".</summary>
+        public static string VAL_KITSTOBEBROKENOUT { get { return ResourceManager.GetString("VAL_KITSTOBEBROKENOUT", _resourceCulture); } }
+        /// <summary>Looks up "Val Kitstobebuild".</summary>
+        public static string VAL_KITSTOBEBUILD { get { return ResourceManager.GetString("VAL_KITSTOBEBUILD", _resourceCulture); } }
+        /// <summary>Looks up "Val Label Directory Not Found".</summary>
+        public static string VAL_LABEL_DIRECTORY_NOT_FOUND { get { return ResourceManager.GetString("VAL_LABEL_DIRECTORY_NOT_FOUND", _resourceCulture); } }
+        /// <summary>Looks up "Val Label Format".</summary>
+        public static string VAL_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_LABEL_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Val Lookup Code Format Blank".</summary>
+        public static string VAL_LOOKUP_CODE_FORMAT_BLANK { get { return ResourceManager.GetString("VAL_LOOKUP_CODE_FORMAT_BLANK", _resourceCulture); } }
+        /// <summary>Looks up "Val Maximum Length Picture Name: {0}".</summary>
+        public static string VAL_MAX_LENGTH_PICTURE_NAME { get { return ResourceManager.GetString("VAL_MAX_LENGTH_PICTURE_NAME", _resourceCulture); } }
+        /// <summary>Looks up "Val Maximum Length Picture Path: {0}".</summary>
+        public static string VAL_MAX_LENGTH_PICTURE_PATH { get { return ResourceManager.GetString("VAL_MAX_LENGTH_PICTURE_PATH", _resourceCulture); } }
+        /// <summary>Looks up "Val Maximum Length Serial No: {0}".</summary>
+        public static string VAL_MAX_LENGTH_SERIAL_NO { get { return ResourceManager.GetString("VAL_MAX_LENGTH_SERIAL_NO", _resourceCulture); } }
+        /// <summary>Looks up "Non Inventory Item".</summary>
+        public static string VAL_MSG_NON_INVENTORY_ITEM { get { return ResourceManager.GetString("VAL_MSG_NON_INVENTORY_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Val Msgcreatecompitems".</summary>
+        public static string VAL_MSGCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_MSGCREATECOMPITEMS", _resourceCulture); } }
+        /// <summary>Looks up "Val Notfound Picture Path".</summary>
+        public static string VAL_NOTFOUND_PICTURE_PATH { get { return ResourceManager.GetString("VAL_NOTFOUND_PICTURE_PATH", _resourceCulture); } }
+        /// <summary>Looks up "Val Oprt Has Cancelled".</summary>
+        public static string VAL_OPRT_HAS_CANCELLED { get { return ResourceManager.GetString("VAL_OPRT_HAS_CANCELLED", _resourceCulture); } }
+        /// <summary>Looks up "Val Purchase Limit Deactivate".</summary>
+        public static string VAL_PURCHASE_LIMIT_DEACTIVATE { get { return ResourceManager.GetString("VAL_PURCHASE_LIMIT_DEACTIVATE", _resourceCulture); } }
+        /// <summary>Looks up "Val Restock Level".</summary>
+        public static string VAL_RESTOCK_LEVEL { get { return ResourceManager.GetString("VAL_RESTOCK_LEVEL", _resourceCulture); } }
+        /// <summary>Looks up "Val Sales Data Deleted".</summary>
+        public static string VAL_SALES_DATA_DELETED { get { return ResourceManager.GetString("VAL_SALES_DATA_DELETED", _resourceCulture); } }
+        /// <summary>Looks up "Val Select Item".</summary>
+        public static string VAL_SELECT_ITEM { get { return ResourceManager.GetString("VAL_SELECT_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Val Select Label Format".</summary>
+        public static string VAL_SELECT_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_SELECT_LABEL_FORMAT", _resourceCulture); } }
+        /// <summary>Looks up "Val Select Supplier".</summary>
+        public static string VAL_SELECT_SUPPLIER { get { return ResourceManager.GetString("VAL_SELECT_SUPPLIER", _resourceCulture); } }
+        /// <summary>Looks up "Val Snvocnotallowed".</summary>
+        public static string VAL_SNVOCNOTALLOWED { get { return ResourceManager.GetString("VAL_SNVOCNOTALLOWED", _resourceCulture); } }
+        /// <summary>Looks up "Val Supplierisalreadylisted".</summary>
+        public static string VAL_SUPPLIERISALREADYLISTED { get { return ResourceManager.GetString("VAL_SUPPLIERISALREADYLISTED", _resourceCulture); } }
+        /// <summary>Looks up "Val Tagquantity".</summary>
+        public static string VAL_TAGQUANTITY { get { return ResourceManager.GetString("VAL_TAGQUANTITY", _resourceCulture); } }
+        /// <summary>Looks up "Val uniquemsg.".</summary>
+        public static string VAL_UNIQUEMSG { get { return ResourceManager.GetString("VAL_UNIQUEMSG", _resourceCulture); } }
+        /// <summary>Looks up "Value".</summary>
+        public static string VALUE { get { return ResourceManager.GetString("VALUE", _resourceCulture); } }
+        /// <summary>Looks up "Warning Delete Sales Infor".</summary>
+        public static string WARNING_DELETE_SALES_INFOR { get { return ResourceManager.GetString("WARNING_DELETE_SALES_INFOR", _resourceCulture); } }
+        /// <summary>Looks up "Warning Remove All Sales Infor".</summary>
+        public static string WARNING_REMOVE_ALL_SALES_INFOR { get { return ResourceManager.GetString("WARNING_REMOVE_ALL_SALES_INFOR", _resourceCulture); } }
+        /// <summary>Looks up "Win Reqwksh Viewmode".</summary>
+        public static string WIN_REQWKSH_VIEWMODE { get { return ResourceManager.GetString("WIN_REQWKSH_VIEWMODE", _resourceCulture); } }
+        /// <summary>Looks up "Able TO".</summary>
+        public static string WIZ_ABLE_TO { get { return ResourceManager.GetString("WIZ_ABLE_TO", _resourceCulture); } }
+        /// <summary>Looks up "Completing New Item Wiz".</summary>
+        public static string WIZ_COMPLETING_NEW_ITEM_WIZ { get { return ResourceManager.GetString("WIZ_COMPLETING_NEW_ITEM_WIZ", _resourceCulture); } }
+        /// <summary>Looks up "Completion".</summary>
+        public static string WIZ_COMPLETION { get { return ResourceManager.GetString("WIZ_COMPLETION", _resourceCulture); } }
+        /// <summary>Looks up "Create Another New Item".</summary>
+        public static string WIZ_CREATE_ANOTHER_NEW_ITEM { get { return ResourceManager.GetString("WIZ_CREATE_ANOTHER_NEW_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Create New Item And Continue".</summary>
+        public static string WIZ_CREATE_NEW_ITEM_AND_CONTINUE { get { return ResourceManager.GetString("WIZ_CREATE_NEW_ITEM_AND_CONTINUE", _resourceCulture); } }
+        /// <summary>Looks up "Define Matrix Compo".</summary>
+        public static string WIZ_DEFINE_MATRIX_COMPO { get { return ResourceManager.GetString("WIZ_DEFINE_MATRIX_COMPO", _resourceCulture); } }
+        /// <summary>Looks up "Edit Item Properties".</summary>
+        public static string WIZ_EDIT_ITEM_PROPERTIES { get { return ResourceManager.GetString("WIZ_EDIT_ITEM_PROPERTIES", _resourceCulture); } }
+        /// <summary>Looks up "Given Wiz All Infor".</summary>
+        public static string WIZ_GIVEN_WIZ_ALL_INFOR { get { return ResourceManager.GetString("WIZ_GIVEN_WIZ_ALL_INFOR", _resourceCulture); } }
+        /// <summary>Looks up "Help Update Info".</summary>
+        public static string WIZ_HELP_UPDATE_INFO { get { return ResourceManager.GetString("WIZ_HELP_UPDATE_INFO", _resourceCulture); } }
+        /// <summary>Looks up "New Item Matrix X".</summary>
+        public static string WIZ_NEW_ITEM_MAT_X { get { return ResourceManager.GetString("WIZ_NEW_ITEM_MAT_X", _resourceCulture); } }
+        /// <summary>Looks up "Restart New Item Wiz".</summary>
+        public static string WIZ_RESTART_NEW_ITEM_WIZ { get { return ResourceManager.GetString("WIZ_RESTART_NEW_ITEM_WIZ", _resourceCulture); } }
+        /// <summary>Looks up "Set Items Type".</summary>
+        public static string WIZ_SET_ITEMS_TYPE { get { return ResourceManager.GetString("WIZ_SET_ITEMS_TYPE", _resourceCulture); } }
+        /// <summary>Looks up "Set Stand Item".</summary>
+        public static string WIZ_SET_STAND_ITEM { get { return ResourceManager.GetString("WIZ_SET_STAND_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "Show Item Properties".</summary>
+        public static string WIZ_SHOW_ITEM_PROPERTIES { get { return ResourceManager.GetString("WIZ_SHOW_ITEM_PROPERTIES", _resourceCulture); } }
+        /// <summary>Looks up "Steps TO Create Item".</summary>
+        public static string WIZ_STEPS_TO_CREATE_ITEM { get { return ResourceManager.GetString("WIZ_STEPS_TO_CREATE_ITEM", _resourceCulture); } }
+        /// <summary>Looks up "TO Begin".</summary>
+        public static string WIZ_TO_BEGIN { get { return ResourceManager.GetString("WIZ_TO_BEGIN", _resourceCulture); } }
+        /// <summary>Looks up "TO Continue".</summary>
+        public static string WIZ_TO_CONTINUE { get { return ResourceManager.GetString("WIZ_TO_CONTINUE", _resourceCulture); } }
+        /// <summary>Looks up "Welcome Adv Item Upd".</summary>
+        public static string WIZ_WELCOME_ADV_ITEM_UPD { get { return ResourceManager.GetString("WIZ_WELCOME_ADV_ITEM_UPD", _resourceCulture); } }
+        /// <summary>Looks up "You May Select Option TO Continue".</summary>
+        public static string WIZ_YOU_MAY_SELECT_OPTION_TO_CONTINUE { get { return ResourceManager.GetString("WIZ_YOU_MAY_SELECT_OPTION_TO_CONTINUE", _resourceCulture); } }
+        #endregion
+    }
+}
