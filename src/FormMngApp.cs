@@ -38,6 +38,7 @@ using MELDADEX.APP.ServiceClient;
 using MELDADEX.APP.ServiceClient.ServicesClient;
 using MELDADEX.POP.FormFetch.Core;
 using System.IO.Ports;
+using WaitCursor = MELDADEX.RMSPOP.Forms.WaitCursor;
 
 namespace MELDADEX.POP
 {

@@ -17,6 +17,7 @@ using System.Drawing;
 using MELDADEX.POP.BO;
 using MELDADEX.Framework.License;
 using MELDADEX.RMSPOP.Forms.Helpers;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

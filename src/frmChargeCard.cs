@@ -17,6 +17,7 @@ using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.ResMgr;
 using Infragistics.Win;
 using MELDADEX.APP.Common;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 namespace MELDADEX.POP
 {
     /// <summary>

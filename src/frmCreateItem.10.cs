@@ -33,6 +33,7 @@ using Newtonsoft.Json;
 using MELDADEX.POP.Merchandise;
 using MELDADEX.APP.Forms;
 using Newtonsoft.Json.Linq;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 namespace MELDADEX.POP
 {

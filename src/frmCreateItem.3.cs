@@ -20,6 +20,7 @@ using MELDADEX.APP.Forms;
 using MELDADEX.RMS.DB;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Core.Shared.Contracts;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

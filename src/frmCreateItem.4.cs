@@ -33,6 +33,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using UtilityConstants = POP.Common.Utils.Constants;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 #endregion
 

@@ -39,6 +39,8 @@ using Object = System.Object;
 using MELDADEX.Framework.License.LicenseSpring;
 using MELDADEX.APP.Core.Shared;
 using Global = MELDADEX.POP.FormData.Global;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 namespace MELDADEX.POP
 {

@@ -21,6 +21,7 @@ using MELDADEX.APP.BO;
 using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.DB;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

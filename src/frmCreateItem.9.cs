@@ -36,6 +36,7 @@ namespace MELDADEX.POP
     using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
+    using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
     public partial class frmCreateItem : frmBaseCard
     {

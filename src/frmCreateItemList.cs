@@ -30,6 +30,7 @@ using MELDADEX.RMSPOP.DB;
 using MELDADEX.APP.Common.Auditing;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.Reports.Core;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

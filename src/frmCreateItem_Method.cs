@@ -14,6 +14,7 @@ using MELDADEX.APP.BO;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
 using CommonEvents = MELDADEX.RMSPOP.Forms.CommonEvents;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

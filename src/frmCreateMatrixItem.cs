@@ -19,6 +19,7 @@ using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -16,6 +16,7 @@ using System.Data;
 using MELDADEX.RMSPOP.Forms;
 using Microsoft.VisualBasic;
 using MELDADEX.APP.Forms.Common;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -24,6 +24,7 @@ using MELDADEX.APP.Resources;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.RMSPOP.Common;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

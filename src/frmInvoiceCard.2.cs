@@ -30,6 +30,8 @@ using MELDADEX.RMS.DB;
 using MELDADEX.RMS.BO;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
+using WaitCursor = MELDADEX.RMSPOP.Forms.WaitCursor;
 
 namespace MELDADEX.POP
 {

@@ -14,6 +14,8 @@ using MELDADEX.APP.Resources;
 using MELDADEX.POP.BO;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 namespace MELDADEX.POP
 {

@@ -20,6 +20,7 @@ namespace MELDADEX.POP
 	using MELDADEX.RMSPOP.Forms;
 	using MELDADEX.POP.BO;
     using MELDADEX.POP.DB;
+    using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 	#endregion
 	
 	

@@ -26,6 +26,7 @@ using Base = MELDADEX.RMSPOP.Forms.Base;
 namespace MELDADEX.POP
 {
     using SR = MELDADEX.APP.Resources.AppResource;
+    using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
     public class frmInvoiceList : MELDADEX.RMSPOP.Forms.Base.frmBaseList
     {
         private System.ComponentModel.IContainer components;

@@ -23,6 +23,7 @@ using MELDADEX.APP.Forms;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Resources;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 namespace MELDADEX.POP {
 	public class frmItemPrice : frmBaseCard, IParentForm {
 		private string FORM_CAPTION = AppResource.ITEMPRICE_FORM_CAPTION;

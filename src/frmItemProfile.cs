@@ -24,6 +24,7 @@ using MELDADEX.APP.Core.Shared;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.APP.Core;
 using Infragistics.Win.UltraWinEditors;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 namespace MELDADEX.POP
 {

@@ -9,6 +9,7 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -14,6 +14,7 @@ using MELDADEX.APP.Resources;
 using MELDADEX.POP.RP;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -28,6 +28,7 @@ using MELDADEX.POP.DB;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.Entities.ExtendedProperties;
 using Infragistics.Win.UltraWinToolbars;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

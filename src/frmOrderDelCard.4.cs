@@ -19,6 +19,7 @@ using SelneRia.POS.Core.Shared;
 using MELDADEX.APP.BO.Contracts;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Resources;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -10,6 +10,7 @@ using MELDADEX.POP.DB;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.APP.Resources;
 using MELDADEX.APP.Core.Shared.Contracts;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

@@ -15,6 +15,7 @@ using MELDADEX.RMS.DB;
 using MELDADEX.APP.DB;
 using MELDADEX.RMSPOP.DB.DO;
 using MELDADEX.RMSPOP.Forms.Base;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 
 

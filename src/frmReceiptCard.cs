@@ -18,6 +18,7 @@ using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Core;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 namespace MELDADEX.POP
 {

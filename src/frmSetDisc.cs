@@ -20,6 +20,7 @@ using MELDADEX.Reports.Core;
 using MELDADEX.RMSPOP.Common;
 using System.Net.NetworkInformation;
 using MELDADEX.RMSPOP.DB;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

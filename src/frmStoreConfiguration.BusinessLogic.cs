@@ -48,7 +48,7 @@ namespace MELDADEX.POP
                 {
                     switch (this._storeDetails)
                     {
-                        case EnumDisplayStoreDetails.Order:
+                        case FormMngApp.EnumDisplayStoreDetails.Order:
                             // Leaving while the column editor holds invalid input skips the
                             // commit, and DialogResult is not set. Disposing the connection then
                             // rolls back the open transaction.
@@ -62,7 +62,7 @@ namespace MELDADEX.POP
                             GlobalRMS.HandleValidation(MELDADEX.APP.Resources.AppResource.MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES);
                             break;
 
-                        case EnumDisplayStoreDetails.AdvancedItemSetup:
+                        case FormMngApp.EnumDisplayStoreDetails.AdvancedItemSetup:
                             SaveItemCreate(tran);
                             tran.Commit();
                             con.Close();

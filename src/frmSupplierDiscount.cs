@@ -18,6 +18,7 @@ using AppResource = MELDADEX.APP.Resources.AppResource;
 using ManagerRights = MELDADEX.APP.Common.ManagerRights;
 
 using MELDADEX.RMSPOP.Forms;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 namespace MELDADEX.POP
 {

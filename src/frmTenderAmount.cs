@@ -24,6 +24,7 @@ namespace MELDADEX.POP
     using Infragistics.Win.UltraWinToolbars;
     using System.Drawing;
     using System.Globalization;
+    using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
     /// <summary>
     /// Dialog for entering one batch's opening or closing amount per tender, each in its own

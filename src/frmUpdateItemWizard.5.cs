@@ -28,6 +28,7 @@ using MELDADEX.SR.Core.Shared;
 using System.Linq;
 using Infragistics.Win.UltraWinEditors;
 using Resources = MELDADEX.APP.Resources;
+using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
 
 

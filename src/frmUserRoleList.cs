@@ -14,6 +14,7 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms;
+using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
 
 namespace MELDADEX.POP

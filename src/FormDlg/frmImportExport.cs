@@ -28,6 +28,7 @@ namespace MELDADEX.POP.FormDlg
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 
     public partial class frmImportExport : Form
     {
