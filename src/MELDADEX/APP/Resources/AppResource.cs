@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Globalization;
 using System.Resources;
 
@@ -25,7 +27,19 @@ namespace MELDADEX.APP.Resources
             {
                 if (_resourceMan == null)
                 {
-                    _resourceMan = new ResourceManager("MELDADEX.APP.Resources.AppResource", typeof(AppResource).Assembly);
+                    // The build names the embedded resx after its folder under the project's root
+                    // namespace, so the name is looked up rather than assumed.
+                    Assembly l_Assembly = typeof(AppResource).Assembly;
+                    string l_BaseName = "MELDADEX.APP.Resources.AppResource";
+                    foreach (string l_Name in l_Assembly.GetManifestResourceNames())
+                    {
+                        if (l_Name.EndsWith(".APP.Resources.AppResource.resources", StringComparison.Ordinal))
+                        {
+                            l_BaseName = l_Name.Substring(0, l_Name.Length - ".resources".Length);
+                            break;
+                        }
+                    }
+                    _resourceMan = new ResourceManager(l_BaseName, l_Assembly);
                 }
                 return _resourceMan;
             }
@@ -109,9 +123,9 @@ namespace MELDADEX.APP.Resources
         public static string APP_Configuration { get { return ResourceManager.GetString("APP_Configuration", _resourceCulture); } }
         /// <summary>Looks up "Purchase Order Processing".</summary>
         public static string APP_PRODCT_NAME { get { return ResourceManager.GetString("APP_PRODCT_NAME", _resourceCulture); } }
-        /// <summary>Looks up "The application must be restarted. Restart now?".</summary>
+        /// <summary>Looks up "The application must be restarted for the changes to take effect. Restart now?".</summary>
         public static string APPRESTARTMSG { get { return ResourceManager.GetString("APPRESTARTMSG", _resourceCulture); } }
-        /// <summary>Looks up "Ask correct order.".</summary>
+        /// <summary>Looks up "Is the order correct?".</summary>
         public static string ASK_CORRECT_ORDER_MSG { get { return ResourceManager.GetString("ASK_CORRECT_ORDER_MSG", _resourceCulture); } }
         /// <summary>Looks up "Assembly Itemlc".</summary>
         public static string ASSEMBLY_ITEMLC { get { return ResourceManager.GetString("ASSEMBLY_ITEMLC", _resourceCulture); } }
@@ -159,7 +173,7 @@ namespace MELDADEX.APP.Resources
         public static string BTN_MAT_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_MAT_LOOKUP_CODE", _resourceCulture); } }
         /// <summary>Looks up "Next".</summary>
         public static string BTN_NEXT { get { return ResourceManager.GetString("BTN_NEXT", _resourceCulture); } }
-        /// <summary>Looks up "Ok".</summary>
+        /// <summary>Looks up "OK".</summary>
         public static string BTN_OK { get { return ResourceManager.GetString("BTN_OK", _resourceCulture); } }
         /// <summary>Looks up "Set Quantity".</summary>
         public static string BTN_SET_QTY { get { return ResourceManager.GetString("BTN_SET_QTY", _resourceCulture); } }
@@ -171,7 +185,7 @@ namespace MELDADEX.APP.Resources
         public static string BTN_WIZARD { get { return ResourceManager.GetString("BTN_WIZARD", _resourceCulture); } }
         /// <summary>Looks up "Calc Cost Kits".</summary>
         public static string CALC_COST_KITS { get { return ResourceManager.GetString("CALC_COST_KITS", _resourceCulture); } }
-        /// <summary>Looks up "Cannot change released transfer.".</summary>
+        /// <summary>Looks up "A released transfer cannot be changed.".</summary>
         public static string CANNOT_CHANGE_RELEASED_TRANSFER_MSG { get { return ResourceManager.GetString("CANNOT_CHANGE_RELEASED_TRANSFER_MSG", _resourceCulture); } }
         /// <summary>Looks up "Batch Print".</summary>
         public static string CAP_BATCH_PRINT { get { return ResourceManager.GetString("CAP_BATCH_PRINT", _resourceCulture); } }
@@ -655,11 +669,11 @@ namespace MELDADEX.APP.Resources
         public static string ENABLE_RMS_NETWORK_SERVICE { get { return ResourceManager.GetString("ENABLE_RMS_NETWORK_SERVICE", _resourceCulture); } }
         /// <summary>Looks up "Enforce Unique Serial No.".</summary>
         public static string ENFORCE_UNIQUE_SERIAL_NO { get { return ResourceManager.GetString("ENFORCE_UNIQUE_SERIAL_NO", _resourceCulture); } }
-        /// <summary>Looks up "Len phy inventory wizard: {0}".</summary>
+        /// <summary>Looks up "The value is too long (at most {0} characters).".</summary>
         public static string ERR_MSG_LEN_PHY_INV_WIZARD { get { return ResourceManager.GetString("ERR_MSG_LEN_PHY_INV_WIZARD", _resourceCulture); } }
         /// <summary>Looks up "No. data.".</summary>
         public static string ERR_MSG_NO_DATA { get { return ResourceManager.GetString("ERR_MSG_NO_DATA", _resourceCulture); } }
-        /// <summary>Looks up "Phy inventory wizard: {0}".</summary>
+        /// <summary>Looks up "Physical inventory wizard: {0}".</summary>
         public static string ERR_MSG_PHY_INV_WIZARD { get { return ResourceManager.GetString("ERR_MSG_PHY_INV_WIZARD", _resourceCulture); } }
         /// <summary>Looks up "Store cannot same.".</summary>
         public static string ERR_MSG_STORE_CANNOT_SAME { get { return ResourceManager.GetString("ERR_MSG_STORE_CANNOT_SAME", _resourceCulture); } }
@@ -779,7 +793,7 @@ namespace MELDADEX.APP.Resources
         public static string ImportOrder_Log_NotBelongToSelectedSupplier { get { return ResourceManager.GetString("ImportOrder_Log_NotBelongToSelectedSupplier", _resourceCulture); } }
         /// <summary>Looks up "Import Order Log Not Exist".</summary>
         public static string ImportOrder_Log_NotExist { get { return ResourceManager.GetString("ImportOrder_Log_NotExist", _resourceCulture); } }
-        /// <summary>Looks up "Import Order Log Not On Order: {0}".</summary>
+        /// <summary>Looks up "Items not on the {0}:".</summary>
         public static string ImportOrder_Log_NotOnOrder { get { return ResourceManager.GetString("ImportOrder_Log_NotOnOrder", _resourceCulture); } }
         /// <summary>Looks up "Import Order Log Not Order".</summary>
         public static string ImportOrder_Log_NotOrder { get { return ResourceManager.GetString("ImportOrder_Log_NotOrder", _resourceCulture); } }
@@ -1023,7 +1037,7 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPRICING_OPT_SCHEDULE { get { return ResourceManager.GetString("ITEMPRICING_OPT_SCHEDULE", _resourceCulture); } }
         /// <summary>Looks up "UOM".</summary>
         public static string ITEMPRICING_OPT_UOM { get { return ResourceManager.GetString("ITEMPRICING_OPT_UOM", _resourceCulture); } }
-        /// <summary>Looks up "Itemprofile Checktitle: {0}".</summary>
+        /// <summary>Looks up "The title '{0}' is already used.".</summary>
         public static string ITEMPROFILE_CHECKTITLE { get { return ResourceManager.GetString("ITEMPROFILE_CHECKTITLE", _resourceCulture); } }
         /// <summary>Looks up "Landscape".</summary>
         public static string LABELDESIGNER_CHK_LANDSCAPE { get { return ResourceManager.GetString("LABELDESIGNER_CHK_LANDSCAPE", _resourceCulture); } }
@@ -1085,7 +1099,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_APPLY_FORMULA_TO_ALL_ROWS { get { return ResourceManager.GetString("LBL_APPLY_FORMULA_TO_ALL_ROWS", _resourceCulture); } }
         /// <summary>Looks up "Apply Formula TO This Selection".</summary>
         public static string LBL_APPLY_FORMULA_TO_THIS_SELECTION { get { return ResourceManager.GetString("LBL_APPLY_FORMULA_TO_THIS_SELECTION", _resourceCulture); } }
-        /// <summary>Looks up "Assembly Header Edit: {0}, {1}".</summary>
+        /// <summary>Looks up "Assembly {0} ({1})".</summary>
         public static string LBL_ASSEMBLY_HEADER_EDIT { get { return ResourceManager.GetString("LBL_ASSEMBLY_HEADER_EDIT", _resourceCulture); } }
         /// <summary>Looks up "Assign".</summary>
         public static string LBL_ASSIGN { get { return ResourceManager.GetString("LBL_ASSIGN", _resourceCulture); } }
@@ -1511,7 +1525,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_LOOKUP_CODE_LENGTH { get { return ResourceManager.GetString("LBL_LOOKUP_CODE_LENGTH", _resourceCulture); } }
         /// <summary>Looks up "Lookupcode".</summary>
         public static string LBL_LOOKUPCODE { get { return ResourceManager.GetString("LBL_LOOKUPCODE", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Header Edit: {0}, {1}".</summary>
+        /// <summary>Looks up "Lot Matrix {0} ({1})".</summary>
         public static string LBL_LOTMATRIX_HEADER_EDIT { get { return ResourceManager.GetString("LBL_LOTMATRIX_HEADER_EDIT", _resourceCulture); } }
         /// <summary>Looks up "Low Cost Supplier".</summary>
         public static string LBL_LOW_COST_SUPP { get { return ResourceManager.GetString("LBL_LOW_COST_SUPP", _resourceCulture); } }
@@ -1535,7 +1549,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_MATR_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_MATR_LOOKUP_CODE", _resourceCulture); } }
         /// <summary>Looks up "Matrix".</summary>
         public static string LBL_MATRIX { get { return ResourceManager.GetString("LBL_MATRIX", _resourceCulture); } }
-        /// <summary>Looks up "Matrix Header Edit: {0}, {1}".</summary>
+        /// <summary>Looks up "Matrix {0} ({1})".</summary>
         public static string LBL_MATRIX_HEADER_EDIT { get { return ResourceManager.GetString("LBL_MATRIX_HEADER_EDIT", _resourceCulture); } }
         /// <summary>Looks up "Maximum Commission".</summary>
         public static string LBL_MAX_COMMISSION { get { return ResourceManager.GetString("LBL_MAX_COMMISSION", _resourceCulture); } }
@@ -1731,7 +1745,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_RECEIPT { get { return ResourceManager.GetString("LBL_RECEIPT", _resourceCulture); } }
         /// <summary>Looks up "Receipt Filter".</summary>
         public static string LBL_RECEIPT_FILTER { get { return ResourceManager.GetString("LBL_RECEIPT_FILTER", _resourceCulture); } }
-        /// <summary>Looks up "Receipt List: {0}, {1}".</summary>
+        /// <summary>Looks up "{0} - {1}".</summary>
         public static string LBL_RECEIPT_LIST { get { return ResourceManager.GetString("LBL_RECEIPT_LIST", _resourceCulture); } }
         /// <summary>Looks up "Receipts".</summary>
         public static string LBL_RECEIPTS { get { return ResourceManager.GetString("LBL_RECEIPTS", _resourceCulture); } }
@@ -1799,7 +1813,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SELECT_QTY_VALUES { get { return ResourceManager.GetString("LBL_SELECT_QTY_VALUES", _resourceCulture); } }
         /// <summary>Looks up "Select Task".</summary>
         public static string LBL_SELECT_TASK { get { return ResourceManager.GetString("LBL_SELECT_TASK", _resourceCulture); } }
-        /// <summary>Looks up "Select Text File".</summary>
+        /// <summary>Looks up "Select the file to import. Required columns: {ImportMandatoryColumns}.".</summary>
         public static string LBL_SELECT_TEXT_FILE { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE", _resourceCulture); } }
         /// <summary>Looks up "Select Text File TO Export Data".</summary>
         public static string LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA", _resourceCulture); } }
@@ -1927,7 +1941,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_TITLE2 { get { return ResourceManager.GetString("LBL_TITLE2", _resourceCulture); } }
         /// <summary>Looks up "Title 3".</summary>
         public static string LBL_TITLE3 { get { return ResourceManager.GetString("LBL_TITLE3", _resourceCulture); } }
-        /// <summary>Looks up "Title Receipt Card: {0}, {1}".</summary>
+        /// <summary>Looks up "{0} - {1}".</summary>
         public static string LBL_TITLE_RECEIPT_CARD { get { return ResourceManager.GetString("LBL_TITLE_RECEIPT_CARD", _resourceCulture); } }
         /// <summary>Looks up "TO Main".</summary>
         public static string LBL_TO_MAIN { get { return ResourceManager.GetString("LBL_TO_MAIN", _resourceCulture); } }
@@ -2123,11 +2137,11 @@ namespace MELDADEX.APP.Resources
         public static string MNU_UNIT_OF_MEASURE { get { return ResourceManager.GetString("MNU_UNIT_OF_MEASURE", _resourceCulture); } }
         /// <summary>Looks up "Alise validation.".</summary>
         public static string MSG_ALISE_VALIDATION { get { return ResourceManager.GetString("MSG_ALISE_VALIDATION", _resourceCulture); } }
-        /// <summary>Looks up "Ask all: {0}".</summary>
+        /// <summary>Looks up "Do you want to {0} all lines?".</summary>
         public static string MSG_ASK_ALL { get { return ResourceManager.GetString("MSG_ASK_ALL", _resourceCulture); } }
         /// <summary>Looks up "Ask cancel.".</summary>
         public static string MSG_ASK_CANCEL { get { return ResourceManager.GetString("MSG_ASK_CANCEL", _resourceCulture); } }
-        /// <summary>Looks up "Ask complete: {0}".</summary>
+        /// <summary>Looks up "Do you want to complete {0} {1}?".</summary>
         public static string MSG_ASK_COMPLETE { get { return ResourceManager.GetString("MSG_ASK_COMPLETE", _resourceCulture); } }
         /// <summary>Looks up "Ask continue.".</summary>
         public static string MSG_ASK_CONTINUE { get { return ResourceManager.GetString("MSG_ASK_CONTINUE", _resourceCulture); } }
@@ -2155,15 +2169,15 @@ namespace MELDADEX.APP.Resources
         public static string MSG_CENTRAL_SERVER_URL_CANNT_BLANK { get { return ResourceManager.GetString("MSG_CENTRAL_SERVER_URL_CANNT_BLANK", _resourceCulture); } }
         /// <summary>Looks up "Changes to take effect.".</summary>
         public static string MSG_CHANGES_TO_TAKE_EFFECT { get { return ResourceManager.GetString("MSG_CHANGES_TO_TAKE_EFFECT", _resourceCulture); } }
-        /// <summary>Looks up "Check item lookup code invalid new parent item: {0}".</summary>
+        /// <summary>Looks up "The parent item '{0}' is not valid.".</summary>
         public static string MSG_Check_ItemLookupCode_Invalid_NewParentItem { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_Invalid_NewParentItem", _resourceCulture); } }
-        /// <summary>Looks up "Check item lookup code invalid new tag along item: {0}".</summary>
+        /// <summary>Looks up "The tag-along item '{0}' is not valid.".</summary>
         public static string MSG_Check_ItemLookupCode_Invalid_NewTagAlongItem { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_Invalid_NewTagAlongItem", _resourceCulture); } }
-        /// <summary>Looks up "Check item lookup code val cannotpointtoitself: {0}".</summary>
+        /// <summary>Looks up "Item '{0}' cannot point to itself.".</summary>
         public static string MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELF { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELF", _resourceCulture); } }
-        /// <summary>Looks up "Check item lookup code val cannotpointtoitselfparent: {0}".</summary>
+        /// <summary>Looks up "Item '{0}' cannot be its own parent.".</summary>
         public static string MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
-        /// <summary>Looks up "Check item lookup code val circularrelation: {0}".</summary>
+        /// <summary>Looks up "Item '{0}' would create a circular relation.".</summary>
         public static string MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION", _resourceCulture); } }
         /// <summary>Looks up "Check upperlowerbound.".</summary>
         public static string MSG_CHECK_UPPERLOWERBOUND { get { return ResourceManager.GetString("MSG_CHECK_UPPERLOWERBOUND", _resourceCulture); } }
@@ -2177,7 +2191,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS { get { return ResourceManager.GetString("MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS", _resourceCulture); } }
         /// <summary>Looks up "Closingtotal.".</summary>
         public static string MSG_CLOSINGTOTAL { get { return ResourceManager.GetString("MSG_CLOSINGTOTAL", _resourceCulture); } }
-        /// <summary>Looks up "Config modify quantity: {0}".</summary>
+        /// <summary>Looks up "The quantities to {0} have been changed. Do you want to continue?".</summary>
         public static string MSG_CONFIG_MODIFY_QTY { get { return ResourceManager.GetString("MSG_CONFIG_MODIFY_QTY", _resourceCulture); } }
         /// <summary>Looks up "Confirm generate z report and close batch.".</summary>
         public static string MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH { get { return ResourceManager.GetString("MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH", _resourceCulture); } }
@@ -2191,7 +2205,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_DISCOUNT_QTYGRETERTHANZERO { get { return ResourceManager.GetString("MSG_DISCOUNT_QTYGRETERTHANZERO", _resourceCulture); } }
         /// <summary>Looks up "Duplicatenotzeroquantity notallow.".</summary>
         public static string MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW { get { return ResourceManager.GetString("MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW", _resourceCulture); } }
-        /// <summary>Looks up "Email sent.".</summary>
+        /// <summary>Looks up "The e-mail has been sent.".</summary>
         public static string MSG_EMAIL_SENT { get { return ResourceManager.GetString("MSG_EMAIL_SENT", _resourceCulture); } }
         /// <summary>Looks up "Enforcetocheckoption.".</summary>
         public static string MSG_ENFORCETOCHECKOPTION { get { return ResourceManager.GetString("MSG_ENFORCETOCHECKOPTION", _resourceCulture); } }
@@ -2201,11 +2215,11 @@ namespace MELDADEX.APP.Resources
         public static string MSG_IMPORT { get { return ResourceManager.GetString("MSG_IMPORT", _resourceCulture); } }
         /// <summary>Looks up "Invalid central url format.".</summary>
         public static string MSG_INVALID_CENTRAL_URL_FORMAT { get { return ResourceManager.GetString("MSG_INVALID_CENTRAL_URL_FORMAT", _resourceCulture); } }
-        /// <summary>Looks up "Item save data.".</summary>
+        /// <summary>Looks up "Do you want to save the item?".</summary>
         public static string MSG_ITEM_SAVEDATA { get { return ResourceManager.GetString("MSG_ITEM_SAVEDATA", _resourceCulture); } }
-        /// <summary>Looks up "Lockout period: {0}, {1}".</summary>
+        /// <summary>Looks up "The lockout period must be between {0} and {1} minutes.".</summary>
         public static string MSG_LOCKOUT_PERIOD { get { return ResourceManager.GetString("MSG_LOCKOUT_PERIOD", _resourceCulture); } }
-        /// <summary>Looks up "Logon attempts: {0}, {1}".</summary>
+        /// <summary>Looks up "The number of failed logon attempts must be between {0} and {1}.".</summary>
         public static string MSG_LOGON_ATTEMPTS { get { return ResourceManager.GetString("MSG_LOGON_ATTEMPTS", _resourceCulture); } }
         /// <summary>Looks up "Lookupcode description exceed confirm.".</summary>
         public static string MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM { get { return ResourceManager.GetString("MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM", _resourceCulture); } }
@@ -2217,9 +2231,9 @@ namespace MELDADEX.APP.Resources
         public static string MSG_NO_COMPONENTS_TO_SELECT { get { return ResourceManager.GetString("MSG_NO_COMPONENTS_TO_SELECT", _resourceCulture); } }
         /// <summary>Looks up "No. rows selected.".</summary>
         public static string MSG_NO_ROWS_SELECTED { get { return ResourceManager.GetString("MSG_NO_ROWS_SELECTED", _resourceCulture); } }
-        /// <summary>Looks up "Nopasswordsave: {0}, {1}".</summary>
+        /// <summary>Looks up "The number of passwords remembered must be between {0} and {1}.".</summary>
         public static string MSG_NOPASSWORDSAVE { get { return ResourceManager.GetString("MSG_NOPASSWORDSAVE", _resourceCulture); } }
-        /// <summary>Looks up "Not blank: {0}".</summary>
+        /// <summary>Looks up "{0} cannot be blank.".</summary>
         public static string MSG_NOT_BLANK { get { return ResourceManager.GetString("MSG_NOT_BLANK", _resourceCulture); } }
         /// <summary>Looks up "Number validation.".</summary>
         public static string MSG_NUMBER_VALIDATION { get { return ResourceManager.GetString("MSG_NUMBER_VALIDATION", _resourceCulture); } }
@@ -2229,19 +2243,19 @@ namespace MELDADEX.APP.Resources
         public static string MSG_OPRT_CANCELLED { get { return ResourceManager.GetString("MSG_OPRT_CANCELLED", _resourceCulture); } }
         /// <summary>Looks up "Order status must be open to delete.".</summary>
         public static string MSG_ORDER_STATUS_MUST_BE_OPEN_TO_DELETE { get { return ResourceManager.GetString("MSG_ORDER_STATUS_MUST_BE_OPEN_TO_DELETE", _resourceCulture); } }
-        /// <summary>Looks up "Orders created: {0}".</summary>
+        /// <summary>Looks up "{0} order(s) created.".</summary>
         public static string MSG_ORDERS_CREATED { get { return ResourceManager.GetString("MSG_ORDERS_CREATED", _resourceCulture); } }
-        /// <summary>Looks up "Orders imported: {0}".</summary>
+        /// <summary>Looks up "{0} order(s) imported.".</summary>
         public static string MSG_ORDERS_IMPORTED { get { return ResourceManager.GetString("MSG_ORDERS_IMPORTED", _resourceCulture); } }
         /// <summary>Looks up "Overshort.".</summary>
         public static string MSG_OVERSHORT { get { return ResourceManager.GetString("MSG_OVERSHORT", _resourceCulture); } }
         /// <summary>Looks up "Page is workinprogress.".</summary>
         public static string MSG_PAGE_IS_WORKINPROGRESS { get { return ResourceManager.GetString("MSG_PAGE_IS_WORKINPROGRESS", _resourceCulture); } }
-        /// <summary>Looks up "Pass limit: {0}, {1}".</summary>
+        /// <summary>Looks up "The password length must be between {0} and {1}.".</summary>
         public static string MSG_PASS_LIMIT { get { return ResourceManager.GetString("MSG_PASS_LIMIT", _resourceCulture); } }
-        /// <summary>Looks up "Password age limit: {0}, {1}".</summary>
+        /// <summary>Looks up "The password age must be between {0} and {1} days.".</summary>
         public static string MSG_PASSWORD_AGE_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_AGE_LIMIT", _resourceCulture); } }
-        /// <summary>Looks up "Password reminder limit: {0}, {1}".</summary>
+        /// <summary>Looks up "The password reminder must be between {0} and {1} days.".</summary>
         public static string MSG_PASSWORD_REMINDER_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_REMINDER_LIMIT", _resourceCulture); } }
         /// <summary>Looks up "Po notcommit.".</summary>
         public static string MSG_PO_NOTCOMMIT { get { return ResourceManager.GetString("MSG_PO_NOTCOMMIT", _resourceCulture); } }
@@ -2265,17 +2279,17 @@ namespace MELDADEX.APP.Resources
         public static string MSG_QTYCOMM { get { return ResourceManager.GetString("MSG_QTYCOMM", _resourceCulture); } }
         /// <summary>Looks up "Quantityprice nonzero.".</summary>
         public static string MSG_QUANTITYPRICE_NONZERO { get { return ResourceManager.GetString("MSG_QUANTITYPRICE_NONZERO", _resourceCulture); } }
-        /// <summary>Looks up "Reason code required and prompt checkbox: {0}, {1}".</summary>
+        /// <summary>Looks up "Reason code '{0}': 'Required' needs '{1}' to be checked.".</summary>
         public static string MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX { get { return ResourceManager.GetString("MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX", _resourceCulture); } }
         /// <summary>Looks up "Reindex successfully.".</summary>
         public static string MSG_REINDEX_SUCCESSFULLY { get { return ResourceManager.GetString("MSG_REINDEX_SUCCESSFULLY", _resourceCulture); } }
         /// <summary>Looks up "Reminderperiod maxage val.".</summary>
         public static string MSG_REMINDERPERIOD_MAXAGE_VAL { get { return ResourceManager.GetString("MSG_REMINDERPERIOD_MAXAGE_VAL", _resourceCulture); } }
-        /// <summary>Looks up "Required numricdigit: {0}, {1}".</summary>
+        /// <summary>Looks up "The number of digits must be between {0} and {1}.".</summary>
         public static string MSG_REQUIRED_NUMRICDIGIT { get { return ResourceManager.GetString("MSG_REQUIRED_NUMRICDIGIT", _resourceCulture); } }
-        /// <summary>Looks up "Required specialcharacter: {0}, {1}".</summary>
+        /// <summary>Looks up "The number of special characters must be between {0} and {1}.".</summary>
         public static string MSG_REQUIRED_SPECIALCHARACTER { get { return ResourceManager.GetString("MSG_REQUIRED_SPECIALCHARACTER", _resourceCulture); } }
-        /// <summary>Looks up "Required uppercaseletterno: {0}, {1}".</summary>
+        /// <summary>Looks up "The number of upper-case letters must be between {0} and {1}.".</summary>
         public static string MSG_REQUIRED_UPPERCASELETTERNO { get { return ResourceManager.GetString("MSG_REQUIRED_UPPERCASELETTERNO", _resourceCulture); } }
         /// <summary>Looks up "Restart manager to effective changes.".</summary>
         public static string MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES { get { return ResourceManager.GetString("MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES", _resourceCulture); } }
@@ -2303,7 +2317,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_UPDATE_MATRIXCOMPONENT { get { return ResourceManager.GetString("MSG_UPDATE_MATRIXCOMPONENT", _resourceCulture); } }
         /// <summary>Looks up "Val duplicate.".</summary>
         public static string MSG_VAL_DUPLICATE { get { return ResourceManager.GetString("MSG_VAL_DUPLICATE", _resourceCulture); } }
-        /// <summary>Looks up "Val invalid 2: {0}, {1}, {2}".</summary>
+        /// <summary>Looks up "{0}: the {1} '{2}' is not valid.".</summary>
         public static string MSG_VAL_INVALID2 { get { return ResourceManager.GetString("MSG_VAL_INVALID2", _resourceCulture); } }
         /// <summary>Looks up "Validate server port.".</summary>
         public static string MSG_VALIDATE_SERVER_PORT { get { return ResourceManager.GetString("MSG_VALIDATE_SERVER_PORT", _resourceCulture); } }
@@ -2317,7 +2331,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_WIZARD_ITEM_DUPLICATE { get { return ResourceManager.GetString("MSG_WIZARD_ITEM_DUPLICATE", _resourceCulture); } }
         /// <summary>Looks up "Wizardselectlabelformat.".</summary>
         public static string MSG_WIZARDSELECTLABELFORMAT { get { return ResourceManager.GetString("MSG_WIZARDSELECTLABELFORMAT", _resourceCulture); } }
-        /// <summary>Looks up "You do not hv permission to generate: {0}".</summary>
+        /// <summary>Looks up "You do not have permission to generate {0}.".</summary>
         public static string MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE { get { return ResourceManager.GetString("MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE", _resourceCulture); } }
         /// <summary>Looks up "Aval".</summary>
         public static string MULTIITEMLIST_LBL_AVAL { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_AVAL", _resourceCulture); } }
@@ -2493,7 +2507,7 @@ namespace MELDADEX.APP.Resources
         public static string ORDERITEMCARD_LBL_QTYRECEIVE { get { return ResourceManager.GetString("ORDERITEMCARD_LBL_QTYRECEIVE", _resourceCulture); } }
         /// <summary>Looks up "Orderlist Message".</summary>
         public static string ORDERLIST_MESSAGE { get { return ResourceManager.GetString("ORDERLIST_MESSAGE", _resourceCulture); } }
-        /// <summary>Looks up "Orderlist order: {0}".</summary>
+        /// <summary>Looks up "Do you want to {0} the selected order?".</summary>
         public static string ORDERLIST_ORDER_MSG { get { return ResourceManager.GetString("ORDERLIST_ORDER_MSG", _resourceCulture); } }
         /// <summary>Looks up "Paytermcard".</summary>
         public static string PAYTERMCARD_FORM_CAPTION { get { return ResourceManager.GetString("PAYTERMCARD_FORM_CAPTION", _resourceCulture); } }
@@ -3139,7 +3153,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_CONFIRMSCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_CONFIRMSCREATECOMPITEMS", _resourceCulture); } }
         /// <summary>Looks up "Val Dimensionunique".</summary>
         public static string VAL_DIMENSIONUNIQUE { get { return ResourceManager.GetString("VAL_DIMENSIONUNIQUE", _resourceCulture); } }
-        /// <summary>Looks up "Val Duplicate Serial No: {0}".</summary>
+        /// <summary>Looks up "The serial number '{0}' is already used.".</summary>
         public static string VAL_DUPLICATE_SERIAL_NO { get { return ResourceManager.GetString("VAL_DUPLICATE_SERIAL_NO", _resourceCulture); } }
         /// <summary>Looks up "Val Duplicatealias".</summary>
         public static string VAL_DUPLICATEALIAS { get { return ResourceManager.GetString("VAL_DUPLICATEALIAS", _resourceCulture); } }
@@ -3159,9 +3173,9 @@ namespace MELDADEX.APP.Resources
         public static string VAL_FOR_ITEMS_TRANS_TO_MAIN { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANS_TO_MAIN", _resourceCulture); } }
         /// <summary>Looks up "Val For Items Transfer Out".</summary>
         public static string VAL_FOR_ITEMS_TRANSFER_OUT { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANSFER_OUT", _resourceCulture); } }
-        /// <summary>Looks up "Val Invalid Currency: {0}".</summary>
+        /// <summary>Looks up "The currency '{0}' is not valid.".</summary>
         public static string VAL_INVALID_CURRENCY { get { return ResourceManager.GetString("VAL_INVALID_CURRENCY", _resourceCulture); } }
-        /// <summary>Looks up "Val Invalid Order: {0}".</summary>
+        /// <summary>Looks up "The order '{0}' is not valid.".</summary>
         public static string VAL_INVALID_ORDER { get { return ResourceManager.GetString("VAL_INVALID_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Val Itemchangeattributeformatrix".</summary>
         public static string VAL_ITEMCHANGEATTRIBUTEFORMATRIX { get { return ResourceManager.GetString("VAL_ITEMCHANGEATTRIBUTEFORMATRIX", _resourceCulture); } }
@@ -3183,11 +3197,11 @@ namespace MELDADEX.APP.Resources
         public static string VAL_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_LABEL_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Val Lookup Code Format Blank".</summary>
         public static string VAL_LOOKUP_CODE_FORMAT_BLANK { get { return ResourceManager.GetString("VAL_LOOKUP_CODE_FORMAT_BLANK", _resourceCulture); } }
-        /// <summary>Looks up "Val Maximum Length Picture Name: {0}".</summary>
+        /// <summary>Looks up "The picture name can have at most {0} characters.".</summary>
         public static string VAL_MAX_LENGTH_PICTURE_NAME { get { return ResourceManager.GetString("VAL_MAX_LENGTH_PICTURE_NAME", _resourceCulture); } }
-        /// <summary>Looks up "Val Maximum Length Picture Path: {0}".</summary>
+        /// <summary>Looks up "The picture path can have at most {0} characters.".</summary>
         public static string VAL_MAX_LENGTH_PICTURE_PATH { get { return ResourceManager.GetString("VAL_MAX_LENGTH_PICTURE_PATH", _resourceCulture); } }
-        /// <summary>Looks up "Val Maximum Length Serial No: {0}".</summary>
+        /// <summary>Looks up "The serial number can have at most {0} characters.".</summary>
         public static string VAL_MAX_LENGTH_SERIAL_NO { get { return ResourceManager.GetString("VAL_MAX_LENGTH_SERIAL_NO", _resourceCulture); } }
         /// <summary>Looks up "Non Inventory Item".</summary>
         public static string VAL_MSG_NON_INVENTORY_ITEM { get { return ResourceManager.GetString("VAL_MSG_NON_INVENTORY_ITEM", _resourceCulture); } }
