@@ -10,11 +10,14 @@ namespace MELDADEX.APP.Forms
     /// <summary>
     /// Window settings of the program's forms (position, size, state), kept per user in a file
     /// under the user's application data folder, one line per form: name=x;y;width;height;state.
+    /// The settings are shared by the whole program: <see cref="Read"/> loads them at start,
+    /// <see cref="Load"/> places a form and remembers it when it closes, <see cref="Write"/>
+    /// keeps them at exit.
     /// </summary>
     public class FormIni
     {
         #region Fields
-        private readonly Dictionary<string, string> _settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<string, string> _settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         #endregion
 
         #region Storage
@@ -31,7 +34,7 @@ namespace MELDADEX.APP.Forms
         /// Reads the stored window settings of <paramref name="appName"/>; a missing file leaves
         /// none.
         /// </summary>
-        public void Read(string appName)
+        public static void Read(string appName)
         {
             _settings.Clear();
             string l_File = GetFileName(appName);
@@ -46,7 +49,7 @@ namespace MELDADEX.APP.Forms
         /// <summary>
         /// Writes the window settings of <paramref name="appName"/>.
         /// </summary>
-        public void Write(string appName)
+        public static void Write(string appName)
         {
             string l_File = GetFileName(appName);
             Directory.CreateDirectory(Path.GetDirectoryName(l_File));
