@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
+
+namespace MELDADEX.POP.BO
+{
+    /// <summary>
+    /// The business rule of the program: the session it works in, the signed-on user, the
+    /// configuration and shared lookups, and the factories of its documents and jobs.
+    /// </summary>
+    public partial class BusinessRule
+    {
+        #region Constants
+
+        /// <summary>Constants of the program.</summary>
+        public static class Const
+        {
+            /// <summary>Registry key name under which the program keeps its settings.</summary>
+            public const string REG_APP_NAME = "POP";
+        }
+
+        /// <summary>Number mask types (POP_Mask.Type).</summary>
+        internal const int MASK_PURCHASE = 0, MASK_TRANSFER_IN = 1, MASK_TRANSFER_OUT = 2, MASK_INVOICE = 3, MASK_CREDIT = 4, MASK_RECEIPT = 5;
+
+        /// <summary>Delivery status of an order received in part.</summary>
+        internal static POAndTransferOrderDeliveryStatus DeliveryPartial
+        {
+            get
+            {
+                POAndTransferOrderDeliveryStatus s;
+                if (Enum.TryParse("Partial", out s) || Enum.TryParse("InProgress", out s))
+                    return s;
+                return (POAndTransferOrderDeliveryStatus)1;
+            }
+        }
+
+        #endregion
+
+        #region Variables
+
+        private static readonly AppDb _dbAdm = PopDb.Create();
+        private readonly SessionApp _session;
+        private readonly boLogin _login;
+        private readonly boConfiguration _configuration;
+        private readonly boShared _shared;
+        private readonly boActivator _activator;
+        private readonly boDocMngt _docMngt;
+        private readonly boJobMngt _jobMngt;
+        private readonly boLicence _licence = new boLicence();
+
+        #endregion
+
+        /// <summary>
+        /// Creates the business rule of a session.
+        /// </summary>
+        public BusinessRule(SessionApp session)
+        {
+            _session = session;
+            _login = new boLogin(this);
+            _configuration = new boConfiguration(this);
+            _shared = new boShared(this);
+            _activator = new boActivator(this);
+            _docMngt = new boDocMngt(this);
+            _jobMngt = new boJobMngt(this);
+        }
+
+        #region Properties
+
+        /// <summary>The program's database install scripts.</summary>
+        public static AppDb DbAdm { get { return _dbAdm; } }
+
+        /// <summary>The session (store database, store, texts, settings).</summary>
+        public SessionApp Session { get { return _session; } }
+
+        /// <summary>The signed-on user.</summary>
+        public boLogin Login { get { return _login; } }
+
+        /// <summary>The licence state (the licence service refuses unless a key passes).</summary>
+        public boLicence Licence { get { return _licence; } }
+
+        /// <summary>The program's configuration.</summary>
+        public boConfiguration Configuration { get { return _configuration; } }
+
+        /// <summary>Lookups shared by the documents (taxes, currencies, units).</summary>
+        public boShared Shared { get { return _shared; } }
+
+        /// <summary>Creates the business objects.</summary>
+        public boActivator Activator { get { return _activator; } }
+
+        /// <summary>Creates the print objects.</summary>
+        public boDocMngt DocMngt { get { return _docMngt; } }
+
+        /// <summary>Creates the jobs.</summary>
+        public boJobMngt JobMngt { get { return _jobMngt; } }
+
+        /// <summary>The connection a card holds open while it saves (null otherwise).</summary>
+        public SqlConnection CN { get; set; }
+
+        /// <summary>Order type text handed to the print templates.</summary>
+        public string strOrderType { get; set; }
+
+        /// <summary>The user's access rights.</summary>
+        public object AccessManagerObject { get; set; }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Prepares the rule after logon: loads the configuration and the shared lookups.
+        /// </summary>
+        public bool Init()
+        {
+            return Init(false);
+        }
+
+        /// <summary>
+        /// Prepares the rule; with <paramref name="skipTables"/> the program's tables are not read.
+        /// </summary>
+        public bool Init(bool skipTables)
+        {
+            if (!skipTables)
+            {
+                _configuration.Load();
+                _shared.Load();
+            }
+            return true;
+        }
+
+        /// <summary>Reloads the configuration.</summary>
+        public void ReadConfig()
+        {
+            _configuration.Load();
+        }
+
+        /// <summary>The mask (numbering) type of an order type.</summary>
+        internal static int MaskTypeOf(PurchaseOrderType t)
+        {
+            if (boOrder.IsTransferIn(t)) return MASK_TRANSFER_IN;
+            if (boOrder.IsOutgoing(t)) return MASK_TRANSFER_OUT;
+            return MASK_PURCHASE;
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// The signed-on user.
+    /// </summary>
+    public class boLogin
+    {
+        private readonly BusinessRule _brule;
+
+        internal boLogin(BusinessRule brule) { _brule = brule; }
+
+        /// <summary>Cashier ID of the user (0 before logon).</summary>
+        public int UserID { get; internal set; }
+        /// <summary>Name of the user.</summary>
+        public string UserName { get; internal set; } = string.Empty;
+        /// <summary>True for an administrator.</summary>
+        public bool IsAdmin { get; internal set; }
+    }
+
+    /// <summary>
+    /// The licence state. No key passes the licence service here, so the copy is unregistered.
+    /// </summary>
+    public class boLicence
+    {
+        /// <summary>True when a licence key was accepted.</summary>
+        public bool Registered { get; internal set; }
+    }
+
+    /// <summary>
+    /// Creates the business objects of the program.
+    /// </summary>
+    public partial class boActivator
+    {
+        private readonly BusinessRule _brule;
+
+        internal boActivator(BusinessRule brule) { _brule = brule; }
+
+        /// <summary>The business rule the objects are created for.</summary>
+        public BusinessRule BRule { get { return _brule; } }
+
+        public boOrder CreateOrder() { return new boOrder(_brule); }
+        public boReceipt CreateReceipt() { return new boReceipt(_brule); }
+        public boInvoice CreateInvoice() { return new boInvoice(_brule); }
+        public boSerialNumber CreateSerialNumber() { return new boSerialNumber(_brule, null); }
+    }
+
+    /// <summary>
+    /// Creates the print objects of the documents.
+    /// </summary>
+    public partial class boDocMngt
+    {
+        private readonly BusinessRule _brule;
+
+        internal boDocMngt(BusinessRule brule) { _brule = brule; }
+
+        public soOrder CreateOrder() { return new soOrder(_brule); }
+        public soMatrix CreateMatrix() { return new soMatrix(_brule); }
+        public soReceipt CreateReceipt(ReceiptType type) { return new soReceipt(_brule, type); }
+        public soInvoice CreateInvoice(InvoiceType type) { return new soInvoice(_brule, type); }
+    }
+
+    /// <summary>
+    /// Creates the jobs (worksheets and imports).
+    /// </summary>
+    public partial class boJobMngt
+    {
+        private readonly BusinessRule _brule;
+
+        internal boJobMngt(BusinessRule brule) { _brule = brule; }
+
+        /// <summary>The business rule the jobs run for.</summary>
+        public BusinessRule BRule { get { return _brule; } }
+    }
+}

@@ -1,0 +1,410 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.RMSPOP.Common;
+
+namespace MELDADEX.POP.BO
+{
+    public partial class boOrder
+    {
+        #region borOrderEntryList
+
+        /// <summary>
+        /// The item lines or the charges of an order, with a current line.
+        /// </summary>
+        public class borOrderEntryList<T> : IEnumerable<T> where T : borOrderEntry
+        {
+            private readonly borOrder _order;
+            private readonly string _table;
+            private readonly Func<DataRow, T> _create;
+            private T _current;
+
+            internal borOrderEntryList(borOrder order, string table, Func<DataRow, T> create)
+            {
+                _order = order;
+                _table = table;
+                _create = create;
+            }
+
+            private DataTable Table { get { return _order.Row.Table.DataSet.Tables[_table]; } }
+
+            private IEnumerable<DataRow> Rows
+            {
+                get { return Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached); }
+            }
+
+            /// <summary>The current line (null when none).</summary>
+            public T Current { get { return _current; } }
+
+            /// <summary>Number of lines.</summary>
+            public int Count { get { return Rows.Count(); } }
+
+            /// <summary>Makes the line with the ID current.</summary>
+            public bool Load(int id)
+            {
+                DataRow r = Rows.FirstOrDefault(x => Convert.ToInt32(x["ID"]) == id);
+                _current = r == null ? null : _create(r);
+                return _current != null;
+            }
+
+            /// <summary>Adds a new line and makes it current.</summary>
+            public bool Init(int entryType)
+            {
+                DataRow r = Table.NewRow();
+                r["OrderID"] = _order.ID;
+                r["LineNumber"] = Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
+                r["EntryType"] = entryType != 0 ? entryType
+                    : (int)(_table == boOrder.TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
+                Table.Rows.Add(r);
+                _current = _create(r);
+                return true;
+            }
+
+            /// <summary>Adds a new line that takes over fields of the current one.</summary>
+            public bool Init(Quantifiers.RecordInitOption option)
+            {
+                T prev = _current;
+                Init(0);
+                if (prev != null && option == Quantifiers.RecordInitOption.Description)
+                    _current.Description = prev.Description;
+                return true;
+            }
+
+            /// <summary>Accepts the current line (recalculates the order's totals).</summary>
+            public bool Save(bool validate)
+            {
+                if (_current == null) return false;
+                if (validate && _current.Quantity < 0)
+                    throw new ValidationException(boText.MSG_NEGATIVE_QUANTITY);
+                _order.CalcTotal();
+                return true;
+            }
+
+            /// <summary>Removes the current line.</summary>
+            public bool Delete(bool confirm)
+            {
+                if (_current == null) return false;
+                if (_current.QtyReceived != 0)
+                    throw new ValidationException(boText.MSG_LINE_RECEIVED);
+                _order.NoteDeleted(_current.ID);
+                _current.Row.Delete();
+                _current = null;
+                _order.CalcTotal();
+                return true;
+            }
+
+            /// <summary>Removes the current line.</summary>
+            public bool Delete() { return Delete(false); }
+
+            /// <summary>
+            /// Adds item lines (quick scan, import): item ID and quantity; an item already on the
+            /// order gets the quantity added.
+            /// </summary>
+            public int BatchAdd(IEnumerable<KeyValuePair<int, double>> items)
+            {
+                int n = 0;
+                foreach (KeyValuePair<int, double> kv in items)
+                {
+                    borOrderItemEntry found = Rows.Select(r => _create(r)).OfType<borOrderItemEntry>()
+                        .FirstOrDefault(e => e.EntryID == kv.Key && e.IsItemEntry);
+                    if (found != null)
+                    {
+                        found.SetQuantity(found.Quantity + kv.Value);
+                        _current = found as T;
+                    }
+                    else
+                    {
+                        Init(0);
+                        borOrderItemEntry e = _current as borOrderItemEntry;
+                        e.SetItemID(kv.Key, null, true, false, false);
+                        e.SetQuantity(kv.Value);
+                    }
+                    n++;
+                }
+                _order.CalcTotal();
+                return n;
+            }
+
+            /// <inheritdoc/>
+            public IEnumerator<T> GetEnumerator()
+            {
+                return Rows.ToList().Select(r => _create(r)).GetEnumerator();
+            }
+
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        }
+
+        #endregion
+
+        #region borOrderEntry
+
+        /// <summary>
+        /// A line of an order (item or charge).
+        /// </summary>
+        public class borOrderEntry : borRecord
+        {
+            private readonly borOrder _parent;
+
+            /// <summary>Wraps a line row of an order.</summary>
+            public borOrderEntry(DataRow row, borOrder parent) : base(row)
+            {
+                _parent = parent;
+            }
+
+            /// <summary>The order of the line.</summary>
+            public borOrder Parent { get { return _parent; } }
+
+            public int LineNumber { get { return GetInt("LineNumber"); } set { Set("LineNumber", value); } }
+            public string OrderNumber { get { return GetStr("OrderNumber"); } set { Set("OrderNumber", value ?? ""); } }
+            public string Description { get { return GetStr("Description"); } set { Set("Description", value ?? ""); } }
+            public string Comment { get { return GetStr("Comment"); } set { Set("Comment", value ?? ""); } }
+            public OrderEntryType EntryType { get { return (OrderEntryType)GetInt("EntryType"); } set { Set("EntryType", (int)value); } }
+            public int EntryID { get { return GetInt("EntryID"); } }
+            public string EntryCode { get { return GetStr("EntryCode"); } }
+            public double Quantity { get { return GetDbl("Quantity"); } }
+            public double QtyReceived { get { return GetDbl("QtyReceived"); } }
+            public double QtyInvoiced { get { return GetDbl("QtyInvoiced"); } }
+            public decimal UnitCost { get { return GetDec("UnitCost"); } }
+            public decimal ExtendedCost { get { return GetDec("ExtendedCost"); } }
+            public string ItemTaxCode { get { return GetStr("ItemTaxCode"); } }
+            public double ItemTaxRate { get { return TaxRate; } }
+            public double TaxRate { get { return GetDbl("TaxRate"); } }
+            public virtual double LineDiscRate { get { return 0d; } }
+            public bool IsValueEntry { get { return boOrder.IsChargeType(GetInt("EntryType")); } }
+
+            public void SetEntryType(OrderEntryType t) { EntryType = t; }
+            public void SetQuantity(double q) { Set("Quantity", q); Recalc(); }
+            public void SetUnitCost(decimal c) { Set("UnitCost", c); Recalc(); }
+
+            /// <summary>Sets the line's tax by the code of an item tax.</summary>
+            public void SetItemTaxCode(string code)
+            {
+                horItemTax t = _parent._bo.BRule.Shared.ItemTax.Find(code);
+                Set("ItemTaxID", t == null ? 0 : t.ID);
+                Set("ItemTaxCode", t == null ? "" : t.Code);
+                Set("TaxRate", t == null ? 0d : t.Rate);
+                Recalc();
+            }
+
+            /// <summary>Sets the line's code only (free text lines).</summary>
+            public void SetEntryCode(string code) { Set("EntryCode", code ?? ""); }
+
+            /// <summary>Sets a charge by ID (code, description, tax from POA_Charge).</summary>
+            public bool SetChargeID(int id)
+            {
+                using (SqlConnection cn = _parent._bo.Connect())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT C.ID, C.Code, C.Description, C.ItemTaxID, X.Code AS TaxCode FROM POA_Charge C LEFT JOIN ItemTax X ON X.ID = C.ItemTaxID WHERE C.ID = @ID",
+                        boOrder.Prm("@ID", id));
+                    if (ds.Tables[0].Rows.Count == 0) return false;
+                    DataRow r = ds.Tables[0].Rows[0];
+                    Set("EntryID", id);
+                    Set("EntryCode", Convert.ToString(r["Code"]));
+                    Set("Description", Convert.ToString(r["Description"]));
+                    SetItemTaxCode(Convert.ToString(r["TaxCode"]));
+                    if (Quantity == 0) Set("Quantity", 1d);
+                    Recalc();
+                    return true;
+                }
+            }
+
+            /// <summary>Sets the line's entry to an item (non-inventory charges use items as well).</summary>
+            public virtual bool SetItemID(int id)
+            {
+                return _parent._bo.FillFromItem(this, id);
+            }
+
+            /// <summary>Recalculates the line and the order totals.</summary>
+            protected void Recalc()
+            {
+                Row["ExtendedCost"] = CalcExtended(Row);
+                _parent.CalcTotal();
+            }
+
+            /// <summary>Extended cost of a line row: quantity × unit cost less the line discount.</summary>
+            public static decimal CalcExtended(DataRow r)
+            {
+                double disc = r.Table.Columns.Contains("LineDiscRate") && r["LineDiscRate"] != DBNull.Value ? Convert.ToDouble(r["LineDiscRate"]) : 0d;
+                double q = r["Quantity"] == DBNull.Value ? 0d : Convert.ToDouble(r["Quantity"]);
+                decimal c = r["UnitCost"] == DBNull.Value ? 0m : Convert.ToDecimal(r["UnitCost"]);
+                return Extended(q, c, disc);
+            }
+
+            /// <summary>Quantity × unit cost less a discount in percent, rounded to cents.</summary>
+            public static decimal Extended(double qty, decimal unitCost, double discRate)
+            {
+                return Math.Round((decimal)qty * unitCost * (1m - (decimal)discRate / 100m), 2);
+            }
+        }
+
+        /// <summary>
+        /// A charge line of an order.
+        /// </summary>
+        public class borOrderChargeEntry : borOrderEntry
+        {
+            /// <summary>Wraps a charge row.</summary>
+            public borOrderChargeEntry(DataRow row, borOrder parent) : base(row, parent) { }
+        }
+
+        /// <summary>
+        /// An item (or matrix, or text) line of an order.
+        /// </summary>
+        public class borOrderItemEntry : borOrderEntry
+        {
+            private boSerialNumber _serials;
+
+            /// <summary>Wraps an item line row.</summary>
+            public borOrderItemEntry(DataRow row, borOrder parent) : base(row, parent) { }
+
+            public bool BIDPrice { get { return GetBool("BIDPrice"); } }
+            public ItemClassType ClassType { get { return (ItemClassType)0; } }
+            public ItemType ItemType { get { return (ItemType)GetInt("ItemType"); } }
+            public bool IsItemEntry { get { int t = GetInt("EntryType"); return t == (int)OrderEntryType.Item; } }
+            public bool IsMatrixEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Matrix; } }
+            public bool IsWholeNumber { get { return GetBool("WholeNumber"); } }
+            public override double LineDiscRate { get { return GetDbl("LineDiscRate"); } }
+            public double QtyToReceive { get { return GetDbl("QtyToReceive"); } }
+            public string UOMCode { get { return GetStr("UOMCode"); } }
+            public int InventoryOfflineID { get { return GetInt("InventoryOfflineID"); } set { Set("InventoryOfflineID", value); } }
+            public double ItemQtyCommitted { set { Set("ItemQtyCommitted", value); } }
+            public double OnOrder { get; set; }
+            public DataTable KPIData { get; internal set; }
+            public DataTable OrderHistory { get; internal set; }
+            public DataTable OrderingGuidance { get; internal set; }
+            public DataTable SalesHistory { get; internal set; }
+            internal double GetItemRestockLevel() { return GetDbl("ItemRestockLevel"); }
+            internal double GetItemReorderPoint() { return GetDbl("ItemReorderPoint"); }
+
+            /// <summary>Serial numbers recorded for the line.</summary>
+            public boSerialNumber Serials
+            {
+                get
+                {
+                    if (_serials == null)
+                        _serials = new boSerialNumber(Parent.BO.BRule, this);
+                    return _serials;
+                }
+            }
+
+            public void SetBIDPrice(bool v) { Set("BIDPrice", v); }
+            public void SetLineDiscRate(double v) { Set("LineDiscRate", v); Recalc(); }
+            public void SetQtyToReceive(double q)
+            {
+                Set("QtyToReceive", q);
+                Set("ExtendedCostToPost", Extended(q, UnitCost, LineDiscRate));
+            }
+
+            /// <summary>Sets the unit of measure by code.</summary>
+            public void SetUOMCode(string code)
+            {
+                int id = Parent.BO.LookupId("SELECT ID FROM POA_UOM WHERE Code = @Code", code);
+                Set("UOMID", id);
+                Set("UOMCode", id == 0 ? "" : code);
+            }
+
+            /// <summary>Sets the line to an item code (item lookup code or alias).</summary>
+            public void SetEntryCode(string code, bool withCost)
+            {
+                int id = Parent.BO.LookupId(
+                    "SELECT I.ID FROM Item I WHERE I.ItemLookupCode = @Code UNION SELECT A.ItemID FROM Alias A WHERE A.Alias = @Code", code);
+                if (id == 0)
+                    throw new ValidationException(boText.MSG_NO_ITEM);
+                SetItemID(id, null, withCost, false, false);
+            }
+
+            /// <summary>
+            /// Sets the line's item: code, description, type, tax, and (with
+            /// <paramref name="withCost"/>) the supplier's cost.
+            /// </summary>
+            public bool SetItemID(int id, object tag, bool withCost, bool keepDescription, bool keepQuantity)
+            {
+                if (!Parent.BO.FillFromItem(this, id))
+                    return false;
+                if (!withCost)
+                    Set("UnitCost", 0m);
+                Recalc();
+                return true;
+            }
+
+            /// <summary>Sets the line to a matrix (item class).</summary>
+            public bool SetMatrixID(int id)
+            {
+                using (SqlConnection cn = Parent.BO.Connect())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT ID, ItemLookupCode, Description FROM ItemClass WHERE ID = @ID", boOrder.Prm("@ID", id));
+                    if (ds.Tables[0].Rows.Count == 0) return false;
+                    DataRow r = ds.Tables[0].Rows[0];
+                    Set("EntryType", (int)OrderEntryType.Matrix);
+                    Set("MatrixID", id);
+                    Set("EntryID", 0);
+                    Set("EntryCode", Convert.ToString(r["ItemLookupCode"]));
+                    Set("Description", Convert.ToString(r["Description"]));
+                    return true;
+                }
+            }
+
+            internal decimal LoadItemCost()
+            {
+                using (SqlConnection cn = Parent.BO.Connect())
+                {
+                    object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
+                        "SELECT ISNULL(SL.Cost, I.Cost) FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
+                        boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@ID", EntryID));
+                    return v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+                }
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Fills a line from the host's item (code, description, type, quantities, tax, the
+        /// supplier's cost and reorder number).
+        /// </summary>
+        internal bool FillFromItem(borOrderEntry e, int itemId)
+        {
+            using (SqlConnection cn = OpenConnection())
+            {
+                DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                    "SELECT I.ID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.QuantityCommitted, I.ReorderPoint, " +
+                    "I.RestockLevel, I.SerialNumberCount, I.Cost, I.TaxID, SL.Cost AS SupplierCost, SL.ReorderNumber " +
+                    "FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
+                    P("@S", _current == null ? 0 : _current.SupplierID), P("@ID", itemId));
+                if (ds.Tables[0].Rows.Count == 0)
+                    return false;
+                DataRow i = ds.Tables[0].Rows[0];
+                DataRow r = e.Row;
+                r["EntryID"] = itemId;
+                r["EntryCode"] = Convert.ToString(i["ItemLookupCode"]);
+                r["Description"] = Convert.ToString(i["Description"]);
+                r["OrderNumber"] = Convert.ToString(i["ReorderNumber"]);
+                r["UnitCost"] = i["SupplierCost"] != DBNull.Value ? Convert.ToDecimal(i["SupplierCost"])
+                    : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"]));
+                if (r.Table.Columns.Contains("ItemType"))
+                {
+                    if (Convert.ToInt32(r["EntryType"]) == 0 || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)
+                        r["EntryType"] = (int)OrderEntryType.Item;
+                    r["ItemType"] = Convert.ToInt32(i["ItemType"]);
+                    r["SerialNumberCount"] = Convert.ToInt32(i["SerialNumberCount"]);
+                    r["WholeNumber"] = Convert.ToInt32(i["SerialNumberCount"]) > 0;
+                    r["ItemQtyOnHand"] = Convert.ToDouble(i["Quantity"]);
+                    r["ItemQtyCommitted"] = Convert.ToDouble(i["QuantityCommitted"]);
+                    r["ItemReorderPoint"] = Convert.ToDouble(i["ReorderPoint"]);
+                    r["ItemRestockLevel"] = Convert.ToDouble(i["RestockLevel"]);
+                }
+                int taxId = i["TaxID"] == DBNull.Value ? 0 : Convert.ToInt32(i["TaxID"]);
+                horItemTax t = BRule.Shared.ItemTax.Find(taxId);
+                r["ItemTaxID"] = t == null ? 0 : t.ID;
+                r["ItemTaxCode"] = t == null ? "" : t.Code;
+                r["TaxRate"] = t == null ? 0d : t.Rate;
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+
+namespace MELDADEX.POP.BO
+{
+    /// <summary>
+    /// A print object: a copy of a document in the tables its report template prints
+    /// ("Header" and "Lines").
+    /// </summary>
+    public class soBase
+    {
+        private readonly BusinessRule _brule;
+        /// <summary>The tables the report prints.</summary>
+        protected readonly DataSet _storage = new DataSet("Print");
+
+        /// <summary>Creates the print object for a template.</summary>
+        public soBase(BusinessRule brule, string templateName)
+        {
+            _brule = brule;
+            TemplateName = templateName;
+        }
+
+        /// <summary>The business rule.</summary>
+        public BusinessRule BRule { get { return _brule; } }
+        /// <summary>The report data.</summary>
+        public DataSet Storage { get { return _storage; } }
+        /// <summary>Name of the report template.</summary>
+        public string TemplateName { get; protected set; }
+        /// <summary>True when nothing was copied.</summary>
+        public bool IsEmpty { get { return _storage.Tables.Count == 0 || _storage.Tables[0].Rows.Count == 0; } }
+
+        /// <summary>
+        /// Adds the copy of a header row and its line rows.
+        /// </summary>
+        protected void CopyRows(DataRow header, DataTable lines)
+        {
+            if (!_storage.Tables.Contains("Header"))
+            {
+                DataTable h = header.Table.Clone();
+                h.TableName = "Header";
+                h.Constraints.Clear();
+                h.PrimaryKey = null;
+                _storage.Tables.Add(h);
+                DataTable l = lines.Clone();
+                l.TableName = "Lines";
+                l.Constraints.Clear();
+                l.PrimaryKey = null;
+                foreach (DataColumn c in l.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                _storage.Tables.Add(l);
+            }
+            _storage.Tables["Header"].ImportRow(header);
+            foreach (DataRow r in lines.Rows.Cast<DataRow>().Where(x => x.RowState != DataRowState.Deleted))
+                _storage.Tables["Lines"].ImportRow(r);
+        }
+    }
+
+    /// <summary>Print object of an order.</summary>
+    public class soOrder : soBase
+    {
+        public soOrder(BusinessRule brule) : base(brule, "Order") { }
+
+        /// <summary>Adds an order (header, item lines then charges).</summary>
+        public void Copy(boOrder order)
+        {
+            if (order == null || order.Current == null) return;
+            DataTable lines = order.Storage.Tables[boOrder.TBL_ITEM].Copy();
+            lines.Merge(order.Storage.Tables[boOrder.TBL_CHARGE], false, MissingSchemaAction.Add);
+            CopyRows(order.Current.Row, lines);
+        }
+    }
+
+    /// <summary>Print object of an order in matrix layout.</summary>
+    public class soMatrix : soBase
+    {
+        public soMatrix(BusinessRule brule) : base(brule, "OrderMatrix") { }
+
+        /// <summary>Adds an order's item lines (matrix layout prints the same lines by item class).</summary>
+        public void Copy(boOrder order)
+        {
+            if (order == null || order.Current == null) return;
+            CopyRows(order.Current.Row, order.Storage.Tables[boOrder.TBL_ITEM]);
+        }
+    }
+
+    /// <summary>Print object of a receipt or shipment.</summary>
+    public class soReceipt : soBase
+    {
+        public soReceipt(BusinessRule brule, ReceiptType type) : base(brule, type == ReceiptType.PurchaseOrder ? "Return" : "Receipt") { }
+
+        /// <summary>Adds a receipt of an order.</summary>
+        public void Copy(boOrder order, boReceipt receipt)
+        {
+            if (receipt == null || receipt.Current == null) return;
+            CopyRows(receipt.Current.Row, receipt.Storage.Tables[boReceipt.TBL_ENTRY]);
+        }
+    }
+
+    /// <summary>Print object of an invoice or credit note.</summary>
+    public class soInvoice : soBase
+    {
+        public soInvoice(BusinessRule brule, InvoiceType type) : base(brule, type == InvoiceType.CreditNote ? "CreditNote" : "Invoice") { }
+
+        /// <summary>Adds an invoice.</summary>
+        public void Copy(boInvoice invoice)
+        {
+            if (invoice == null || invoice.Current == null) return;
+            DataTable lines = invoice.Storage.Tables[boInvoice.TBL_ITEM].Copy();
+            lines.Merge(invoice.Storage.Tables[boInvoice.TBL_CHARGE], false, MissingSchemaAction.Add);
+            CopyRows(invoice.Current.Row, lines);
+        }
+    }
+}
