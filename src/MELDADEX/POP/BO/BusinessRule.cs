@@ -53,6 +53,7 @@ namespace MELDADEX.POP.BO
         private readonly boDocMngt _docMngt;
         private readonly boJobMngt _jobMngt;
         private readonly boLicence _licence = new boLicence();
+        private readonly DbApp _dbApp = new DbApp();
 
         #endregion
 
@@ -98,6 +99,9 @@ namespace MELDADEX.POP.BO
 
         /// <summary>Creates the jobs.</summary>
         public boJobMngt JobMngt { get { return _jobMngt; } }
+
+        /// <summary>The program's own data objects.</summary>
+        public DbApp DbApp { get { return _dbApp; } }
 
         /// <summary>The connection a card holds open while it saves (null otherwise).</summary>
         public SqlConnection CN { get; set; }
@@ -191,7 +195,9 @@ namespace MELDADEX.POP.BO
         public boOrder CreateOrder() { return new boOrder(_brule); }
         public boReceipt CreateReceipt() { return new boReceipt(_brule); }
         public boInvoice CreateInvoice() { return new boInvoice(_brule); }
-        public boSerialNumber CreateSerialNumber() { return new boSerialNumber(_brule, null); }
+        public boSerialNumber CreateSerialNumber() { return new boSerialNumber(_brule); }
+        public boMatrix CreateMatrix() { return new boMatrix(_brule); }
+        public OfflineInventory CreateOfflineInventory() { return new OfflineInventory(_brule); }
     }
 
     /// <summary>

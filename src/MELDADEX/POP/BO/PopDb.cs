@@ -40,6 +40,8 @@ namespace MELDADEX.POP.BO
                 yield return Table("POP_Config", ID + "[Name] [nvarchar](50) NOT NULL, [Value] [nvarchar](255) NULL");
                 yield return Table("POP_Mask", ID + "[Type] [int] NOT NULL, [MaskS] [nvarchar](20) NOT NULL DEFAULT (''), [Seperator] [nvarchar](5) NOT NULL DEFAULT (''), " +
                     "[Constant1] [nvarchar](10) NOT NULL DEFAULT (''), [Constant2] [nvarchar](10) NOT NULL DEFAULT (''), [Constant3] [nvarchar](10) NOT NULL DEFAULT (''), [StartNo] [bigint] NOT NULL DEFAULT ((1))");
+                yield return Table("POP_OrderUpdateHistory", ID + "[RmsID] [int] NOT NULL DEFAULT ((0)), [DateUpdated] [datetime] NULL");
+                yield return Table("POP_FranMapping", ID + "[MappingType] [int] NOT NULL DEFAULT ((0)), [LocalID] [int] NOT NULL DEFAULT ((0)), [FranID] [int] NOT NULL DEFAULT ((0))");
                 yield return Table("POA_Purchaser", ID + "[Code] [nvarchar](17) NOT NULL, [Name] [nvarchar](50) NOT NULL DEFAULT (''), [EmailAddress] [nvarchar](100) NOT NULL DEFAULT (''), " +
                     "[Telephone] [nvarchar](30) NOT NULL DEFAULT (''), [Inactive] [bit] NOT NULL DEFAULT ((0))");
                 yield return Table("POA_PayTerm", ID + "[Code] [nvarchar](17) NOT NULL, [Name] [nvarchar](50) NOT NULL DEFAULT (''), [Inactive] [bit] NOT NULL DEFAULT ((0))");

@@ -290,7 +290,7 @@ namespace MELDADEX.POP.BO
             if (_current.Status == InvoiceStatus.Posted) throw new ValidationException(boText.MSG_INVOICE_POSTED);
             if (_current.SupplierID == 0) throw new ValidationException(boText.MSG_SUPPLIER_REQUIRED);
             _current.CalcTotal();
-            if (_current.SupplierInvAmt != 0 && _current.SupplierInvAmt != _current.TotalAmount)
+            if (_current.SupplierInvAmt != 0 && _current.SupplierInvAmt != _current.TotalAmount + _current.TotalTax)
             {
                 if (!confirm || Confirm("W010", boText.MSG_INVOICE_AMOUNT, MessageBoxButtons.YesNo, DialogResult.No) != DialogResult.Yes)
                     throw new ValidationException(boText.MSG_INVOICE_AMOUNT);
@@ -343,7 +343,7 @@ namespace MELDADEX.POP.BO
             private readonly boInvoice _bo;
             private readonly borInvoiceEntryList<borInvoiceItemEntry> _items;
             private readonly borInvoiceEntryList<borInvoiceChargeEntry> _charges;
-            private hoTaxCalculator _taxCalc;
+            internal hoTaxCalculator _taxCalc;
 
             internal borInvoice(DataRow row, boInvoice bo) : base(row)
             {
@@ -386,26 +386,46 @@ namespace MELDADEX.POP.BO
             public bool IsEmpty { get { return _items.Count == 0 && _charges.Count == 0; } }
             public bool IsValid { get { return SupplierID != 0; } }
 
-            /// <summary>Tax per item tax of the invoice lines.</summary>
+            /// <summary>
+            /// The tax per item tax of the invoice lines (the same calculator each time, so
+            /// amounts entered on the tax card are kept).
+            /// </summary>
             public hoTaxCalculator TaxCalc
             {
                 get
                 {
                     if (_taxCalc == null) _taxCalc = new hoTaxCalculator();
-                    _taxCalc.Calculate(_items.Cast<borInvoiceEntry>().Concat(_charges.Cast<borInvoiceEntry>())
-                        .Select(e => Tuple.Create(e.Row["ItemTaxID"] == DBNull.Value ? 0 : Convert.ToInt32(e.Row["ItemTaxID"]), e.ItemTaxCode, e.TaxRate, e.ExtendedCost)));
+                    RefreshTax(NetAmount());
                     return _taxCalc;
                 }
             }
 
-            /// <summary>The tax editor over <see cref="TaxCalc"/>.</summary>
-            public hoTaxEditor Taxes { get { return new hoTaxEditor(this); } }
+            /// <summary>The invoice's taxes; Save applies the calculator's amounts.</summary>
+            public borInvoiceTaxes Taxes { get { return new borInvoiceTaxes(this); } }
 
-            internal void ApplyTax(decimal tax)
+            private IEnumerable<borInvoiceEntry> AllEntries()
             {
-                decimal net = _items.Cast<borInvoiceEntry>().Concat(_charges.Cast<borInvoiceEntry>()).Sum(e => e.ExtendedCost);
-                Set("TotalTax", tax);
-                Set("TotalAmount", net - Discount(net) + tax);
+                return _items.Cast<borInvoiceEntry>().Concat(_charges.Cast<borInvoiceEntry>());
+            }
+
+            private decimal NetAmount()
+            {
+                return AllEntries().Sum(e => boOrder.borOrderEntry.Extended(e.Quantity, e.UnitCost, e.LineDiscRate));
+            }
+
+            private void RefreshTax(decimal net)
+            {
+                if (_taxCalc == null) _taxCalc = new hoTaxCalculator();
+                decimal disc = Discount(net);
+                decimal factor = net == 0 ? 1m : (net - disc) / net;
+                _taxCalc.Calculate(AllEntries().Select(e => Tuple.Create(
+                    e.Row["ItemTaxID"] == DBNull.Value ? 0 : Convert.ToInt32(e.Row["ItemTaxID"]), e.ItemTaxCode, e.TaxRate,
+                    Math.Round(boOrder.borOrderEntry.Extended(e.Quantity, e.UnitCost, e.LineDiscRate) * factor, 2))));
+            }
+
+            internal void ApplyTax()
+            {
+                Set("TotalTax", _taxCalc == null ? 0m : _taxCalc.Total);
             }
 
             public void SetNumber(string n) { Set("Number", (n ?? "").Trim()); }
@@ -473,23 +493,32 @@ namespace MELDADEX.POP.BO
                     : (decimal)InvDiscValue;
             }
 
-            /// <summary>Recalculates the lines' extended costs and the total and tax.</summary>
+            /// <summary>Recalculates the lines' extended costs, the total (without tax) and the tax.</summary>
             public void CalcTotal()
             {
-                decimal net = 0m, tax = 0m;
-                foreach (borInvoiceEntry e in _items.Cast<borInvoiceEntry>().Concat(_charges.Cast<borInvoiceEntry>()))
+                foreach (borInvoiceEntry e in AllEntries())
                 {
                     decimal ext = boOrder.borOrderEntry.Extended(e.Quantity, e.UnitCost, e.LineDiscRate);
                     if (!Equals(e.Row["ExtendedCost"], ext)) e.Row["ExtendedCost"] = ext;
-                    net += ext;
-                    tax += ext * (decimal)e.TaxRate / 100m;
                 }
-                decimal disc = Discount(net);
-                if (net != 0 && disc != 0) tax = tax * (net - disc) / net;
-                tax = Math.Round(tax, 2);
-                Set("TotalTax", tax);
-                Set("TotalAmount", net - disc + tax);
+                decimal net = NetAmount();
+                RefreshTax(net);
+                Set("TotalTax", _taxCalc.Total);
+                Set("TotalAmount", net - Discount(net));
             }
+        }
+
+        /// <summary>
+        /// The taxes of an invoice.
+        /// </summary>
+        public class borInvoiceTaxes
+        {
+            private readonly borInvoice _invoice;
+
+            internal borInvoiceTaxes(borInvoice invoice) { _invoice = invoice; }
+
+            /// <summary>Takes the tax amounts of the calculator (as edited) into the invoice.</summary>
+            public void Save() { _invoice.ApplyTax(); }
         }
 
         /// <summary>
@@ -625,12 +654,12 @@ namespace MELDADEX.POP.BO
             }
 
             /// <summary>Adds a new line and makes it current.</summary>
-            public bool Init(int entryType)
+            public bool Init(int lineNumber)
             {
                 DataRow r = Table.NewRow();
                 r["InvoiceID"] = _invoice.ID;
-                r["LineNumber"] = Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
-                r["EntryType"] = entryType != 0 ? entryType : (int)(_table == TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
+                r["LineNumber"] = lineNumber > 0 ? lineNumber : Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
+                r["EntryType"] = (int)(_table == TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
                 Table.Rows.Add(r);
                 _current = _create(r);
                 return true;
@@ -687,8 +716,9 @@ namespace MELDADEX.POP.BO
                 int reId = Convert.ToInt32(r["ID"]);
                 if (cur.Items.Any(x => x.ReceiptEntryID == reId)) continue;
                 if (cur.SupplierID == 0) cur.SetSupplierID(Convert.ToInt32(r["SupplierID"]));
-                cur.Items.Init(Convert.ToInt32(r["EntryType"]));
+                cur.Items.Init(0);
                 DataRow e = cur.Items.Current.Row;
+                e["EntryType"] = r["EntryType"];
                 double open = Convert.ToDouble(r["Quantity"]) - Convert.ToDouble(r["QtyInvoiced"]);
                 e["EntryID"] = r["EntryID"];
                 e["EntryCode"] = Convert.ToString(r["ItemLookupCode"]);

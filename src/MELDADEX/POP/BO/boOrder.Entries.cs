@@ -51,14 +51,13 @@ namespace MELDADEX.POP.BO
                 return _current != null;
             }
 
-            /// <summary>Adds a new line and makes it current.</summary>
-            public bool Init(int entryType)
+            /// <summary>Adds a new line (with the line number, 0 for the next one) and makes it current.</summary>
+            public bool Init(int lineNumber)
             {
                 DataRow r = Table.NewRow();
                 r["OrderID"] = _order.ID;
-                r["LineNumber"] = Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
-                r["EntryType"] = entryType != 0 ? entryType
-                    : (int)(_table == boOrder.TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
+                r["LineNumber"] = lineNumber > 0 ? lineNumber : Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
+                r["EntryType"] = (int)(_table == boOrder.TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
                 Table.Rows.Add(r);
                 _current = _create(r);
                 return true;
@@ -99,6 +98,36 @@ namespace MELDADEX.POP.BO
 
             /// <summary>Removes the current line.</summary>
             public bool Delete() { return Delete(false); }
+
+            /// <summary>
+            /// Adds a copy of the line with the ID (nothing received) and makes it current.
+            /// </summary>
+            public bool Copy(int id, bool withQuantity)
+            {
+                DataRow src = Rows.FirstOrDefault(x => Convert.ToInt32(x["ID"]) == id);
+                if (src == null) return false;
+                Init(0);
+                DataRow n = _current.Row;
+                foreach (DataColumn c in Table.Columns)
+                    if (c.ColumnName != "ID" && c.ColumnName != "LineNumber" && c.ColumnName != "OrderID") n[c] = src[c];
+                n["QtyReceived"] = 0d;
+                n["QtyInvoiced"] = 0d;
+                if (!withQuantity) n["Quantity"] = 0d;
+                if (Table.Columns.Contains("QtyToReceive")) { n["QtyToReceive"] = 0d; n["RmsID"] = 0; n["InventoryOfflineID"] = 0; }
+                _order.CalcTotal();
+                return true;
+            }
+
+            /// <summary>The matrix (item class) an item belongs to (0 when none).</summary>
+            public int GetMatrixClassID(int itemId)
+            {
+                using (SqlConnection cn = _order.BO.Connect())
+                {
+                    object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
+                        "SELECT ItemClassID FROM ItemClassComponent WHERE ItemID = @ID", boOrder.Prm("@ID", itemId));
+                    return v == null || v == DBNull.Value ? 0 : Convert.ToInt32(v);
+                }
+            }
 
             /// <summary>
             /// Adds item lines (quick scan, import): item ID and quantity; an item already on the
@@ -171,7 +200,8 @@ namespace MELDADEX.POP.BO
             public decimal UnitCost { get { return GetDec("UnitCost"); } }
             public decimal ExtendedCost { get { return GetDec("ExtendedCost"); } }
             public string ItemTaxCode { get { return GetStr("ItemTaxCode"); } }
-            public double ItemTaxRate { get { return TaxRate; } }
+            /// <summary>Tax rate as a fraction (0.05 for 5 %).</summary>
+            public double ItemTaxRate { get { return TaxRate / 100d; } }
             public double TaxRate { get { return GetDbl("TaxRate"); } }
             public virtual double LineDiscRate { get { return 0d; } }
             public bool IsValueEntry { get { return boOrder.IsChargeType(GetInt("EntryType")); } }
@@ -254,9 +284,8 @@ namespace MELDADEX.POP.BO
         /// <summary>
         /// An item (or matrix, or text) line of an order.
         /// </summary>
-        public class borOrderItemEntry : borOrderEntry
+        public class borOrderItemEntry : borOrderEntry, biSerialNumberEdit
         {
-            private boSerialNumber _serials;
 
             /// <summary>Wraps an item line row.</summary>
             public borOrderItemEntry(DataRow row, borOrder parent) : base(row, parent) { }
@@ -272,6 +301,53 @@ namespace MELDADEX.POP.BO
             public string UOMCode { get { return GetStr("UOMCode"); } }
             public int InventoryOfflineID { get { return GetInt("InventoryOfflineID"); } set { Set("InventoryOfflineID", value); } }
             public double ItemQtyCommitted { set { Set("ItemQtyCommitted", value); } }
+            public double ItemRestockLevel { get { return GetDbl("ItemRestockLevel"); } set { Set("ItemRestockLevel", value); } }
+            public double ItemReorderPoint { get { return GetDbl("ItemReorderPoint"); } set { Set("ItemReorderPoint", value); } }
+            /// <summary>New selling price to give the item when the line is received (0 keeps it).</summary>
+            public double NewPrice { get { return GetDbl("NewPrice"); } }
+            public void SetNewPrice(double price) { Set("NewPrice", price); }
+            /// <summary>The serial number cell button of the line was clicked (1) or not (0).</summary>
+            public int IsSNCellButtonClicked { get; private set; }
+            public void SetIsSNCellButtonClicked(int v) { IsSNCellButtonClicked = v; }
+            /// <summary>The line's item (null for text lines).</summary>
+            public borLineItem Item
+            {
+                get { return EntryID == 0 || !IsItemEntry ? null : new borLineItem(EntryID, ItemType, GetInt("UOMID")); }
+            }
+
+            /// <summary>
+            /// Sets the quantity received now on a lot-tracked line (the line's quantity to post).
+            /// </summary>
+            public void SetLTQtyReceivingNow(double q)
+            {
+                SetQtyToReceive(q);
+                borReceivedEntry r = Parent.ReceivedEntries.FirstOrDefault(x => x.OrderEntryID == ID);
+                if (r == null) Parent.ReceivedEntries.Add(r = new borReceivedEntry { OrderEntryID = ID });
+                if (q >= 0) { r.QtyReceived = q; r.QtyRTD = 0; } else { r.QtyReceived = 0; r.QtyRTD = -q; }
+            }
+
+            /// <summary>
+            /// Sets an imported line: item, quantity and cost. Returns 1 when the line was set,
+            /// 0 when the item does not exist, 2 when it may not be ordered (do not order or
+            /// inactive) and <paramref name="allowDoNotOrder"/> is false.
+            /// </summary>
+            public int SetItemIDForImport(int itemId, double quantity, bool setCatchId, object itemOrdered, decimal unitCost, bool allowDoNotOrder)
+            {
+                using (SqlConnection cn = Parent.BO.Connect())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT DoNotOrder, Inactive FROM Item WHERE ID = @ID", boOrder.Prm("@ID", itemId));
+                    if (ds.Tables[0].Rows.Count == 0) return 0;
+                    DataRow r = ds.Tables[0].Rows[0];
+                    bool blocked = Convert.ToBoolean(r["DoNotOrder"]) || Convert.ToBoolean(r["Inactive"]);
+                    if (blocked && !allowDoNotOrder) return 2;
+                }
+                if (!SetItemID(itemId, null, true, false, false)) return 0;
+                Set("Quantity", quantity);
+                if (unitCost != 0) Set("UnitCost", unitCost);
+                Recalc();
+                return 1;
+            }
             public double OnOrder { get; set; }
             public DataTable KPIData { get; internal set; }
             public DataTable OrderHistory { get; internal set; }
@@ -280,16 +356,17 @@ namespace MELDADEX.POP.BO
             internal double GetItemRestockLevel() { return GetDbl("ItemRestockLevel"); }
             internal double GetItemReorderPoint() { return GetDbl("ItemReorderPoint"); }
 
-            /// <summary>Serial numbers recorded for the line.</summary>
-            public boSerialNumber Serials
+            /// <summary>The line as the source of its serial numbers.</summary>
+            public biSerialNumberEdit Serials { get { return this; } }
+            int biSerialNumberEdit.OrderEntryID { get { return ID; } }
+            int biSerialNumberEdit.SerialOrderID { get { return Parent.ID; } }
+            int biSerialNumberEdit.SerialReceiptID { get { return 0; } }
+            int biSerialNumberEdit.SerialItemID { get { return EntryID; } }
+            double biSerialNumberEdit.SerialQtyNeeded
             {
-                get
-                {
-                    if (_serials == null)
-                        _serials = new boSerialNumber(Parent.BO.BRule, this);
-                    return _serials;
-                }
+                get { return Parent.BO.EditMode == boOrderEditMode.boOrderDelivery_Edit ? QtyToReceive : Quantity; }
             }
+            bool biSerialNumberEdit.SerialPositive { get { return !boOrder.IsOutgoing(Parent.DocType); } }
 
             public void SetBIDPrice(bool v) { Set("BIDPrice", v); }
             public void SetLineDiscRate(double v) { Set("LineDiscRate", v); Recalc(); }

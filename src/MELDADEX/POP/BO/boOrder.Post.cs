@@ -111,7 +111,7 @@ namespace MELDADEX.POP.BO
                 P("@SupplierDelNo", h["SupplierDelNo"]), P("@SupplierDelDate", h["SupplierDelDate"]), P("@Reference", h["Reference"]),
                 P("@Requisitioner", h["Requisitioner"]), P("@AddrTo", h["AddrTo"]), P("@ShipTo", h["ShipTo"]), P("@FOBPoint", h["FOBPoint"]),
                 P("@Freight", h["Freight"]), P("@PostingComment", h["PostingComment"]), P("@OrderDate", h["OrderDate"]),
-                P("@DatePosted", DateTime.Now), P("@TotalAmount", total + tax), P("@TotalTax", tax), P("@StoreID", h["StoreID"]));
+                P("@DatePosted", DateTime.Now), P("@TotalAmount", total), P("@TotalTax", tax), P("@StoreID", h["StoreID"]));
             int line = 0;
             foreach (borOrderItemEntry e in lines)
             {

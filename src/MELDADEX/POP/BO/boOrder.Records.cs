@@ -42,8 +42,9 @@ namespace MELDADEX.POP.BO
         /// <summary>
         /// The order header with its item lines and charges.
         /// </summary>
-        public class borOrder : borOrderBase
+        public class borOrder : borOrderBase, biMatrixEdit
         {
+            private readonly List<borReceivedEntry> _received = new List<borReceivedEntry>();
             private readonly borOrderEntryList<borOrderItemEntry> _items;
             private readonly borOrderEntryList<borOrderChargeEntry> _charges;
             private readonly List<int> _deletedPOEntryIds = new List<int>();
@@ -128,6 +129,35 @@ namespace MELDADEX.POP.BO
             }
             /// <summary>Serial numbers entered do not match the quantities to receive.</summary>
             public bool serialNumCountNotEqualToQnt { get; set; }
+            /// <summary>The order as the source of matrix quantities.</summary>
+            public borOrder MatrixOrder { get { return this; } }
+            /// <summary>True while lines may be added (open order, or a delivery being entered).</summary>
+            public bool IsOrderEntryOK
+            {
+                get
+                {
+                    POAndTransferOrderStatus s = OrderStatus;
+                    if (s == POAndTransferOrderStatus.Open) return true;
+                    return _bo.EditMode == boOrderEditMode.boOrderDelivery_Edit
+                        && (s == POAndTransferOrderStatus.Released || s == POAndTransferOrderStatus.Shipped);
+                }
+            }
+            /// <summary>Quantities received on lines in this delivery session.</summary>
+            public List<borReceivedEntry> ReceivedEntries { get { return _received; } }
+            /// <summary>Requisition worksheet the order was created from (0 when none).</summary>
+            public int WorksheetID { get { return 0; } }
+            /// <summary>Sub total shown by the card (lines without charges).</summary>
+            public object SubTotalAmount { get; set; }
+            /// <summary>Tax shown by the card.</summary>
+            public object TaxAmount { get; set; }
+            /// <summary>Charges shown by the card.</summary>
+            public object ChargesAmount { get; set; }
+            /// <summary>Tax on charges shown by the card.</summary>
+            public object ChargesTaxAmount { get; set; }
+            /// <summary>Charges not yet received.</summary>
+            public object ChargesUnAppliedAmount { get; set; }
+            /// <summary>Tax on charges not yet received.</summary>
+            public object ChargesTaxUnAppliedAmount { get; set; }
             internal bool ViewLocalCurrencyStored { get { return GetBool("ViewLocalCurrency"); } }
 
             /// <summary>IDs of deleted lines that came from the host's purchase order.</summary>
@@ -244,7 +274,36 @@ namespace MELDADEX.POP.BO
                     tax = tax * (net - disc) / net;
                 tax = Math.Round(tax, 2);
                 Set("TotalTax", tax);
-                Set("TotalAmount", net - disc + tax);
+                Set("TotalAmount", net - disc);
+            }
+
+            /// <summary>
+            /// Spreads the charges over the item lines by the cost distribution method (by
+            /// quantity or by value; manual keeps what was entered) and sets each line's landed
+            /// unit cost.
+            /// </summary>
+            public void CalculateLandedCost()
+            {
+                List<borOrderItemEntry> items = _items.Where(e => e.IsItemEntry).ToList();
+                decimal charges = _charges.Sum(c => c.ExtendedCost);
+                CostDistributionMethod m = CostDistributionMethod;
+                double qty = items.Sum(e => e.Quantity);
+                decimal val = items.Sum(e => e.ExtendedCost);
+                foreach (borOrderItemEntry e in items)
+                {
+                    decimal share;
+                    if (m == CostDistributionMethod.Manual)
+                        share = e.Row["Ext.Charges"] == DBNull.Value ? 0m : Convert.ToDecimal(e.Row["Ext.Charges"]);
+                    else if (m == CostDistributionMethod.ByValue && val != 0)
+                        share = Math.Round(charges * e.ExtendedCost / val, 2);
+                    else
+                        share = qty == 0 ? 0m : Math.Round(charges * (decimal)(e.Quantity / qty), 2);
+                    decimal unit = e.Quantity == 0 ? 0m : Math.Round(share / (decimal)e.Quantity, 4);
+                    e.Row["Ext.Charges"] = share;
+                    e.Row["Charges"] = unit;
+                    e.Row["LandedCost"] = borOrderEntry.Extended(1, e.UnitCost, e.LineDiscRate) + unit;
+                    e.Row["Ext.LandedCost"] = e.ExtendedCost + share;
+                }
             }
 
             /// <summary>Recalculates line costs (from the item cost for lines without one) and totals.</summary>
@@ -265,6 +324,11 @@ namespace MELDADEX.POP.BO
                 Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
                 CalcTotal();
             }
+
+            /// <summary>
+            /// Converts unit costs between the order's currency and local currency.
+            /// </summary>
+            public void ReCalcUnitCostV(bool toLocal, bool all) { ReCalcUnitCost(toLocal, all); }
 
             /// <summary>
             /// Converts unit costs between the order's currency and local currency.

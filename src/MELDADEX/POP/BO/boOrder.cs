@@ -170,6 +170,10 @@ namespace MELDADEX.POP.BO
             Col(i, "RmsID", typeof(int), 0);
             Col(i, "InventoryOfflineID", typeof(int), 0);
             Col(i, "LandedCost", typeof(decimal), 0m);
+            Col(i, "Charges", typeof(decimal), 0m);
+            Col(i, "Ext.Charges", typeof(decimal), 0m);
+            Col(i, "Ext.LandedCost", typeof(decimal), 0m);
+            Col(i, "NewPrice", typeof(double), 0d);
             Col(i, "WholeNumber", typeof(bool), false);
             Col(i, "SerialNumberCount", typeof(int), 0);
             Col(i, "ItemQtyOnHand", typeof(double), 0d);

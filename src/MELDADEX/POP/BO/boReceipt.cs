@@ -135,15 +135,24 @@ namespace MELDADEX.POP.BO
         /// <summary>
         /// A receipt line.
         /// </summary>
-        public class borReceiptEntry : borRecord
+        public class borReceiptEntry : borRecord, biSerialNumberEdit
         {
             internal borReceiptEntry(DataRow row) : base(row) { }
+
+            /// <summary>The line as the source of its serial numbers.</summary>
+            public biSerialNumberEdit Serials { get { return this; } }
+            int biSerialNumberEdit.SerialOrderID { get { return GetInt("OrderID"); } }
+            int biSerialNumberEdit.SerialReceiptID { get { return GetInt("ReceiptID"); } }
+            int biSerialNumberEdit.SerialItemID { get { return EntryID; } }
+            double biSerialNumberEdit.SerialQtyNeeded { get { return Quantity; } }
+            bool biSerialNumberEdit.SerialPositive { get { return Quantity >= 0; } }
 
             public int OrderEntryID { get { return GetInt("OrderEntryID"); } }
             public int EntryID { get { return GetInt("EntryID"); } }
             public string EntryCode { get { return GetStr("EntryCode"); } }
             public OrderEntryType EntryType { get { return (OrderEntryType)GetInt("EntryType"); } }
             public ItemType ItemType { get { return (ItemType)GetInt("ItemType"); } }
+            public bool IsItemEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Item; } }
             public string Description { get { return GetStr("Description"); } }
             public double Quantity { get { return GetDbl("Quantity"); } }
             public double QtyInvoiced { get { return GetDbl("QtyInvoiced"); } }
