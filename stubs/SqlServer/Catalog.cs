@@ -47,7 +47,7 @@ namespace SqlServer
                 Functions.Register(c, session);
                 using (var cmd = c.CreateCommand())
                 {
-                    cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000; PRAGMA case_sensitive_like=0; CREATE TABLE IF NOT EXISTS __proc (name TEXT PRIMARY KEY COLLATE TSQL, body TEXT);";
+                    cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000; PRAGMA case_sensitive_like=0; CREATE TABLE IF NOT EXISTS __proc (name TEXT PRIMARY KEY COLLATE TSQL, body TEXT); CREATE TABLE IF NOT EXISTS __view (name TEXT PRIMARY KEY COLLATE TSQL, body TEXT);";
                     cmd.ExecuteNonQuery();
                 }
                 CreateViews(c);
@@ -205,7 +205,28 @@ namespace SqlServer
             }
         }
 
-        public void Invalidate() => _columns.Clear();
+        public void Invalidate()
+        {
+            _columns.Clear();
+            _views.Clear();
+        }
+
+        private readonly Dictionary<string, List<Tok>> _views = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The T-SQL SELECT of a view (its column types come from it), or null.</summary>
+        public List<Tok> ViewSelect(string name)
+        {
+            if (_views.TryGetValue(name, out var v)) return v;
+            using (var cmd = _conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT body FROM main.__view WHERE name = $n";
+                cmd.Parameters.AddWithValue("$n", name);
+                var body = cmd.ExecuteScalar() as string;
+                v = body == null ? null : Lexer.Lex(body);
+            }
+            _views[name] = v;
+            return v;
+        }
 
         /// <summary>Declared column types of a table or view (null when there is none).</summary>
         public Dictionary<string, string> Columns(string table)

@@ -339,6 +339,13 @@ namespace SqlServer
                         string cols = t[i + 2].IsOp("(") ? Lexer.Write(t.GetRange(i + 2, Lexer.Close(t, i + 2) - i - 1)) : "";
                         if (t[1].Is("OR")) NonQuery("DROP VIEW IF EXISTS [" + name + "]", new List<Tok>());
                         NonQuery("CREATE VIEW [" + name + "]" + cols + " AS " + ToSqlite(body), new List<Tok>());
+                        using (var cmd = Conn.CreateCommand())
+                        {
+                            cmd.CommandText = "INSERT OR REPLACE INTO __view (name, body) VALUES ($n, $b)";
+                            cmd.Parameters.AddWithValue("$n", name);
+                            cmd.Parameters.AddWithValue("$b", Lexer.Write(body));
+                            cmd.ExecuteNonQuery();
+                        }
                         break;
                     }
                 case "PROCEDURE":
@@ -531,6 +538,7 @@ namespace SqlServer
                                 throw new SqlError(3701, "Cannot drop the " + what.ToLowerInvariant() + " '" + name + "', because it does not exist or you do not have permission.", false);
                             }
                             NonQuery("DROP " + what + " IF EXISTS " + (name.StartsWith("#") ? "temp." : "") + "[" + name + "]", new List<Tok>());
+                            if (what == "VIEW") Exec("DELETE FROM __view WHERE name = '" + name.Replace("'", "''") + "'");
                             break;
                         }
                     case "INDEX":

@@ -330,6 +330,7 @@ namespace SqlServer
                 case "INSERT":
                 case "UPDATE":
                 case "DELETE":
+                    if (t.Count > 1 && t[1].Is("STATISTICS")) return;
                     Dml(t);
                     return;
                 case "TRUNCATE":

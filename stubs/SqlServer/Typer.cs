@@ -40,6 +40,7 @@ namespace SqlServer
         };
 
         private readonly Catalog _catalog;
+        private int _depth;
         private readonly Func<string, SqlType> _varType;
 
         public Typer(Catalog catalog, Func<string, SqlType> varType)
@@ -208,7 +209,22 @@ namespace SqlServer
 
         private SqlType FromSource(object src, string column)
         {
-            if (src is string table) return _catalog.ColumnType(table, column);
+            if (src is string table)
+            {
+                var ct = _catalog.ColumnType(table, column);
+                if (ct.Kind != SqlKind.Unknown || _depth > 8) return ct;
+                var view = _catalog.ViewSelect(table);
+                if (view == null) return ct;
+                _depth++;
+                try
+                {
+                    return FromSource(view, column);
+                }
+                finally
+                {
+                    _depth--;
+                }
+            }
             var sub = (List<Tok>)src;
             var items = Items(sub, 0, out _);
             var subSources = Sources(sub);
