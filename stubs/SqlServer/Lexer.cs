@@ -187,7 +187,7 @@ namespace SqlServer
                         if (collate && !(prev != null && prev.Is("AS"))) sb.Append(" COLLATE TSQL");
                         break;
                     case TokKind.Quoted: sb.Append('[').Append(t.Text).Append(']'); break;
-                    case TokKind.Word: sb.Append(t.Text.StartsWith("#") ? "[" + t.Text + "]" : t.Text); break;
+                    case TokKind.Word: sb.Append(t.Text.IndexOf('#') >= 0 || t.Text.IndexOf('$') >= 0 ? "[" + t.Text + "]" : t.Text); break;
                     case TokKind.Number:
                         if (t.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) sb.Append("X'").Append(t.Text.Substring(2).Length % 2 == 1 ? "0" + t.Text.Substring(2) : t.Text.Substring(2)).Append('\'');
                         else sb.Append(t.Text);

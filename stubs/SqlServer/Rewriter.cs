@@ -405,7 +405,7 @@ namespace SqlServer
                 prevOperand = !(u.Count == 1 && k.Kind == TokKind.Op && k.Text != ")");
             }
             operands.Add(cur);
-            if (!ops.Contains("+"))
+            if (!ops.Contains("+") && !ops.Contains("-"))
             {
                 foreach (var u in seg) flat.AddRange(u);
                 return flat;
@@ -414,9 +414,9 @@ namespace SqlServer
             for (int i = 0; i < ops.Count; i++)
             {
                 var next = new List<Tok>();
-                if (ops[i] == "+")
+                if (ops[i] == "+" || ops[i] == "-")
                 {
-                    next.AddRange(Call("tsql_add", acc, operands[i + 1]));
+                    next.AddRange(Call(ops[i] == "+" ? "tsql_add" : "tsql_sub", acc, operands[i + 1]));
                 }
                 else
                 {
