@@ -24,6 +24,11 @@ namespace SqlServer
         private void Dml(List<Tok> t)
         {
             var k = t[0];
+            if (FmtOnly)
+            {
+                Done(0, 0, false);
+                return;
+            }
             ushort cmd = k.Is("INSERT") ? TdsWriter.CmdInsert : k.Is("UPDATE") ? TdsWriter.CmdUpdate : k.Is("DELETE") ? TdsWriter.CmdDelete : (ushort)0;
             List<Tok> x = t;
             List<Tok> output = null;
@@ -815,7 +820,7 @@ namespace SqlServer
                 return new SqlError(515, "Cannot insert the value NULL into column '" + parts.Last() + "', table '" + parts[0] + "'; column does not allow nulls. INSERT fails.", false);
             }
             if (m.Contains("already exists")) return new SqlError(2714, "There is already an object named '" + m.Split('"', '\'').Skip(1).FirstOrDefault() + "' in the database.", false);
-            if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax near " + m.Split(new[] { "near" }, StringSplitOptions.None).Skip(1).FirstOrDefault()?.Split(':')[0].Trim() + ".");
+            if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax near '" + (m.Split(new[] { "near" }, StringSplitOptions.None).Skip(1).FirstOrDefault()?.Split(':')[0].Trim().Trim('"') ?? "") + "'.");
             if (e.SqliteErrorCode == 5 || e.SqliteErrorCode == 6) return new SqlError(1222, "Lock request time out period exceeded.");
             if (m.Contains("has no column named")) return new SqlError(207, "Invalid column name '" + m.Split(' ').Last() + "'.");
             if (m.Contains("values for") && m.Contains("columns")) return new SqlError(213, "Column name or number of supplied values does not match table definition.");

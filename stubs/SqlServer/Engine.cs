@@ -98,10 +98,19 @@ namespace SqlServer
             catch (SqlError e)
             {
                 errors.Add(e);
+                if (!e.Reported) Error(e);
             }
             catch (SqliteException e)
             {
-                errors.Add(Errors.From(e));
+                var err = Errors.From(e);
+                errors.Add(err);
+                Error(err);
+            }
+            catch (Exception e)
+            {
+                var err = new SqlError(102, "Incorrect syntax or unsupported statement: " + e.Message);
+                errors.Add(err);
+                Error(err);
             }
             finally
             {
@@ -124,17 +133,29 @@ namespace SqlServer
                     foreach (var b in s.Body) Execute(b);
                     return;
                 case "TRY":
-                    try
                     {
-                        foreach (var b in s.Body) Execute(b);
+                        SqlError caught = null;
+                        _tryDepth++;
+                        try
+                        {
+                            foreach (var b in s.Body) Execute(b);
+                        }
+                        catch (SqlError e)
+                        {
+                            caught = e;
+                        }
+                        finally
+                        {
+                            _tryDepth--;
+                        }
+                        if (caught != null)
+                        {
+                            ErrorMessage = caught.Message;
+                            LastError = caught.Number;
+                            foreach (var b in s.Catch) Execute(b);
+                        }
+                        return;
                     }
-                    catch (SqlError e)
-                    {
-                        _errorMessage = e.Message;
-                        LastError = e.Number;
-                        foreach (var b in s.Catch) Execute(b);
-                    }
-                    return;
                 case "IF":
                     if (Condition(s.Cond)) Execute(s.Then);
                     else if (s.Else != null) Execute(s.Else);
@@ -160,18 +181,30 @@ namespace SqlServer
             }
             catch (SqlError e)
             {
-                Error(e);
-                if (e.AbortsBatch) throw;
+                Raise(e);
             }
             catch (SqliteException e)
             {
-                var err = Errors.From(e);
-                Error(err);
-                if (err.AbortsBatch) throw err;
+                Raise(Errors.From(e));
+            }
+            catch (Exception e) when (!(e is ReturnSignal || e is BreakSignal))
+            {
+                Raise(new SqlError(102, "Incorrect syntax or unsupported statement near '" + (s.T.Count > 0 ? s.T[0].Text : "") + "': " + e.Message));
             }
         }
 
-        private string _errorMessage;
+        private int _tryDepth;
+
+        /// <summary>A statement's error: inside TRY it goes to CATCH; else it is sent, and the batch stops if SQL Server's would.</summary>
+        private void Raise(SqlError e)
+        {
+            if (_tryDepth > 0 || e.Reported) throw e;
+            Error(e);
+            e.Reported = true;
+            if (e.AbortsBatch) throw e;
+        }
+
+        public string ErrorMessage;
 
         private bool Condition(List<Tok> cond)
         {
@@ -183,12 +216,14 @@ namespace SqlServer
             catch (SqliteException e)
             {
                 var err = Errors.From(e);
-                Error(err);
+                err.AbortsBatch = true;
+                Raise(err);
                 throw err;
             }
             catch (SqlError e)
             {
-                Error(e);
+                e.AbortsBatch = true;
+                Raise(e);
                 throw;
             }
         }
@@ -242,6 +277,7 @@ namespace SqlServer
             using var r = cmd.ExecuteReader();
             int n = r.FieldCount;
             var decl = new SqlType[n];
+            System.Data.DataTable schema = null;
             var refs = new bool[n];
             for (int i = 0; i < n; i++)
             {
@@ -258,6 +294,14 @@ namespace SqlServer
                     refs[i] = m.Value.ColumnRef;
                 }
                 else type = dt;
+                if (type.Kind == SqlKind.Decimal && dt.Kind == SqlKind.Decimal && type == dt)
+                {
+                    // GetDataTypeName drops "(p,s)": take the scale from the base column's declaration.
+                    schema ??= r.GetSchemaTable();
+                    var row = schema.Rows[i];
+                    var cols = row["BaseTableName"] is string bt ? Catalog.Columns(bt) : null;
+                    if (cols != null && row["BaseColumnName"] is string bc && cols.TryGetValue(bc, out var full)) type = SqlType.Parse(full);
+                }
                 decl[i] = type;
                 rs.Columns.Add(new ResultColumn { Name = name, Type = type });
             }
@@ -361,7 +405,7 @@ namespace SqlServer
                     }
                 case "THROW":
                     {
-                        if (t.Count == 1) throw new SqlError(LastError == 0 ? 50000 : LastError, _errorMessage ?? "", true);
+                        if (t.Count == 1) throw new SqlError(LastError == 0 ? 50000 : LastError, ErrorMessage ?? "", true);
                         var args = Lexer.SplitCommas(t, 1, t.Count);
                         throw new SqlError((int)Conv.ToDouble(Scalar(args[0])), Conv.ToText(Scalar(args[1]), null), true);
                     }

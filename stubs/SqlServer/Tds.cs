@@ -150,6 +150,7 @@ namespace SqlServer
         public int Number;
         public byte Class;
         public bool AbortsBatch;
+        public bool Reported;
 
         public SqlError(int number, string message, bool abortsBatch = true, byte cls = 16) : base(message)
         {

@@ -356,7 +356,7 @@ namespace SqlServer
                 SqlType A(int n) => n < args.Count ? TypeOf(args[n], src) : SqlType.Unknown;
                 switch (f.Upper)
                 {
-                    case "COUNT": case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "OBJECT_ID": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "COL_LENGTH": case "OBJECTPROPERTY": case "ASCII": case "UNICODE": case "SIGN":
+                    case "COUNT": case "ERROR_NUMBER": case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "OBJECT_ID": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "COL_LENGTH": case "OBJECTPROPERTY": case "ASCII": case "UNICODE": case "SIGN":
                         return SqlType.Int;
                     case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": case "NTILE":
                         return SqlType.BigInt;
@@ -410,7 +410,7 @@ namespace SqlServer
                         return SqlType.Parse(string.Concat(args[0].Select(k => k.Text)));
                     case "POWER": case "SQRT": case "EXP": case "LOG": case "RAND": case "PI": case "SQUARE":
                         return SqlType.Float;
-                    case "SUBSTRING": case "LEFT": case "RIGHT": case "LTRIM": case "RTRIM": case "TRIM": case "UPPER": case "LOWER": case "REPLACE": case "REPLICATE": case "SPACE": case "STR": case "DATENAME": case "DB_NAME": case "OBJECT_NAME": case "REVERSE": case "STUFF": case "CHAR": case "NCHAR": case "CONCAT": case "USER_NAME": case "SUSER_SNAME": case "HOST_NAME": case "APP_NAME": case "FORMAT": case "QUOTENAME": case "SERVERPROPERTY": case "STRING_AGG":
+                    case "SUBSTRING": case "ERROR_MESSAGE": case "LEFT": case "RIGHT": case "LTRIM": case "RTRIM": case "TRIM": case "UPPER": case "LOWER": case "REPLACE": case "REPLICATE": case "SPACE": case "STR": case "DATENAME": case "DB_NAME": case "OBJECT_NAME": case "REVERSE": case "STUFF": case "CHAR": case "NCHAR": case "CONCAT": case "USER_NAME": case "SUSER_SNAME": case "HOST_NAME": case "APP_NAME": case "FORMAT": case "QUOTENAME": case "SERVERPROPERTY": case "STRING_AGG":
                         return SqlType.NVarChar;
                 }
             }
