@@ -397,6 +397,22 @@ namespace SqlServer
         /// <summary>Writes a result set: COLMETADATA and one ROW per row (none when metaOnly).</summary>
         public void Result(ResultSet rs, bool metaOnly)
         {
+            long start = Buffer.Length;
+            try
+            {
+                Rows(rs, metaOnly);
+            }
+            catch (Exception)
+            {
+                // A value that does not convert: nothing of this result set goes out, the error does.
+                Buffer.SetLength(start);
+                Buffer.Position = start;
+                throw;
+            }
+        }
+
+        private void Rows(ResultSet rs, bool metaOnly)
+        {
             var plp = new bool[rs.Columns.Count];
             for (int i = 0; i < rs.Columns.Count; i++)
             {
