@@ -439,8 +439,11 @@ namespace SqlServer
             {
                 var c = rs.Columns[i];
                 Int(0);
-                UShort(0x0009 | (c.Identity ? 0x10 : 0));
-                TypeInfo(c.Type, plp[i]);
+                // A NOT NULL key of type int goes as SQL Server sends it: fixed INT4, no length byte in rows.
+                bool fixedKey = c.Key && c.Type.Kind == SqlKind.Int;
+                UShort((fixedKey ? 0x0008 : 0x0009) | (c.Identity ? 0x10 : 0));
+                if (fixedKey) Byte(0x38);
+                else TypeInfo(c.Type, plp[i]);
                 BVarChar(c.Name);
             }
             if (rs.BaseTable != null)
@@ -467,7 +470,9 @@ namespace SqlServer
                 Byte(0xD1);
                 for (int i = 0; i < rs.Columns.Count; i++)
                 {
-                    Value(rs.Columns[i].Type, plp[i], row[i]);
+                    var c = rs.Columns[i];
+                    if (c.Key && c.Type.Kind == SqlKind.Int) Int(row[i] == null ? 0 : (int)Conv.ToDecimal(row[i], c.Type));
+                    else Value(c.Type, plp[i], row[i]);
                 }
             }
         }
