@@ -568,7 +568,7 @@ namespace SqlServer
 
         private void SelectAssign(List<Tok> t, List<SelectItem> items, int listEnd)
         {
-            var q = new List<Tok> { Tok.Word("SELECT") };
+            var q = new List<Tok>(t.GetRange(0, items[0].Start));
             var targets = new List<string>();
             for (int i = 0; i < items.Count; i++)
             {

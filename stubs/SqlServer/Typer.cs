@@ -350,6 +350,12 @@ namespace SqlServer
                 }
                 return r;
             }
+            if (f.Kind == TokKind.Word && s + 1 < e && x[s + 1].IsOp("("))
+            {
+                // f(...) OVER (...): the type of f(...).
+                int close = Lexer.Close(x, s + 1);
+                if (close + 2 < e && x[close + 1].Is("OVER") && x[close + 2].IsOp("(") && Lexer.Close(x, close + 2) == e - 1) return Type(x, s, close + 1, src);
+            }
             if (f.Kind == TokKind.Word && s + 1 < e && x[s + 1].IsOp("(") && Lexer.Close(x, s + 1) == e - 1)
             {
                 var args = Lexer.SplitCommas(x, s + 2, e - 1);
@@ -380,7 +386,7 @@ namespace SqlServer
                             return a;
                         }
                     case "MAX": case "MIN": case "ABS": case "FLOOR": case "CEILING": case "ROUND":
-                        return A(args.Count > 0 && args[0].Count > 0 && args[0][0].Is("DISTINCT") ? 0 : 0) is var m && m.Kind != SqlKind.Unknown ? m : TypeOf(args[0].Skip(1).ToList(), src);
+                        return args.Count > 0 && args[0].Count > 1 && args[0][0].Is("DISTINCT") ? TypeOf(args[0].Skip(1).ToList(), src) : A(0);
                     case "ISNULL":
                         {
                             var a = A(0);
