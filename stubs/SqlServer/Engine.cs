@@ -379,7 +379,16 @@ namespace SqlServer
                     return;
                 case "TRUNCATE":
                     NonQuery("DELETE FROM " + Lexer.Write(new[] { t[^1] }), t);
+                    ReseedIdentity(t[^1].Text, 0);
                     Done(0, 0, false);
+                    return;
+                case "DBCC":
+                    // DBCC CHECKIDENT ('table', RESEED, n) sets the next identity; other DBCC commands have no effect here.
+                    if (t.Count > 3 && t[1].Is("CHECKIDENT") && t[2].IsOp("("))
+                    {
+                        var args = Lexer.SplitCommas(t, 3, Lexer.Close(t, 2));
+                        if (args.Count >= 3 && args[1].Count == 1 && args[1][0].Is("RESEED")) ReseedIdentity(Catalog.Bare(args[0][0].Text), (long)Conv.ToDouble(Scalar(args[2])));
+                    }
                     return;
                 case "CREATE": Create(t); return;
                 case "DROP": Drop(t); return;
@@ -447,7 +456,7 @@ namespace SqlServer
                 case "GO":
                     foreach (var v in Vars.Keys.ToList()) if (!v.StartsWith("@__")) Vars.Remove(v);
                     return;
-                case "GRANT": case "REVOKE": case "DENY": case "DBCC": case "CHECKPOINT": case "WAITFOR": case "OPEN": case "CLOSE": case "FETCH": case "DEALLOCATE":
+                case "GRANT": case "REVOKE": case "DENY": case "CHECKPOINT": case "WAITFOR": case "OPEN": case "CLOSE": case "FETCH": case "DEALLOCATE":
                     return;
                 default:
                     throw new SqlError(102, "Incorrect syntax near '" + k.Text + "'.");
@@ -562,6 +571,22 @@ namespace SqlServer
                 else if (depth == 0 && (t[j].Is("SELECT") || t[j].Is("WHERE") || t[j].Is("FROM"))) return false;
             }
             return false;
+        }
+
+        private void ReseedIdentity(string table, long seed)
+        {
+            try
+            {
+                using var cmd = Conn.CreateCommand();
+                cmd.CommandText = "UPDATE sqlite_sequence SET seq = $s WHERE name = $n COLLATE NOCASE";
+                cmd.Parameters.AddWithValue("$s", seed);
+                cmd.Parameters.AddWithValue("$n", table);
+                cmd.ExecuteNonQuery();
+            }
+            catch (SqliteException)
+            {
+                // No table has an identity yet.
+            }
         }
 
         private SqlType VarType(string name) => Vars.TryGetValue(name, out var v) ? v.Type : null;
