@@ -433,7 +433,7 @@ namespace SqlServer
                     type.Append(p[k].Text);
                     k++;
                 }
-                string typeName = type.ToString().ToLowerInvariant();
+                string typeName = type.ToString().ToLowerInvariant().Replace("(max)", "");
                 if (typeName == "integer") typeName = "int";
                 var st = SqlType.Parse(typeName);
                 var sb = new StringBuilder("[" + col + "] ");
