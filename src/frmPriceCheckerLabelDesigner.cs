@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using MELDADEX.RMSPOP.DB;
 using Common = MELDADEX.RMSPOP.Common;
-using BO;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -32,7 +31,6 @@ using MELDADEX.RV;
 using ToolBar = Infragistics.Win.UltraWinToolbars;
 using System.IO;
 using PFD=PerpetuumSoft.Framework.Drawing;
-using POP_Enum;
 
 
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using FormMngApp;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
