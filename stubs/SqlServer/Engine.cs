@@ -178,6 +178,7 @@ namespace SqlServer
             {
                 _current = s.T;
                 Simple(Normalize(s.T));
+                LastError = 0;
             }
             catch (SqlError e)
             {
