@@ -261,7 +261,16 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             object l_Value = ConvertTo(p_Value, p_Column.Property.PropertyType, ListObject is DataRowView);
-            p_Column.Property.SetValue(ListObject, l_Value);
+            DataRowView l_View = ListObject as DataRowView;
+            if (l_View != null && !l_View.IsNew && !l_View.IsEdit && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
+            {
+                // written to the row at once (not as a pending edit), so the table and its views see it
+                l_View.Row[p_Column.Property.Name] = l_Value;
+            }
+            else
+            {
+                p_Column.Property.SetValue(ListObject, l_Value);
+            }
             Grid?.InvalidateRowOf(this);
         }
 

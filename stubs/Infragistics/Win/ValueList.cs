@@ -70,10 +70,18 @@ namespace Infragistics.Win
         /// <summary>Raised when items are added or removed.</summary>
         internal event EventHandler Changed;
 
-        /// <summary>Adds an item whose text is the value's text.</summary>
+        /// <summary>Adds an item.</summary>
+        public new ValueListItem Add(ValueListItem p_Item)
+        {
+            base.Add(p_Item);
+            return p_Item;
+        }
+
+        /// <summary>Adds an item whose text is the value's text (or the item itself when given one).</summary>
         public ValueListItem Add(object p_DataValue)
         {
-            return Add(p_DataValue, null);
+            ValueListItem l_Item = p_DataValue as ValueListItem;
+            return l_Item != null ? Add(l_Item) : Add(p_DataValue, null);
         }
 
         /// <summary>Adds an item with a value and a text.</summary>
