@@ -251,7 +251,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (BeforeExitEditMode != null)
             {
-                UltraWinGrid.BeforeExitEditModeEventArgs l_Args = new UltraWinGrid.BeforeExitEditModeEventArgs();
+                UltraWinGrid.BeforeExitEditModeEventArgs l_Args = new UltraWinGrid.BeforeExitEditModeEventArgs(false, false);
                 BeforeExitEditMode(this, l_Args);
                 if (l_Args.Cancel)
                 {
