@@ -104,6 +104,26 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; private set; }
     }
 
+    /// <summary>Data of BeforeSortChange: the sort about to be applied.</summary>
+    public class BeforeSortChangeEventArgs : CancelEventArgs
+    {
+        internal BeforeSortChangeEventArgs(UltraGridBand p_Band, UltraGridColumn p_Column, SortIndicator p_NewSort)
+        {
+            Band = p_Band;
+            Column = p_Column;
+            NewSortIndicator = p_NewSort;
+        }
+
+        /// <summary>The band.</summary>
+        public UltraGridBand Band { get; private set; }
+
+        /// <summary>The column clicked.</summary>
+        public UltraGridColumn Column { get; private set; }
+
+        /// <summary>The column's new sort direction.</summary>
+        public SortIndicator NewSortIndicator { get; private set; }
+    }
+
     /// <summary>Data of AfterSelectChange.</summary>
     public class AfterSelectChangeEventArgs : EventArgs
     {
@@ -261,6 +281,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     /// <summary>Handles events about a band.</summary>
     public delegate void BandEventHandler(object sender, BandEventArgs e);
+
+    /// <summary>Handles BeforeSortChange.</summary>
+    public delegate void BeforeSortChangeEventHandler(object sender, BeforeSortChangeEventArgs e);
 
     /// <summary>Handles AfterSelectChange.</summary>
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);

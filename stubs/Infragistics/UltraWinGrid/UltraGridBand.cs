@@ -115,7 +115,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The rows of this band (all of band 0; none of a child band, which is not shown).</summary>
-        public IEnumerable GetRowEnumerator(GridRowType p_RowType)
+        public IEnumerable<UltraGridRow> GetRowEnumerator(GridRowType p_RowType)
         {
             if (p_RowType != GridRowType.DataRow || Index != 0 || Layout == null)
             {
@@ -233,6 +233,19 @@ namespace Infragistics.Win.UltraWinGrid
             return Find(p_Key) != null;
         }
 
+        /// <summary>The position of the column with a key, -1 when there is none.</summary>
+        public int IndexOf(string p_Key)
+        {
+            UltraGridColumn l_Column = Find(p_Key);
+            return l_Column == null ? -1 : _columns.IndexOf(l_Column);
+        }
+
+        /// <summary>The position of a column, -1 when not here.</summary>
+        public int IndexOf(UltraGridColumn p_Column)
+        {
+            return _columns.IndexOf(p_Column);
+        }
+
         /// <summary>Adds an unbound column.</summary>
         public UltraGridColumn Add(string p_Key)
         {
@@ -270,9 +283,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Enumerates the columns.</summary>
-        public IEnumerator GetEnumerator()
+        public ColumnEnumerator GetEnumerator()
         {
             return new ColumnEnumerator(_columns);
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         /// <summary>The columns in their visible order.</summary>
@@ -356,7 +374,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The columns a band is sorted by, first one first.
     /// </summary>
-    public class SortedColumnsCollection : IEnumerable
+    public class SortedColumnsCollection : IEnumerable<UltraGridColumn>
     {
         private readonly UltraGridBand _band;
         private readonly List<UltraGridColumn> _columns = new List<UltraGridColumn>();
@@ -412,9 +430,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Enumerates the sort columns.</summary>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<UltraGridColumn> GetEnumerator()
         {
-            return _columns.GetEnumerator();
+            return new List<UltraGridColumn>(_columns).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         internal void Set(UltraGridColumn p_Column, SortIndicator p_Sort, bool p_Only)
@@ -491,7 +514,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The summaries of a band.
     /// </summary>
-    public class SummariesCollection : IEnumerable
+    public class SummariesCollection : IEnumerable<SummarySettings>
     {
         private readonly List<SummarySettings> _summaries = new List<SummarySettings>();
 
@@ -519,9 +542,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Enumerates the summaries.</summary>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<SummarySettings> GetEnumerator()
         {
             return _summaries.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 

@@ -154,6 +154,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The input mask (kept).</summary>
         public string MaskInput { get; set; }
 
+        /// <summary>How the masked value is shown (kept).</summary>
+        public UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
+
+        /// <summary>How the masked value is copied (kept).</summary>
+        public UltraWinMaskedEdit.MaskMode MaskClipMode { get; set; }
+
         /// <summary>The prompt character of the mask (kept).</summary>
         public char PromptChar { get; set; }
 

@@ -119,7 +119,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The bands of a layout.
     /// </summary>
-    public class BandsCollection : IEnumerable
+    public class BandsCollection : IEnumerable<UltraGridBand>
     {
         private readonly List<UltraGridBand> _bands = new List<UltraGridBand>();
         private readonly UltraGridLayout _layout;
@@ -167,9 +167,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Enumerates the bands.</summary>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<UltraGridBand> GetEnumerator()
         {
-            return _bands.GetEnumerator();
+            return new List<UltraGridBand>(_bands).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         internal void Clear()

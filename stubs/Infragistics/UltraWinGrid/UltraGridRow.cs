@@ -464,6 +464,44 @@ namespace Infragistics.Win.UltraWinGrid
             return Row.Grid != null && Row.Grid.ActivateCell(this);
         }
 
+        /// <summary>Reads the value as a T; false (and the variable unchanged) when it is empty or not convertible.</summary>
+        public bool TryToGetGridCellValue<T>(ref T p_Value)
+        {
+            object l_Value = Value;
+            if (l_Value == null || l_Value == DBNull.Value)
+            {
+                return false;
+            }
+            try
+            {
+                p_Value = l_Value is T ? (T)l_Value : (T)UltraGridRow.ConvertTo(l_Value, typeof(T), false);
+                return true;
+            }
+            catch (Exception l_Ex) when (l_Ex is InvalidCastException || l_Ex is FormatException || l_Ex is OverflowException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Stores a value; false when a handler cancelled it or the data refused it.</summary>
+        public bool TryToSetGridCellValue(object p_Value)
+        {
+            try
+            {
+                UltraGrid l_Grid = Row.Grid;
+                if (l_Grid != null)
+                {
+                    return l_Grid.UpdateCell(this, p_Value, false);
+                }
+                Row.SetValueCore(Column, p_Value);
+                return true;
+            }
+            catch (Exception l_Ex) when (l_Ex is ArgumentException || l_Ex is InvalidCastException || l_Ex is FormatException || l_Ex is NoNullAllowedException || l_Ex is ReadOnlyException)
+            {
+                return false;
+            }
+        }
+
         /// <summary>Puts the value back as it was before the edit.</summary>
         public void CancelUpdate()
         {
@@ -657,7 +695,8 @@ namespace Infragistics.Win.UltraWinGrid
             return GetEnumerator();
         }
 
-        internal UltraGridRow[] All { get { return _rows.ToArray(); } }
+        /// <summary>The rows as an array.</summary>
+        public UltraGridRow[] All { get { return _rows.ToArray(); } }
 
         internal void SetRows(List<UltraGridRow> p_Rows)
         {

@@ -187,6 +187,9 @@ namespace Infragistics.Win
         /// <summary>The items.</summary>
         public ValueListItemsCollection ValueListItems { get { return _items; } }
 
+        /// <summary>The position of the item last chosen from the list, -1 when none.</summary>
+        public int SelectedItemIndex { get; set; } = -1;
+
         /// <summary>The item whose value equals the given one, or null.</summary>
         public ValueListItem FindByDataValue(object p_DataValue)
         {
