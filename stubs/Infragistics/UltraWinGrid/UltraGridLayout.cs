@@ -19,7 +19,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly GroupByBox _groupByBox = new GroupByBox();
         private readonly EmptyRowSettings _emptyRowSettings = new EmptyRowSettings();
         private AutoFitStyle _autoFitStyle;
-        private Appearance _appearance;
+        private AppearanceBase _appearance;
 
         internal UltraGridLayout(UltraGrid p_Grid)
         {
@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElement UIElement { get { return new GridUIElement(Grid); } }
 
         /// <summary>Colours and font of the grid.</summary>
-        public Appearance Appearance
+        public AppearanceBase Appearance
         {
             get { return _appearance ?? (Appearance = new Appearance()); }
             set { _appearance = value; Grid.OnLayoutChanged(); }
@@ -343,52 +343,52 @@ namespace Infragistics.Win.UltraWinGrid
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
 
         /// <summary>Look of the active cell.</summary>
-        public Appearance ActiveCellAppearance { get; set; }
+        public AppearanceBase ActiveCellAppearance { get; set; }
 
         /// <summary>Look of the active row.</summary>
-        public Appearance ActiveRowAppearance { get; set; }
+        public AppearanceBase ActiveRowAppearance { get; set; }
 
         /// <summary>Look of the card area (kept).</summary>
-        public Appearance CardAreaAppearance { get; set; }
+        public AppearanceBase CardAreaAppearance { get; set; }
 
         /// <summary>Look of every cell.</summary>
-        public Appearance CellAppearance { get; set; }
+        public AppearanceBase CellAppearance { get; set; }
 
         /// <summary>Look of fixed headers (kept).</summary>
-        public Appearance FixedHeaderAppearance { get; set; }
+        public AppearanceBase FixedHeaderAppearance { get; set; }
 
         /// <summary>Look of fixed rows (kept).</summary>
-        public Appearance FixedRowAppearance { get; set; }
+        public AppearanceBase FixedRowAppearance { get; set; }
 
         /// <summary>Look of group-by rows (kept).</summary>
-        public Appearance GroupByRowAppearance { get; set; }
+        public AppearanceBase GroupByRowAppearance { get; set; }
 
         /// <summary>Look of group-by summaries (kept).</summary>
-        public Appearance GroupBySummaryValueAppearance { get; set; }
+        public AppearanceBase GroupBySummaryValueAppearance { get; set; }
 
         /// <summary>Look of the headers.</summary>
-        public Appearance HeaderAppearance { get; set; }
+        public AppearanceBase HeaderAppearance { get; set; }
 
         /// <summary>Look of every row.</summary>
-        public Appearance RowAppearance { get; set; }
+        public AppearanceBase RowAppearance { get; set; }
 
         /// <summary>Look of row previews (kept).</summary>
-        public Appearance RowPreviewAppearance { get; set; }
+        public AppearanceBase RowPreviewAppearance { get; set; }
 
         /// <summary>Look of row selectors (kept).</summary>
-        public Appearance RowSelectorAppearance { get; set; }
+        public AppearanceBase RowSelectorAppearance { get; set; }
 
         /// <summary>Look of selected rows.</summary>
-        public Appearance SelectedRowAppearance { get; set; }
+        public AppearanceBase SelectedRowAppearance { get; set; }
 
         /// <summary>Look of the summary footer (kept).</summary>
-        public Appearance SummaryFooterAppearance { get; set; }
+        public AppearanceBase SummaryFooterAppearance { get; set; }
 
         /// <summary>Look of summary values (kept).</summary>
-        public Appearance SummaryValueAppearance { get; set; }
+        public AppearanceBase SummaryValueAppearance { get; set; }
 
         /// <summary>Look of the add-row template (kept).</summary>
-        public Appearance TemplateAddRowAppearance { get; set; }
+        public AppearanceBase TemplateAddRowAppearance { get; set; }
 
         #endregion
 

@@ -48,13 +48,27 @@ namespace Infragistics.Win
             get { return _bold != DefaultableBoolean.Default || _italic != DefaultableBoolean.Default || _underline != DefaultableBoolean.Default || !string.IsNullOrEmpty(_name) || _sizeInPoints > 0; }
         }
 
-        /// <summary>The font these settings make from a base font.</summary>
+        private Font _lastBase;
+        private Font _lastResult;
+
+        /// <summary>The font these settings make from a base font (the last one is reused).</summary>
         internal Font Apply(Font p_Base)
         {
             if (p_Base == null || !HasValues)
             {
                 return p_Base;
             }
+            if (p_Base == _lastBase && _lastResult != null)
+            {
+                return _lastResult;
+            }
+            _lastBase = p_Base;
+            _lastResult = Create(p_Base);
+            return _lastResult;
+        }
+
+        private Font Create(Font p_Base)
+        {
             FontStyle l_Style = p_Base.Style;
             l_Style = Set(l_Style, FontStyle.Bold, _bold);
             l_Style = Set(l_Style, FontStyle.Italic, _italic);
@@ -92,6 +106,8 @@ namespace Infragistics.Win
 
         private void OnChanged()
         {
+            _lastBase = null;
+            _lastResult = null;
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }
