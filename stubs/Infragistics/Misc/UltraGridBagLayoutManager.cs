@@ -169,9 +169,21 @@ namespace Infragistics.Win.Misc
             {
                 return;
             }
+            int l_Given = 0, l_Last = -1;
             for (int l_I = 0; l_I < p_Sizes.Length; l_I++)
             {
-                p_Sizes[l_I] = Math.Max(0, p_Sizes[l_I] + (int)(l_Extra * p_Weights[l_I] / l_Weight));
+                int l_Share = (int)(l_Extra * p_Weights[l_I] / l_Weight);
+                p_Sizes[l_I] = Math.Max(0, p_Sizes[l_I] + l_Share);
+                l_Given += l_Share;
+                if (p_Weights[l_I] > 0)
+                {
+                    l_Last = l_I;
+                }
+            }
+            if (l_Last >= 0)
+            {
+                // the rounding remainder goes to the last weighted column or row
+                p_Sizes[l_Last] = Math.Max(0, p_Sizes[l_Last] + l_Extra - l_Given);
             }
         }
 

@@ -363,11 +363,8 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 UltraGrid l_Grid = Row.Grid;
-                if (l_Grid != null && IsInEditMode && l_Grid.EditingControl != null)
-                {
-                    return l_Grid.EditingControl.Text;
-                }
-                return GetText();
+                string l_Edited = l_Grid?.EditedText(this);
+                return l_Edited ?? GetText();
             }
         }
 
