@@ -51,7 +51,11 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        internal System.Drawing.Image Image { get { return _appearance != null ? _appearance.GetImage(null) : null; } }
+        /// <summary>The image: an Image, or an index or key into the given image list.</summary>
+        internal System.Drawing.Image GetImage(ImageList p_ImageList)
+        {
+            return _appearance != null ? _appearance.GetImage(p_ImageList) : null;
+        }
 
         private void Appearance_Changed(object sender, EventArgs e)
         {
@@ -174,6 +178,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>The key the forms find the tool by.</summary>
         public string Key { get; private set; }
+
+        /// <summary>Any value the form keeps with this tool.</summary>
+        public object Tag { get; set; }
 
         /// <summary>The properties all instances share (the root tool's).</summary>
         public SharedProps SharedProps { get { return Root._sharedProps; } }

@@ -123,6 +123,12 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>A hook called when the ribbon's tab row is made.</summary>
         public IUIElementCreationFilter CreationFilter { get; set; }
 
+        /// <summary>Images the tools' small images refer to by index or key.</summary>
+        public ImageList ImageListSmall { get; set; }
+
+        /// <summary>Images the tools' large images refer to by index or key.</summary>
+        public ImageList ImageListLarge { get; set; }
+
         /// <summary>Designer flags (kept).</summary>
         public int DesignerFlags { get; set; }
 
@@ -513,7 +519,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 ToolBase l_Root = p_Tool.Root;
                 SharedProps l_Props = l_Root.SharedProps;
                 string l_Caption = p_Tool.InstanceProps.Caption ?? l_Props.Caption ?? p_Tool.Key;
-                Image l_Image = p_Large ? (l_Props.AppearancesLarge.Image ?? l_Props.AppearancesSmall.Image) : (l_Props.AppearancesSmall.Image ?? l_Props.AppearancesLarge.Image);
+                Image l_Small = l_Props.AppearancesSmall.GetImage(ImageListSmall);
+                Image l_LargeImage = l_Props.AppearancesLarge.GetImage(ImageListLarge ?? ImageListSmall);
+                Image l_Image = p_Large ? (l_LargeImage ?? l_Small) : (l_Small ?? l_LargeImage);
                 p_Item.Text = l_Caption.Replace("&", "&&");
                 p_Item.ToolTipText = string.IsNullOrEmpty(l_Props.ToolTipText) ? l_Caption : l_Props.ToolTipText;
                 p_Item.Available = l_Props.Visible;
