@@ -56,7 +56,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                     {
                         _strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Name = "MdiTabs", Visible = false };
                     }
-                    _mdiParent.Controls.Add(_strip);
                     _mdiParent.MdiChildActivate += MdiParent_MdiChildActivate;
                 }
             }
@@ -88,6 +87,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             if (_strip == null || _mdiParent == null || _mdiParent.IsDisposed)
             {
                 return;
+            }
+            if (_strip.Parent != _mdiParent)
+            {
+                // First in z-order, so it docks last: right above the MDI client area, under
+                // the ribbon.
+                _mdiParent.Controls.Add(_strip);
+                _mdiParent.Controls.SetChildIndex(_strip, 0);
             }
             _strip.Items.Clear();
             foreach (Form l_Child in _mdiParent.MdiChildren)

@@ -344,14 +344,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 l_Height += l_Strip.GetPreferredSize(Size.Empty).Height;
             }
-            if (p_Area.DockedPosition == DockedPosition.Left || p_Area.DockedPosition == DockedPosition.Right)
-            {
-                p_Area.Width = 0;
-            }
-            else
-            {
-                p_Area.Height = l_Height;
-            }
+            p_Area.Extent = l_Height;
             p_Area.ResumeLayout(true);
         }
 
@@ -618,6 +611,33 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>Size of the resize area (kept).</summary>
         public int InitialResizeAreaExtent { get; set; }
+
+        /// <summary>Height of the shown tool strips (the top area); the other areas stay empty.</summary>
+        internal int Extent
+        {
+            get { return _extent; }
+            set
+            {
+                _extent = value;
+                Size = Size;
+            }
+        }
+        private int _extent;
+
+        /// <inheritdoc/>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // Only the top area shows tool strips; it is as high as they are, the others are empty.
+            if (_dockedPosition == DockedPosition.Left || _dockedPosition == DockedPosition.Right)
+            {
+                width = 0;
+            }
+            else
+            {
+                height = _extent;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
 
         /// <summary>The manager whose tools this area shows.</summary>
         public UltraToolbarsManager ToolbarsManager
