@@ -113,9 +113,6 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Where Tab moves (kept; always to the next control).</summary>
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
-        /// <summary>Whether the suite's styling applies (kept).</summary>
-        public bool UseAppStyling { get; set; }
-
         /// <summary>The editor's text.</summary>
         [Browsable(true)]
         public override string Text
@@ -173,9 +170,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         /// <summary>True when the editor or its edit area has the focus.</summary>
         public override bool Focused { get { return ContainsFocus; } }
-
-        /// <summary>True while the edit area has the focus.</summary>
-        public bool IsInEditMode { get { return ContainsFocus; } }
 
         /// <summary>The Windows Forms control doing the editing.</summary>
         protected Control InnerControl { get { return _inner; } }

@@ -301,6 +301,9 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The editing part of the editor (this editor: IsInEditMode, IsValid).</summary>
         public UltraNumericEditorBase Editor { get { return this; } }
 
+        /// <summary>True while the edit area has the focus.</summary>
+        public bool IsInEditMode { get { return ContainsFocus; } }
+
         /// <summary>True when the value is inside MinValue..MaxValue.</summary>
         public bool IsValid
         {

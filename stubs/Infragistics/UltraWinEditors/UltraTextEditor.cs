@@ -66,28 +66,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Length of the text.</summary>
         public int TextLength { get { return _textBox.TextLength; } }
 
-        /// <summary>The selected text.</summary>
-        public string SelectedText { get { return _textBox.SelectedText; } set { _textBox.SelectedText = value; } }
-
-        /// <summary>Start of the selection.</summary>
-        public int SelectionStart { get { return _textBox.SelectionStart; } set { _textBox.SelectionStart = value; } }
-
-        /// <summary>Length of the selection.</summary>
-        public int SelectionLength { get { return _textBox.SelectionLength; } set { _textBox.SelectionLength = value; } }
-
-        /// <summary>Horizontal alignment of the text.</summary>
-        public HorizontalAlignment TextAlign { get { return _textBox.TextAlign; } set { _textBox.TextAlign = value; } }
-
-        /// <summary>Character shown instead of the typed ones.</summary>
-        public char PasswordChar { get { return _textBox.PasswordChar; } set { _textBox.PasswordChar = value; } }
-
         #endregion
-
-        /// <summary>Selects the whole text.</summary>
-        public void SelectAll()
-        {
-            _textBox.SelectAll();
-        }
 
         private void TextBox_TextChanged(object sender, EventArgs e)
         {

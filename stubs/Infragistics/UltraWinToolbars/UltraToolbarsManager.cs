@@ -291,7 +291,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 return;
             }
-            UltraToolbarsDockArea l_Area = new UltraToolbarsDockArea { DockedPosition = DockedPosition.Top, Name = "_Toolbars_Dock_Area_Top" };
+            UltraToolbarsDockArea l_Area = new UltraToolbarsDockArea { DockedPosition = DockedPosition.Top, Name = "_Toolbars_Dock_Area_Top", AutoCreated = true };
             l_Area.ToolbarsManager = this;
             _dockWithinContainer.Controls.Add(l_Area);
         }
@@ -657,10 +657,18 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        /// <summary>True for the area the manager added to a form that had none.</summary>
+        internal bool AutoCreated { get; set; }
+
         /// <inheritdoc/>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            if (AutoCreated)
+            {
+                // last in z-order, so it docks first: above every other docked control
+                SendToBack();
+            }
             if (_manager != null)
             {
                 _manager.Rebuild();
