@@ -365,12 +365,17 @@ namespace Infragistics.Win.UltraWinEditors
             ApplyAppearance();
         }
 
-        /// <summary>Puts the appearance's colours and font on the edit area.</summary>
+        /// <summary>Puts the appearance's colours, font and text alignment on the edit area.</summary>
         protected virtual void ApplyAppearance()
         {
             if (_appearance != null && _inner != null)
             {
                 _appearance.ApplyTo(_inner);
+                TextBox l_TextBox = _inner as TextBox;
+                if (l_TextBox != null && _appearance.TextHAlign != HAlign.Default)
+                {
+                    l_TextBox.TextAlign = _appearance.TextHAlign == HAlign.Right ? HorizontalAlignment.Right : _appearance.TextHAlign == HAlign.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+                }
             }
         }
 
