@@ -113,9 +113,6 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Where Tab moves (kept; always to the next control).</summary>
         public MaskedEditTabNavigation TabNavigation { get; set; }
 
-        /// <summary>Whether the suite's styling applies (kept).</summary>
-        public bool UseAppStyling { get; set; }
-
         /// <summary>The editor's text.</summary>
         [Browsable(true)]
         public override string Text
@@ -173,9 +170,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         /// <summary>True when the editor or its edit area has the focus.</summary>
         public override bool Focused { get { return ContainsFocus; } }
-
-        /// <summary>True while the edit area has the focus.</summary>
-        public bool IsInEditMode { get { return ContainsFocus; } }
 
         /// <summary>The Windows Forms control doing the editing.</summary>
         protected Control InnerControl { get { return _inner; } }
@@ -371,12 +365,17 @@ namespace Infragistics.Win.UltraWinEditors
             ApplyAppearance();
         }
 
-        /// <summary>Puts the appearance's colours and font on the edit area.</summary>
+        /// <summary>Puts the appearance's colours, font and text alignment on the edit area.</summary>
         protected virtual void ApplyAppearance()
         {
             if (_appearance != null && _inner != null)
             {
                 _appearance.ApplyTo(_inner);
+                TextBox l_TextBox = _inner as TextBox;
+                if (l_TextBox != null && _appearance.TextHAlign != HAlign.Default)
+                {
+                    l_TextBox.TextAlign = _appearance.TextHAlign == HAlign.Right ? HorizontalAlignment.Right : _appearance.TextHAlign == HAlign.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+                }
             }
         }
 

@@ -123,6 +123,12 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>A hook called when the ribbon's tab row is made.</summary>
         public IUIElementCreationFilter CreationFilter { get; set; }
 
+        /// <summary>Images the tools' small images refer to by index or key.</summary>
+        public ImageList ImageListSmall { get; set; }
+
+        /// <summary>Images the tools' large images refer to by index or key.</summary>
+        public ImageList ImageListLarge { get; set; }
+
         /// <summary>Designer flags (kept).</summary>
         public int DesignerFlags { get; set; }
 
@@ -285,7 +291,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 return;
             }
-            UltraToolbarsDockArea l_Area = new UltraToolbarsDockArea { DockedPosition = DockedPosition.Top, Name = "_Toolbars_Dock_Area_Top" };
+            UltraToolbarsDockArea l_Area = new UltraToolbarsDockArea { DockedPosition = DockedPosition.Top, Name = "_Toolbars_Dock_Area_Top", AutoCreated = true };
             l_Area.ToolbarsManager = this;
             _dockWithinContainer.Controls.Add(l_Area);
         }
@@ -338,14 +344,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 l_Height += l_Strip.GetPreferredSize(Size.Empty).Height;
             }
-            if (p_Area.DockedPosition == DockedPosition.Left || p_Area.DockedPosition == DockedPosition.Right)
-            {
-                p_Area.Width = 0;
-            }
-            else
-            {
-                p_Area.Height = l_Height;
-            }
+            p_Area.Extent = l_Height;
             p_Area.ResumeLayout(true);
         }
 
@@ -513,7 +512,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 ToolBase l_Root = p_Tool.Root;
                 SharedProps l_Props = l_Root.SharedProps;
                 string l_Caption = p_Tool.InstanceProps.Caption ?? l_Props.Caption ?? p_Tool.Key;
-                Image l_Image = p_Large ? (l_Props.AppearancesLarge.Image ?? l_Props.AppearancesSmall.Image) : (l_Props.AppearancesSmall.Image ?? l_Props.AppearancesLarge.Image);
+                Image l_Small = l_Props.AppearancesSmall.GetImage(ImageListSmall);
+                Image l_LargeImage = l_Props.AppearancesLarge.GetImage(ImageListLarge ?? ImageListSmall);
+                Image l_Image = p_Large ? (l_LargeImage ?? l_Small) : (l_Small ?? l_LargeImage);
                 p_Item.Text = l_Caption.Replace("&", "&&");
                 p_Item.ToolTipText = string.IsNullOrEmpty(l_Props.ToolTipText) ? l_Caption : l_Props.ToolTipText;
                 p_Item.Available = l_Props.Visible;
@@ -611,6 +612,33 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Size of the resize area (kept).</summary>
         public int InitialResizeAreaExtent { get; set; }
 
+        /// <summary>Height of the shown tool strips (the top area); the other areas stay empty.</summary>
+        internal int Extent
+        {
+            get { return _extent; }
+            set
+            {
+                _extent = value;
+                Size = Size;
+            }
+        }
+        private int _extent;
+
+        /// <inheritdoc/>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // Only the top area shows tool strips; it is as high as they are, the others are empty.
+            if (_dockedPosition == DockedPosition.Left || _dockedPosition == DockedPosition.Right)
+            {
+                width = 0;
+            }
+            else
+            {
+                height = _extent;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         /// <summary>The manager whose tools this area shows.</summary>
         public UltraToolbarsManager ToolbarsManager
         {
@@ -629,10 +657,18 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        /// <summary>True for the area the manager added to a form that had none.</summary>
+        internal bool AutoCreated { get; set; }
+
         /// <inheritdoc/>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            if (AutoCreated)
+            {
+                // last in z-order, so it docks first: above every other docked control
+                SendToBack();
+            }
             if (_manager != null)
             {
                 _manager.Rebuild();
