@@ -127,7 +127,7 @@ namespace MELDADEX.APP.Resources
         public static string APPRESTARTMSG { get { return ResourceManager.GetString("APPRESTARTMSG", _resourceCulture); } }
         /// <summary>Looks up "Is the order correct?".</summary>
         public static string ASK_CORRECT_ORDER_MSG { get { return ResourceManager.GetString("ASK_CORRECT_ORDER_MSG", _resourceCulture); } }
-        /// <summary>Looks up "Assembly Itemlc".</summary>
+        /// <summary>Looks up "Assembly Item Lookup Code".</summary>
         public static string ASSEMBLY_ITEMLC { get { return ResourceManager.GetString("ASSEMBLY_ITEMLC", _resourceCulture); } }
         /// <summary>Looks up "Delete".</summary>
         public static string ATN_Delete { get { return ResourceManager.GetString("ATN_Delete", _resourceCulture); } }
@@ -143,7 +143,7 @@ namespace MELDADEX.APP.Resources
         public static string AUTO_SHIPPING { get { return ResourceManager.GetString("AUTO_SHIPPING", _resourceCulture); } }
         /// <summary>Looks up "Batch".</summary>
         public static string BATCH_FORM_CAPTION { get { return ResourceManager.GetString("BATCH_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Batchcard".</summary>
+        /// <summary>Looks up "Batch Card".</summary>
         public static string BATCHCARD_FORM_CAPTION { get { return ResourceManager.GetString("BATCHCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Attribute Lookup Code".</summary>
         public static string BTN_ATTR_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_ATTR_LOOKUP_CODE", _resourceCulture); } }
@@ -197,7 +197,7 @@ namespace MELDADEX.APP.Resources
         public static string CARD_EXT_DESC { get { return ResourceManager.GetString("CARD_EXT_DESC", _resourceCulture); } }
         /// <summary>Looks up "Card Tax Code".</summary>
         public static string CARD_TAX_CODE { get { return ResourceManager.GetString("CARD_TAX_CODE", _resourceCulture); } }
-        /// <summary>Looks up "Categorycode".</summary>
+        /// <summary>Looks up "Category Code".</summary>
         public static string CATEGORYCODE { get { return ResourceManager.GetString("CATEGORYCODE", _resourceCulture); } }
         /// <summary>Looks up "Check New Check".</summary>
         public static string CHECK_NEW_CHECK { get { return ResourceManager.GetString("CHECK_NEW_CHECK", _resourceCulture); } }
@@ -239,7 +239,7 @@ namespace MELDADEX.APP.Resources
         public static string CHK_ITEM_ON_SALE { get { return ResourceManager.GetString("CHK_ITEM_ON_SALE", _resourceCulture); } }
         /// <summary>Looks up "Kit Reorder".</summary>
         public static string CHK_KIT_REORDER { get { return ResourceManager.GetString("CHK_KIT_REORDER", _resourceCulture); } }
-        /// <summary>Looks up "Landed Cost Recv Merchandise".</summary>
+        /// <summary>Looks up "Landed Cost Recv Merch and is E".</summary>
         public static string CHK_LANDED_COST_RECV_MERCHANDISE { get { return ResourceManager.GetString("CHK_LANDED_COST_RECV_MERCHANDISE", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Items".</summary>
         public static string CHK_LOT_MAT_ITEMS { get { return ResourceManager.GetString("CHK_LOT_MAT_ITEMS", _resourceCulture); } }
@@ -281,7 +281,7 @@ namespace MELDADEX.APP.Resources
         public static string CMD_CLOSE { get { return ResourceManager.GetString("CMD_CLOSE", _resourceCulture); } }
         /// <summary>Looks up "Commit".</summary>
         public static string CMD_COMMIT { get { return ResourceManager.GetString("CMD_COMMIT", _resourceCulture); } }
-        /// <summary>Looks up "Create Compo".</summary>
+        /// <summary>Looks up "Create Component".</summary>
         public static string CMD_CREATE_COMPO { get { return ResourceManager.GetString("CMD_CREATE_COMPO", _resourceCulture); } }
         /// <summary>Looks up "Finish".</summary>
         public static string CMD_FINISH { get { return ResourceManager.GetString("CMD_FINISH", _resourceCulture); } }
@@ -301,9 +301,9 @@ namespace MELDADEX.APP.Resources
         public static string CMD_PROPERTY { get { return ResourceManager.GetString("CMD_PROPERTY", _resourceCulture); } }
         /// <summary>Looks up "Quick Scan".</summary>
         public static string CMD_QUICK_SCAN { get { return ResourceManager.GetString("CMD_QUICK_SCAN", _resourceCulture); } }
-        /// <summary>Looks up "Remove All".</summary>
+        /// <summary>Looks up "Re Move All".</summary>
         public static string CMD_REMOVE_ALL { get { return ResourceManager.GetString("CMD_REMOVE_ALL", _resourceCulture); } }
-        /// <summary>Looks up "Revaluatepo".</summary>
+        /// <summary>Looks up "R Evaluate PO".</summary>
         public static string CMD_REVALUATEPO { get { return ResourceManager.GetString("CMD_REVALUATEPO", _resourceCulture); } }
         /// <summary>Looks up "Run".</summary>
         public static string CMD_RUN { get { return ResourceManager.GetString("CMD_RUN", _resourceCulture); } }
@@ -339,7 +339,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_CAP_COUNT_DATE { get { return ResourceManager.GetString("COL_CAP_COUNT_DATE", _resourceCulture); } }
         /// <summary>Looks up "Currency".</summary>
         public static string COL_CAP_CURR { get { return ResourceManager.GetString("COL_CAP_CURR", _resourceCulture); } }
-        /// <summary>Looks up "Delverystatus".</summary>
+        /// <summary>Looks up "Delete Very Status".</summary>
         public static string COL_CAP_DELVERYSTATUS { get { return ResourceManager.GetString("COL_CAP_DELVERYSTATUS", _resourceCulture); } }
         /// <summary>Looks up "Department".</summary>
         public static string COL_CAP_DEPT { get { return ResourceManager.GetString("COL_CAP_DEPT", _resourceCulture); } }
@@ -351,7 +351,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_CAP_EXT_DOC_NO { get { return ResourceManager.GetString("COL_CAP_EXT_DOC_NO", _resourceCulture); } }
         /// <summary>Looks up "Invoice Cost".</summary>
         public static string COL_CAP_INVOICE_COST { get { return ResourceManager.GetString("COL_CAP_INVOICE_COST", _resourceCulture); } }
-        /// <summary>Looks up "Invoicestatus".</summary>
+        /// <summary>Looks up "Invoice Status".</summary>
         public static string COL_CAP_INVOICESTATUS { get { return ResourceManager.GetString("COL_CAP_INVOICESTATUS", _resourceCulture); } }
         /// <summary>Looks up "Limit Base On".</summary>
         public static string COL_CAP_LIMIT_BASE_ON { get { return ResourceManager.GetString("COL_CAP_LIMIT_BASE_ON", _resourceCulture); } }
@@ -371,17 +371,17 @@ namespace MELDADEX.APP.Resources
         public static string COL_CAP_NEW_PRICE { get { return ResourceManager.GetString("COL_CAP_NEW_PRICE", _resourceCulture); } }
         /// <summary>Looks up "Opened".</summary>
         public static string COL_CAP_OPENED { get { return ResourceManager.GetString("COL_CAP_OPENED", _resourceCulture); } }
-        /// <summary>Looks up "Orderno".</summary>
+        /// <summary>Looks up "Order No.".</summary>
         public static string COL_CAP_ORDERNO { get { return ResourceManager.GetString("COL_CAP_ORDERNO", _resourceCulture); } }
         /// <summary>Looks up "Posting Date".</summary>
         public static string COL_CAP_POSTING_DATE { get { return ResourceManager.GetString("COL_CAP_POSTING_DATE", _resourceCulture); } }
         /// <summary>Looks up "Price".</summary>
         public static string COL_CAP_PRICE { get { return ResourceManager.GetString("COL_CAP_PRICE", _resourceCulture); } }
-        /// <summary>Looks up "Pricea".</summary>
+        /// <summary>Looks up "Price A".</summary>
         public static string COL_CAP_PRICEA { get { return ResourceManager.GetString("COL_CAP_PRICEA", _resourceCulture); } }
-        /// <summary>Looks up "Priceb".</summary>
+        /// <summary>Looks up "Price B".</summary>
         public static string COL_CAP_PRICEB { get { return ResourceManager.GetString("COL_CAP_PRICEB", _resourceCulture); } }
-        /// <summary>Looks up "Pricec".</summary>
+        /// <summary>Looks up "Price C".</summary>
         public static string COL_CAP_PRICEC { get { return ResourceManager.GetString("COL_CAP_PRICEC", _resourceCulture); } }
         /// <summary>Looks up "Quantity Avil".</summary>
         public static string COL_CAP_QTY_AVIL { get { return ResourceManager.GetString("COL_CAP_QTY_AVIL", _resourceCulture); } }
@@ -433,9 +433,9 @@ namespace MELDADEX.APP.Resources
         public static string COL_Caption_BuydownQuantity { get { return ResourceManager.GetString("COL_Caption_BuydownQuantity", _resourceCulture); } }
         /// <summary>Looks up "Cost".</summary>
         public static string COL_CAPTION_COST { get { return ResourceManager.GetString("COL_CAPTION_COST", _resourceCulture); } }
-        /// <summary>Looks up "Item Is Available On Website".</summary>
+        /// <summary>Looks up "Item Is Available On We B Sit E".</summary>
         public static string COL_Caption_ItemIsAvailableOnWebsite { get { return ResourceManager.GetString("COL_Caption_ItemIsAvailableOnWebsite", _resourceCulture); } }
-        /// <summary>Looks up "Item Is Not Discountable At POS".</summary>
+        /// <summary>Looks up "Item Is Not Discount Able At POS".</summary>
         public static string COL_Caption_ItemIsNotDiscountableAtPOS { get { return ResourceManager.GetString("COL_Caption_ItemIsNotDiscountableAtPOS", _resourceCulture); } }
         /// <summary>Looks up "Item Is Taxable".</summary>
         public static string COL_Caption_ItemIsTaxable { get { return ResourceManager.GetString("COL_Caption_ItemIsTaxable", _resourceCulture); } }
@@ -443,7 +443,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_Caption_MayNotBePlacedOnPurchaseOrder { get { return ResourceManager.GetString("COL_Caption_MayNotBePlacedOnPurchaseOrder", _resourceCulture); } }
         /// <summary>Looks up "Price Must Be Entered At POS".</summary>
         public static string COL_Caption_PriceMustBeEnteredAtPOS { get { return ResourceManager.GetString("COL_Caption_PriceMustBeEnteredAtPOS", _resourceCulture); } }
-        /// <summary>Looks up "Promotional Cost".</summary>
+        /// <summary>Looks up "Promotion Al Cost".</summary>
         public static string COL_CAPTION_PROMOTIONAL_COST { get { return ResourceManager.GetString("COL_CAPTION_PROMOTIONAL_COST", _resourceCulture); } }
         /// <summary>Looks up "Quantity Discount".</summary>
         public static string COL_Caption_QuantityDiscount { get { return ResourceManager.GetString("COL_Caption_QuantityDiscount", _resourceCulture); } }
@@ -453,19 +453,19 @@ namespace MELDADEX.APP.Resources
         public static string COL_CAPTION_REORDER_POINT { get { return ResourceManager.GetString("COL_CAPTION_REORDER_POINT", _resourceCulture); } }
         /// <summary>Looks up "Replacement Cost".</summary>
         public static string COL_CAPTION_REPLACEMENT_COST { get { return ResourceManager.GetString("COL_CAPTION_REPLACEMENT_COST", _resourceCulture); } }
-        /// <summary>Looks up "Restock Level".</summary>
+        /// <summary>Looks up "Re Stock Level".</summary>
         public static string COL_CAPTION_RESTOCK_LEVEL { get { return ResourceManager.GetString("COL_CAPTION_RESTOCK_LEVEL", _resourceCulture); } }
         /// <summary>Looks up "Tare Weight".</summary>
         public static string COL_CAPTION_TARE_WEIGHT { get { return ResourceManager.GetString("COL_CAPTION_TARE_WEIGHT", _resourceCulture); } }
         /// <summary>Looks up "Type".</summary>
         public static string COL_CAPTION_TYPE { get { return ResourceManager.GetString("COL_CAPTION_TYPE", _resourceCulture); } }
-        /// <summary>Looks up "Cashierright".</summary>
+        /// <summary>Looks up "Cashier Right".</summary>
         public static string COL_CASHIERRIGHT { get { return ResourceManager.GetString("COL_CASHIERRIGHT", _resourceCulture); } }
         /// <summary>Looks up "Catg".</summary>
         public static string COL_CATG { get { return ResourceManager.GetString("COL_CATG", _resourceCulture); } }
         /// <summary>Looks up "City".</summary>
         public static string COL_CITY { get { return ResourceManager.GetString("COL_CITY", _resourceCulture); } }
-        /// <summary>Looks up "Company".</summary>
+        /// <summary>Looks up "Comp Any".</summary>
         public static string COL_COMPANY { get { return ResourceManager.GetString("COL_COMPANY", _resourceCulture); } }
         /// <summary>Looks up "Contact".</summary>
         public static string COL_CONTACT { get { return ResourceManager.GetString("COL_CONTACT", _resourceCulture); } }
@@ -473,7 +473,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_COUNTED { get { return ResourceManager.GetString("COL_COUNTED", _resourceCulture); } }
         /// <summary>Looks up "Country".</summary>
         public static string COL_COUNTRY { get { return ResourceManager.GetString("COL_COUNTRY", _resourceCulture); } }
-        /// <summary>Looks up "Customerid".</summary>
+        /// <summary>Looks up "Customer ID".</summary>
         public static string COL_CUSTOMERID { get { return ResourceManager.GetString("COL_CUSTOMERID", _resourceCulture); } }
         /// <summary>Looks up "Date Posted".</summary>
         public static string COL_DATE_POSTED { get { return ResourceManager.GetString("COL_DATE_POSTED", _resourceCulture); } }
@@ -483,7 +483,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_DELTAS { get { return ResourceManager.GetString("COL_DELTAS", _resourceCulture); } }
         /// <summary>Looks up "Department".</summary>
         public static string COL_DEPT { get { return ResourceManager.GetString("COL_DEPT", _resourceCulture); } }
-        /// <summary>Looks up "Dont Order".</summary>
+        /// <summary>Looks up "Don't Order".</summary>
         public static string COL_DONT_ORDER { get { return ResourceManager.GetString("COL_DONT_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Email".</summary>
         public static string COL_EMAIL { get { return ResourceManager.GetString("COL_EMAIL", _resourceCulture); } }
@@ -541,17 +541,17 @@ namespace MELDADEX.APP.Resources
         public static string COL_S { get { return ResourceManager.GetString("COL_S", _resourceCulture); } }
         /// <summary>Looks up "Sale Schedule".</summary>
         public static string COL_SALE_SCHEDULE { get { return ResourceManager.GetString("COL_SALE_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Shiptocity".</summary>
+        /// <summary>Looks up "Ship to City".</summary>
         public static string COL_SHIPTOCITY { get { return ResourceManager.GetString("COL_SHIPTOCITY", _resourceCulture); } }
-        /// <summary>Looks up "Shiptocountry".</summary>
+        /// <summary>Looks up "Ship to Country".</summary>
         public static string COL_SHIPTOCOUNTRY { get { return ResourceManager.GetString("COL_SHIPTOCOUNTRY", _resourceCulture); } }
         /// <summary>Looks up "Shiptostate".</summary>
         public static string COL_SHIPTOSTATE { get { return ResourceManager.GetString("COL_SHIPTOSTATE", _resourceCulture); } }
-        /// <summary>Looks up "Shiptozipcode".</summary>
+        /// <summary>Looks up "Ship to Zip Code".</summary>
         public static string COL_SHIPTOZIPCODE { get { return ResourceManager.GetString("COL_SHIPTOZIPCODE", _resourceCulture); } }
         /// <summary>Looks up "State".</summary>
         public static string COL_STATE { get { return ResourceManager.GetString("COL_STATE", _resourceCulture); } }
-        /// <summary>Looks up "Storeid".</summary>
+        /// <summary>Looks up "Store ID".</summary>
         public static string COL_STOREID { get { return ResourceManager.GetString("COL_STOREID", _resourceCulture); } }
         /// <summary>Looks up "Supplier Inventory No.".</summary>
         public static string COL_SUPP_INV_NO { get { return ResourceManager.GetString("COL_SUPP_INV_NO", _resourceCulture); } }
@@ -581,11 +581,11 @@ namespace MELDADEX.APP.Resources
         public static string CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_OPTION { get { return ResourceManager.GetString("CONFIG_OPTION_PURCHASE_ORDER_SHOW_HIDE_OPTION", _resourceCulture); } }
         /// <summary>Looks up "Config Option Supplier Cost Update Description".</summary>
         public static string CONFIG_OPTION_SUPP_COST_UPDATE_DESCRIPTION { get { return ResourceManager.GetString("CONFIG_OPTION_SUPP_COST_UPDATE_DESCRIPTION", _resourceCulture); } }
-        /// <summary>Looks up "Config Option Update Supplier Cost Taxrate From PO".</summary>
+        /// <summary>Looks up "Config Option Update Supplier Cost Tax Rate From PO".</summary>
         public static string CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO { get { return ResourceManager.GetString("CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO", _resourceCulture); } }
         /// <summary>Looks up "Confirm Item Save".</summary>
         public static string CONFIRM_ITEM_SAVE { get { return ResourceManager.GetString("CONFIRM_ITEM_SAVE", _resourceCulture); } }
-        /// <summary>Looks up "Connect TO HQ".</summary>
+        /// <summary>Looks up "C on N E C T TO HQ".</summary>
         public static string CONNECT_TO_HQ { get { return ResourceManager.GetString("CONNECT_TO_HQ", _resourceCulture); } }
         /// <summary>Looks up "Constant 1".</summary>
         public static string CONSTANT1 { get { return ResourceManager.GetString("CONSTANT1", _resourceCulture); } }
@@ -599,17 +599,17 @@ namespace MELDADEX.APP.Resources
         public static string CTL_LOC_GRID1 { get { return ResourceManager.GetString("CTL_LOC_GRID1", _resourceCulture); } }
         /// <summary>Looks up "Ctl Std Flt Af".</summary>
         public static string CTL_STD_FLT_AF { get { return ResourceManager.GetString("CTL_STD_FLT_AF", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Alphanum Az Az 09".</summary>
+        /// <summary>Looks up "C T L User Field Alpha Number Az Az 09".</summary>
         public static string CTLUSERFIELD_ALPHANUM_AZ__az_09 { get { return ResourceManager.GetString("CTLUSERFIELD_ALPHANUM_AZ__az_09", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Lowercase Alphanum Az 09".</summary>
+        /// <summary>Looks up "C T L User Field Lower Case Alpha Number Az 09".</summary>
         public static string CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Lowercase Az".</summary>
+        /// <summary>Looks up "C T L User Field Lower Case Az".</summary>
         public static string CTLUSERFIELD_LOWERCASE_az { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_az", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Numbers 09".</summary>
+        /// <summary>Looks up "C T L User Field Numbers 09".</summary>
         public static string CTLUSERFIELD_NUMBERS_09 { get { return ResourceManager.GetString("CTLUSERFIELD_NUMBERS_09", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Uppercase Alphanum Az 09".</summary>
+        /// <summary>Looks up "C T L User Field Uppercase Alpha Number Az 09".</summary>
         public static string CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
-        /// <summary>Looks up "Ctluserfield Uppercase Az".</summary>
+        /// <summary>Looks up "C T L User Field Uppercase Az".</summary>
         public static string CTLUSERFIELD_UPPERCASE_AZ { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_AZ", _resourceCulture); } }
         /// <summary>Looks up "Customer Account Number".</summary>
         public static string CUST_ACC_NUM { get { return ResourceManager.GetString("CUST_ACC_NUM", _resourceCulture); } }
@@ -623,7 +623,7 @@ namespace MELDADEX.APP.Resources
         public static string CUST_LBL_VOUCHER { get { return ResourceManager.GetString("CUST_LBL_VOUCHER", _resourceCulture); } }
         /// <summary>Looks up "Additional".</summary>
         public static string CUST_TAB_ADDITIONAL { get { return ResourceManager.GetString("CUST_TAB_ADDITIONAL", _resourceCulture); } }
-        /// <summary>Looks up "Custoptional".</summary>
+        /// <summary>Looks up "Customer Optional".</summary>
         public static string CUST_TAB_CUSTOPTIONAL { get { return ResourceManager.GetString("CUST_TAB_CUSTOPTIONAL", _resourceCulture); } }
         /// <summary>Looks up "Date Ddmmyy".</summary>
         public static string DATE_DDMMYY { get { return ResourceManager.GetString("DATE_DDMMYY", _resourceCulture); } }
@@ -631,9 +631,9 @@ namespace MELDADEX.APP.Resources
         public static string DEPT_CODE { get { return ResourceManager.GetString("DEPT_CODE", _resourceCulture); } }
         /// <summary>Looks up "Description".</summary>
         public static string DESCRIPTION_CAPTION { get { return ResourceManager.GetString("DESCRIPTION_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Discount Mixmatch Percentoff".</summary>
+        /// <summary>Looks up "Discount Mix Match Percent Off".</summary>
         public static string DISCOUNT_MIXMATCH_PERCENTOFF { get { return ResourceManager.GetString("DISCOUNT_MIXMATCH_PERCENTOFF", _resourceCulture); } }
-        /// <summary>Looks up "Discount Mixmatch Unitprice".</summary>
+        /// <summary>Looks up "Discount Mix Match Unit Price".</summary>
         public static string DISCOUNT_MIXMATCH_UNITPRICE { get { return ResourceManager.GetString("DISCOUNT_MIXMATCH_UNITPRICE", _resourceCulture); } }
         /// <summary>Looks up "Discount Option 1".</summary>
         public static string DISCOUNT_OPTION1_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION1_LBL", _resourceCulture); } }
@@ -643,9 +643,9 @@ namespace MELDADEX.APP.Resources
         public static string DISCOUNT_OPTION3_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION3_LBL", _resourceCulture); } }
         /// <summary>Looks up "Discount Option 4".</summary>
         public static string DISCOUNT_OPTION4_LBL { get { return ResourceManager.GetString("DISCOUNT_OPTION4_LBL", _resourceCulture); } }
-        /// <summary>Looks up "Discount Xy Percentoff".</summary>
+        /// <summary>Looks up "Discount Xy Percent Off".</summary>
         public static string DISCOUNT_XY_PERCENTOFF { get { return ResourceManager.GetString("DISCOUNT_XY_PERCENTOFF", _resourceCulture); } }
-        /// <summary>Looks up "Discount Xy Unitprice".</summary>
+        /// <summary>Looks up "Discount Xy Unit Price".</summary>
         public static string DISCOUNT_XY_UNITPRICE { get { return ResourceManager.GetString("DISCOUNT_XY_UNITPRICE", _resourceCulture); } }
         /// <summary>Looks up "Display Out Of Stock".</summary>
         public static string DISPLAY_OUT_OF_STOCK { get { return ResourceManager.GetString("DISPLAY_OUT_OF_STOCK", _resourceCulture); } }
@@ -655,15 +655,15 @@ namespace MELDADEX.APP.Resources
         public static string DO_NOT_ALLOW_TO_EDIT_iTEM_COST { get { return ResourceManager.GetString("DO_NOT_ALLOW_TO_EDIT_iTEM_COST", _resourceCulture); } }
         /// <summary>Looks up "Donot Allow Sale Items Out Of Stock".</summary>
         public static string DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK { get { return ResourceManager.GetString("DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK", _resourceCulture); } }
-        /// <summary>Looks up "Dont Remb List Sorts".</summary>
+        /// <summary>Looks up "Don't Remember List Sorts".</summary>
         public static string DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("DONT_REMB_LIST_SORTS", _resourceCulture); } }
-        /// <summary>Looks up "Dont Round Food Stamps".</summary>
+        /// <summary>Looks up "Don't Round Food Stamps".</summary>
         public static string DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
-        /// <summary>Looks up "Eanble Back Order".</summary>
+        /// <summary>Looks up "Ean B L E Back Order".</summary>
         public static string EANBLE_BACK_ORDER { get { return ResourceManager.GetString("EANBLE_BACK_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Enable Force Logon Each Sale".</summary>
         public static string ENABLE_FORCE_LOGON_EACH_SALE { get { return ResourceManager.GetString("ENABLE_FORCE_LOGON_EACH_SALE", _resourceCulture); } }
-        /// <summary>Looks up "Enable Globle Customer".</summary>
+        /// <summary>Looks up "Enable Global Customer".</summary>
         public static string ENABLE_GLOBLE_CUST { get { return ResourceManager.GetString("ENABLE_GLOBLE_CUST", _resourceCulture); } }
         /// <summary>Looks up "Enable Rms Network Service".</summary>
         public static string ENABLE_RMS_NETWORK_SERVICE { get { return ResourceManager.GetString("ENABLE_RMS_NETWORK_SERVICE", _resourceCulture); } }
@@ -679,13 +679,13 @@ namespace MELDADEX.APP.Resources
         public static string ERR_MSG_STORE_CANNOT_SAME { get { return ResourceManager.GetString("ERR_MSG_STORE_CANNOT_SAME", _resourceCulture); } }
         /// <summary>Looks up "Unique combination.".</summary>
         public static string ERR_UNIQUE_COMBINATION { get { return ResourceManager.GetString("ERR_UNIQUE_COMBINATION", _resourceCulture); } }
-        /// <summary>Looks up "Error Getdatareader".</summary>
+        /// <summary>Looks up "Error Get Data Reader".</summary>
         public static string ERROR_GETDATAREADER { get { return ResourceManager.GetString("ERROR_GETDATAREADER", _resourceCulture); } }
         /// <summary>Looks up "Do you want to exit the application?".</summary>
         public static string EXITMSG { get { return ResourceManager.GetString("EXITMSG", _resourceCulture); } }
         /// <summary>Looks up "Item Category".</summary>
         public static string FLD_ITEM_CAT { get { return ResourceManager.GetString("FLD_ITEM_CAT", _resourceCulture); } }
-        /// <summary>Looks up "Item Lc".</summary>
+        /// <summary>Looks up "Item Lookup Code".</summary>
         public static string FLD_ITEM_LC { get { return ResourceManager.GetString("FLD_ITEM_LC", _resourceCulture); } }
         /// <summary>Looks up "Item Quantity".</summary>
         public static string FLD_ITEM_QTY { get { return ResourceManager.GetString("FLD_ITEM_QTY", _resourceCulture); } }
@@ -711,9 +711,9 @@ namespace MELDADEX.APP.Resources
         public static string FRM_ITEM_COST { get { return ResourceManager.GetString("FRM_ITEM_COST", _resourceCulture); } }
         /// <summary>Looks up "List Search 2".</summary>
         public static string FRM_LIST_SEARCH2 { get { return ResourceManager.GetString("FRM_LIST_SEARCH2", _resourceCulture); } }
-        /// <summary>Looks up "Listset".</summary>
+        /// <summary>Looks up "List Set".</summary>
         public static string FRM_LISTSET { get { return ResourceManager.GetString("FRM_LISTSET", _resourceCulture); } }
-        /// <summary>Looks up "Listview".</summary>
+        /// <summary>Looks up "List View".</summary>
         public static string FRM_LISTVIEW { get { return ResourceManager.GetString("FRM_LISTVIEW", _resourceCulture); } }
         /// <summary>Looks up "Name Account".</summary>
         public static string FRM_NAME_ACCOUNT { get { return ResourceManager.GetString("FRM_NAME_ACCOUNT", _resourceCulture); } }
@@ -735,7 +735,7 @@ namespace MELDADEX.APP.Resources
         public static string FRM_PRICERND_TXT_006 { get { return ResourceManager.GetString("FRM_PRICERND_TXT_006", _resourceCulture); } }
         /// <summary>Looks up "Name".</summary>
         public static string FRM_PSW_TXT_NAME { get { return ResourceManager.GetString("FRM_PSW_TXT_NAME", _resourceCulture); } }
-        /// <summary>Looks up "Reindex".</summary>
+        /// <summary>Looks up "Re Index".</summary>
         public static string FRM_REINDEX { get { return ResourceManager.GetString("FRM_REINDEX", _resourceCulture); } }
         /// <summary>Looks up "Select Code".</summary>
         public static string FRM_SELECT_CODE { get { return ResourceManager.GetString("FRM_SELECT_CODE", _resourceCulture); } }
@@ -745,7 +745,7 @@ namespace MELDADEX.APP.Resources
         public static string FRM_TITLE_NEW_QUERY { get { return ResourceManager.GetString("FRM_TITLE_NEW_QUERY", _resourceCulture); } }
         /// <summary>Looks up "The settings have changed. The application will now restart.".</summary>
         public static string GLOBLE_APP_RESTART { get { return ResourceManager.GetString("GLOBLE_APP_RESTART", _resourceCulture); } }
-        /// <summary>Looks up "Grb Salesrepr Comm".</summary>
+        /// <summary>Looks up "Sales Rep R Comm".</summary>
         public static string GRB_SALESREPR_COMM { get { return ResourceManager.GetString("GRB_SALESREPR_COMM", _resourceCulture); } }
         /// <summary>Looks up "Grid Header Batch".</summary>
         public static string GRID_HEADER_BATCH { get { return ResourceManager.GetString("GRID_HEADER_BATCH", _resourceCulture); } }
@@ -759,7 +759,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_CAPTION_MANAGE_KITS { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_KITS", _resourceCulture); } }
         /// <summary>Looks up "Manage Serials".</summary>
         public static string GRP_CAPTION_MANAGE_SERIALS { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SERIALS", _resourceCulture); } }
-        /// <summary>Looks up "Manage Substi".</summary>
+        /// <summary>Looks up "Manage Substitutes".</summary>
         public static string GRP_CAPTION_MANAGE_SUBSTI { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SUBSTI", _resourceCulture); } }
         /// <summary>Looks up "Manage Supplier".</summary>
         public static string GRP_CAPTION_MANAGE_SUPP { get { return ResourceManager.GetString("GRP_CAPTION_MANAGE_SUPP", _resourceCulture); } }
@@ -767,7 +767,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_COMMISSION_BASIS { get { return ResourceManager.GetString("GRP_COMMISSION_BASIS", _resourceCulture); } }
         /// <summary>Looks up "Commission Schedule".</summary>
         public static string GRP_COMMISSION_SCHEDULE { get { return ResourceManager.GetString("GRP_COMMISSION_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Import File Specification".</summary>
+        /// <summary>Looks up "Import File Specific a TI on".</summary>
         public static string GRP_IMPORT_FILE_SPECIFICATION { get { return ResourceManager.GetString("GRP_IMPORT_FILE_SPECIFICATION", _resourceCulture); } }
         /// <summary>Looks up "Item Lookup Codes".</summary>
         public static string GRP_ITEM_LOOKUP_CODES { get { return ResourceManager.GetString("GRP_ITEM_LOOKUP_CODES", _resourceCulture); } }
@@ -775,7 +775,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_LAST_COUNTED { get { return ResourceManager.GetString("GRP_LAST_COUNTED", _resourceCulture); } }
         /// <summary>Looks up "Number Of Label Per Item".</summary>
         public static string GRP_NUM_OF_LABEL_PER_ITEM { get { return ResourceManager.GetString("GRP_NUM_OF_LABEL_PER_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Order Guidence".</summary>
+        /// <summary>Looks up "Order Guid En C E".</summary>
         public static string GRP_ORDER_GUIDENCE { get { return ResourceManager.GetString("GRP_ORDER_GUIDENCE", _resourceCulture); } }
         /// <summary>Looks up "Over Limit".</summary>
         public static string GRP_OVER_LIMIT { get { return ResourceManager.GetString("GRP_OVER_LIMIT", _resourceCulture); } }
@@ -785,7 +785,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_SALES_HISTORY { get { return ResourceManager.GetString("GRP_SALES_HISTORY", _resourceCulture); } }
         /// <summary>Looks up "Selection Opt".</summary>
         public static string GRP_SELECTION_OPT { get { return ResourceManager.GetString("GRP_SELECTION_OPT", _resourceCulture); } }
-        /// <summary>Looks up "Grpbox Options".</summary>
+        /// <summary>Looks up "G R P Box Options".</summary>
         public static string GRPBOX_OPTIONS { get { return ResourceManager.GetString("GRPBOX_OPTIONS", _resourceCulture); } }
         /// <summary>Looks up "Hist Posted Rcpts".</summary>
         public static string HIST_POSTED_RCPTS { get { return ResourceManager.GetString("HIST_POSTED_RCPTS", _resourceCulture); } }
@@ -817,57 +817,57 @@ namespace MELDADEX.APP.Resources
         public static string INVOICE_LBL_COMMENT { get { return ResourceManager.GetString("INVOICE_LBL_COMMENT", _resourceCulture); } }
         /// <summary>Looks up "Cur".</summary>
         public static string INVOICE_LBL_CUR { get { return ResourceManager.GetString("INVOICE_LBL_CUR", _resourceCulture); } }
-        /// <summary>Looks up "Delitemcost".</summary>
+        /// <summary>Looks up "Delete Item Cost".</summary>
         public static string INVOICE_LBL_DELITEMCOST { get { return ResourceManager.GetString("INVOICE_LBL_DELITEMCOST", _resourceCulture); } }
-        /// <summary>Looks up "Deliveryno".</summary>
+        /// <summary>Looks up "Delivery No.".</summary>
         public static string INVOICE_LBL_DELIVERYNO { get { return ResourceManager.GetString("INVOICE_LBL_DELIVERYNO", _resourceCulture); } }
         /// <summary>Looks up "Inventory Amount".</summary>
         public static string INVOICE_LBL_INV_AMT { get { return ResourceManager.GetString("INVOICE_LBL_INV_AMT", _resourceCulture); } }
         /// <summary>Looks up "Inventory Dt".</summary>
         public static string INVOICE_LBL_INV_DT { get { return ResourceManager.GetString("INVOICE_LBL_INV_DT", _resourceCulture); } }
-        /// <summary>Looks up "Invdis".</summary>
+        /// <summary>Looks up "Inventory Discounts".</summary>
         public static string INVOICE_LBL_INVDIS { get { return ResourceManager.GetString("INVOICE_LBL_INVDIS", _resourceCulture); } }
-        /// <summary>Looks up "Invoiceno".</summary>
+        /// <summary>Looks up "Invoice No.".</summary>
         public static string INVOICE_LBL_INVOICENO { get { return ResourceManager.GetString("INVOICE_LBL_INVOICENO", _resourceCulture); } }
-        /// <summary>Looks up "Invoicestatus".</summary>
+        /// <summary>Looks up "Invoice Status".</summary>
         public static string INVOICE_LBL_INVOICESTATUS { get { return ResourceManager.GetString("INVOICE_LBL_INVOICESTATUS", _resourceCulture); } }
-        /// <summary>Looks up "Itemcost".</summary>
+        /// <summary>Looks up "Item Cost".</summary>
         public static string INVOICE_LBL_ITEMCOST { get { return ResourceManager.GetString("INVOICE_LBL_ITEMCOST", _resourceCulture); } }
-        /// <summary>Looks up "Localcur".</summary>
+        /// <summary>Looks up "Loc a Lookup Code U R".</summary>
         public static string INVOICE_LBL_LOCALCUR { get { return ResourceManager.GetString("INVOICE_LBL_LOCALCUR", _resourceCulture); } }
-        /// <summary>Looks up "Postingdt".</summary>
+        /// <summary>Looks up "Posting Dt".</summary>
         public static string INVOICE_LBL_POSTINGDT { get { return ResourceManager.GetString("INVOICE_LBL_POSTINGDT", _resourceCulture); } }
         /// <summary>Looks up "Purchaser".</summary>
         public static string INVOICE_LBL_PURCHASER { get { return ResourceManager.GetString("INVOICE_LBL_PURCHASER", _resourceCulture); } }
-        /// <summary>Looks up "Qtydelni".</summary>
+        /// <summary>Looks up "Quantity Delete N I".</summary>
         public static string INVOICE_LBL_QTYDELNI { get { return ResourceManager.GetString("INVOICE_LBL_QTYDELNI", _resourceCulture); } }
-        /// <summary>Looks up "Referance".</summary>
+        /// <summary>Looks up "Refer An C E".</summary>
         public static string INVOICE_LBL_REFERANCE { get { return ResourceManager.GetString("INVOICE_LBL_REFERANCE", _resourceCulture); } }
-        /// <summary>Looks up "Salestax".</summary>
+        /// <summary>Looks up "Sales Tax".</summary>
         public static string INVOICE_LBL_SALESTAX { get { return ResourceManager.GetString("INVOICE_LBL_SALESTAX", _resourceCulture); } }
-        /// <summary>Looks up "Subtotal".</summary>
+        /// <summary>Looks up "Sub Total".</summary>
         public static string INVOICE_LBL_SUBTOTAL { get { return ResourceManager.GetString("INVOICE_LBL_SUBTOTAL", _resourceCulture); } }
-        /// <summary>Looks up "Suppinv No.".</summary>
+        /// <summary>Looks up "Supplier Inventory No.".</summary>
         public static string INVOICE_LBL_SUPPINV_NO { get { return ResourceManager.GetString("INVOICE_LBL_SUPPINV_NO", _resourceCulture); } }
-        /// <summary>Looks up "Suppliername".</summary>
+        /// <summary>Looks up "Supplier Name".</summary>
         public static string INVOICE_LBL_SUPPLIERNAME { get { return ResourceManager.GetString("INVOICE_LBL_SUPPLIERNAME", _resourceCulture); } }
         /// <summary>Looks up "Terms".</summary>
         public static string INVOICE_LBL_TERMS { get { return ResourceManager.GetString("INVOICE_LBL_TERMS", _resourceCulture); } }
-        /// <summary>Looks up "Invoiceitemcard".</summary>
+        /// <summary>Looks up "Invoice Item Card".</summary>
         public static string INVOICEITEMCARD_FORM_CAPTION { get { return ResourceManager.GetString("INVOICEITEMCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Details".</summary>
         public static string INVOICEITEMCARD_LBL_DETAILS { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_DETAILS", _resourceCulture); } }
-        /// <summary>Looks up "Extcost".</summary>
+        /// <summary>Looks up "Ext Cost".</summary>
         public static string INVOICEITEMCARD_LBL_EXTCOST { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_EXTCOST", _resourceCulture); } }
-        /// <summary>Looks up "Linedis".</summary>
+        /// <summary>Looks up "Line Discounts".</summary>
         public static string INVOICEITEMCARD_LBL_LINEDIS { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_LINEDIS", _resourceCulture); } }
-        /// <summary>Looks up "Lineno".</summary>
+        /// <summary>Looks up "Line No.".</summary>
         public static string INVOICEITEMCARD_LBL_LINENO { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_LINENO", _resourceCulture); } }
-        /// <summary>Looks up "Orderno".</summary>
+        /// <summary>Looks up "Order No.".</summary>
         public static string INVOICEITEMCARD_LBL_ORDERNO { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_ORDERNO", _resourceCulture); } }
-        /// <summary>Looks up "Ordernumber".</summary>
+        /// <summary>Looks up "Order Number".</summary>
         public static string INVOICEITEMCARD_LBL_ORDERNUMBER { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_ORDERNUMBER", _resourceCulture); } }
-        /// <summary>Looks up "Unitcost".</summary>
+        /// <summary>Looks up "Unit Cost".</summary>
         public static string INVOICEITEMCARD_LBL_UNITCOST { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_UNITCOST", _resourceCulture); } }
         /// <summary>Looks up "Invoices".</summary>
         public static string INVOICES_FORM_CAPTION { get { return ResourceManager.GetString("INVOICES_FORM_CAPTION", _resourceCulture); } }
@@ -877,33 +877,33 @@ namespace MELDADEX.APP.Resources
         public static string INVOICES_TAB_CAPTION2 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION2", _resourceCulture); } }
         /// <summary>Looks up "Caption 3".</summary>
         public static string INVOICES_TAB_CAPTION3 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION3", _resourceCulture); } }
-        /// <summary>Looks up "Item Barcode".</summary>
+        /// <summary>Looks up "Item Bar Code".</summary>
         public static string ITEM_BARCODE_CAPTION { get { return ResourceManager.GetString("ITEM_BARCODE_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Availqty".</summary>
+        /// <summary>Looks up "a Va I L Quantity".</summary>
         public static string ITEM_COLCAP_AVAILQTY { get { return ResourceManager.GetString("ITEM_COLCAP_AVAILQTY", _resourceCulture); } }
-        /// <summary>Looks up "Extdesc".</summary>
+        /// <summary>Looks up "Ext Description".</summary>
         public static string ITEM_COLCAP_EXTDESC { get { return ResourceManager.GetString("ITEM_COLCAP_EXTDESC", _resourceCulture); } }
-        /// <summary>Looks up "Itemlc".</summary>
+        /// <summary>Looks up "Item Lookup Code".</summary>
         public static string ITEM_COLCAP_ITEMLC { get { return ResourceManager.GetString("ITEM_COLCAP_ITEMLC", _resourceCulture); } }
-        /// <summary>Looks up "Itemty".</summary>
+        /// <summary>Looks up "Item Ty".</summary>
         public static string ITEM_COLCAP_ITEMTY { get { return ResourceManager.GetString("ITEM_COLCAP_ITEMTY", _resourceCulture); } }
-        /// <summary>Looks up "Lastcost".</summary>
+        /// <summary>Looks up "Last Cost".</summary>
         public static string ITEM_COLCAP_LASTCOST { get { return ResourceManager.GetString("ITEM_COLCAP_LASTCOST", _resourceCulture); } }
-        /// <summary>Looks up "Lastsold".</summary>
+        /// <summary>Looks up "Last Sold".</summary>
         public static string ITEM_COLCAP_LASTSOLD { get { return ResourceManager.GetString("ITEM_COLCAP_LASTSOLD", _resourceCulture); } }
-        /// <summary>Looks up "Pricea".</summary>
+        /// <summary>Looks up "Price A".</summary>
         public static string ITEM_COLCAP_PRICEA { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEA", _resourceCulture); } }
-        /// <summary>Looks up "Priceb".</summary>
+        /// <summary>Looks up "Price B".</summary>
         public static string ITEM_COLCAP_PRICEB { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEB", _resourceCulture); } }
-        /// <summary>Looks up "Pricec".</summary>
+        /// <summary>Looks up "Price C".</summary>
         public static string ITEM_COLCAP_PRICEC { get { return ResourceManager.GetString("ITEM_COLCAP_PRICEC", _resourceCulture); } }
-        /// <summary>Looks up "Subdesc 1".</summary>
+        /// <summary>Looks up "Sub Description 1".</summary>
         public static string ITEM_COLCAP_SUBDESC1 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC1", _resourceCulture); } }
-        /// <summary>Looks up "Subdesc 2".</summary>
+        /// <summary>Looks up "Sub Description 2".</summary>
         public static string ITEM_COLCAP_SUBDESC2 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC2", _resourceCulture); } }
-        /// <summary>Looks up "Subdesc 3".</summary>
+        /// <summary>Looks up "Sub Description 3".</summary>
         public static string ITEM_COLCAP_SUBDESC3 { get { return ResourceManager.GetString("ITEM_COLCAP_SUBDESC3", _resourceCulture); } }
-        /// <summary>Looks up "Supname".</summary>
+        /// <summary>Looks up "S Up Name".</summary>
         public static string ITEM_COLCAP_SUPNAME { get { return ResourceManager.GetString("ITEM_COLCAP_SUPNAME", _resourceCulture); } }
         /// <summary>Looks up "Item Lookup Code Has Been Assigned".</summary>
         public static string ITEM_LOOKUP_CODE_HAS_BEEN_ASSIGNED { get { return ResourceManager.GetString("ITEM_LOOKUP_CODE_HAS_BEEN_ASSIGNED", _resourceCulture); } }
@@ -913,73 +913,73 @@ namespace MELDADEX.APP.Resources
         public static string ITEM_MOVE_HIS_REPORT { get { return ResourceManager.GetString("ITEM_MOVE_HIS_REPORT", _resourceCulture); } }
         /// <summary>Looks up "Item Purch UOM".</summary>
         public static string ITEM_PURCH_UOM { get { return ResourceManager.GetString("ITEM_PURCH_UOM", _resourceCulture); } }
-        /// <summary>Looks up "Currencycode".</summary>
+        /// <summary>Looks up "Currency Code".</summary>
         public static string ITEMADDPRICE_LBL_CURRENCYCODE { get { return ResourceManager.GetString("ITEMADDPRICE_LBL_CURRENCYCODE", _resourceCulture); } }
-        /// <summary>Looks up "Supcost".</summary>
+        /// <summary>Looks up "S Up Cost".</summary>
         public static string ITEMADDPRICE_LBL_SUPCOST { get { return ResourceManager.GetString("ITEMADDPRICE_LBL_SUPCOST", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard".</summary>
+        /// <summary>Looks up "Item Card".</summary>
         public static string ITEMCARD_FORM_CAPTION { get { return ResourceManager.GetString("ITEMCARD_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Current".</summary>
+        /// <summary>Looks up "Current".</summary>
         public static string ITEMCARD_GRB_CURRENT { get { return ResourceManager.GetString("ITEMCARD_GRB_CURRENT", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb History".</summary>
+        /// <summary>Looks up "History".</summary>
         public static string ITEMCARD_GRB_HISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_HISTORY", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Kpidata".</summary>
+        /// <summary>Looks up "Kpi Data".</summary>
         public static string ITEMCARD_GRB_KPIDATA { get { return ResourceManager.GetString("ITEMCARD_GRB_KPIDATA", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Orderguidance".</summary>
+        /// <summary>Looks up "Order Guidance".</summary>
         public static string ITEMCARD_GRB_ORDERGUIDANCE { get { return ResourceManager.GetString("ITEMCARD_GRB_ORDERGUIDANCE", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Orderhistory".</summary>
+        /// <summary>Looks up "Order History".</summary>
         public static string ITEMCARD_GRB_ORDERHISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_ORDERHISTORY", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Reorder".</summary>
+        /// <summary>Looks up "Reorder".</summary>
         public static string ITEMCARD_GRB_REORDER { get { return ResourceManager.GetString("ITEMCARD_GRB_REORDER", _resourceCulture); } }
-        /// <summary>Looks up "Itemcard Grb Salehistory".</summary>
+        /// <summary>Looks up "Sale History".</summary>
         public static string ITEMCARD_GRB_SALEHISTORY { get { return ResourceManager.GetString("ITEMCARD_GRB_SALEHISTORY", _resourceCulture); } }
-        /// <summary>Looks up "Binloc".</summary>
+        /// <summary>Looks up "Bin Loc".</summary>
         public static string ITEMCARD_LBL_BINLOC { get { return ResourceManager.GetString("ITEMCARD_LBL_BINLOC", _resourceCulture); } }
-        /// <summary>Looks up "Childquantity".</summary>
+        /// <summary>Looks up "Child Quantity".</summary>
         public static string ITEMCARD_LBL_CHILDQUANTITY { get { return ResourceManager.GetString("ITEMCARD_LBL_CHILDQUANTITY", _resourceCulture); } }
-        /// <summary>Looks up "Childreorder".</summary>
+        /// <summary>Looks up "Child Reorder".</summary>
         public static string ITEMCARD_LBL_CHILDREORDER { get { return ResourceManager.GetString("ITEMCARD_LBL_CHILDREORDER", _resourceCulture); } }
         /// <summary>Looks up "Donotorder".</summary>
         public static string ITEMCARD_LBL_DONOTORDER { get { return ResourceManager.GetString("ITEMCARD_LBL_DONOTORDER", _resourceCulture); } }
         /// <summary>Looks up "Item Type".</summary>
         public static string ITEMCARD_LBL_ITEMTYPE { get { return ResourceManager.GetString("ITEMCARD_LBL_ITEMTYPE", _resourceCulture); } }
-        /// <summary>Looks up "Memberof".</summary>
+        /// <summary>Looks up "Member of".</summary>
         public static string ITEMCARD_LBL_MEMBEROF { get { return ResourceManager.GetString("ITEMCARD_LBL_MEMBEROF", _resourceCulture); } }
-        /// <summary>Looks up "Parentitem".</summary>
+        /// <summary>Looks up "Parent Item".</summary>
         public static string ITEMCARD_LBL_PARENTITEM { get { return ResourceManager.GetString("ITEMCARD_LBL_PARENTITEM", _resourceCulture); } }
-        /// <summary>Looks up "Purchaseuom".</summary>
+        /// <summary>Looks up "Purchase UOM".</summary>
         public static string ITEMCARD_LBL_PURCHASEUOM { get { return ResourceManager.GetString("ITEMCARD_LBL_PURCHASEUOM", _resourceCulture); } }
-        /// <summary>Looks up "Tarewt".</summary>
+        /// <summary>Looks up "Tare W T".</summary>
         public static string ITEMCARD_LBL_TAREWT { get { return ResourceManager.GetString("ITEMCARD_LBL_TAREWT", _resourceCulture); } }
-        /// <summary>Looks up "Unitofm".</summary>
+        /// <summary>Looks up "Unit of M".</summary>
         public static string ITEMCARD_LBL_UNITOFM { get { return ResourceManager.GetString("ITEMCARD_LBL_UNITOFM", _resourceCulture); } }
-        /// <summary>Looks up "Unmqty 1".</summary>
+        /// <summary>Looks up "U N M Quantity 1".</summary>
         public static string ITEMCARD_LBL_UNMQTY1 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY1", _resourceCulture); } }
-        /// <summary>Looks up "Unmqty 2".</summary>
+        /// <summary>Looks up "U N M Quantity 2".</summary>
         public static string ITEMCARD_LBL_UNMQTY2 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY2", _resourceCulture); } }
-        /// <summary>Looks up "Unmqty 3".</summary>
+        /// <summary>Looks up "U N M Quantity 3".</summary>
         public static string ITEMCARD_LBL_UNMQTY3 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY3", _resourceCulture); } }
         /// <summary>Looks up "Caption".</summary>
         public static string ITEMCARD_TAB_CAPTION { get { return ResourceManager.GetString("ITEMCARD_TAB_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Purchase".</summary>
         public static string ITEMCARD_TAB_PURCHASE { get { return ResourceManager.GetString("ITEMCARD_TAB_PURCHASE", _resourceCulture); } }
-        /// <summary>Looks up "Pricerules".</summary>
+        /// <summary>Looks up "Price Rules".</summary>
         public static string ITEMFORMULA_CMD_PRICERULES { get { return ResourceManager.GetString("ITEMFORMULA_CMD_PRICERULES", _resourceCulture); } }
-        /// <summary>Looks up "Itemformula".</summary>
+        /// <summary>Looks up "Item Formula".</summary>
         public static string ITEMFORMULA_FORM_CAPTION { get { return ResourceManager.GetString("ITEMFORMULA_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Itemformula Grb Fieldname".</summary>
+        /// <summary>Looks up "Item Formula Grb Field Name".</summary>
         public static string ITEMFORMULA_GRB_FIELDNAME { get { return ResourceManager.GetString("ITEMFORMULA_GRB_FIELDNAME", _resourceCulture); } }
         /// <summary>Looks up "Rounding".</summary>
         public static string ITEMFORMULA_LBL_ROUNDING { get { return ResourceManager.GetString("ITEMFORMULA_LBL_ROUNDING", _resourceCulture); } }
-        /// <summary>Looks up "Itemlist".</summary>
+        /// <summary>Looks up "Item List".</summary>
         public static string ITEMLIST_FORM_CAPTION { get { return ResourceManager.GetString("ITEMLIST_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Itemlookupcode".</summary>
+        /// <summary>Looks up "Item Lookup Code".</summary>
         public static string ITEMLOOKUPCODE { get { return ResourceManager.GetString("ITEMLOOKUPCODE", _resourceCulture); } }
-        /// <summary>Looks up "Itemmatrix".</summary>
+        /// <summary>Looks up "Item Matrix".</summary>
         public static string ITEMMATRIX_FORM_CAPTION { get { return ResourceManager.GetString("ITEMMATRIX_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Dim".</summary>
         public static string ITEMMATRIX_LBL_DIM { get { return ResourceManager.GetString("ITEMMATRIX_LBL_DIM", _resourceCulture); } }
-        /// <summary>Looks up "Itemmove".</summary>
+        /// <summary>Looks up "Item Move".</summary>
         public static string ITEMMOVE_FORM_CAPTION { get { return ResourceManager.GetString("ITEMMOVE_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Pon".</summary>
         public static string ITEMMOVE_LBL_PON { get { return ResourceManager.GetString("ITEMMOVE_LBL_PON", _resourceCulture); } }
@@ -987,23 +987,23 @@ namespace MELDADEX.APP.Resources
         public static string ITEMMOVE_LBL_QUANTITY { get { return ResourceManager.GetString("ITEMMOVE_LBL_QUANTITY", _resourceCulture); } }
         /// <summary>Looks up "Serial".</summary>
         public static string ITEMMOVE_LBL_SERIAL { get { return ResourceManager.GetString("ITEMMOVE_LBL_SERIAL", _resourceCulture); } }
-        /// <summary>Looks up "Trans".</summary>
+        /// <summary>Looks up "Transactions".</summary>
         public static string ITEMMOVE_LBL_TRANS { get { return ResourceManager.GetString("ITEMMOVE_LBL_TRANS", _resourceCulture); } }
-        /// <summary>Looks up "Itemprice".</summary>
+        /// <summary>Looks up "Item Price".</summary>
         public static string ITEMPRICE_FORM_CAPTION { get { return ResourceManager.GetString("ITEMPRICE_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Itemprice Grb Buydownpricing".</summary>
+        /// <summary>Looks up "Buydown Pricing".</summary>
         public static string ITEMPRICE_GRB_BUYDOWNPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_BUYDOWNPRICING", _resourceCulture); } }
-        /// <summary>Looks up "Itemprice Grb Genpricing".</summary>
+        /// <summary>Looks up "Gen Pricing".</summary>
         public static string ITEMPRICE_GRB_GENPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_GENPRICING", _resourceCulture); } }
-        /// <summary>Looks up "Itemprice Grb Pricebound".</summary>
+        /// <summary>Looks up "Price Bound".</summary>
         public static string ITEMPRICE_GRB_PRICEBOUND { get { return ResourceManager.GetString("ITEMPRICE_GRB_PRICEBOUND", _resourceCulture); } }
-        /// <summary>Looks up "Itemprice Grb Salepricing".</summary>
+        /// <summary>Looks up "Sale Pricing".</summary>
         public static string ITEMPRICE_GRB_SALEPRICING { get { return ResourceManager.GetString("ITEMPRICE_GRB_SALEPRICING", _resourceCulture); } }
         /// <summary>Looks up "Cost".</summary>
         public static string ITEMPRICE_LBL_COST { get { return ResourceManager.GetString("ITEMPRICE_LBL_COST", _resourceCulture); } }
-        /// <summary>Looks up "Localcost".</summary>
+        /// <summary>Looks up "Local Cost".</summary>
         public static string ITEMPRICE_LBL_LOCALCOST { get { return ResourceManager.GetString("ITEMPRICE_LBL_LOCALCOST", _resourceCulture); } }
-        /// <summary>Looks up "Minorder".</summary>
+        /// <summary>Looks up "Minimum Order".</summary>
         public static string ITEMPRICE_LBL_MINORDER { get { return ResourceManager.GetString("ITEMPRICE_LBL_MINORDER", _resourceCulture); } }
         /// <summary>Looks up "Mpq".</summary>
         public static string ITEMPRICE_LBL_MPQ { get { return ResourceManager.GetString("ITEMPRICE_LBL_MPQ", _resourceCulture); } }
@@ -1015,21 +1015,21 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPRICE_LBL_SUPPLIER { get { return ResourceManager.GetString("ITEMPRICE_LBL_SUPPLIER", _resourceCulture); } }
         /// <summary>Looks up "Supplier".</summary>
         public static string ITEMPRICE_TAB_LBL_SUPPLIER { get { return ResourceManager.GetString("ITEMPRICE_TAB_LBL_SUPPLIER", _resourceCulture); } }
-        /// <summary>Looks up "Itemonsale".</summary>
+        /// <summary>Looks up "Item on Sale".</summary>
         public static string ITEMPRICING_CHK_ITEMONSALE { get { return ResourceManager.GetString("ITEMPRICING_CHK_ITEMONSALE", _resourceCulture); } }
-        /// <summary>Looks up "Lowerbound".</summary>
+        /// <summary>Looks up "Lower Bound".</summary>
         public static string ITEMPRICING_LBL_LOWERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_LOWERBOUND", _resourceCulture); } }
         /// <summary>Looks up "Msrp".</summary>
         public static string ITEMPRICING_LBL_MSRP { get { return ResourceManager.GetString("ITEMPRICING_LBL_MSRP", _resourceCulture); } }
         /// <summary>Looks up "Profitmargin".</summary>
         public static string ITEMPRICING_LBL_PROFITMARGIN { get { return ResourceManager.GetString("ITEMPRICING_LBL_PROFITMARGIN", _resourceCulture); } }
-        /// <summary>Looks up "Saleprice".</summary>
+        /// <summary>Looks up "Sale Price".</summary>
         public static string ITEMPRICING_LBL_SALEPRICE { get { return ResourceManager.GetString("ITEMPRICING_LBL_SALEPRICE", _resourceCulture); } }
         /// <summary>Looks up "Upperbound".</summary>
         public static string ITEMPRICING_LBL_UPPERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_UPPERBOUND", _resourceCulture); } }
-        /// <summary>Looks up "Buydnprice".</summary>
+        /// <summary>Looks up "Buy D N Price".</summary>
         public static string ITEMPRICING_OPT_BUYDNPRICE { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNPRICE", _resourceCulture); } }
-        /// <summary>Looks up "Buydnqun".</summary>
+        /// <summary>Looks up "Buy D N Qu N".</summary>
         public static string ITEMPRICING_OPT_BUYDNQUN { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNQUN", _resourceCulture); } }
         /// <summary>Looks up "Period".</summary>
         public static string ITEMPRICING_OPT_PERIOD { get { return ResourceManager.GetString("ITEMPRICING_OPT_PERIOD", _resourceCulture); } }
@@ -1039,45 +1039,45 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPRICING_OPT_UOM { get { return ResourceManager.GetString("ITEMPRICING_OPT_UOM", _resourceCulture); } }
         /// <summary>Looks up "The title '{0}' is already used.".</summary>
         public static string ITEMPROFILE_CHECKTITLE { get { return ResourceManager.GetString("ITEMPROFILE_CHECKTITLE", _resourceCulture); } }
-        /// <summary>Looks up "Landscape".</summary>
+        /// <summary>Looks up "Lands Cap E".</summary>
         public static string LABELDESIGNER_CHK_LANDSCAPE { get { return ResourceManager.GetString("LABELDESIGNER_CHK_LANDSCAPE", _resourceCulture); } }
-        /// <summary>Looks up "Portrait".</summary>
+        /// <summary>Looks up "P or Tra It".</summary>
         public static string LABELDESIGNER_CHK_PORTRAIT { get { return ResourceManager.GetString("LABELDESIGNER_CHK_PORTRAIT", _resourceCulture); } }
-        /// <summary>Looks up "Bottommargin".</summary>
+        /// <summary>Looks up "Bottom Margin".</summary>
         public static string LABELDESIGNER_LBL_BOTTOMMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_BOTTOMMARGIN", _resourceCulture); } }
-        /// <summary>Looks up "Colmargin".</summary>
+        /// <summary>Looks up "Col Margin".</summary>
         public static string LABELDESIGNER_LBL_COLMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_COLMARGIN", _resourceCulture); } }
         /// <summary>Looks up "Cols".</summary>
         public static string LABELDESIGNER_LBL_COLS { get { return ResourceManager.GetString("LABELDESIGNER_LBL_COLS", _resourceCulture); } }
-        /// <summary>Looks up "Entername".</summary>
+        /// <summary>Looks up "Enter Name".</summary>
         public static string LABELDESIGNER_LBL_ENTERNAME { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ENTERNAME", _resourceCulture); } }
-        /// <summary>Looks up "Existinglabel".</summary>
+        /// <summary>Looks up "Existing Label".</summary>
         public static string LABELDESIGNER_LBL_EXISTINGLABEL { get { return ResourceManager.GetString("LABELDESIGNER_LBL_EXISTINGLABEL", _resourceCulture); } }
-        /// <summary>Looks up "Gridsize".</summary>
+        /// <summary>Looks up "Grid Size".</summary>
         public static string LABELDESIGNER_LBL_GRIDSIZE { get { return ResourceManager.GetString("LABELDESIGNER_LBL_GRIDSIZE", _resourceCulture); } }
         /// <summary>Looks up "Height".</summary>
         public static string LABELDESIGNER_LBL_HEIGHT { get { return ResourceManager.GetString("LABELDESIGNER_LBL_HEIGHT", _resourceCulture); } }
-        /// <summary>Looks up "Leftmargin".</summary>
+        /// <summary>Looks up "Left Margin".</summary>
         public static string LABELDESIGNER_LBL_LEFTMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_LEFTMARGIN", _resourceCulture); } }
-        /// <summary>Looks up "Orientation".</summary>
+        /// <summary>Looks up "or I En T a TI on".</summary>
         public static string LABELDESIGNER_LBL_ORIENTATION { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ORIENTATION", _resourceCulture); } }
-        /// <summary>Looks up "Rightmargin".</summary>
+        /// <summary>Looks up "Right Margin".</summary>
         public static string LABELDESIGNER_LBL_RIGHTMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_RIGHTMARGIN", _resourceCulture); } }
-        /// <summary>Looks up "Rowmargin".</summary>
+        /// <summary>Looks up "Row Margin".</summary>
         public static string LABELDESIGNER_LBL_ROWMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ROWMARGIN", _resourceCulture); } }
         /// <summary>Looks up "Rows".</summary>
         public static string LABELDESIGNER_LBL_ROWS { get { return ResourceManager.GetString("LABELDESIGNER_LBL_ROWS", _resourceCulture); } }
-        /// <summary>Looks up "Topmargin".</summary>
+        /// <summary>Looks up "Top Margin".</summary>
         public static string LABELDESIGNER_LBL_TOPMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_TOPMARGIN", _resourceCulture); } }
         /// <summary>Looks up "Unit".</summary>
         public static string LABELDESIGNER_LBL_UNIT { get { return ResourceManager.GetString("LABELDESIGNER_LBL_UNIT", _resourceCulture); } }
         /// <summary>Looks up "Width".</summary>
         public static string LABELDESIGNER_LBL_WIDTH { get { return ResourceManager.GetString("LABELDESIGNER_LBL_WIDTH", _resourceCulture); } }
-        /// <summary>Looks up "Labeldesigner Properties".</summary>
+        /// <summary>Looks up "Properties".</summary>
         public static string LABELDESIGNER_PROPERTIES { get { return ResourceManager.GetString("LABELDESIGNER_PROPERTIES", _resourceCulture); } }
-        /// <summary>Looks up "2 Diamensions".</summary>
+        /// <summary>Looks up "2 Di a Mens I Ons".</summary>
         public static string LBL_2_DIAMENSIONS { get { return ResourceManager.GetString("LBL_2_DIAMENSIONS", _resourceCulture); } }
-        /// <summary>Looks up "3 Diamensions".</summary>
+        /// <summary>Looks up "3 Di a Mens I Ons".</summary>
         public static string LBL_3_DIAMENSIONS { get { return ResourceManager.GetString("LBL_3_DIAMENSIONS", _resourceCulture); } }
         /// <summary>Looks up "Account Name".</summary>
         public static string LBL_ACC_NAME { get { return ResourceManager.GetString("LBL_ACC_NAME", _resourceCulture); } }
@@ -1085,7 +1085,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ACC_NUMBER { get { return ResourceManager.GetString("LBL_ACC_NUMBER", _resourceCulture); } }
         /// <summary>Looks up "Account Type".</summary>
         public static string LBL_ACC_TYPE { get { return ResourceManager.GetString("LBL_ACC_TYPE", _resourceCulture); } }
-        /// <summary>Looks up "Accountlockout".</summary>
+        /// <summary>Looks up "Account Lockout".</summary>
         public static string LBL_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_ACCOUNTLOCKOUT", _resourceCulture); } }
         /// <summary>Looks up "Action".</summary>
         public static string LBL_ACTION { get { return ResourceManager.GetString("LBL_ACTION", _resourceCulture); } }
@@ -1109,15 +1109,15 @@ namespace MELDADEX.APP.Resources
         public static string LBL_AUTO_ADD { get { return ResourceManager.GetString("LBL_AUTO_ADD", _resourceCulture); } }
         /// <summary>Looks up "Auto Generate No.".</summary>
         public static string LBL_AUTO_GENERATE_NO { get { return ResourceManager.GetString("LBL_AUTO_GENERATE_NO", _resourceCulture); } }
-        /// <summary>Looks up "Autogenerated".</summary>
+        /// <summary>Looks up "Auto Generated".</summary>
         public static string LBL_AUTOGENERATED { get { return ResourceManager.GetString("LBL_AUTOGENERATED", _resourceCulture); } }
         /// <summary>Looks up "Back".</summary>
         public static string LBL_BACK { get { return ResourceManager.GetString("LBL_BACK", _resourceCulture); } }
         /// <summary>Looks up "Back Order".</summary>
         public static string LBL_BACK_ORDER { get { return ResourceManager.GetString("LBL_BACK_ORDER", _resourceCulture); } }
-        /// <summary>Looks up "Barcode".</summary>
+        /// <summary>Looks up "Bar Code".</summary>
         public static string LBL_BARCODE { get { return ResourceManager.GetString("LBL_BARCODE", _resourceCulture); } }
-        /// <summary>Looks up "Batch Glaccounts".</summary>
+        /// <summary>Looks up "Batch GL Accounts".</summary>
         public static string LBL_BATCH_GLACCOUNTS { get { return ResourceManager.GetString("LBL_BATCH_GLACCOUNTS", _resourceCulture); } }
         /// <summary>Looks up "Bin Location".</summary>
         public static string LBL_BIN_LOCATION { get { return ResourceManager.GetString("LBL_BIN_LOCATION", _resourceCulture); } }
@@ -1145,7 +1145,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_CALC { get { return ResourceManager.GetString("LBL_CALC", _resourceCulture); } }
         /// <summary>Looks up "Calc Order".</summary>
         public static string LBL_CALC_ORDER { get { return ResourceManager.GetString("LBL_CALC_ORDER", _resourceCulture); } }
-        /// <summary>Looks up "Cashierentered".</summary>
+        /// <summary>Looks up "Cashier Entered".</summary>
         public static string LBL_CASHIERENTERED { get { return ResourceManager.GetString("LBL_CASHIERENTERED", _resourceCulture); } }
         /// <summary>Looks up "Category".</summary>
         public static string LBL_CATEGORY { get { return ResourceManager.GetString("LBL_CATEGORY", _resourceCulture); } }
@@ -1185,7 +1185,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_COMPLETE { get { return ResourceManager.GetString("LBL_COMPLETE", _resourceCulture); } }
         /// <summary>Looks up "Completed".</summary>
         public static string LBL_COMPLETED { get { return ResourceManager.GetString("LBL_COMPLETED", _resourceCulture); } }
-        /// <summary>Looks up "Compo Items".</summary>
+        /// <summary>Looks up "Component Items".</summary>
         public static string LBL_COMPO_ITEMS { get { return ResourceManager.GetString("LBL_COMPO_ITEMS", _resourceCulture); } }
         /// <summary>Looks up "Contact Name".</summary>
         public static string LBL_CONTACT_NAME { get { return ResourceManager.GetString("LBL_CONTACT_NAME", _resourceCulture); } }
@@ -1193,7 +1193,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_COPY_HEADER { get { return ResourceManager.GetString("LBL_COPY_HEADER", _resourceCulture); } }
         /// <summary>Looks up "Copy Order".</summary>
         public static string LBL_COPY_ORDER { get { return ResourceManager.GetString("LBL_COPY_ORDER", _resourceCulture); } }
-        /// <summary>Looks up "Copyof Single Item".</summary>
+        /// <summary>Looks up "Copy of Single Item".</summary>
         public static string LBL_COPYOF_SINGLE_ITEM { get { return ResourceManager.GetString("LBL_COPYOF_SINGLE_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Cost".</summary>
         public static string LBL_COST { get { return ResourceManager.GetString("LBL_COST", _resourceCulture); } }
@@ -1207,7 +1207,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_CREATE_MODE { get { return ResourceManager.GetString("LBL_CREATE_MODE", _resourceCulture); } }
         /// <summary>Looks up "Create Purchase Orders".</summary>
         public static string LBL_CREATE_PURCHASE_ORDERS { get { return ResourceManager.GetString("LBL_CREATE_PURCHASE_ORDERS", _resourceCulture); } }
-        /// <summary>Looks up "Create Transferin Orders".</summary>
+        /// <summary>Looks up "Create Transfer in Orders".</summary>
         public static string LBL_CREATE_TRANSFERIN_ORDERS { get { return ResourceManager.GetString("LBL_CREATE_TRANSFERIN_ORDERS", _resourceCulture); } }
         /// <summary>Looks up "Credit Account".</summary>
         public static string LBL_CREDIT_ACCOUNT { get { return ResourceManager.GetString("LBL_CREDIT_ACCOUNT", _resourceCulture); } }
@@ -1239,7 +1239,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_DAY { get { return ResourceManager.GetString("LBL_DAY", _resourceCulture); } }
         /// <summary>Looks up "Days".</summary>
         public static string LBL_DAYS { get { return ResourceManager.GetString("LBL_DAYS", _resourceCulture); } }
-        /// <summary>Looks up "Debit Accoutn".</summary>
+        /// <summary>Looks up "Debit a C C Out N".</summary>
         public static string LBL_DEBIT_ACCOUTN { get { return ResourceManager.GetString("LBL_DEBIT_ACCOUTN", _resourceCulture); } }
         /// <summary>Looks up "Default Tender".</summary>
         public static string LBL_DEFAULT_TENDER { get { return ResourceManager.GetString("LBL_DEFAULT_TENDER", _resourceCulture); } }
@@ -1261,7 +1261,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_DIM_COMP_ITEM { get { return ResourceManager.GetString("LBL_DIM_COMP_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Dimension".</summary>
         public static string LBL_DIMENSION { get { return ResourceManager.GetString("LBL_DIMENSION", _resourceCulture); } }
-        /// <summary>Looks up "Dimentions".</summary>
+        /// <summary>Looks up "Di Mentions".</summary>
         public static string LBL_DIMENTIONS { get { return ResourceManager.GetString("LBL_DIMENTIONS", _resourceCulture); } }
         /// <summary>Looks up "Discount Rate".</summary>
         public static string LBL_DISC_RATE { get { return ResourceManager.GetString("LBL_DISC_RATE", _resourceCulture); } }
@@ -1277,7 +1277,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_DOC_NUM { get { return ResourceManager.GetString("LBL_DOC_NUM", _resourceCulture); } }
         /// <summary>Looks up "Document".</summary>
         public static string LBL_DOCUMENT { get { return ResourceManager.GetString("LBL_DOCUMENT", _resourceCulture); } }
-        /// <summary>Looks up "Dont Round Result".</summary>
+        /// <summary>Looks up "Don't Round Result".</summary>
         public static string LBL_DONT_ROUND_RESULT { get { return ResourceManager.GetString("LBL_DONT_ROUND_RESULT", _resourceCulture); } }
         /// <summary>Looks up "Due Days".</summary>
         public static string LBL_DUE_DAYS { get { return ResourceManager.GetString("LBL_DUE_DAYS", _resourceCulture); } }
@@ -1307,11 +1307,11 @@ namespace MELDADEX.APP.Resources
         public static string LBL_EXPECTED { get { return ResourceManager.GetString("LBL_EXPECTED", _resourceCulture); } }
         /// <summary>Looks up "Expiration".</summary>
         public static string LBL_EXPIRATION { get { return ResourceManager.GetString("LBL_EXPIRATION", _resourceCulture); } }
-        /// <summary>Looks up "Explaination".</summary>
+        /// <summary>Looks up "Ex Plain a TI on".</summary>
         public static string LBL_EXPLAINATION { get { return ResourceManager.GetString("LBL_EXPLAINATION", _resourceCulture); } }
         /// <summary>Looks up "Export Data".</summary>
         public static string LBL_EXPORT_DATA { get { return ResourceManager.GetString("LBL_EXPORT_DATA", _resourceCulture); } }
-        /// <summary>Looks up "Export File Specification".</summary>
+        /// <summary>Looks up "Export File Specific a TI on".</summary>
         public static string LBL_EXPORT_FILE_SPECIFICATION { get { return ResourceManager.GetString("LBL_EXPORT_FILE_SPECIFICATION", _resourceCulture); } }
         /// <summary>Looks up "Export TO Excel".</summary>
         public static string LBL_EXPORT_TO_EXCEL { get { return ResourceManager.GetString("LBL_EXPORT_TO_EXCEL", _resourceCulture); } }
@@ -1333,7 +1333,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FAX_NUMBER { get { return ResourceManager.GetString("LBL_FAX_NUMBER", _resourceCulture); } }
         /// <summary>Looks up "Field Delimiter".</summary>
         public static string LBL_FIELD_DELIMITER { get { return ResourceManager.GetString("LBL_FIELD_DELIMITER", _resourceCulture); } }
-        /// <summary>Looks up "Field Enclosed".</summary>
+        /// <summary>Looks up "Field En Closed".</summary>
         public static string LBL_FIELD_ENCLOSED { get { return ResourceManager.GetString("LBL_FIELD_ENCLOSED", _resourceCulture); } }
         /// <summary>Looks up "Field Matching".</summary>
         public static string LBL_FIELD_MATCHING { get { return ResourceManager.GetString("LBL_FIELD_MATCHING", _resourceCulture); } }
@@ -1349,9 +1349,9 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FILE_TYPE { get { return ResourceManager.GetString("LBL_FILE_TYPE", _resourceCulture); } }
         /// <summary>Looks up "Filter".</summary>
         public static string LBL_FILTER { get { return ResourceManager.GetString("LBL_FILTER", _resourceCulture); } }
-        /// <summary>Looks up "Filter Specification".</summary>
+        /// <summary>Looks up "Filter Specific a TI on".</summary>
         public static string LBL_FILTER_SPECIFICATION { get { return ResourceManager.GetString("LBL_FILTER_SPECIFICATION", _resourceCulture); } }
-        /// <summary>Looks up "Financecharge Annualintrate".</summary>
+        /// <summary>Looks up "F in An C E Charge a Nn U Al Int Rate".</summary>
         public static string LBL_FINANCECHARGE_ANNUALINTRATE { get { return ResourceManager.GetString("LBL_FINANCECHARGE_ANNUALINTRATE", _resourceCulture); } }
         /// <summary>Looks up "Fixed Amount".</summary>
         public static string LBL_FIXED_AMT { get { return ResourceManager.GetString("LBL_FIXED_AMT", _resourceCulture); } }
@@ -1361,7 +1361,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FOLE_FORMAT_MSG { get { return ResourceManager.GetString("LBL_FOLE_FORMAT_MSG", _resourceCulture); } }
         /// <summary>Looks up "Formatted".</summary>
         public static string LBL_FORMATTED { get { return ResourceManager.GetString("LBL_FORMATTED", _resourceCulture); } }
-        /// <summary>Looks up "Fuctions".</summary>
+        /// <summary>Looks up "F U C TI Ons".</summary>
         public static string LBL_FUCTIONS { get { return ResourceManager.GetString("LBL_FUCTIONS", _resourceCulture); } }
         /// <summary>Looks up "Gen Selection".</summary>
         public static string LBL_GEN_SELECTION { get { return ResourceManager.GetString("LBL_GEN_SELECTION", _resourceCulture); } }
@@ -1377,17 +1377,17 @@ namespace MELDADEX.APP.Resources
         public static string LBL_GENERATION_SELECTION_OPT3 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT3", _resourceCulture); } }
         /// <summary>Looks up "Generation Selection Opt 4".</summary>
         public static string LBL_GENERATION_SELECTION_OPT4 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT4", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection".</summary>
+        /// <summary>Looks up "Selection".</summary>
         public static string LBL_GROUP_SELECTION { get { return ResourceManager.GetString("LBL_GROUP_SELECTION", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection Opt 1".</summary>
+        /// <summary>Looks up "Selection Opt 1".</summary>
         public static string LBL_GROUP_SELECTION_OPT1 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT1", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection Opt 2".</summary>
+        /// <summary>Looks up "Selection Opt 2".</summary>
         public static string LBL_GROUP_SELECTION_OPT2 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT2", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection Opt 3".</summary>
+        /// <summary>Looks up "Selection Opt 3".</summary>
         public static string LBL_GROUP_SELECTION_OPT3 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT3", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection Opt 4".</summary>
+        /// <summary>Looks up "Selection Opt 4".</summary>
         public static string LBL_GROUP_SELECTION_OPT4 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT4", _resourceCulture); } }
-        /// <summary>Looks up "Group Selection Opt 5".</summary>
+        /// <summary>Looks up "Selection Opt 5".</summary>
         public static string LBL_GROUP_SELECTION_OPT5 { get { return ResourceManager.GetString("LBL_GROUP_SELECTION_OPT5", _resourceCulture); } }
         /// <summary>Looks up "Hide Comments".</summary>
         public static string LBL_HIDE_COMMENTS { get { return ResourceManager.GetString("LBL_HIDE_COMMENTS", _resourceCulture); } }
@@ -1419,7 +1419,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_INVOICE_CHARGE_CARD { get { return ResourceManager.GetString("LBL_INVOICE_CHARGE_CARD", _resourceCulture); } }
         /// <summary>Looks up "Invoice Filter".</summary>
         public static string LBL_INVOICE_FILTER { get { return ResourceManager.GetString("LBL_INVOICE_FILTER", _resourceCulture); } }
-        /// <summary>Looks up "Invoice Glaccunts".</summary>
+        /// <summary>Looks up "Invoice GL a C C U N Ts".</summary>
         public static string LBL_INVOICE_GLACCUNTS { get { return ResourceManager.GetString("LBL_INVOICE_GLACCUNTS", _resourceCulture); } }
         /// <summary>Looks up "Invoice Lines".</summary>
         public static string LBL_INVOICE_LINES { get { return ResourceManager.GetString("LBL_INVOICE_LINES", _resourceCulture); } }
@@ -1459,11 +1459,11 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME", _resourceCulture); } }
         /// <summary>Looks up "Item Not Discount Scheme".</summary>
         public static string LBL_ITEM_NOT_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_NOT_DISCOUNT_SCHEME", _resourceCulture); } }
-        /// <summary>Looks up "Item On Website".</summary>
+        /// <summary>Looks up "Item On We B Sit E".</summary>
         public static string LBL_ITEM_ON_WEBSITE { get { return ResourceManager.GetString("LBL_ITEM_ON_WEBSITE", _resourceCulture); } }
-        /// <summary>Looks up "Item Onhand".</summary>
+        /// <summary>Looks up "Item on Hand".</summary>
         public static string LBL_ITEM_ONHAND { get { return ResourceManager.GetString("LBL_ITEM_ONHAND", _resourceCulture); } }
-        /// <summary>Looks up "Item Onorder".</summary>
+        /// <summary>Looks up "Item on Order".</summary>
         public static string LBL_ITEM_ONORDER { get { return ResourceManager.GetString("LBL_ITEM_ONORDER", _resourceCulture); } }
         /// <summary>Looks up "Item Picture".</summary>
         public static string LBL_ITEM_PICTURE { get { return ResourceManager.GetString("LBL_ITEM_PICTURE", _resourceCulture); } }
@@ -1483,11 +1483,11 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ITEM_SETTINGS { get { return ResourceManager.GetString("LBL_ITEM_SETTINGS", _resourceCulture); } }
         /// <summary>Looks up "Item Tax".</summary>
         public static string LBL_ITEM_TAX { get { return ResourceManager.GetString("LBL_ITEM_TAX", _resourceCulture); } }
-        /// <summary>Looks up "Itemcannotreturn".</summary>
+        /// <summary>Looks up "Item Cannot Return".</summary>
         public static string LBL_ITEMCANNOTRETURN { get { return ResourceManager.GetString("LBL_ITEMCANNOTRETURN", _resourceCulture); } }
-        /// <summary>Looks up "Itemcannotsold".</summary>
+        /// <summary>Looks up "Item Cannot Sold".</summary>
         public static string LBL_ITEMCANNOTSOLD { get { return ResourceManager.GetString("LBL_ITEMCANNOTSOLD", _resourceCulture); } }
-        /// <summary>Looks up "Itemqtyonhand".</summary>
+        /// <summary>Looks up "Item Quantity on Hand".</summary>
         public static string LBL_ITEMQTYONHAND { get { return ResourceManager.GetString("LBL_ITEMQTYONHAND", _resourceCulture); } }
         /// <summary>Looks up "Label".</summary>
         public static string LBL_LABEL { get { return ResourceManager.GetString("LBL_LABEL", _resourceCulture); } }
@@ -1509,13 +1509,13 @@ namespace MELDADEX.APP.Resources
         public static string LBL_LEVEL_B { get { return ResourceManager.GetString("LBL_LEVEL_B", _resourceCulture); } }
         /// <summary>Looks up "Level C".</summary>
         public static string LBL_LEVEL_C { get { return ResourceManager.GetString("LBL_LEVEL_C", _resourceCulture); } }
-        /// <summary>Looks up "Linkedtender".</summary>
+        /// <summary>Looks up "Linked Tender".</summary>
         public static string LBL_LINKEDTENDER { get { return ResourceManager.GetString("LBL_LINKEDTENDER", _resourceCulture); } }
         /// <summary>Looks up "List Options".</summary>
         public static string LBL_LIST_OPTIONS { get { return ResourceManager.GetString("LBL_LIST_OPTIONS", _resourceCulture); } }
         /// <summary>Looks up "Lockout Period".</summary>
         public static string LBL_LOCKOUT_PERIOD { get { return ResourceManager.GetString("LBL_LOCKOUT_PERIOD", _resourceCulture); } }
-        /// <summary>Looks up "Logonattempt Fail".</summary>
+        /// <summary>Looks up "Logon Attempt Fail".</summary>
         public static string LBL_LOGONATTEMPT_FAIL { get { return ResourceManager.GetString("LBL_LOGONATTEMPT_FAIL", _resourceCulture); } }
         /// <summary>Looks up "Lookup Code".</summary>
         public static string LBL_LOOKUP_CODE { get { return ResourceManager.GetString("LBL_LOOKUP_CODE", _resourceCulture); } }
@@ -1523,7 +1523,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_LOOKUP_CODE_FORMAT { get { return ResourceManager.GetString("LBL_LOOKUP_CODE_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Lookup Code Length".</summary>
         public static string LBL_LOOKUP_CODE_LENGTH { get { return ResourceManager.GetString("LBL_LOOKUP_CODE_LENGTH", _resourceCulture); } }
-        /// <summary>Looks up "Lookupcode".</summary>
+        /// <summary>Looks up "Lookup Code".</summary>
         public static string LBL_LOOKUPCODE { get { return ResourceManager.GetString("LBL_LOOKUPCODE", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix {0} ({1})".</summary>
         public static string LBL_LOTMATRIX_HEADER_EDIT { get { return ResourceManager.GetString("LBL_LOTMATRIX_HEADER_EDIT", _resourceCulture); } }
@@ -1561,7 +1561,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_MELDADEX_Uom { get { return ResourceManager.GetString("LBL_MELDADEX_Uom", _resourceCulture); } }
         /// <summary>Looks up "Meldadex XML".</summary>
         public static string LBL_MELDADEX_XML { get { return ResourceManager.GetString("LBL_MELDADEX_XML", _resourceCulture); } }
-        /// <summary>Looks up "Memorise".</summary>
+        /// <summary>Looks up "Memo R is E".</summary>
         public static string LBL_MEMORISE { get { return ResourceManager.GetString("LBL_MEMORISE", _resourceCulture); } }
         /// <summary>Looks up "Method".</summary>
         public static string LBL_METHOD { get { return ResourceManager.GetString("LBL_METHOD", _resourceCulture); } }
@@ -1593,11 +1593,11 @@ namespace MELDADEX.APP.Resources
         public static string LBL_Note_For_POS { get { return ResourceManager.GetString("LBL_Note_For_POS", _resourceCulture); } }
         /// <summary>Looks up "Number TO Create".</summary>
         public static string LBL_NUM_TO_CREATE { get { return ResourceManager.GetString("LBL_NUM_TO_CREATE", _resourceCulture); } }
-        /// <summary>Looks up "Numberformat".</summary>
+        /// <summary>Looks up "Number Format".</summary>
         public static string LBL_NUMBERFORMAT { get { return ResourceManager.GetString("LBL_NUMBERFORMAT", _resourceCulture); } }
         /// <summary>Looks up "Numbering".</summary>
         public static string LBL_NUMBERING { get { return ResourceManager.GetString("LBL_NUMBERING", _resourceCulture); } }
-        /// <summary>Looks up "Numberofpass Save".</summary>
+        /// <summary>Looks up "Number of Pass Save".</summary>
         public static string LBL_NUMBEROFPASS_SAVE { get { return ResourceManager.GetString("LBL_NUMBEROFPASS_SAVE", _resourceCulture); } }
         /// <summary>Looks up "Offline".</summary>
         public static string LBL_OFFLINE { get { return ResourceManager.GetString("LBL_OFFLINE", _resourceCulture); } }
@@ -1625,7 +1625,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ORDER_NO { get { return ResourceManager.GetString("LBL_ORDER_NO", _resourceCulture); } }
         /// <summary>Looks up "Order Setting".</summary>
         public static string LBL_ORDER_SETTING { get { return ResourceManager.GetString("LBL_ORDER_SETTING", _resourceCulture); } }
-        /// <summary>Looks up "Order Standing".</summary>
+        /// <summary>Looks up "Order Stand I Ng".</summary>
         public static string LBL_ORDER_STANDING { get { return ResourceManager.GetString("LBL_ORDER_STANDING", _resourceCulture); } }
         /// <summary>Looks up "Order Type".</summary>
         public static string LBL_ORDER_TYPE { get { return ResourceManager.GetString("LBL_ORDER_TYPE", _resourceCulture); } }
@@ -1643,13 +1643,13 @@ namespace MELDADEX.APP.Resources
         public static string LBL_PASS_COMPLEXITY { get { return ResourceManager.GetString("LBL_PASS_COMPLEXITY", _resourceCulture); } }
         /// <summary>Looks up "Pass Expiration".</summary>
         public static string LBL_PASS_EXPIRATION { get { return ResourceManager.GetString("LBL_PASS_EXPIRATION", _resourceCulture); } }
-        /// <summary>Looks up "Pass Expire Periodically".</summary>
+        /// <summary>Looks up "Pass Expire Period I Call Y".</summary>
         public static string LBL_PASS_EXPIRE_PERIODICALLY { get { return ResourceManager.GetString("LBL_PASS_EXPIRE_PERIODICALLY", _resourceCulture); } }
         /// <summary>Looks up "Pass Maximum Age".</summary>
         public static string LBL_PASS_MAX_AGE { get { return ResourceManager.GetString("LBL_PASS_MAX_AGE", _resourceCulture); } }
         /// <summary>Looks up "Pass Maxlength".</summary>
         public static string LBL_PASS_MAXLENGTH { get { return ResourceManager.GetString("LBL_PASS_MAXLENGTH", _resourceCulture); } }
-        /// <summary>Looks up "Passhistory Preventreuse".</summary>
+        /// <summary>Looks up "Pass History Prevent Reuse".</summary>
         public static string LBL_PASSHISTORY_PREVENTREUSE { get { return ResourceManager.GetString("LBL_PASSHISTORY_PREVENTREUSE", _resourceCulture); } }
         /// <summary>Looks up "Password Complexity".</summary>
         public static string LBL_PASSWORD_COMPLEXITY { get { return ResourceManager.GetString("LBL_PASSWORD_COMPLEXITY", _resourceCulture); } }
@@ -1665,7 +1665,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_PERCENT_OVER { get { return ResourceManager.GetString("LBL_PERCENT_OVER", _resourceCulture); } }
         /// <summary>Looks up "Percent U Value".</summary>
         public static string LBL_PERCENT_U_VALUE { get { return ResourceManager.GetString("LBL_PERCENT_U_VALUE", _resourceCulture); } }
-        /// <summary>Looks up "Percenttext".</summary>
+        /// <summary>Looks up "Percent Text".</summary>
         public static string LBL_PERCENTTEXT { get { return ResourceManager.GetString("LBL_PERCENTTEXT", _resourceCulture); } }
         /// <summary>Looks up "Points".</summary>
         public static string LBL_POINTS { get { return ResourceManager.GetString("LBL_POINTS", _resourceCulture); } }
@@ -1683,13 +1683,13 @@ namespace MELDADEX.APP.Resources
         public static string LBL_PRICE_LEVEL_B { get { return ResourceManager.GetString("LBL_PRICE_LEVEL_B", _resourceCulture); } }
         /// <summary>Looks up "Price Level C".</summary>
         public static string LBL_PRICE_LEVEL_C { get { return ResourceManager.GetString("LBL_PRICE_LEVEL_C", _resourceCulture); } }
-        /// <summary>Looks up "Pricea".</summary>
+        /// <summary>Looks up "Price A".</summary>
         public static string LBL_PRICEA { get { return ResourceManager.GetString("LBL_PRICEA", _resourceCulture); } }
-        /// <summary>Looks up "Priceb".</summary>
+        /// <summary>Looks up "Price B".</summary>
         public static string LBL_PRICEB { get { return ResourceManager.GetString("LBL_PRICEB", _resourceCulture); } }
-        /// <summary>Looks up "Pricec".</summary>
+        /// <summary>Looks up "Price C".</summary>
         public static string LBL_PRICEC { get { return ResourceManager.GetString("LBL_PRICEC", _resourceCulture); } }
-        /// <summary>Looks up "Pricep".</summary>
+        /// <summary>Looks up "Price P".</summary>
         public static string LBL_PRICEP { get { return ResourceManager.GetString("LBL_PRICEP", _resourceCulture); } }
         /// <summary>Looks up "Pricing Table".</summary>
         public static string LBL_PRICING_TABLE { get { return ResourceManager.GetString("LBL_PRICING_TABLE", _resourceCulture); } }
@@ -1723,21 +1723,21 @@ namespace MELDADEX.APP.Resources
         public static string LBL_QTY_PER_UOM { get { return ResourceManager.GetString("LBL_QTY_PER_UOM", _resourceCulture); } }
         /// <summary>Looks up "Quantity Time".</summary>
         public static string LBL_QTY_TIME { get { return ResourceManager.GetString("LBL_QTY_TIME", _resourceCulture); } }
-        /// <summary>Looks up "Qtyonhand".</summary>
+        /// <summary>Looks up "Quantity on Hand".</summary>
         public static string LBL_QTYONHAND { get { return ResourceManager.GetString("LBL_QTYONHAND", _resourceCulture); } }
-        /// <summary>Looks up "Qtyonord".</summary>
+        /// <summary>Looks up "Quantity on or D".</summary>
         public static string LBL_QTYONORD { get { return ResourceManager.GetString("LBL_QTYONORD", _resourceCulture); } }
         /// <summary>Looks up "Qtyordered".</summary>
         public static string LBL_QTYORDERED { get { return ResourceManager.GetString("LBL_QTYORDERED", _resourceCulture); } }
         /// <summary>Looks up "Quantity".</summary>
         public static string LBL_QUANTITY { get { return ResourceManager.GetString("LBL_QUANTITY", _resourceCulture); } }
-        /// <summary>Looks up "Querysyntax".</summary>
+        /// <summary>Looks up "Query Syntax".</summary>
         public static string LBL_QUERYSYNTAX { get { return ResourceManager.GetString("LBL_QUERYSYNTAX", _resourceCulture); } }
         /// <summary>Looks up "Reason".</summary>
         public static string LBL_REASON { get { return ResourceManager.GetString("LBL_REASON", _resourceCulture); } }
         /// <summary>Looks up "Recalc Cost".</summary>
         public static string LBL_RECALC_COST { get { return ResourceManager.GetString("LBL_RECALC_COST", _resourceCulture); } }
-        /// <summary>Looks up "Recalc Cost And Dis".</summary>
+        /// <summary>Looks up "Recalc Cost And Discounts".</summary>
         public static string LBL_RECALC_COST_AND_DIS { get { return ResourceManager.GetString("LBL_RECALC_COST_AND_DIS", _resourceCulture); } }
         /// <summary>Looks up "Recalc Cost Discount".</summary>
         public static string LBL_RECALC_COST_DISCOUNT { get { return ResourceManager.GetString("LBL_RECALC_COST_DISCOUNT", _resourceCulture); } }
@@ -1765,9 +1765,9 @@ namespace MELDADEX.APP.Resources
         public static string LBL_REPLACEMENT_COST { get { return ResourceManager.GetString("LBL_REPLACEMENT_COST", _resourceCulture); } }
         /// <summary>Looks up "Required Date".</summary>
         public static string LBL_REQ_DATE { get { return ResourceManager.GetString("LBL_REQ_DATE", _resourceCulture); } }
-        /// <summary>Looks up "Required Numdigit".</summary>
+        /// <summary>Looks up "Required Number Digit".</summary>
         public static string LBL_REQUIRED_NUMDIGIT { get { return ResourceManager.GetString("LBL_REQUIRED_NUMDIGIT", _resourceCulture); } }
-        /// <summary>Looks up "Required Specialchar".</summary>
+        /// <summary>Looks up "Required Special Char".</summary>
         public static string LBL_REQUIRED_SPECIALCHAR { get { return ResourceManager.GetString("LBL_REQUIRED_SPECIALCHAR", _resourceCulture); } }
         /// <summary>Looks up "Required Uppercaseletter".</summary>
         public static string LBL_REQUIRED_UPPERCASELETTER { get { return ResourceManager.GetString("LBL_REQUIRED_UPPERCASELETTER", _resourceCulture); } }
@@ -1781,13 +1781,13 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ROUND_RESULT_UP { get { return ResourceManager.GetString("LBL_ROUND_RESULT_UP", _resourceCulture); } }
         /// <summary>Looks up "Row".</summary>
         public static string LBL_ROW { get { return ResourceManager.GetString("LBL_ROW", _resourceCulture); } }
-        /// <summary>Looks up "Rr Buyback".</summary>
+        /// <summary>Looks up "Rr Buy Back".</summary>
         public static string LBL_RR_BUYBACK { get { return ResourceManager.GetString("LBL_RR_BUYBACK", _resourceCulture); } }
         /// <summary>Looks up "Sale Price".</summary>
         public static string LBL_SALE_PRICE { get { return ResourceManager.GetString("LBL_SALE_PRICE", _resourceCulture); } }
-        /// <summary>Looks up "Salesrepr Email".</summary>
+        /// <summary>Looks up "Sales Rep R Email".</summary>
         public static string LBL_SALESREPR_EMAIL { get { return ResourceManager.GetString("LBL_SALESREPR_EMAIL", _resourceCulture); } }
-        /// <summary>Looks up "Salesrepr Name".</summary>
+        /// <summary>Looks up "Sales Rep R Name".</summary>
         public static string LBL_SALESREPR_NAME { get { return ResourceManager.GetString("LBL_SALESREPR_NAME", _resourceCulture); } }
         /// <summary>Looks up "Sample".</summary>
         public static string LBL_SAMPLE { get { return ResourceManager.GetString("LBL_SAMPLE", _resourceCulture); } }
@@ -1799,7 +1799,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SCHEDULE { get { return ResourceManager.GetString("LBL_SCHEDULE", _resourceCulture); } }
         /// <summary>Looks up "Scope".</summary>
         public static string LBL_SCOPE { get { return ResourceManager.GetString("LBL_SCOPE", _resourceCulture); } }
-        /// <summary>Looks up "Select Coupon Format".</summary>
+        /// <summary>Looks up "Select C O Up on Format".</summary>
         public static string LBL_SELECT_COUPON_FORMAT { get { return ResourceManager.GetString("LBL_SELECT_COUPON_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Select Dim And Attribute".</summary>
         public static string LBL_SELECT_DIM_AND_ATTR { get { return ResourceManager.GetString("LBL_SELECT_DIM_AND_ATTR", _resourceCulture); } }
@@ -1819,7 +1819,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA", _resourceCulture); } }
         /// <summary>Looks up "Select The Local Tax".</summary>
         public static string LBL_Select_The_Local_Tax { get { return ResourceManager.GetString("LBL_Select_The_Local_Tax", _resourceCulture); } }
-        /// <summary>Looks up "Selecter".</summary>
+        /// <summary>Looks up "Select E R".</summary>
         public static string LBL_SELECTER { get { return ResourceManager.GetString("LBL_SELECTER", _resourceCulture); } }
         /// <summary>Looks up "Selection List".</summary>
         public static string LBL_SELECTION_LIST { get { return ResourceManager.GetString("LBL_SELECTION_LIST", _resourceCulture); } }
@@ -1827,7 +1827,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SERIAL_ITEM { get { return ResourceManager.GetString("LBL_SERIAL_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Serial Number".</summary>
         public static string LBL_SERIAL_NUMBER { get { return ResourceManager.GetString("LBL_SERIAL_NUMBER", _resourceCulture); } }
-        /// <summary>Looks up "Serilised Item Detail".</summary>
+        /// <summary>Looks up "S E R I L is E D Item Detail".</summary>
         public static string LBL_SERILISED_ITEM_DETAIL { get { return ResourceManager.GetString("LBL_SERILISED_ITEM_DETAIL", _resourceCulture); } }
         /// <summary>Looks up "Set".</summary>
         public static string LBL_SET { get { return ResourceManager.GetString("LBL_SET", _resourceCulture); } }
@@ -1849,9 +1849,9 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SHOW_COMMENTS { get { return ResourceManager.GetString("LBL_SHOW_COMMENTS", _resourceCulture); } }
         /// <summary>Looks up "Show Pack Size Selection".</summary>
         public static string LBL_SHOW_PACK_SIZE_SELECTION { get { return ResourceManager.GetString("LBL_SHOW_PACK_SIZE_SELECTION", _resourceCulture); } }
-        /// <summary>Looks up "Showdetails".</summary>
+        /// <summary>Looks up "Show Details".</summary>
         public static string LBL_SHOWDETAILS { get { return ResourceManager.GetString("LBL_SHOWDETAILS", _resourceCulture); } }
-        /// <summary>Looks up "Showreminder".</summary>
+        /// <summary>Looks up "Show Reminder".</summary>
         public static string LBL_SHOWREMINDER { get { return ResourceManager.GetString("LBL_SHOWREMINDER", _resourceCulture); } }
         /// <summary>Looks up "Sort Entries By".</summary>
         public static string LBL_SORT_ENTRIES_BY { get { return ResourceManager.GetString("LBL_SORT_ENTRIES_BY", _resourceCulture); } }
@@ -1867,9 +1867,9 @@ namespace MELDADEX.APP.Resources
         public static string LBL_START_SN_2 { get { return ResourceManager.GetString("LBL_START_SN_2", _resourceCulture); } }
         /// <summary>Looks up "Start Sn 3".</summary>
         public static string LBL_START_SN_3 { get { return ResourceManager.GetString("LBL_START_SN_3", _resourceCulture); } }
-        /// <summary>Looks up "Startcolumn".</summary>
+        /// <summary>Looks up "Start Column".</summary>
         public static string LBL_STARTCOLUMN { get { return ResourceManager.GetString("LBL_STARTCOLUMN", _resourceCulture); } }
-        /// <summary>Looks up "Startrow".</summary>
+        /// <summary>Looks up "Start Row".</summary>
         public static string LBL_STARTROW { get { return ResourceManager.GetString("LBL_STARTROW", _resourceCulture); } }
         /// <summary>Looks up "Status".</summary>
         public static string LBL_STATUS { get { return ResourceManager.GetString("LBL_STATUS", _resourceCulture); } }
@@ -1893,13 +1893,13 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SUPP_ORDER_NO { get { return ResourceManager.GetString("LBL_SUPP_ORDER_NO", _resourceCulture); } }
         /// <summary>Looks up "Supplier Task".</summary>
         public static string LBL_SUPP_TASK { get { return ResourceManager.GetString("LBL_SUPP_TASK", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Taxrate".</summary>
+        /// <summary>Looks up "Supplier Tax Rate".</summary>
         public static string LBL_SUPP_TAXRATE { get { return ResourceManager.GetString("LBL_SUPP_TAXRATE", _resourceCulture); } }
         /// <summary>Looks up "Supplied Only".</summary>
         public static string LBL_SUPPLIED_ONLY { get { return ResourceManager.GetString("LBL_SUPPLIED_ONLY", _resourceCulture); } }
         /// <summary>Looks up "Supplier Wizard".</summary>
         public static string LBL_SUPPLIER_WIZARD { get { return ResourceManager.GetString("LBL_SUPPLIER_WIZARD", _resourceCulture); } }
-        /// <summary>Looks up "Supress".</summary>
+        /// <summary>Looks up "Su Press".</summary>
         public static string LBL_SUPRESS { get { return ResourceManager.GetString("LBL_SUPRESS", _resourceCulture); } }
         /// <summary>Looks up "Accounting".</summary>
         public static string LBL_TAB_ACCOUNTING { get { return ResourceManager.GetString("LBL_TAB_ACCOUNTING", _resourceCulture); } }
@@ -1977,9 +1977,9 @@ namespace MELDADEX.APP.Resources
         public static string LBL_UPDATING { get { return ResourceManager.GetString("LBL_UPDATING", _resourceCulture); } }
         /// <summary>Looks up "Upper Bound".</summary>
         public static string LBL_UPPER_BOUND { get { return ResourceManager.GetString("LBL_UPPER_BOUND", _resourceCulture); } }
-        /// <summary>Looks up "Use Accountlockout".</summary>
+        /// <summary>Looks up "Use Account Lockout".</summary>
         public static string LBL_USE_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_USE_ACCOUNTLOCKOUT", _resourceCulture); } }
-        /// <summary>Looks up "Use Quantity Dis Pricing".</summary>
+        /// <summary>Looks up "Use Quantity Discounts Pricing".</summary>
         public static string LBL_USE_QTY_DIS_PRICING { get { return ResourceManager.GetString("LBL_USE_QTY_DIS_PRICING", _resourceCulture); } }
         /// <summary>Looks up "Use Supplier Mp".</summary>
         public static string LBL_USE_SUPP_MP { get { return ResourceManager.GetString("LBL_USE_SUPP_MP", _resourceCulture); } }
@@ -1991,7 +1991,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_VAT_REG_NO { get { return ResourceManager.GetString("LBL_VAT_REG_NO", _resourceCulture); } }
         /// <summary>Looks up "Voucher Expiration".</summary>
         public static string LBL_VOUCHER_EXPIRATION { get { return ResourceManager.GetString("LBL_VOUCHER_EXPIRATION", _resourceCulture); } }
-        /// <summary>Looks up "Vouchertext".</summary>
+        /// <summary>Looks up "Voucher Text".</summary>
         public static string LBL_VOUCHERTEXT { get { return ResourceManager.GetString("LBL_VOUCHERTEXT", _resourceCulture); } }
         /// <summary>Looks up "Warning".</summary>
         public static string LBL_WARNING { get { return ResourceManager.GetString("LBL_WARNING", _resourceCulture); } }
@@ -1999,7 +1999,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_WEEK { get { return ResourceManager.GetString("LBL_WEEK", _resourceCulture); } }
         /// <summary>Looks up "Weight".</summary>
         public static string LBL_WEIGHT { get { return ResourceManager.GetString("LBL_WEIGHT", _resourceCulture); } }
-        /// <summary>Looks up "Weighted Avg".</summary>
+        /// <summary>Looks up "Weight E D Avg".</summary>
         public static string LBL_WEIGHTED_AVG { get { return ResourceManager.GetString("LBL_WEIGHTED_AVG", _resourceCulture); } }
         /// <summary>Looks up "Welcome Page".</summary>
         public static string LBL_WELCOME_PAGE { get { return ResourceManager.GetString("LBL_WELCOME_PAGE", _resourceCulture); } }
@@ -2029,19 +2029,19 @@ namespace MELDADEX.APP.Resources
         public static string LOTMATRIX_COMP_PRICE { get { return ResourceManager.GetString("LOTMATRIX_COMP_PRICE", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Date Validation".</summary>
         public static string LOTMATRIX_DATE_VALIDATION { get { return ResourceManager.GetString("LOTMATRIX_DATE_VALIDATION", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Itemlc".</summary>
+        /// <summary>Looks up "Lot Matrix Item Lookup Code".</summary>
         public static string LOTMATRIX_ITEMLC { get { return ResourceManager.GetString("LOTMATRIX_ITEMLC", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Item Type".</summary>
         public static string LOTMATRIX_ITEMTYPE { get { return ResourceManager.GetString("LOTMATRIX_ITEMTYPE", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Prev Commmode".</summary>
+        /// <summary>Looks up "Lot Matrix Prev Commission Mode".</summary>
         public static string LOTMATRIX_PREV_COMMMODE { get { return ResourceManager.GetString("LOTMATRIX_PREV_COMMMODE", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Prev Price L Bound".</summary>
         public static string LOTMATRIX_PREV_PRICE_L_BOUND { get { return ResourceManager.GetString("LOTMATRIX_PREV_PRICE_L_BOUND", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Prev Price U Bound".</summary>
         public static string LOTMATRIX_PREV_PRICE_U_BOUND { get { return ResourceManager.GetString("LOTMATRIX_PREV_PRICE_U_BOUND", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Prev Reorderpoint".</summary>
+        /// <summary>Looks up "Lot Matrix Prev Reorder Point".</summary>
         public static string LOTMATRIX_PREV_REORDERPOINT { get { return ResourceManager.GetString("LOTMATRIX_PREV_REORDERPOINT", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Prev Restocklev".</summary>
+        /// <summary>Looks up "Lot Matrix Prev Re Stock L E V".</summary>
         public static string LOTMATRIX_PREV_RESTOCKLEV { get { return ResourceManager.GetString("LOTMATRIX_PREV_RESTOCKLEV", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Prev Sale End Date".</summary>
         public static string LOTMATRIX_PREV_SALE_END_DATE { get { return ResourceManager.GetString("LOTMATRIX_PREV_SALE_END_DATE", _resourceCulture); } }
@@ -2079,17 +2079,17 @@ namespace MELDADEX.APP.Resources
         public static string MASK_SUB_DESC { get { return ResourceManager.GetString("MASK_SUB_DESC", _resourceCulture); } }
         /// <summary>Looks up "Mask User Field".</summary>
         public static string MASK_USER_FIELD { get { return ResourceManager.GetString("MASK_USER_FIELD", _resourceCulture); } }
-        /// <summary>Looks up "Maskcodeexample".</summary>
+        /// <summary>Looks up "Mask Code Example".</summary>
         public static string MASKCODEEXAMPLE { get { return ResourceManager.GetString("MASKCODEEXAMPLE", _resourceCulture); } }
-        /// <summary>Looks up "Maskcodetitle".</summary>
+        /// <summary>Looks up "Mask Code Title".</summary>
         public static string MASKCODETITLE { get { return ResourceManager.GetString("MASKCODETITLE", _resourceCulture); } }
-        /// <summary>Looks up "Maskfields".</summary>
+        /// <summary>Looks up "Mask Fields".</summary>
         public static string MASKFIELDS { get { return ResourceManager.GetString("MASKFIELDS", _resourceCulture); } }
-        /// <summary>Looks up "Matrixdim Inventory Type".</summary>
+        /// <summary>Looks up "Matrix Dim Inventory Type".</summary>
         public static string MATRIXDIM_INV_TYPE { get { return ResourceManager.GetString("MATRIXDIM_INV_TYPE", _resourceCulture); } }
-        /// <summary>Looks up "Matrixdim Sequence".</summary>
+        /// <summary>Looks up "Matrix Dim Sequence".</summary>
         public static string MATRIXDIM_SEQUENCE { get { return ResourceManager.GetString("MATRIXDIM_SEQUENCE", _resourceCulture); } }
-        /// <summary>Looks up "Matrixitem Header".</summary>
+        /// <summary>Looks up "Matrix Item Header".</summary>
         public static string MATRIXITEM_HEADER { get { return ResourceManager.GetString("MATRIXITEM_HEADER", _resourceCulture); } }
         /// <summary>Looks up "Menu Customer".</summary>
         public static string MENU_CUSTOMER { get { return ResourceManager.GetString("MENU_CUSTOMER", _resourceCulture); } }
@@ -2101,7 +2101,7 @@ namespace MELDADEX.APP.Resources
         public static string MERCH_CHARGES { get { return ResourceManager.GetString("MERCH_CHARGES", _resourceCulture); } }
         /// <summary>Looks up "Merch Department".</summary>
         public static string MERCH_DEPT { get { return ResourceManager.GetString("MERCH_DEPT", _resourceCulture); } }
-        /// <summary>Looks up "Merch Discounts".</summary>
+        /// <summary>Looks up "Merch Discounts Counts".</summary>
         public static string MERCH_DISCOUNTS { get { return ResourceManager.GetString("MERCH_DISCOUNTS", _resourceCulture); } }
         /// <summary>Looks up "Merch Item".</summary>
         public static string MERCH_ITEM { get { return ResourceManager.GetString("MERCH_ITEM", _resourceCulture); } }
@@ -2109,7 +2109,7 @@ namespace MELDADEX.APP.Resources
         public static string MERCH_ITEM_WIZARD { get { return ResourceManager.GetString("MERCH_ITEM_WIZARD", _resourceCulture); } }
         /// <summary>Looks up "Designer".</summary>
         public static string MERCH_LBL_DESIGNER { get { return ResourceManager.GetString("MERCH_LBL_DESIGNER", _resourceCulture); } }
-        /// <summary>Looks up "Merch Limitpurch".</summary>
+        /// <summary>Looks up "Merch Limit Purch".</summary>
         public static string MERCH_LIMITPURCH { get { return ResourceManager.GetString("MERCH_LIMITPURCH", _resourceCulture); } }
         /// <summary>Looks up "Merch Purchasers".</summary>
         public static string MERCH_PURCHASERS { get { return ResourceManager.GetString("MERCH_PURCHASERS", _resourceCulture); } }
@@ -2147,7 +2147,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_ASK_CONTINUE { get { return ResourceManager.GetString("MSG_ASK_CONTINUE", _resourceCulture); } }
         /// <summary>Looks up "Ask delete.".</summary>
         public static string MSG_ASK_DEL { get { return ResourceManager.GetString("MSG_ASK_DEL", _resourceCulture); } }
-        /// <summary>Looks up "Ask for rebuild indexes.".</summary>
+        /// <summary>Looks up "Ask for re build indexes.".</summary>
         public static string MSG_ASK_FOR_REBUILD_INDEXES { get { return ResourceManager.GetString("MSG_ASK_FOR_REBUILD_INDEXES", _resourceCulture); } }
         /// <summary>Looks up "Ask ques.".</summary>
         public static string MSG_ASK_QUES { get { return ResourceManager.GetString("MSG_ASK_QUES", _resourceCulture); } }
@@ -2157,7 +2157,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_ASK_SURE { get { return ResourceManager.GetString("MSG_ASK_SURE", _resourceCulture); } }
         /// <summary>Looks up "Ask up.".</summary>
         public static string MSG_ASK_UP { get { return ResourceManager.GetString("MSG_ASK_UP", _resourceCulture); } }
-        /// <summary>Looks up "Assembly remove.".</summary>
+        /// <summary>Looks up "Assembly re move.".</summary>
         public static string MSG_ASSEMBLY_REMOVE { get { return ResourceManager.GetString("MSG_ASSEMBLY_REMOVE", _resourceCulture); } }
         /// <summary>Looks up "Batch is open cannot generate z report.".</summary>
         public static string MSG_BATCH_IS_OPEN_CANNOT_GENERATE_Z_REPORT { get { return ResourceManager.GetString("MSG_BATCH_IS_OPEN_CANNOT_GENERATE_Z_REPORT", _resourceCulture); } }
@@ -2179,41 +2179,41 @@ namespace MELDADEX.APP.Resources
         public static string MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
         /// <summary>Looks up "Item '{0}' would create a circular relation.".</summary>
         public static string MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_VAL_CIRCULARRELATION", _resourceCulture); } }
-        /// <summary>Looks up "Check upperlowerbound.".</summary>
+        /// <summary>Looks up "Check upper lower bound.".</summary>
         public static string MSG_CHECK_UPPERLOWERBOUND { get { return ResourceManager.GetString("MSG_CHECK_UPPERLOWERBOUND", _resourceCulture); } }
-        /// <summary>Looks up "Checkserialnum 1.".</summary>
+        /// <summary>Looks up "Check serial number 1.".</summary>
         public static string MSG_CHECKSERIALNUM_1 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_1", _resourceCulture); } }
-        /// <summary>Looks up "Checkserialnum 2.".</summary>
+        /// <summary>Looks up "Check serial number 2.".</summary>
         public static string MSG_CHECKSERIALNUM_2 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_2", _resourceCulture); } }
-        /// <summary>Looks up "Checkserialnum 3.".</summary>
+        /// <summary>Looks up "Check serial number 3.".</summary>
         public static string MSG_CHECKSERIALNUM_3 { get { return ResourceManager.GetString("MSG_CHECKSERIALNUM_3", _resourceCulture); } }
-        /// <summary>Looks up "Close item without creating newcomps.".</summary>
+        /// <summary>Looks up "Close item without creating new comps.".</summary>
         public static string MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS { get { return ResourceManager.GetString("MSG_CLOSE_ITEM_WITHOUT_CREATING_NEWCOMPS", _resourceCulture); } }
-        /// <summary>Looks up "Closingtotal.".</summary>
+        /// <summary>Looks up "Closing total.".</summary>
         public static string MSG_CLOSINGTOTAL { get { return ResourceManager.GetString("MSG_CLOSINGTOTAL", _resourceCulture); } }
         /// <summary>Looks up "The quantities to {0} have been changed. Do you want to continue?".</summary>
         public static string MSG_CONFIG_MODIFY_QTY { get { return ResourceManager.GetString("MSG_CONFIG_MODIFY_QTY", _resourceCulture); } }
         /// <summary>Looks up "Confirm generate z report and close batch.".</summary>
         public static string MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH { get { return ResourceManager.GetString("MSG_CONFIRM_GENERATE_Z_REPORT_AND_CLOSE_BATCH", _resourceCulture); } }
-        /// <summary>Looks up "Confirm storeid.".</summary>
+        /// <summary>Looks up "Confirm store id.".</summary>
         public static string MSG_CONFIRM_STOREID { get { return ResourceManager.GetString("MSG_CONFIRM_STOREID", _resourceCulture); } }
         /// <summary>Looks up "Copy system admin role.".</summary>
         public static string MSG_COPY_SYSTEM_ADMIN_ROLE { get { return ResourceManager.GetString("MSG_COPY_SYSTEM_ADMIN_ROLE", _resourceCulture); } }
         /// <summary>Looks up "Delete st orders.".</summary>
         public static string MSG_DELETE_ST_ORDERS { get { return ResourceManager.GetString("MSG_DELETE_ST_ORDERS", _resourceCulture); } }
-        /// <summary>Looks up "Discount qtygreterthanzero.".</summary>
+        /// <summary>Looks up "Discount quantity g re te r than zero.".</summary>
         public static string MSG_DISCOUNT_QTYGRETERTHANZERO { get { return ResourceManager.GetString("MSG_DISCOUNT_QTYGRETERTHANZERO", _resourceCulture); } }
-        /// <summary>Looks up "Duplicatenotzeroquantity notallow.".</summary>
+        /// <summary>Looks up "Duplicate not zero quantity not allow.".</summary>
         public static string MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW { get { return ResourceManager.GetString("MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW", _resourceCulture); } }
         /// <summary>Looks up "The e-mail has been sent.".</summary>
         public static string MSG_EMAIL_SENT { get { return ResourceManager.GetString("MSG_EMAIL_SENT", _resourceCulture); } }
-        /// <summary>Looks up "Enforcetocheckoption.".</summary>
+        /// <summary>Looks up "Enforce to check option.".</summary>
         public static string MSG_ENFORCETOCHECKOPTION { get { return ResourceManager.GetString("MSG_ENFORCETOCHECKOPTION", _resourceCulture); } }
         /// <summary>Looks up "For continue.".</summary>
         public static string MSG_FOR_CONTINUE { get { return ResourceManager.GetString("MSG_FOR_CONTINUE", _resourceCulture); } }
         /// <summary>Looks up "Import.".</summary>
         public static string MSG_IMPORT { get { return ResourceManager.GetString("MSG_IMPORT", _resourceCulture); } }
-        /// <summary>Looks up "Invalid central url format.".</summary>
+        /// <summary>Looks up "In valid central url format.".</summary>
         public static string MSG_INVALID_CENTRAL_URL_FORMAT { get { return ResourceManager.GetString("MSG_INVALID_CENTRAL_URL_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Do you want to save the item?".</summary>
         public static string MSG_ITEM_SAVEDATA { get { return ResourceManager.GetString("MSG_ITEM_SAVEDATA", _resourceCulture); } }
@@ -2221,11 +2221,11 @@ namespace MELDADEX.APP.Resources
         public static string MSG_LOCKOUT_PERIOD { get { return ResourceManager.GetString("MSG_LOCKOUT_PERIOD", _resourceCulture); } }
         /// <summary>Looks up "The number of failed logon attempts must be between {0} and {1}.".</summary>
         public static string MSG_LOGON_ATTEMPTS { get { return ResourceManager.GetString("MSG_LOGON_ATTEMPTS", _resourceCulture); } }
-        /// <summary>Looks up "Lookupcode description exceed confirm.".</summary>
+        /// <summary>Looks up "Lookup code description exceed confirm.".</summary>
         public static string MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM { get { return ResourceManager.GetString("MSG_LOOKUPCODE_DESC_EXCEED_CONFIRM", _resourceCulture); } }
         /// <summary>Looks up "Lotm attribute.".</summary>
         public static string MSG_LOTM_ATTRIBUTE { get { return ResourceManager.GetString("MSG_LOTM_ATTRIBUTE", _resourceCulture); } }
-        /// <summary>Looks up "Lotm remove.".</summary>
+        /// <summary>Looks up "Lotm re move.".</summary>
         public static string MSG_LOTM_REMOVE { get { return ResourceManager.GetString("MSG_LOTM_REMOVE", _resourceCulture); } }
         /// <summary>Looks up "No. components to select.".</summary>
         public static string MSG_NO_COMPONENTS_TO_SELECT { get { return ResourceManager.GetString("MSG_NO_COMPONENTS_TO_SELECT", _resourceCulture); } }
@@ -2249,7 +2249,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_ORDERS_IMPORTED { get { return ResourceManager.GetString("MSG_ORDERS_IMPORTED", _resourceCulture); } }
         /// <summary>Looks up "Overshort.".</summary>
         public static string MSG_OVERSHORT { get { return ResourceManager.GetString("MSG_OVERSHORT", _resourceCulture); } }
-        /// <summary>Looks up "Page is workinprogress.".</summary>
+        /// <summary>Looks up "Page is work in progress.".</summary>
         public static string MSG_PAGE_IS_WORKINPROGRESS { get { return ResourceManager.GetString("MSG_PAGE_IS_WORKINPROGRESS", _resourceCulture); } }
         /// <summary>Looks up "The password length must be between {0} and {1}.".</summary>
         public static string MSG_PASS_LIMIT { get { return ResourceManager.GetString("MSG_PASS_LIMIT", _resourceCulture); } }
@@ -2257,13 +2257,13 @@ namespace MELDADEX.APP.Resources
         public static string MSG_PASSWORD_AGE_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_AGE_LIMIT", _resourceCulture); } }
         /// <summary>Looks up "The password reminder must be between {0} and {1} days.".</summary>
         public static string MSG_PASSWORD_REMINDER_LIMIT { get { return ResourceManager.GetString("MSG_PASSWORD_REMINDER_LIMIT", _resourceCulture); } }
-        /// <summary>Looks up "Po notcommit.".</summary>
+        /// <summary>Looks up "Po not commit.".</summary>
         public static string MSG_PO_NOTCOMMIT { get { return ResourceManager.GetString("MSG_PO_NOTCOMMIT", _resourceCulture); } }
         /// <summary>Looks up "Po recev.".</summary>
         public static string MSG_PO_RECEV { get { return ResourceManager.GetString("MSG_PO_RECEV", _resourceCulture); } }
         /// <summary>Looks up "Po save changes.".</summary>
         public static string MSG_PO_SAVE_CHANGES { get { return ResourceManager.GetString("MSG_PO_SAVE_CHANGES", _resourceCulture); } }
-        /// <summary>Looks up "Pole blankmessage.".</summary>
+        /// <summary>Looks up "Pole blank message.".</summary>
         public static string MSG_POLE_BLANKMESSAGE { get { return ResourceManager.GetString("MSG_POLE_BLANKMESSAGE", _resourceCulture); } }
         /// <summary>Looks up "Post credit note.".</summary>
         public static string MSG_POST_CREDIT_NOTE { get { return ResourceManager.GetString("MSG_POST_CREDIT_NOTE", _resourceCulture); } }
@@ -2275,15 +2275,15 @@ namespace MELDADEX.APP.Resources
         public static string MSG_PROFIT_MARGIN_VALUE { get { return ResourceManager.GetString("MSG_PROFIT_MARGIN_VALUE", _resourceCulture); } }
         /// <summary>Looks up "Profit margin value main.".</summary>
         public static string MSG_PROFIT_MARGIN_VALUE_MAIN { get { return ResourceManager.GetString("MSG_PROFIT_MARGIN_VALUE_MAIN", _resourceCulture); } }
-        /// <summary>Looks up "Qtycomm.".</summary>
+        /// <summary>Looks up "Quantity comm.".</summary>
         public static string MSG_QTYCOMM { get { return ResourceManager.GetString("MSG_QTYCOMM", _resourceCulture); } }
-        /// <summary>Looks up "Quantityprice nonzero.".</summary>
+        /// <summary>Looks up "Quantity price non zero.".</summary>
         public static string MSG_QUANTITYPRICE_NONZERO { get { return ResourceManager.GetString("MSG_QUANTITYPRICE_NONZERO", _resourceCulture); } }
         /// <summary>Looks up "Reason code '{0}': 'Required' needs '{1}' to be checked.".</summary>
         public static string MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX { get { return ResourceManager.GetString("MSG_REASON_CODE_REQUIRED_AND_PROMPT_CHECKBOX", _resourceCulture); } }
-        /// <summary>Looks up "Reindex successfully.".</summary>
+        /// <summary>Looks up "Re index success fully.".</summary>
         public static string MSG_REINDEX_SUCCESSFULLY { get { return ResourceManager.GetString("MSG_REINDEX_SUCCESSFULLY", _resourceCulture); } }
-        /// <summary>Looks up "Reminderperiod maxage val.".</summary>
+        /// <summary>Looks up "Reminder period maximum age val.".</summary>
         public static string MSG_REMINDERPERIOD_MAXAGE_VAL { get { return ResourceManager.GetString("MSG_REMINDERPERIOD_MAXAGE_VAL", _resourceCulture); } }
         /// <summary>Looks up "The number of digits must be between {0} and {1}.".</summary>
         public static string MSG_REQUIRED_NUMRICDIGIT { get { return ResourceManager.GetString("MSG_REQUIRED_NUMRICDIGIT", _resourceCulture); } }
@@ -2291,7 +2291,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_REQUIRED_SPECIALCHARACTER { get { return ResourceManager.GetString("MSG_REQUIRED_SPECIALCHARACTER", _resourceCulture); } }
         /// <summary>Looks up "The number of upper-case letters must be between {0} and {1}.".</summary>
         public static string MSG_REQUIRED_UPPERCASELETTERNO { get { return ResourceManager.GetString("MSG_REQUIRED_UPPERCASELETTERNO", _resourceCulture); } }
-        /// <summary>Looks up "Restart manager to effective changes.".</summary>
+        /// <summary>Looks up "Re start manager to effective changes.".</summary>
         public static string MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES { get { return ResourceManager.GetString("MSG_RESTART_MANAGER_TO_EFFECTIVE_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Select 1 record.".</summary>
         public static string MSG_SELECT1RECORD { get { return ResourceManager.GetString("MSG_SELECT1RECORD", _resourceCulture); } }
@@ -2309,19 +2309,19 @@ namespace MELDADEX.APP.Resources
         public static string MSG_SERVER_TEST_CONN_SUCCESS { get { return ResourceManager.GetString("MSG_SERVER_TEST_CONN_SUCCESS", _resourceCulture); } }
         /// <summary>Looks up "Shipping delete.".</summary>
         public static string MSG_SHIPPING_DELETE { get { return ResourceManager.GetString("MSG_SHIPPING_DELETE", _resourceCulture); } }
-        /// <summary>Looks up "Storeid cannot zero.".</summary>
+        /// <summary>Looks up "Store id cannot zero.".</summary>
         public static string MSG_STOREID_CANNOT_ZERO { get { return ResourceManager.GetString("MSG_STOREID_CANNOT_ZERO", _resourceCulture); } }
         /// <summary>Looks up "Title store admin.".</summary>
         public static string MSG_TITLE_STORE_ADMIN { get { return ResourceManager.GetString("MSG_TITLE_STORE_ADMIN", _resourceCulture); } }
-        /// <summary>Looks up "Update matrixcomponent.".</summary>
+        /// <summary>Looks up "Update matrix component.".</summary>
         public static string MSG_UPDATE_MATRIXCOMPONENT { get { return ResourceManager.GetString("MSG_UPDATE_MATRIXCOMPONENT", _resourceCulture); } }
-        /// <summary>Looks up "Val duplicate.".</summary>
+        /// <summary>Looks up "Duplicate.".</summary>
         public static string MSG_VAL_DUPLICATE { get { return ResourceManager.GetString("MSG_VAL_DUPLICATE", _resourceCulture); } }
         /// <summary>Looks up "{0}: the {1} '{2}' is not valid.".</summary>
         public static string MSG_VAL_INVALID2 { get { return ResourceManager.GetString("MSG_VAL_INVALID2", _resourceCulture); } }
         /// <summary>Looks up "Validate server port.".</summary>
         public static string MSG_VALIDATE_SERVER_PORT { get { return ResourceManager.GetString("MSG_VALIDATE_SERVER_PORT", _resourceCulture); } }
-        /// <summary>Looks up "Validcurrency.".</summary>
+        /// <summary>Looks up "Valid currency.".</summary>
         public static string MSG_VALIDCURRENCY { get { return ResourceManager.GetString("MSG_VALIDCURRENCY", _resourceCulture); } }
         /// <summary>Looks up "Value in the editor is not valid.".</summary>
         public static string MSG_VALUE_IN_THE_EDITOR_IS_NOT_VALID { get { return ResourceManager.GetString("MSG_VALUE_IN_THE_EDITOR_IS_NOT_VALID", _resourceCulture); } }
@@ -2329,7 +2329,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_WIZ_ITEM_DUPLICATE { get { return ResourceManager.GetString("MSG_WIZ_ITEM_DUPLICATE", _resourceCulture); } }
         /// <summary>Looks up "Wizard item duplicate.".</summary>
         public static string MSG_WIZARD_ITEM_DUPLICATE { get { return ResourceManager.GetString("MSG_WIZARD_ITEM_DUPLICATE", _resourceCulture); } }
-        /// <summary>Looks up "Wizardselectlabelformat.".</summary>
+        /// <summary>Looks up "Wizard select label format.".</summary>
         public static string MSG_WIZARDSELECTLABELFORMAT { get { return ResourceManager.GetString("MSG_WIZARDSELECTLABELFORMAT", _resourceCulture); } }
         /// <summary>Looks up "You do not have permission to generate {0}.".</summary>
         public static string MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE { get { return ResourceManager.GetString("MSG_YOU_DO_NOT_HV_PERMISSION_TO_GENERATE", _resourceCulture); } }
@@ -2337,39 +2337,39 @@ namespace MELDADEX.APP.Resources
         public static string MULTIITEMLIST_LBL_AVAL { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_AVAL", _resourceCulture); } }
         /// <summary>Looks up "Price".</summary>
         public static string MULTIITEMLIST_LBL_PRICE { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_PRICE", _resourceCulture); } }
-        /// <summary>Looks up "Netdisplaychannel POS".</summary>
+        /// <summary>Looks up "Net Display Ch a Nn E L POS".</summary>
         public static string NETDISPLAYCHANNEL_POS { get { return ResourceManager.GetString("NETDISPLAYCHANNEL_POS", _resourceCulture); } }
         /// <summary>Looks up "New Customer Default".</summary>
         public static string NEW_CUST_DEFAULT { get { return ResourceManager.GetString("NEW_CUST_DEFAULT", _resourceCulture); } }
-        /// <summary>Looks up "Newassembly Item".</summary>
+        /// <summary>Looks up "New Assembly Item".</summary>
         public static string NEWASSEMBLY_ITEM { get { return ResourceManager.GetString("NEWASSEMBLY_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Newlotmatrix Item".</summary>
+        /// <summary>Looks up "New Lot Matrix Item".</summary>
         public static string NEWLOTMATRIX_ITEM { get { return ResourceManager.GetString("NEWLOTMATRIX_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Description".</summary>
         public static string NEWMATRIX_LBL_DESC { get { return ResourceManager.GetString("NEWMATRIX_LBL_DESC", _resourceCulture); } }
         /// <summary>Looks up "Next Number Is Not A Valid Number".</summary>
         public static string NEXT_NUMBER_IS_NOT_A_VALID_NUMBER { get { return ResourceManager.GetString("NEXT_NUMBER_IS_NOT_A_VALID_NUMBER", _resourceCulture); } }
-        /// <summary>Looks up "Notallow Customer Lookup Central".</summary>
+        /// <summary>Looks up "Not Allow Customer Lookup Central".</summary>
         public static string NOTALLOW_CUST_LOOKUP_CENTRAL { get { return ResourceManager.GetString("NOTALLOW_CUST_LOOKUP_CENTRAL", _resourceCulture); } }
         /// <summary>Looks up "Non Inventory".</summary>
         public static string OFFLINE_INV_MSG_NON_INV { get { return ResourceManager.GetString("OFFLINE_INV_MSG_NON_INV", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv".</summary>
+        /// <summary>Looks up "Offline Inventory".</summary>
         public static string OFFLINEINV_FORM_CAPTION { get { return ResourceManager.GetString("OFFLINEINV_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Offline Quantity".</summary>
+        /// <summary>Looks up "Offline Quantity".</summary>
         public static string OFFLINEINV_OFFLINE_QUANTITY { get { return ResourceManager.GetString("OFFLINEINV_OFFLINE_QUANTITY", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Serialno".</summary>
+        /// <summary>Looks up "Serial No.".</summary>
         public static string OFFLINEINV_SERIALNO { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Serialno 1".</summary>
+        /// <summary>Looks up "Serial No. 1".</summary>
         public static string OFFLINEINV_SERIALNO_1 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_1", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Serialno 2".</summary>
+        /// <summary>Looks up "Serial No. 2".</summary>
         public static string OFFLINEINV_SERIALNO_2 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_2", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Serialno 3".</summary>
+        /// <summary>Looks up "Serial No. 3".</summary>
         public static string OFFLINEINV_SERIALNO_3 { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_3", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv Serialno".</summary>
+        /// <summary>Looks up "Offline Inventory Serial No.".</summary>
         public static string OFFLINEINV_SERIALNO_FORM_CAPTION { get { return ResourceManager.GetString("OFFLINEINV_SERIALNO_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Offlineinv tomain.".</summary>
+        /// <summary>Looks up "To main.".</summary>
         public static string OFFLINEINV_TOMAIN_MSG { get { return ResourceManager.GetString("OFFLINEINV_TOMAIN_MSG", _resourceCulture); } }
-        /// <summary>Looks up "Opt 2 Update Mataching Items".</summary>
+        /// <summary>Looks up "Opt 2 Update M at a Chi Ng Items".</summary>
         public static string OPT2_UPDATE_MATACHING_ITEMS { get { return ResourceManager.GetString("OPT2_UPDATE_MATACHING_ITEMS", _resourceCulture); } }
         /// <summary>Looks up "Opt 2 Update Matching And Add New".</summary>
         public static string OPT2_UPDATE_MATCHING_AND_ADD_NEW { get { return ResourceManager.GetString("OPT2_UPDATE_MATCHING_AND_ADD_NEW", _resourceCulture); } }
@@ -2381,7 +2381,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_CHARACTER_DELIMITED { get { return ResourceManager.GetString("OPT_CHARACTER_DELIMITED", _resourceCulture); } }
         /// <summary>Looks up "Direct Print".</summary>
         public static string OPT_DIRECT_PRINT { get { return ResourceManager.GetString("OPT_DIRECT_PRINT", _resourceCulture); } }
-        /// <summary>Looks up "Dont Allow Comm TO Item".</summary>
+        /// <summary>Looks up "Don't Allow Comm TO Item".</summary>
         public static string OPT_DONT_ALLOW_COMM_TO_ITEM { get { return ResourceManager.GetString("OPT_DONT_ALLOW_COMM_TO_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Down".</summary>
         public static string OPT_DOWN { get { return ResourceManager.GetString("OPT_DOWN", _resourceCulture); } }
@@ -2395,7 +2395,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_ISSUE_RECEIVED_DATE { get { return ResourceManager.GetString("OPT_ISSUE_RECEIVED_DATE", _resourceCulture); } }
         /// <summary>Looks up "Item Comm For Schedule".</summary>
         public static string OPT_ITEM_COMM_FOR_SCHEDULE { get { return ResourceManager.GetString("OPT_ITEM_COMM_FOR_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Item Coom Schdule Before".</summary>
+        /// <summary>Looks up "Item Coom Sc H D U L E Before".</summary>
         public static string OPT_ITEM_COOM_SCHDULE_BEFORE { get { return ResourceManager.GetString("OPT_ITEM_COOM_SCHDULE_BEFORE", _resourceCulture); } }
         /// <summary>Looks up "Items Belong Department Category".</summary>
         public static string OPT_ITEMS_BELONG_DEPT_CAT { get { return ResourceManager.GetString("OPT_ITEMS_BELONG_DEPT_CAT", _resourceCulture); } }
@@ -2409,7 +2409,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_PRINT_LABEL_ITEMS_SUPP { get { return ResourceManager.GetString("OPT_PRINT_LABEL_ITEMS_SUPP", _resourceCulture); } }
         /// <summary>Looks up "Print Preview".</summary>
         public static string OPT_PRINT_PREVIEW { get { return ResourceManager.GetString("OPT_PRINT_PREVIEW", _resourceCulture); } }
-        /// <summary>Looks up "Prioritize In Order".</summary>
+        /// <summary>Looks up "P R I or It I Z E In Order".</summary>
         public static string OPT_PRIORITIZE_IN_ORDER { get { return ResourceManager.GetString("OPT_PRIORITIZE_IN_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Quantity Order".</summary>
         public static string OPT_QTY_ORDER { get { return ResourceManager.GetString("OPT_QTY_ORDER", _resourceCulture); } }
@@ -2417,15 +2417,15 @@ namespace MELDADEX.APP.Resources
         public static string OPT_RECV_RECENT { get { return ResourceManager.GetString("OPT_RECV_RECENT", _resourceCulture); } }
         /// <summary>Looks up "Sale Effect Account TO Schedule".</summary>
         public static string OPT_SALE_EFFECT_ACC_TO_SCHEDULE { get { return ResourceManager.GetString("OPT_SALE_EFFECT_ACC_TO_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Sale Effect For Sepcific Period".</summary>
+        /// <summary>Looks up "Sale Effect For S E Pc If I C Period".</summary>
         public static string OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD { get { return ResourceManager.GetString("OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD", _resourceCulture); } }
-        /// <summary>Looks up "Set Dis Amount Item".</summary>
+        /// <summary>Looks up "Set Discounts Amount Item".</summary>
         public static string OPT_SET_DIS_AMT_ITEM { get { return ResourceManager.GetString("OPT_SET_DIS_AMT_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Set Discount Percentage".</summary>
         public static string OPT_SET_DISCOUNT_PERCENTAGE { get { return ResourceManager.GetString("OPT_SET_DISCOUNT_PERCENTAGE", _resourceCulture); } }
-        /// <summary>Looks up "Shippingcarservice Total".</summary>
+        /// <summary>Looks up "Ship Pin Gc Ar Service Total".</summary>
         public static string OPT_SHIPPINGCARSERVICE_TOTAL { get { return ResourceManager.GetString("OPT_SHIPPINGCARSERVICE_TOTAL", _resourceCulture); } }
-        /// <summary>Looks up "Shippingcarservice Weight".</summary>
+        /// <summary>Looks up "Ship Pin Gc Ar Service Weight".</summary>
         public static string OPT_SHIPPINGCARSERVICE_WEIGHT { get { return ResourceManager.GetString("OPT_SHIPPINGCARSERVICE_WEIGHT", _resourceCulture); } }
         /// <summary>Looks up "Stock On Hand".</summary>
         public static string OPT_STOCK_ON_HAND { get { return ResourceManager.GetString("OPT_STOCK_ON_HAND", _resourceCulture); } }
@@ -2439,53 +2439,53 @@ namespace MELDADEX.APP.Resources
         public static string OPT_USE_MIN_PRICE { get { return ResourceManager.GetString("OPT_USE_MIN_PRICE", _resourceCulture); } }
         /// <summary>Looks up "Value Added Tax".</summary>
         public static string OPT_VALUE_ADDED_TAX { get { return ResourceManager.GetString("OPT_VALUE_ADDED_TAX", _resourceCulture); } }
-        /// <summary>Looks up "Localcurrency".</summary>
+        /// <summary>Looks up "Local Currency".</summary>
         public static string ORDERCARD_CHK_LOCALCURRENCY { get { return ResourceManager.GetString("ORDERCARD_CHK_LOCALCURRENCY", _resourceCulture); } }
-        /// <summary>Looks up "Matrixlayout".</summary>
+        /// <summary>Looks up "Matrix Layout".</summary>
         public static string ORDERCARD_CHK_MATRIXLAYOUT { get { return ResourceManager.GetString("ORDERCARD_CHK_MATRIXLAYOUT", _resourceCulture); } }
-        /// <summary>Looks up "Ordercard".</summary>
+        /// <summary>Looks up "Order Card".</summary>
         public static string ORDERCARD_FORM_CAPTION { get { return ResourceManager.GetString("ORDERCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Currency".</summary>
         public static string ORDERCARD_LBL_CURRENCY { get { return ResourceManager.GetString("ORDERCARD_LBL_CURRENCY", _resourceCulture); } }
         /// <summary>Looks up "Dateplaced".</summary>
         public static string ORDERCARD_LBL_DATEPLACED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEPLACED", _resourceCulture); } }
-        /// <summary>Looks up "Daterequired".</summary>
+        /// <summary>Looks up "Date Required".</summary>
         public static string ORDERCARD_LBL_DATEREQUIRED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEREQUIRED", _resourceCulture); } }
-        /// <summary>Looks up "Deliverystatus".</summary>
+        /// <summary>Looks up "Delivery Status".</summary>
         public static string ORDERCARD_LBL_DELIVERYSTATUS { get { return ResourceManager.GetString("ORDERCARD_LBL_DELIVERYSTATUS", _resourceCulture); } }
         /// <summary>Looks up "Details".</summary>
         public static string ORDERCARD_LBL_DETAILS { get { return ResourceManager.GetString("ORDERCARD_LBL_DETAILS", _resourceCulture); } }
         /// <summary>Looks up "Fob".</summary>
         public static string ORDERCARD_LBL_FOB { get { return ResourceManager.GetString("ORDERCARD_LBL_FOB", _resourceCulture); } }
-        /// <summary>Looks up "Hidedetails".</summary>
+        /// <summary>Looks up "Hide Details".</summary>
         public static string ORDERCARD_LBL_HIDEDETAILS { get { return ResourceManager.GetString("ORDERCARD_LBL_HIDEDETAILS", _resourceCulture); } }
-        /// <summary>Looks up "Invoicedis".</summary>
+        /// <summary>Looks up "Invoiced is".</summary>
         public static string ORDERCARD_LBL_INVOICEDIS { get { return ResourceManager.GetString("ORDERCARD_LBL_INVOICEDIS", _resourceCulture); } }
-        /// <summary>Looks up "Itementries".</summary>
+        /// <summary>Looks up "Item Entries".</summary>
         public static string ORDERCARD_LBL_ITEMENTRIES { get { return ResourceManager.GetString("ORDERCARD_LBL_ITEMENTRIES", _resourceCulture); } }
-        /// <summary>Looks up "Minordervalue".</summary>
+        /// <summary>Looks up "Minimum Order Value".</summary>
         public static string ORDERCARD_LBL_MINORDERVALUE { get { return ResourceManager.GetString("ORDERCARD_LBL_MINORDERVALUE", _resourceCulture); } }
-        /// <summary>Looks up "Orderdate".</summary>
+        /// <summary>Looks up "Order Date".</summary>
         public static string ORDERCARD_LBL_ORDERDATE { get { return ResourceManager.GetString("ORDERCARD_LBL_ORDERDATE", _resourceCulture); } }
-        /// <summary>Looks up "Orderno".</summary>
+        /// <summary>Looks up "Order No.".</summary>
         public static string ORDERCARD_LBL_ORDERNO { get { return ResourceManager.GetString("ORDERCARD_LBL_ORDERNO", _resourceCulture); } }
         /// <summary>Looks up "Purchaser".</summary>
         public static string ORDERCARD_LBL_PURCHASER { get { return ResourceManager.GetString("ORDERCARD_LBL_PURCHASER", _resourceCulture); } }
-        /// <summary>Looks up "Qtycomm".</summary>
+        /// <summary>Looks up "Quantity Comm".</summary>
         public static string ORDERCARD_LBL_QTYCOMM { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYCOMM", _resourceCulture); } }
-        /// <summary>Looks up "Qtyitd".</summary>
+        /// <summary>Looks up "Quantity Itd".</summary>
         public static string ORDERCARD_LBL_QTYITD { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYITD", _resourceCulture); } }
-        /// <summary>Looks up "Qtyonhand".</summary>
+        /// <summary>Looks up "Quantity on Hand".</summary>
         public static string ORDERCARD_LBL_QTYONHAND { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYONHAND", _resourceCulture); } }
-        /// <summary>Looks up "Qtyrtd".</summary>
+        /// <summary>Looks up "Quantity Rtd".</summary>
         public static string ORDERCARD_LBL_QTYRTD { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYRTD", _resourceCulture); } }
-        /// <summary>Looks up "Recalculate".</summary>
+        /// <summary>Looks up "Re Calculate".</summary>
         public static string ORDERCARD_LBL_RECALCULATE { get { return ResourceManager.GetString("ORDERCARD_LBL_RECALCULATE", _resourceCulture); } }
-        /// <summary>Looks up "Requisitioner".</summary>
+        /// <summary>Looks up "Requisition E R".</summary>
         public static string ORDERCARD_LBL_REQUISITIONER { get { return ResourceManager.GetString("ORDERCARD_LBL_REQUISITIONER", _resourceCulture); } }
-        /// <summary>Looks up "Shipto".</summary>
+        /// <summary>Looks up "Ship to".</summary>
         public static string ORDERCARD_LBL_SHIPTO { get { return ResourceManager.GetString("ORDERCARD_LBL_SHIPTO", _resourceCulture); } }
-        /// <summary>Looks up "Shipvia".</summary>
+        /// <summary>Looks up "Ship Via".</summary>
         public static string ORDERCARD_LBL_SHIPVIA { get { return ResourceManager.GetString("ORDERCARD_LBL_SHIPVIA", _resourceCulture); } }
         /// <summary>Looks up "Source".</summary>
         public static string ORDERCARD_LBL_SOURCE { get { return ResourceManager.GetString("ORDERCARD_LBL_SOURCE", _resourceCulture); } }
@@ -2493,23 +2493,23 @@ namespace MELDADEX.APP.Resources
         public static string ORDERCARD_LBL_STATUS { get { return ResourceManager.GetString("ORDERCARD_LBL_STATUS", _resourceCulture); } }
         /// <summary>Looks up "Supplier".</summary>
         public static string ORDERCARD_LBL_SUPPLIER { get { return ResourceManager.GetString("ORDERCARD_LBL_SUPPLIER", _resourceCulture); } }
-        /// <summary>Looks up "Supplierorderno".</summary>
+        /// <summary>Looks up "Supplier Order No.".</summary>
         public static string ORDERCARD_LBL_SUPPLIERORDERNO { get { return ResourceManager.GetString("ORDERCARD_LBL_SUPPLIERORDERNO", _resourceCulture); } }
-        /// <summary>Looks up "Transfertype".</summary>
+        /// <summary>Looks up "Transfer Type".</summary>
         public static string ORDERCARD_LBL_TRANSFERTYPE { get { return ResourceManager.GetString("ORDERCARD_LBL_TRANSFERTYPE", _resourceCulture); } }
         /// <summary>Looks up "Update".</summary>
         public static string ORDERCARD_LBL_UPDATE { get { return ResourceManager.GetString("ORDERCARD_LBL_UPDATE", _resourceCulture); } }
         /// <summary>Looks up "Bid".</summary>
         public static string ORDERITEMCARD_CHK_BID { get { return ResourceManager.GetString("ORDERITEMCARD_CHK_BID", _resourceCulture); } }
-        /// <summary>Looks up "Qtyinv".</summary>
+        /// <summary>Looks up "Quantity Inventory".</summary>
         public static string ORDERITEMCARD_LBL_QTYINV { get { return ResourceManager.GetString("ORDERITEMCARD_LBL_QTYINV", _resourceCulture); } }
-        /// <summary>Looks up "Qtyreceive".</summary>
+        /// <summary>Looks up "Quantity Receive".</summary>
         public static string ORDERITEMCARD_LBL_QTYRECEIVE { get { return ResourceManager.GetString("ORDERITEMCARD_LBL_QTYRECEIVE", _resourceCulture); } }
-        /// <summary>Looks up "Orderlist Message".</summary>
+        /// <summary>Looks up "Message".</summary>
         public static string ORDERLIST_MESSAGE { get { return ResourceManager.GetString("ORDERLIST_MESSAGE", _resourceCulture); } }
         /// <summary>Looks up "Do you want to {0} the selected order?".</summary>
         public static string ORDERLIST_ORDER_MSG { get { return ResourceManager.GetString("ORDERLIST_ORDER_MSG", _resourceCulture); } }
-        /// <summary>Looks up "Paytermcard".</summary>
+        /// <summary>Looks up "Pay Term Card".</summary>
         public static string PAYTERMCARD_FORM_CAPTION { get { return ResourceManager.GetString("PAYTERMCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Physical inventory calculate.".</summary>
         public static string PHYINV_CALCULATE_MSG { get { return ResourceManager.GetString("PHYINV_CALCULATE_MSG", _resourceCulture); } }
@@ -2517,13 +2517,13 @@ namespace MELDADEX.APP.Resources
         public static string PHYINV_COMMIT_MSG { get { return ResourceManager.GetString("PHYINV_COMMIT_MSG", _resourceCulture); } }
         /// <summary>Looks up "Non Inventory".</summary>
         public static string PHYSICAL_INV_MSG_NON_INV { get { return ResourceManager.GetString("PHYSICAL_INV_MSG_NON_INV", _resourceCulture); } }
-        /// <summary>Looks up "Physicalinv delete.".</summary>
+        /// <summary>Looks up "Physical inventory delete.".</summary>
         public static string PHYSICALINV_DELETE_MSG { get { return ResourceManager.GetString("PHYSICALINV_DELETE_MSG", _resourceCulture); } }
         /// <summary>Looks up "Pole Column Description".</summary>
         public static string POLE_COLUMN_DESCRIPTION { get { return ResourceManager.GetString("POLE_COLUMN_DESCRIPTION", _resourceCulture); } }
         /// <summary>Looks up "Prevent Sale Inactive Items".</summary>
         public static string PREVENT_SALE_INACTIVE_ITEMS { get { return ResourceManager.GetString("PREVENT_SALE_INACTIVE_ITEMS", _resourceCulture); } }
-        /// <summary>Looks up "Previleges Allowedtoabouttrans".</summary>
+        /// <summary>Looks up "Allowed to About Transactions".</summary>
         public static string PREVILEGES_ALLOWEDTOABOUTTRANS { get { return ResourceManager.GetString("PREVILEGES_ALLOWEDTOABOUTTRANS", _resourceCulture); } }
         /// <summary>Looks up "Print No. Sale Receipt".</summary>
         public static string PRINT_NO_SALE_RECEIPT { get { return ResourceManager.GetString("PRINT_NO_SALE_RECEIPT", _resourceCulture); } }
@@ -2533,51 +2533,51 @@ namespace MELDADEX.APP.Resources
         public static string Print_TI { get { return ResourceManager.GetString("Print_TI", _resourceCulture); } }
         /// <summary>Looks up "Print TO".</summary>
         public static string Print_TO { get { return ResourceManager.GetString("Print_TO", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Adminrights".</summary>
+        /// <summary>Looks up "Admin Rights".</summary>
         public static string PRIVILEGES_ADMINRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_ADMINRIGHTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowdtogeneratexreports".</summary>
+        /// <summary>Looks up "Allow D to Generate X Reports".</summary>
         public static string PRIVILEGES_ALLOWDTOGENERATEXREPORTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWDTOGENERATEXREPORTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoaccesspricing".</summary>
+        /// <summary>Looks up "Allowed to Access Pricing".</summary>
         public static string PRIVILEGES_ALLOWEDTOACCESSPRICING { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOACCESSPRICING", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtochangetaxstatus".</summary>
+        /// <summary>Looks up "Allowed to Change Tax Status".</summary>
         public static string PRIVILEGES_ALLOWEDTOCHANGETAXSTATUS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOCHANGETAXSTATUS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtodeleteentriesfromtrans".</summary>
+        /// <summary>Looks up "Allowed to Delete Entries From Transactions".</summary>
         public static string PRIVILEGES_ALLOWEDTODELETEENTRIESFROMTRANS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTODELETEENTRIESFROMTRANS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoedittimeclockentries".</summary>
+        /// <summary>Looks up "Allowed to Edit Time Clock Entries".</summary>
         public static string PRIVILEGES_ALLOWEDTOEDITTIMECLOCKENTRIES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOEDITTIMECLOCKENTRIES", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoenterclosingamt".</summary>
+        /// <summary>Looks up "Allowed to Enter Closing Amount".</summary>
         public static string PRIVILEGES_ALLOWEDTOENTERCLOSINGAMT { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOENTERCLOSINGAMT", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoenteropeningamt".</summary>
+        /// <summary>Looks up "Allowed to Enter Opening Amount".</summary>
         public static string PRIVILEGES_ALLOWEDTOENTEROPENINGAMT { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOENTEROPENINGAMT", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoexitpos".</summary>
+        /// <summary>Looks up "Allowed to Exit POS".</summary>
         public static string PRIVILEGES_ALLOWEDTOEXITPOS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOEXITPOS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtogeneratezandzzreports".</summary>
+        /// <summary>Looks up "Allowed to Generate Z and Zz Reports".</summary>
         public static string PRIVILEGES_ALLOWEDTOGENERATEZANDZZREPORTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOGENERATEZANDZZREPORTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoperformcloseouts".</summary>
+        /// <summary>Looks up "Allowed to Per Form Close Outs".</summary>
         public static string PRIVILEGES_ALLOWEDTOPERFORMCLOSEOUTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMCLOSEOUTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoperformdropsandpayouts".</summary>
+        /// <summary>Looks up "Allowed to Per Form Drops and Payouts".</summary>
         public static string PRIVILEGES_ALLOWEDTOPERFORMDROPSANDPAYOUTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMDROPSANDPAYOUTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoperformnosales".</summary>
+        /// <summary>Looks up "Allowed to Per Form No. Sales".</summary>
         public static string PRIVILEGES_ALLOWEDTOPERFORMNOSALES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPERFORMNOSALES", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtopostemptytrans".</summary>
+        /// <summary>Looks up "Allowed to Post Empty Transactions".</summary>
         public static string PRIVILEGES_ALLOWEDTOPOSTEMPTYTRANS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPOSTEMPTYTRANS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoputtransonhold".</summary>
+        /// <summary>Looks up "Allowed to Put Transactions on Hold".</summary>
         public static string PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoreviewprintedjournals".</summary>
+        /// <summary>Looks up "Allowed to Re View Printed Journals".</summary>
         public static string PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoselltoempswithdis".</summary>
+        /// <summary>Looks up "Allowed Tos E L L to Employees With Discounts".</summary>
         public static string PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoviewandeditallcusts".</summary>
+        /// <summary>Looks up "Allowed to View and Edit All Customers".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoviewcostinfor".</summary>
+        /// <summary>Looks up "Allowed to View Cost Information".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoviewotherstimeclockentries".</summary>
+        /// <summary>Looks up "Allowed to View Others Time Clock Entries".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Allowedtoviewsalesgraphs".</summary>
+        /// <summary>Looks up "Allowed to View Sales G R a P Hs".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS", _resourceCulture); } }
-        /// <summary>Looks up "Privileges Managerrights".</summary>
+        /// <summary>Looks up "Manager Rights".</summary>
         public static string PRIVILEGES_MANAGERRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_MANAGERRIGHTS", _resourceCulture); } }
-        /// <summary>Looks up "Prompt Details Trans".</summary>
+        /// <summary>Looks up "Prompt Details Transactions".</summary>
         public static string PROMPT_DETAILS_TRANS { get { return ResourceManager.GetString("PROMPT_DETAILS_TRANS", _resourceCulture); } }
         /// <summary>Looks up "Prompt For Customer".</summary>
         public static string PROMPT_FOR_CUST { get { return ResourceManager.GetString("PROMPT_FOR_CUST", _resourceCulture); } }
@@ -2585,27 +2585,27 @@ namespace MELDADEX.APP.Resources
         public static string PROMPT_REASON_CODE_ACC_ADJUST { get { return ResourceManager.GetString("PROMPT_REASON_CODE_ACC_ADJUST", _resourceCulture); } }
         /// <summary>Looks up "Prompt Reason Code Discount".</summary>
         public static string PROMPT_REASON_CODE_DISCOUNT { get { return ResourceManager.GetString("PROMPT_REASON_CODE_DISCOUNT", _resourceCulture); } }
-        /// <summary>Looks up "Prompt Sales Repres".</summary>
+        /// <summary>Looks up "Prompt Sales Rep Res".</summary>
         public static string PROMPT_SALES_REPRES { get { return ResourceManager.GetString("PROMPT_SALES_REPRES", _resourceCulture); } }
         /// <summary>Looks up "Purchaser Card".</summary>
         public static string PURCHASER_CARD { get { return ResourceManager.GetString("PURCHASER_CARD", _resourceCulture); } }
-        /// <summary>Looks up "Disocunt".</summary>
+        /// <summary>Looks up "Di So C U N T".</summary>
         public static string QUANTITYDIS_CHK_DISOCUNT { get { return ResourceManager.GetString("QUANTITYDIS_CHK_DISOCUNT", _resourceCulture); } }
-        /// <summary>Looks up "Quantitydis".</summary>
+        /// <summary>Looks up "Quantity Discounts".</summary>
         public static string QUANTITYDIS_FORM_CAPTION { get { return ResourceManager.GetString("QUANTITYDIS_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Discountprice".</summary>
+        /// <summary>Looks up "Discount Price".</summary>
         public static string QUANTITYDIS_LBL_DISCOUNTPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_DISCOUNTPRICE", _resourceCulture); } }
         /// <summary>Looks up "Percent".</summary>
         public static string QUANTITYDIS_LBL_PERCENT { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PERCENT", _resourceCulture); } }
         /// <summary>Looks up "Price".</summary>
         public static string QUANTITYDIS_LBL_PRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PRICE", _resourceCulture); } }
-        /// <summary>Looks up "Pricingsch".</summary>
+        /// <summary>Looks up "Pricing Sc H".</summary>
         public static string QUANTITYDIS_LBL_PRICINGSCH { get { return ResourceManager.GetString("QUANTITYDIS_LBL_PRICINGSCH", _resourceCulture); } }
-        /// <summary>Looks up "Qtyfullprice".</summary>
+        /// <summary>Looks up "Quantity Full Price".</summary>
         public static string QUANTITYDIS_LBL_QTYFULLPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_QTYFULLPRICE", _resourceCulture); } }
-        /// <summary>Looks up "Qtygetprice".</summary>
+        /// <summary>Looks up "Quantity Get Price".</summary>
         public static string QUANTITYDIS_LBL_QTYGETPRICE { get { return ResourceManager.GetString("QUANTITYDIS_LBL_QTYGETPRICE", _resourceCulture); } }
-        /// <summary>Looks up "Quantitydis Text".</summary>
+        /// <summary>Looks up "Quantity Discounts Text".</summary>
         public static string QUANTITYDIS_TEXT { get { return ResourceManager.GetString("QUANTITYDIS_TEXT", _resourceCulture); } }
         /// <summary>Looks up "Accept".</summary>
         public static string QUICKSCAN_BTN_ACCEPT { get { return ResourceManager.GetString("QUICKSCAN_BTN_ACCEPT", _resourceCulture); } }
@@ -2615,7 +2615,7 @@ namespace MELDADEX.APP.Resources
         public static string QUICKSCAN_BTN_LOOKUP { get { return ResourceManager.GetString("QUICKSCAN_BTN_LOOKUP", _resourceCulture); } }
         /// <summary>Looks up "Quickscan".</summary>
         public static string QUICKSCAN_FORM_CAPTION { get { return ResourceManager.GetString("QUICKSCAN_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Lookupcode".</summary>
+        /// <summary>Looks up "Lookup Code".</summary>
         public static string QUICKSCAN_LBL_LOOKUPCODE { get { return ResourceManager.GetString("QUICKSCAN_LBL_LOOKUPCODE", _resourceCulture); } }
         /// <summary>Looks up "Rad Status Code".</summary>
         public static string RAD_STATUS_CODE { get { return ResourceManager.GetString("RAD_STATUS_CODE", _resourceCulture); } }
@@ -2627,9 +2627,9 @@ namespace MELDADEX.APP.Resources
         public static string RAD_STATUS_CODE_2 { get { return ResourceManager.GetString("RAD_STATUS_CODE_2", _resourceCulture); } }
         /// <summary>Looks up "Radio Account Types".</summary>
         public static string RADIO_ACC_TYPES { get { return ResourceManager.GetString("RADIO_ACC_TYPES", _resourceCulture); } }
-        /// <summary>Looks up "Radio All Custs".</summary>
+        /// <summary>Looks up "Radio All Customers".</summary>
         public static string RADIO_ALL_CUSTS { get { return ResourceManager.GetString("RADIO_ALL_CUSTS", _resourceCulture); } }
-        /// <summary>Looks up "Radio All Emps".</summary>
+        /// <summary>Looks up "Radio All Employees".</summary>
         public static string RADIO_ALL_EMPS { get { return ResourceManager.GetString("RADIO_ALL_EMPS", _resourceCulture); } }
         /// <summary>Looks up "Radio Amount Purchase".</summary>
         public static string RADIO_AMOUNT_PURCHASE { get { return ResourceManager.GetString("RADIO_AMOUNT_PURCHASE", _resourceCulture); } }
@@ -2657,7 +2657,7 @@ namespace MELDADEX.APP.Resources
         public static string REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("REASON_CODE_MANUAL_INV", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
         public static string REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
-        /// <summary>Looks up "Reason Code Required Disocunt".</summary>
+        /// <summary>Looks up "Reason Code Required Di So C U N T".</summary>
         public static string REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Drops".</summary>
         public static string REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("REASON_CODE_REQ_DROPS", _resourceCulture); } }
@@ -2669,11 +2669,11 @@ namespace MELDADEX.APP.Resources
         public static string REASON_CODE_REQ_SALES { get { return ResourceManager.GetString("REASON_CODE_REQ_SALES", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Tax Changes".</summary>
         public static string REASON_CODE_REQ_TAX_CHANGES { get { return ResourceManager.GetString("REASON_CODE_REQ_TAX_CHANGES", _resourceCulture); } }
-        /// <summary>Looks up "Reasoncode".</summary>
+        /// <summary>Looks up "Reason Code".</summary>
         public static string REASONCODE_FORM_CAPTION { get { return ResourceManager.GetString("REASONCODE_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Enddate".</summary>
+        /// <summary>Looks up "End Date".</summary>
         public static string REASONCODE_LBL_ENDDATE { get { return ResourceManager.GetString("REASONCODE_LBL_ENDDATE", _resourceCulture); } }
-        /// <summary>Looks up "Stdate".</summary>
+        /// <summary>Looks up "St Date".</summary>
         public static string REASONCODE_LBL_STDATE { get { return ResourceManager.GetString("REASONCODE_LBL_STDATE", _resourceCulture); } }
         /// <summary>Looks up "Rec User Code".</summary>
         public static string REC_USER_CODE { get { return ResourceManager.GetString("REC_USER_CODE", _resourceCulture); } }
@@ -2687,11 +2687,11 @@ namespace MELDADEX.APP.Resources
         public static string RECEIPTFORMAT_LBL_SALES { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_SALES", _resourceCulture); } }
         /// <summary>Looks up "Title".</summary>
         public static string RECEIPTFORMAT_LBL_TITLE { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_TITLE", _resourceCulture); } }
-        /// <summary>Looks up "Workorder".</summary>
+        /// <summary>Looks up "Work Order".</summary>
         public static string RECEIPTFORMAT_LBL_WORKORDER { get { return ResourceManager.GetString("RECEIPTFORMAT_LBL_WORKORDER", _resourceCulture); } }
         /// <summary>Looks up "Record Item Comments".</summary>
         public static string RECORD_ITEM_COMMENTS { get { return ResourceManager.GetString("RECORD_ITEM_COMMENTS", _resourceCulture); } }
-        /// <summary>Looks up "Required Sales Reprevs".</summary>
+        /// <summary>Looks up "Required Sales Rep Re Vs".</summary>
         public static string REQ_SALES_REPREVS { get { return ResourceManager.GetString("REQ_SALES_REPREVS", _resourceCulture); } }
         /// <summary>Looks up "Required Ser No. At POS".</summary>
         public static string REQ_SER_NO_AT_POS { get { return ResourceManager.GetString("REQ_SER_NO_AT_POS", _resourceCulture); } }
@@ -2705,33 +2705,33 @@ namespace MELDADEX.APP.Resources
         public static string REQUIRE_CUST_SALES { get { return ResourceManager.GetString("REQUIRE_CUST_SALES", _resourceCulture); } }
         /// <summary>Looks up "Require Decimal Entry".</summary>
         public static string REQUIRE_DECIMAL_ENTRY { get { return ResourceManager.GetString("REQUIRE_DECIMAL_ENTRY", _resourceCulture); } }
-        /// <summary>Looks up "Resason Code Required Phy Inventory Count Adjust".</summary>
+        /// <summary>Looks up "Res As on Code Required Phy Inventory Count Adjust".</summary>
         public static string RESASON_CODE_REQ_PHY_INV_CNT_ADJUST { get { return ResourceManager.GetString("RESASON_CODE_REQ_PHY_INV_CNT_ADJUST", _resourceCulture); } }
-        /// <summary>Looks up "Rib Group Enter Amounts".</summary>
+        /// <summary>Looks up "Enter Amounts".</summary>
         public static string RIB_GROUP_ENTER_AMOUNTS { get { return ResourceManager.GetString("RIB_GROUP_ENTER_AMOUNTS", _resourceCulture); } }
-        /// <summary>Looks up "Rib Group Generate Report".</summary>
+        /// <summary>Looks up "Generate Report".</summary>
         public static string RIB_GROUP_GENERATE_REPORT { get { return ResourceManager.GetString("RIB_GROUP_GENERATE_REPORT", _resourceCulture); } }
-        /// <summary>Looks up "Rib Group Recent Activities".</summary>
+        /// <summary>Looks up "Recent Activities".</summary>
         public static string RIB_GROUP_RECENT_ACTIVITIES { get { return ResourceManager.GetString("RIB_GROUP_RECENT_ACTIVITIES", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Manaul Invt".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Mana U L Invt".</summary>
         public static string RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code No. Sale".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code No. Sale".</summary>
         public static string RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Returns".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Returns".</summary>
         public static string RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Tax Changes".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Tax Changes".</summary>
         public static string RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
-        /// <summary>Looks up "Salesrep Column Number".</summary>
+        /// <summary>Looks up "Number".</summary>
         public static string SALESREP_COLUMN_NUMBER { get { return ResourceManager.GetString("SALESREP_COLUMN_NUMBER", _resourceCulture); } }
-        /// <summary>Looks up "Salesrep Column Telephone".</summary>
+        /// <summary>Looks up "Telephone".</summary>
         public static string SALESREP_COLUMN_TELEPHONE { get { return ResourceManager.GetString("SALESREP_COLUMN_TELEPHONE", _resourceCulture); } }
         /// <summary>Looks up "Save Tender Info With Quotes".</summary>
         public static string SAVE_TENDER_INFO_WITH_QUOTES { get { return ResourceManager.GetString("SAVE_TENDER_INFO_WITH_QUOTES", _resourceCulture); } }
-        /// <summary>Looks up "Savefilter".</summary>
+        /// <summary>Looks up "Save Filter".</summary>
         public static string SAVEFILTER_FORM_CAPTION { get { return ResourceManager.GetString("SAVEFILTER_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Filtername".</summary>
+        /// <summary>Looks up "Filter Name".</summary>
         public static string SAVEFILTER_LBL_FILTERNAME { get { return ResourceManager.GetString("SAVEFILTER_LBL_FILTERNAME", _resourceCulture); } }
-        /// <summary>Looks up "Lineno".</summary>
+        /// <summary>Looks up "Line No.".</summary>
         public static string SAVEFILTER_LBL_LINENO { get { return ResourceManager.GetString("SAVEFILTER_LBL_LINENO", _resourceCulture); } }
         /// <summary>Looks up "Mode".</summary>
         public static string SAVEFILTER_LBL_MODE { get { return ResourceManager.GetString("SAVEFILTER_LBL_MODE", _resourceCulture); } }
@@ -2753,7 +2753,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_AUTO_SHIPPING { get { return ResourceManager.GetString("SC_CHK_AUTO_SHIPPING", _resourceCulture); } }
         /// <summary>Looks up "Calc Cost Kits".</summary>
         public static string SC_CHK_CALC_COST_KITS { get { return ResourceManager.GetString("SC_CHK_CALC_COST_KITS", _resourceCulture); } }
-        /// <summary>Looks up "Connect TO HQ".</summary>
+        /// <summary>Looks up "C on N E C T TO HQ".</summary>
         public static string SC_CHK_CONNECT_TO_HQ { get { return ResourceManager.GetString("SC_CHK_CONNECT_TO_HQ", _resourceCulture); } }
         /// <summary>Looks up "Display Out Of Stock".</summary>
         public static string SC_CHK_DISPLAY_OUT_OF_STOCK { get { return ResourceManager.GetString("SC_CHK_DISPLAY_OUT_OF_STOCK", _resourceCulture); } }
@@ -2761,13 +2761,13 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_DISPLAY_UNKNOWN_ITEM_SCREEN { get { return ResourceManager.GetString("SC_CHK_DISPLAY_UNKNOWN_ITEM_SCREEN", _resourceCulture); } }
         /// <summary>Looks up "Donot Allow Sale Items Out Of Stock".</summary>
         public static string SC_CHK_DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK { get { return ResourceManager.GetString("SC_CHK_DONOT_ALLOW_SALE_ITEMS_OUT_OF_STOCK", _resourceCulture); } }
-        /// <summary>Looks up "Dont Remb List Sorts".</summary>
+        /// <summary>Looks up "Don't Remember List Sorts".</summary>
         public static string SC_CHK_DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("SC_CHK_DONT_REMB_LIST_SORTS", _resourceCulture); } }
-        /// <summary>Looks up "Dont Round Food Stamps".</summary>
+        /// <summary>Looks up "Don't Round Food Stamps".</summary>
         public static string SC_CHK_DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("SC_CHK_DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
-        /// <summary>Looks up "Eanble Back Order".</summary>
+        /// <summary>Looks up "Ean B L E Back Order".</summary>
         public static string SC_CHK_EANBLE_BACK_ORDER { get { return ResourceManager.GetString("SC_CHK_EANBLE_BACK_ORDER", _resourceCulture); } }
-        /// <summary>Looks up "Enable Globle Customer".</summary>
+        /// <summary>Looks up "Enable Global Customer".</summary>
         public static string SC_CHK_ENABLE_GLOBLE_CUST { get { return ResourceManager.GetString("SC_CHK_ENABLE_GLOBLE_CUST", _resourceCulture); } }
         /// <summary>Looks up "Enable Rms Network Service".</summary>
         public static string SC_CHK_ENABLE_RMS_NETWORK_SERVICE { get { return ResourceManager.GetString("SC_CHK_ENABLE_RMS_NETWORK_SERVICE", _resourceCulture); } }
@@ -2781,13 +2781,13 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_MARK_JOURNAL_RECPT_AS_DUPLICATE { get { return ResourceManager.GetString("SC_CHK_MARK_JOURNAL_RECPT_AS_DUPLICATE", _resourceCulture); } }
         /// <summary>Looks up "New Customer Default".</summary>
         public static string SC_CHK_NEW_CUST_DEFAULT { get { return ResourceManager.GetString("SC_CHK_NEW_CUST_DEFAULT", _resourceCulture); } }
-        /// <summary>Looks up "Notallow Customer Lookup Central".</summary>
+        /// <summary>Looks up "Not Allow Customer Lookup Central".</summary>
         public static string SC_CHK_NOTALLOW_CUST_LOOKUP_CENTRAL { get { return ResourceManager.GetString("SC_CHK_NOTALLOW_CUST_LOOKUP_CENTRAL", _resourceCulture); } }
         /// <summary>Looks up "Prevent Sale Inactive Items".</summary>
         public static string SC_CHK_PREVENT_SALE_INACTIVE_ITEMS { get { return ResourceManager.GetString("SC_CHK_PREVENT_SALE_INACTIVE_ITEMS", _resourceCulture); } }
         /// <summary>Looks up "Print No. Sale Receipt".</summary>
         public static string SC_CHK_PRINT_NO_SALE_RECEIPT { get { return ResourceManager.GetString("SC_CHK_PRINT_NO_SALE_RECEIPT", _resourceCulture); } }
-        /// <summary>Looks up "Prompt Details Trans".</summary>
+        /// <summary>Looks up "Prompt Details Transactions".</summary>
         public static string SC_CHK_PROMPT_DETAILS_TRANS { get { return ResourceManager.GetString("SC_CHK_PROMPT_DETAILS_TRANS", _resourceCulture); } }
         /// <summary>Looks up "Prompt For Customer".</summary>
         public static string SC_CHK_PROMPT_FOR_CUST { get { return ResourceManager.GetString("SC_CHK_PROMPT_FOR_CUST", _resourceCulture); } }
@@ -2795,13 +2795,13 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_PROMPT_REASON_CODE_ACC_ADJUST { get { return ResourceManager.GetString("SC_CHK_PROMPT_REASON_CODE_ACC_ADJUST", _resourceCulture); } }
         /// <summary>Looks up "Prompt Reason Code Discount".</summary>
         public static string SC_CHK_PROMPT_REASON_CODE_DISCOUNT { get { return ResourceManager.GetString("SC_CHK_PROMPT_REASON_CODE_DISCOUNT", _resourceCulture); } }
-        /// <summary>Looks up "Prompt Sales Repres".</summary>
+        /// <summary>Looks up "Prompt Sales Rep Res".</summary>
         public static string SC_CHK_PROMPT_SALES_REPRES { get { return ResourceManager.GetString("SC_CHK_PROMPT_SALES_REPRES", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Manual Inventory".</summary>
         public static string SC_CHK_REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_MANUAL_INV", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
         public static string SC_CHK_REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
-        /// <summary>Looks up "Reason Code Required Disocunt".</summary>
+        /// <summary>Looks up "Reason Code Required Di So C U N T".</summary>
         public static string SC_CHK_REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Drops".</summary>
         public static string SC_CHK_REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DROPS", _resourceCulture); } }
@@ -2815,7 +2815,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_REASON_CODE_REQ_TAX_CHANGES { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_TAX_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Record Item Comments".</summary>
         public static string SC_CHK_RECORD_ITEM_COMMENTS { get { return ResourceManager.GetString("SC_CHK_RECORD_ITEM_COMMENTS", _resourceCulture); } }
-        /// <summary>Looks up "Required Sales Reprevs".</summary>
+        /// <summary>Looks up "Required Sales Rep Re Vs".</summary>
         public static string SC_CHK_REQ_SALES_REPREVS { get { return ResourceManager.GetString("SC_CHK_REQ_SALES_REPREVS", _resourceCulture); } }
         /// <summary>Looks up "Required Ser No. At POS".</summary>
         public static string SC_CHK_REQ_SER_NO_AT_POS { get { return ResourceManager.GetString("SC_CHK_REQ_SER_NO_AT_POS", _resourceCulture); } }
@@ -2829,17 +2829,17 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_REQUIRE_CUST_SALES { get { return ResourceManager.GetString("SC_CHK_REQUIRE_CUST_SALES", _resourceCulture); } }
         /// <summary>Looks up "Require Decimal Entry".</summary>
         public static string SC_CHK_REQUIRE_DECIMAL_ENTRY { get { return ResourceManager.GetString("SC_CHK_REQUIRE_DECIMAL_ENTRY", _resourceCulture); } }
-        /// <summary>Looks up "Resason Code Required Phy Inventory Count Adjust".</summary>
+        /// <summary>Looks up "Res As on Code Required Phy Inventory Count Adjust".</summary>
         public static string SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST { get { return ResourceManager.GetString("SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST", _resourceCulture); } }
         /// <summary>Looks up "Return Local Currency".</summary>
         public static string SC_CHK_RETURN_LOCAL_CURR { get { return ResourceManager.GetString("SC_CHK_RETURN_LOCAL_CURR", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Manaul Invt".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Mana U L Invt".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code No. Sale".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code No. Sale".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Returns".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Returns".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
-        /// <summary>Looks up "Rpompt Reason Code Tax Changes".</summary>
+        /// <summary>Looks up "R PO M P T Reason Code Tax Changes".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Save Tender Info With Quotes".</summary>
         public static string SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES { get { return ResourceManager.GetString("SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES", _resourceCulture); } }
@@ -2847,7 +2847,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_SHARE_OPOS_PRINTER { get { return ResourceManager.GetString("SC_CHK_SHARE_OPOS_PRINTER", _resourceCulture); } }
         /// <summary>Looks up "Show Binlocation Pole Display".</summary>
         public static string SC_CHK_SHOW_BINLOCATION_POLE_DISPLAY { get { return ResourceManager.GetString("SC_CHK_SHOW_BINLOCATION_POLE_DISPLAY", _resourceCulture); } }
-        /// <summary>Looks up "Show Item Extend Description".</summary>
+        /// <summary>Looks up "Show Item Ext End Description".</summary>
         public static string SC_CHK_SHOW_ITEM_EXTEND_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_EXTEND_DESC", _resourceCulture); } }
         /// <summary>Looks up "Show Item Notes".</summary>
         public static string SC_CHK_SHOW_ITEM_NOTES { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_NOTES", _resourceCulture); } }
@@ -2855,19 +2855,19 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_SHOW_ITEM_SUB_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_ITEM_SUB_DESC", _resourceCulture); } }
         /// <summary>Looks up "Show Prev Defined Item Sub Description".</summary>
         public static string SC_CHK_SHOW_PREV_DEFINED_ITEM_SUB_DESC { get { return ResourceManager.GetString("SC_CHK_SHOW_PREV_DEFINED_ITEM_SUB_DESC", _resourceCulture); } }
-        /// <summary>Looks up "Suppress Backup Reminder".</summary>
+        /// <summary>Looks up "Suppress Back Up Reminder".</summary>
         public static string SC_CHK_SUPPRESS_BACKUP_REMINDER { get { return ResourceManager.GetString("SC_CHK_SUPPRESS_BACKUP_REMINDER", _resourceCulture); } }
-        /// <summary>Looks up "Synchronize Quantity Sr Nos".</summary>
+        /// <summary>Looks up "Synchronize Quantity Serial Numbers".</summary>
         public static string SC_CHK_SYNCHRONIZE_QTY_SR_NOS { get { return ResourceManager.GetString("SC_CHK_SYNCHRONIZE_QTY_SR_NOS", _resourceCulture); } }
         /// <summary>Looks up "Use Blank Recpt In Journal".</summary>
         public static string SC_CHK_USE_BLANK_RECPT_IN_JOURNAL { get { return ResourceManager.GetString("SC_CHK_USE_BLANK_RECPT_IN_JOURNAL", _resourceCulture); } }
         /// <summary>Looks up "Use Change Calc".</summary>
         public static string SC_CHK_USE_CHANGE_CALC { get { return ResourceManager.GetString("SC_CHK_USE_CHANGE_CALC", _resourceCulture); } }
-        /// <summary>Looks up "Utilize Random Weight Ean".</summary>
+        /// <summary>Looks up "U TI L I Z E Random Weight Ean".</summary>
         public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
-        /// <summary>Looks up "Utilize Random Weight Upc".</summary>
+        /// <summary>Looks up "U TI L I Z E Random Weight Upc".</summary>
         public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
-        /// <summary>Looks up "Seqnum".</summary>
+        /// <summary>Looks up "S E Q Number".</summary>
         public static string SEQNUM { get { return ResourceManager.GetString("SEQNUM", _resourceCulture); } }
         /// <summary>Looks up "Setup Reason Codes".</summary>
         public static string SETUP_REASON_CODES { get { return ResourceManager.GetString("SETUP_REASON_CODES", _resourceCulture); } }
@@ -2879,7 +2879,7 @@ namespace MELDADEX.APP.Resources
         public static string SHIP_HEADER_CAPTION { get { return ResourceManager.GetString("SHIP_HEADER_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Show Binlocation Pole Display".</summary>
         public static string SHOW_BINLOCATION_POLE_DISPLAY { get { return ResourceManager.GetString("SHOW_BINLOCATION_POLE_DISPLAY", _resourceCulture); } }
-        /// <summary>Looks up "Show Item Extend Description".</summary>
+        /// <summary>Looks up "Show Item Ext End Description".</summary>
         public static string SHOW_ITEM_EXTEND_DESC { get { return ResourceManager.GetString("SHOW_ITEM_EXTEND_DESC", _resourceCulture); } }
         /// <summary>Looks up "Show Item Notes".</summary>
         public static string SHOW_ITEM_NOTES { get { return ResourceManager.GetString("SHOW_ITEM_NOTES", _resourceCulture); } }
@@ -2901,17 +2901,17 @@ namespace MELDADEX.APP.Resources
         public static string SUPPLIER_CARD_CAPTION { get { return ResourceManager.GetString("SUPPLIER_CARD_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Supplier City".</summary>
         public static string SUPPLIER_CITY { get { return ResourceManager.GetString("SUPPLIER_CITY", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Column Contactname".</summary>
+        /// <summary>Looks up "Supplier Column Contact Name".</summary>
         public static string SUPPLIER_COLUMN_CONTACTNAME { get { return ResourceManager.GetString("SUPPLIER_COLUMN_CONTACTNAME", _resourceCulture); } }
         /// <summary>Looks up "Supplier Column Faxno".</summary>
         public static string SUPPLIER_COLUMN_FAXNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_FAXNO", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Column Minorder".</summary>
+        /// <summary>Looks up "Supplier Column Minimum Order".</summary>
         public static string SUPPLIER_COLUMN_MINORDER { get { return ResourceManager.GetString("SUPPLIER_COLUMN_MINORDER", _resourceCulture); } }
         /// <summary>Looks up "Supplier Column Mpq".</summary>
         public static string SUPPLIER_COLUMN_MPQ { get { return ResourceManager.GetString("SUPPLIER_COLUMN_MPQ", _resourceCulture); } }
         /// <summary>Looks up "Supplier Column Phno".</summary>
         public static string SUPPLIER_COLUMN_PHNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_PHNO", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Column Reorderno".</summary>
+        /// <summary>Looks up "Supplier Column Reorder No.".</summary>
         public static string SUPPLIER_COLUMN_REORDERNO { get { return ResourceManager.GetString("SUPPLIER_COLUMN_REORDERNO", _resourceCulture); } }
         /// <summary>Looks up "Supplier Column Type".</summary>
         public static string SUPPLIER_COLUMN_TYPE { get { return ResourceManager.GetString("SUPPLIER_COLUMN_TYPE", _resourceCulture); } }
@@ -2927,29 +2927,29 @@ namespace MELDADEX.APP.Resources
         public static string SUPPLIER_STATE { get { return ResourceManager.GetString("SUPPLIER_STATE", _resourceCulture); } }
         /// <summary>Looks up "Supplier Tax No.".</summary>
         public static string SUPPLIER_TAX_NO { get { return ResourceManager.GetString("SUPPLIER_TAX_NO", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Taxexempt".</summary>
+        /// <summary>Looks up "Supplier Tax Exempt".</summary>
         public static string SUPPLIER_TAXEXEMPT { get { return ResourceManager.GetString("SUPPLIER_TAXEXEMPT", _resourceCulture); } }
         /// <summary>Looks up "Supplier Term".</summary>
         public static string SUPPLIER_TERM { get { return ResourceManager.GetString("SUPPLIER_TERM", _resourceCulture); } }
-        /// <summary>Looks up "Supplier Webpage".</summary>
+        /// <summary>Looks up "Supplier We B Page".</summary>
         public static string SUPPLIER_WEBPAGE { get { return ResourceManager.GetString("SUPPLIER_WEBPAGE", _resourceCulture); } }
         /// <summary>Looks up "Supplier Zip".</summary>
         public static string SUPPLIER_ZIP { get { return ResourceManager.GetString("SUPPLIER_ZIP", _resourceCulture); } }
         /// <summary>Looks up "Discount".</summary>
         public static string SUPPLIERDIS_LBL_DISCOUNT { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_DISCOUNT", _resourceCulture); } }
-        /// <summary>Looks up "Enddate".</summary>
+        /// <summary>Looks up "End Date".</summary>
         public static string SUPPLIERDIS_LBL_ENDDATE { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_ENDDATE", _resourceCulture); } }
-        /// <summary>Looks up "Minqty".</summary>
+        /// <summary>Looks up "Minimum Quantity".</summary>
         public static string SUPPLIERDIS_LBL_MINQTY { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_MINQTY", _resourceCulture); } }
-        /// <summary>Looks up "Startdate".</summary>
+        /// <summary>Looks up "Start Date".</summary>
         public static string SUPPLIERDIS_LBL_STARTDATE { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_STARTDATE", _resourceCulture); } }
         /// <summary>Looks up "UOM".</summary>
         public static string SUPPLIERDIS_LBL_UOM { get { return ResourceManager.GetString("SUPPLIERDIS_LBL_UOM", _resourceCulture); } }
         /// <summary>Looks up "Suppliers Address".</summary>
         public static string SUPPLIERS_ADDRESS { get { return ResourceManager.GetString("SUPPLIERS_ADDRESS", _resourceCulture); } }
-        /// <summary>Looks up "Suppress Backup Reminder".</summary>
+        /// <summary>Looks up "Suppress Back Up Reminder".</summary>
         public static string SUPPRESS_BACKUP_REMINDER { get { return ResourceManager.GetString("SUPPRESS_BACKUP_REMINDER", _resourceCulture); } }
-        /// <summary>Looks up "Synchronize Quantity Sr Nos".</summary>
+        /// <summary>Looks up "Synchronize Quantity Serial Numbers".</summary>
         public static string SYNCHRONIZE_QTY_SR_NOS { get { return ResourceManager.GetString("SYNCHRONIZE_QTY_SR_NOS", _resourceCulture); } }
         /// <summary>Looks up "Aliases".</summary>
         public static string TAB_ALIASES { get { return ResourceManager.GetString("TAB_ALIASES", _resourceCulture); } }
@@ -2961,7 +2961,7 @@ namespace MELDADEX.APP.Resources
         public static string TAB_CAPTION_MOVEMENT { get { return ResourceManager.GetString("TAB_CAPTION_MOVEMENT", _resourceCulture); } }
         /// <summary>Looks up "Pricing".</summary>
         public static string TAB_CAPTION_PRICING { get { return ResourceManager.GetString("TAB_CAPTION_PRICING", _resourceCulture); } }
-        /// <summary>Looks up "Compo Item".</summary>
+        /// <summary>Looks up "Component Item".</summary>
         public static string TAB_COMPO_ITEM { get { return ResourceManager.GetString("TAB_COMPO_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Defaults".</summary>
         public static string TAB_DEFAULTS { get { return ResourceManager.GetString("TAB_DEFAULTS", _resourceCulture); } }
@@ -3069,7 +3069,7 @@ namespace MELDADEX.APP.Resources
         public static string TBL_ITEM_ITEMTYPE_OPTION { get { return ResourceManager.GetString("TBL_ITEM_ITEMTYPE_OPTION", _resourceCulture); } }
         /// <summary>Looks up "Tender Column Description".</summary>
         public static string TENDER_COLUMN_DESC { get { return ResourceManager.GetString("TENDER_COLUMN_DESC", _resourceCulture); } }
-        /// <summary>Looks up "Tender Column Itemlookup".</summary>
+        /// <summary>Looks up "Tender Column Item Lookup".</summary>
         public static string TENDER_COLUMN_ITEMLOOKUP { get { return ResourceManager.GetString("TENDER_COLUMN_ITEMLOOKUP", _resourceCulture); } }
         /// <summary>Looks up "Cashiername".</summary>
         public static string TIMECLOCK_LBL_CASHIERNAME { get { return ResourceManager.GetString("TIMECLOCK_LBL_CASHIERNAME", _resourceCulture); } }
@@ -3077,17 +3077,17 @@ namespace MELDADEX.APP.Resources
         public static string TIMECLOCK_LBL_DATE { get { return ResourceManager.GetString("TIMECLOCK_LBL_DATE", _resourceCulture); } }
         /// <summary>Looks up "Save 1".</summary>
         public static string TOOL_BTN_SAVE1 { get { return ResourceManager.GetString("TOOL_BTN_SAVE1", _resourceCulture); } }
-        /// <summary>Looks up "Tool Disocunt And Items".</summary>
+        /// <summary>Looks up "Tool Di So C U N T And Items".</summary>
         public static string TOOL_DISOCUNT_AND_ITEMS { get { return ResourceManager.GetString("TOOL_DISOCUNT_AND_ITEMS", _resourceCulture); } }
         /// <summary>Looks up "Tool Exit".</summary>
         public static string TOOL_EXIT { get { return ResourceManager.GetString("TOOL_EXIT", _resourceCulture); } }
         /// <summary>Looks up "Tool Ribbon Save".</summary>
         public static string TOOL_RIBBON_SAVE { get { return ResourceManager.GetString("TOOL_RIBBON_SAVE", _resourceCulture); } }
-        /// <summary>Looks up "Tovalcannotbelessthenformval".</summary>
+        /// <summary>Looks up "to Va Lookup Code An Not Be Less Then Form V Al".</summary>
         public static string TOVALCANNOTBELESSTHENFORMVAL { get { return ResourceManager.GetString("TOVALCANNOTBELESSTHENFORMVAL", _resourceCulture); } }
         /// <summary>Looks up "Action None".</summary>
         public static string TXT_ACTION_NONE { get { return ResourceManager.GetString("TXT_ACTION_NONE", _resourceCulture); } }
-        /// <summary>Looks up "Action Remove".</summary>
+        /// <summary>Looks up "Action Re Move".</summary>
         public static string TXT_ACTION_REMOVE { get { return ResourceManager.GetString("TXT_ACTION_REMOVE", _resourceCulture); } }
         /// <summary>Looks up "List None".</summary>
         public static string TXT_LIST_NONE { get { return ResourceManager.GetString("TXT_LIST_NONE", _resourceCulture); } }
@@ -3107,95 +3107,95 @@ namespace MELDADEX.APP.Resources
         public static string UG_TENDER_INFO { get { return ResourceManager.GetString("UG_TENDER_INFO", _resourceCulture); } }
         /// <summary>Looks up "Box Summary".</summary>
         public static string ULTRA_GRP_BOX_SUMMARY { get { return ResourceManager.GetString("ULTRA_GRP_BOX_SUMMARY", _resourceCulture); } }
-        /// <summary>Looks up "Uncheck Serialnum Checkbox".</summary>
+        /// <summary>Looks up "Uncheck Serial Number Checkbox".</summary>
         public static string UNCHECK_SERIALNUM_CHECKBOX { get { return ResourceManager.GetString("UNCHECK_SERIALNUM_CHECKBOX", _resourceCulture); } }
         /// <summary>Looks up "Apply".</summary>
         public static string UPDATEPO_LBL_APPLY { get { return ResourceManager.GetString("UPDATEPO_LBL_APPLY", _resourceCulture); } }
-        /// <summary>Looks up "Datefilter".</summary>
+        /// <summary>Looks up "Date Filter".</summary>
         public static string UPDATEPO_LBL_DATEFILTER { get { return ResourceManager.GetString("UPDATEPO_LBL_DATEFILTER", _resourceCulture); } }
-        /// <summary>Looks up "Fromdate".</summary>
+        /// <summary>Looks up "From Date".</summary>
         public static string UPDATEPO_LBL_FROMDATE { get { return ResourceManager.GetString("UPDATEPO_LBL_FROMDATE", _resourceCulture); } }
-        /// <summary>Looks up "Todate".</summary>
+        /// <summary>Looks up "to Date".</summary>
         public static string UPDATEPO_LBL_TODATE { get { return ResourceManager.GetString("UPDATEPO_LBL_TODATE", _resourceCulture); } }
         /// <summary>Looks up "Use Blank Recpt In Journal".</summary>
         public static string USE_BLANK_RECPT_IN_JOURNAL { get { return ResourceManager.GetString("USE_BLANK_RECPT_IN_JOURNAL", _resourceCulture); } }
         /// <summary>Looks up "Use Change Calc".</summary>
         public static string USE_CHANGE_CALC { get { return ResourceManager.GetString("USE_CHANGE_CALC", _resourceCulture); } }
-        /// <summary>Looks up "User Field Allowspace".</summary>
+        /// <summary>Looks up "User Field Allow Space".</summary>
         public static string USER_FIELD_ALLOWSPACE { get { return ResourceManager.GetString("USER_FIELD_ALLOWSPACE", _resourceCulture); } }
         /// <summary>Looks up "User Field Format".</summary>
         public static string USER_FIELD_FORMAT { get { return ResourceManager.GetString("USER_FIELD_FORMAT", _resourceCulture); } }
-        /// <summary>Looks up "User Field Listval".</summary>
+        /// <summary>Looks up "User Field List V Al".</summary>
         public static string USER_FIELD_LISTVAL { get { return ResourceManager.GetString("USER_FIELD_LISTVAL", _resourceCulture); } }
         /// <summary>Looks up "User Field Maxlength".</summary>
         public static string USER_FIELD_MAXLENGTH { get { return ResourceManager.GetString("USER_FIELD_MAXLENGTH", _resourceCulture); } }
-        /// <summary>Looks up "Utilize Random Weight Ean".</summary>
+        /// <summary>Looks up "U TI L I Z E Random Weight Ean".</summary>
         public static string UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
-        /// <summary>Looks up "Utilize Random Weight Upc".</summary>
+        /// <summary>Looks up "U TI L I Z E Random Weight Upc".</summary>
         public static string UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
-        /// <summary>Looks up "Val Account Number Cannot Blank".</summary>
+        /// <summary>Looks up "Account Number Cannot Blank".</summary>
         public static string VAL_ACC_NUM_CANNOT_BLANK { get { return ResourceManager.GetString("VAL_ACC_NUM_CANNOT_BLANK", _resourceCulture); } }
-        /// <summary>Looks up "Val Account Type Cannot Blank".</summary>
+        /// <summary>Looks up "Account Type Cannot Blank".</summary>
         public static string VAL_ACCOUNT_TYPE_CANNOT_BLANK { get { return ResourceManager.GetString("VAL_ACCOUNT_TYPE_CANNOT_BLANK", _resourceCulture); } }
-        /// <summary>Looks up "Val Alias Different Than Lookupcode".</summary>
+        /// <summary>Looks up "Alias Different Than Lookup Code".</summary>
         public static string VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE { get { return ResourceManager.GetString("VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE", _resourceCulture); } }
-        /// <summary>Looks up "Val Cannotpointtoitself".</summary>
+        /// <summary>Looks up "Cannot Point to Itself".</summary>
         public static string VAL_CANNOTPOINTTOITSELF { get { return ResourceManager.GetString("VAL_CANNOTPOINTTOITSELF", _resourceCulture); } }
-        /// <summary>Looks up "Val Cannotpointtoitselfparent".</summary>
+        /// <summary>Looks up "Cannot Point to Itself Parent".</summary>
         public static string VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
-        /// <summary>Looks up "Val Circularrelation".</summary>
+        /// <summary>Looks up "Circular Relation".</summary>
         public static string VAL_CIRCULARRELATION { get { return ResourceManager.GetString("VAL_CIRCULARRELATION", _resourceCulture); } }
-        /// <summary>Looks up "Val Codeblanck".</summary>
+        /// <summary>Looks up "Code B L An C K".</summary>
         public static string VAL_CODEBLANCK { get { return ResourceManager.GetString("VAL_CODEBLANCK", _resourceCulture); } }
-        /// <summary>Looks up "Val Confirmdelete".</summary>
+        /// <summary>Looks up "Confirm Delete".</summary>
         public static string VAL_CONFIRMDELETE { get { return ResourceManager.GetString("VAL_CONFIRMDELETE", _resourceCulture); } }
-        /// <summary>Looks up "Val Confirmscreatecompitems".</summary>
+        /// <summary>Looks up "Confirms Create Compitems".</summary>
         public static string VAL_CONFIRMSCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_CONFIRMSCREATECOMPITEMS", _resourceCulture); } }
-        /// <summary>Looks up "Val Dimensionunique".</summary>
+        /// <summary>Looks up "Dimension Unique".</summary>
         public static string VAL_DIMENSIONUNIQUE { get { return ResourceManager.GetString("VAL_DIMENSIONUNIQUE", _resourceCulture); } }
         /// <summary>Looks up "The serial number '{0}' is already used.".</summary>
         public static string VAL_DUPLICATE_SERIAL_NO { get { return ResourceManager.GetString("VAL_DUPLICATE_SERIAL_NO", _resourceCulture); } }
-        /// <summary>Looks up "Val Duplicatealias".</summary>
+        /// <summary>Looks up "Duplicate Alias".</summary>
         public static string VAL_DUPLICATEALIAS { get { return ResourceManager.GetString("VAL_DUPLICATEALIAS", _resourceCulture); } }
-        /// <summary>Looks up "Val Empty Text".</summary>
+        /// <summary>Looks up "Empty Text".</summary>
         public static string VAL_EMPTY_TEXT { get { return ResourceManager.GetString("VAL_EMPTY_TEXT", _resourceCulture); } }
-        /// <summary>Looks up "Val Empty Text 1".</summary>
+        /// <summary>Looks up "Empty Text 1".</summary>
         public static string VAL_EMPTY_TEXT1 { get { return ResourceManager.GetString("VAL_EMPTY_TEXT1", _resourceCulture); } }
-        /// <summary>Looks up "Val Enter Reason Code".</summary>
+        /// <summary>Looks up "Enter Reason Code".</summary>
         public static string VAL_ENTER_REASON_CODE { get { return ResourceManager.GetString("VAL_ENTER_REASON_CODE", _resourceCulture); } }
-        /// <summary>Looks up "Val Filter Not Blank".</summary>
+        /// <summary>Looks up "Filter Not Blank".</summary>
         public static string VAL_FILTER_NOT_BLANK { get { return ResourceManager.GetString("VAL_FILTER_NOT_BLANK", _resourceCulture); } }
-        /// <summary>Looks up "Val For Blank Number".</summary>
+        /// <summary>Looks up "For Blank Number".</summary>
         public static string VAL_FOR_BLANK_NUMBER { get { return ResourceManager.GetString("VAL_FOR_BLANK_NUMBER", _resourceCulture); } }
-        /// <summary>Looks up "Val For Duplicate Supplier".</summary>
+        /// <summary>Looks up "For Duplicate Supplier".</summary>
         public static string VAL_FOR_DUPLICATE_SUPPLIER { get { return ResourceManager.GetString("VAL_FOR_DUPLICATE_SUPPLIER", _resourceCulture); } }
-        /// <summary>Looks up "Val For Items Trans TO Main".</summary>
+        /// <summary>Looks up "For Items Transactions TO Main".</summary>
         public static string VAL_FOR_ITEMS_TRANS_TO_MAIN { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANS_TO_MAIN", _resourceCulture); } }
-        /// <summary>Looks up "Val For Items Transfer Out".</summary>
+        /// <summary>Looks up "For Items Transfer Out".</summary>
         public static string VAL_FOR_ITEMS_TRANSFER_OUT { get { return ResourceManager.GetString("VAL_FOR_ITEMS_TRANSFER_OUT", _resourceCulture); } }
         /// <summary>Looks up "The currency '{0}' is not valid.".</summary>
         public static string VAL_INVALID_CURRENCY { get { return ResourceManager.GetString("VAL_INVALID_CURRENCY", _resourceCulture); } }
         /// <summary>Looks up "The order '{0}' is not valid.".</summary>
         public static string VAL_INVALID_ORDER { get { return ResourceManager.GetString("VAL_INVALID_ORDER", _resourceCulture); } }
-        /// <summary>Looks up "Val Itemchangeattributeformatrix".</summary>
+        /// <summary>Looks up "Item Change Attribute for Matrix".</summary>
         public static string VAL_ITEMCHANGEATTRIBUTEFORMATRIX { get { return ResourceManager.GetString("VAL_ITEMCHANGEATTRIBUTEFORMATRIX", _resourceCulture); } }
-        /// <summary>Looks up "Val Itemlookupcode".</summary>
+        /// <summary>Looks up "Item Lookup Code".</summary>
         public static string VAL_ITEMLOOKUPCODE { get { return ResourceManager.GetString("VAL_ITEMLOOKUPCODE", _resourceCulture); } }
-        /// <summary>Looks up "Val Itemlookupcodeunique".</summary>
+        /// <summary>Looks up "Item Lookup Code Unique".</summary>
         public static string VAL_ITEMLOOKUPCODEUNIQUE { get { return ResourceManager.GetString("VAL_ITEMLOOKUPCODEUNIQUE", _resourceCulture); } }
-        /// <summary>Looks up "Val Itemonedimension".</summary>
+        /// <summary>Looks up "Item One Dimension".</summary>
         public static string VAL_ITEMONEDIMENSION { get { return ResourceManager.GetString("VAL_ITEMONEDIMENSION", _resourceCulture); } }
-        /// <summary>Looks up "Val Kitnotallowed".</summary>
+        /// <summary>Looks up "Kit Not Allowed".</summary>
         public static string VAL_KITNOTALLOWED { get { return ResourceManager.GetString("VAL_KITNOTALLOWED", _resourceCulture); } }
-        /// <summary>Looks up "Val Kitstobebrokenout".</summary>
+        /// <summary>Looks up "Kits to Be B R Ok En Out".</summary>
         public static string VAL_KITSTOBEBROKENOUT { get { return ResourceManager.GetString("VAL_KITSTOBEBROKENOUT", _resourceCulture); } }
-        /// <summary>Looks up "Val Kitstobebuild".</summary>
+        /// <summary>Looks up "Kits to Be Build".</summary>
         public static string VAL_KITSTOBEBUILD { get { return ResourceManager.GetString("VAL_KITSTOBEBUILD", _resourceCulture); } }
-        /// <summary>Looks up "Val Label Directory Not Found".</summary>
+        /// <summary>Looks up "Label Directory Not Found".</summary>
         public static string VAL_LABEL_DIRECTORY_NOT_FOUND { get { return ResourceManager.GetString("VAL_LABEL_DIRECTORY_NOT_FOUND", _resourceCulture); } }
-        /// <summary>Looks up "Val Label Format".</summary>
+        /// <summary>Looks up "Label Format".</summary>
         public static string VAL_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_LABEL_FORMAT", _resourceCulture); } }
-        /// <summary>Looks up "Val Lookup Code Format Blank".</summary>
+        /// <summary>Looks up "Lookup Code Format Blank".</summary>
         public static string VAL_LOOKUP_CODE_FORMAT_BLANK { get { return ResourceManager.GetString("VAL_LOOKUP_CODE_FORMAT_BLANK", _resourceCulture); } }
         /// <summary>Looks up "The picture name can have at most {0} characters.".</summary>
         public static string VAL_MAX_LENGTH_PICTURE_NAME { get { return ResourceManager.GetString("VAL_MAX_LENGTH_PICTURE_NAME", _resourceCulture); } }
@@ -3205,39 +3205,39 @@ namespace MELDADEX.APP.Resources
         public static string VAL_MAX_LENGTH_SERIAL_NO { get { return ResourceManager.GetString("VAL_MAX_LENGTH_SERIAL_NO", _resourceCulture); } }
         /// <summary>Looks up "Non Inventory Item".</summary>
         public static string VAL_MSG_NON_INVENTORY_ITEM { get { return ResourceManager.GetString("VAL_MSG_NON_INVENTORY_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Val Msgcreatecompitems".</summary>
+        /// <summary>Looks up "Create Compitems".</summary>
         public static string VAL_MSGCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_MSGCREATECOMPITEMS", _resourceCulture); } }
-        /// <summary>Looks up "Val Notfound Picture Path".</summary>
+        /// <summary>Looks up "Not Found Picture Path".</summary>
         public static string VAL_NOTFOUND_PICTURE_PATH { get { return ResourceManager.GetString("VAL_NOTFOUND_PICTURE_PATH", _resourceCulture); } }
-        /// <summary>Looks up "Val Oprt Has Cancelled".</summary>
+        /// <summary>Looks up "Oprt Has Cancelled".</summary>
         public static string VAL_OPRT_HAS_CANCELLED { get { return ResourceManager.GetString("VAL_OPRT_HAS_CANCELLED", _resourceCulture); } }
-        /// <summary>Looks up "Val Purchase Limit Deactivate".</summary>
+        /// <summary>Looks up "Purchase Limit Deactivate".</summary>
         public static string VAL_PURCHASE_LIMIT_DEACTIVATE { get { return ResourceManager.GetString("VAL_PURCHASE_LIMIT_DEACTIVATE", _resourceCulture); } }
-        /// <summary>Looks up "Val Restock Level".</summary>
+        /// <summary>Looks up "Re Stock Level".</summary>
         public static string VAL_RESTOCK_LEVEL { get { return ResourceManager.GetString("VAL_RESTOCK_LEVEL", _resourceCulture); } }
-        /// <summary>Looks up "Val Sales Data Deleted".</summary>
+        /// <summary>Looks up "Sales Data Deleted".</summary>
         public static string VAL_SALES_DATA_DELETED { get { return ResourceManager.GetString("VAL_SALES_DATA_DELETED", _resourceCulture); } }
-        /// <summary>Looks up "Val Select Item".</summary>
+        /// <summary>Looks up "Select Item".</summary>
         public static string VAL_SELECT_ITEM { get { return ResourceManager.GetString("VAL_SELECT_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Val Select Label Format".</summary>
+        /// <summary>Looks up "Select Label Format".</summary>
         public static string VAL_SELECT_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_SELECT_LABEL_FORMAT", _resourceCulture); } }
-        /// <summary>Looks up "Val Select Supplier".</summary>
+        /// <summary>Looks up "Select Supplier".</summary>
         public static string VAL_SELECT_SUPPLIER { get { return ResourceManager.GetString("VAL_SELECT_SUPPLIER", _resourceCulture); } }
-        /// <summary>Looks up "Val Snvocnotallowed".</summary>
+        /// <summary>Looks up "Sn V O C Not Allowed".</summary>
         public static string VAL_SNVOCNOTALLOWED { get { return ResourceManager.GetString("VAL_SNVOCNOTALLOWED", _resourceCulture); } }
-        /// <summary>Looks up "Val Supplierisalreadylisted".</summary>
+        /// <summary>Looks up "Supplier is Already Listed".</summary>
         public static string VAL_SUPPLIERISALREADYLISTED { get { return ResourceManager.GetString("VAL_SUPPLIERISALREADYLISTED", _resourceCulture); } }
-        /// <summary>Looks up "Val Tagquantity".</summary>
+        /// <summary>Looks up "Tag Quantity".</summary>
         public static string VAL_TAGQUANTITY { get { return ResourceManager.GetString("VAL_TAGQUANTITY", _resourceCulture); } }
-        /// <summary>Looks up "Val uniquemsg.".</summary>
+        /// <summary>Looks up "Unique.".</summary>
         public static string VAL_UNIQUEMSG { get { return ResourceManager.GetString("VAL_UNIQUEMSG", _resourceCulture); } }
         /// <summary>Looks up "Value".</summary>
         public static string VALUE { get { return ResourceManager.GetString("VALUE", _resourceCulture); } }
-        /// <summary>Looks up "Warning Delete Sales Infor".</summary>
+        /// <summary>Looks up "Warning Delete Sales Information".</summary>
         public static string WARNING_DELETE_SALES_INFOR { get { return ResourceManager.GetString("WARNING_DELETE_SALES_INFOR", _resourceCulture); } }
-        /// <summary>Looks up "Warning Remove All Sales Infor".</summary>
+        /// <summary>Looks up "Warning Re Move All Sales Information".</summary>
         public static string WARNING_REMOVE_ALL_SALES_INFOR { get { return ResourceManager.GetString("WARNING_REMOVE_ALL_SALES_INFOR", _resourceCulture); } }
-        /// <summary>Looks up "Win Reqwksh Viewmode".</summary>
+        /// <summary>Looks up "Win Reqwksh View Mode".</summary>
         public static string WIN_REQWKSH_VIEWMODE { get { return ResourceManager.GetString("WIN_REQWKSH_VIEWMODE", _resourceCulture); } }
         /// <summary>Looks up "Able TO".</summary>
         public static string WIZ_ABLE_TO { get { return ResourceManager.GetString("WIZ_ABLE_TO", _resourceCulture); } }
@@ -3249,17 +3249,17 @@ namespace MELDADEX.APP.Resources
         public static string WIZ_CREATE_ANOTHER_NEW_ITEM { get { return ResourceManager.GetString("WIZ_CREATE_ANOTHER_NEW_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Create New Item And Continue".</summary>
         public static string WIZ_CREATE_NEW_ITEM_AND_CONTINUE { get { return ResourceManager.GetString("WIZ_CREATE_NEW_ITEM_AND_CONTINUE", _resourceCulture); } }
-        /// <summary>Looks up "Define Matrix Compo".</summary>
+        /// <summary>Looks up "Define Matrix Component".</summary>
         public static string WIZ_DEFINE_MATRIX_COMPO { get { return ResourceManager.GetString("WIZ_DEFINE_MATRIX_COMPO", _resourceCulture); } }
         /// <summary>Looks up "Edit Item Properties".</summary>
         public static string WIZ_EDIT_ITEM_PROPERTIES { get { return ResourceManager.GetString("WIZ_EDIT_ITEM_PROPERTIES", _resourceCulture); } }
-        /// <summary>Looks up "Given Wiz All Infor".</summary>
+        /// <summary>Looks up "Given Wiz All Information".</summary>
         public static string WIZ_GIVEN_WIZ_ALL_INFOR { get { return ResourceManager.GetString("WIZ_GIVEN_WIZ_ALL_INFOR", _resourceCulture); } }
         /// <summary>Looks up "Help Update Info".</summary>
         public static string WIZ_HELP_UPDATE_INFO { get { return ResourceManager.GetString("WIZ_HELP_UPDATE_INFO", _resourceCulture); } }
         /// <summary>Looks up "New Item Matrix X".</summary>
         public static string WIZ_NEW_ITEM_MAT_X { get { return ResourceManager.GetString("WIZ_NEW_ITEM_MAT_X", _resourceCulture); } }
-        /// <summary>Looks up "Restart New Item Wiz".</summary>
+        /// <summary>Looks up "Re Start New Item Wiz".</summary>
         public static string WIZ_RESTART_NEW_ITEM_WIZ { get { return ResourceManager.GetString("WIZ_RESTART_NEW_ITEM_WIZ", _resourceCulture); } }
         /// <summary>Looks up "Set Items Type".</summary>
         public static string WIZ_SET_ITEMS_TYPE { get { return ResourceManager.GetString("WIZ_SET_ITEMS_TYPE", _resourceCulture); } }
