@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using MELDADEX.RMSPOP.Common;
+
+namespace MELDADEX.RMSPOP.DB
+{
+    /// <summary>
+    /// Gross margin return on inventory and the other performance figures of an item, as the item
+    /// card shows them: ordering guidance, sales history, order history and key figures, each a
+    /// table of Name and Value rows. The figures of an item are kept until ClearCache.
+    /// </summary>
+    public static class GMROI
+    {
+        #region Variables
+        private static readonly Dictionary<string, DataSet> _cache = new Dictionary<string, DataSet>();
+        private static DataSet _current = CreateSet();
+        #endregion
+
+        #region Property
+        /// <summary>Ordering guidance of the loaded item.</summary>
+        public static DataTable OrderingGuidance
+        {
+            get { return _current.Tables["OrderingGuidance"]; }
+        }
+
+        /// <summary>Sales history of the loaded item.</summary>
+        public static DataTable SalesHistory
+        {
+            get { return _current.Tables["SalesHistory"]; }
+        }
+
+        /// <summary>Order history of the loaded item.</summary>
+        public static DataTable OrderHistory
+        {
+            get { return _current.Tables["OrderHistory"]; }
+        }
+
+        /// <summary>Key figures of the loaded item.</summary>
+        public static DataTable KPIData
+        {
+            get { return _current.Tables["KPIData"]; }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>Forgets the figures loaded so far.</summary>
+        public static void ClearCache()
+        {
+            lock (_cache)
+                _cache.Clear();
+        }
+
+        /// <summary>Loads the figures of the item (from the cache when loaded before).</summary>
+        public static void LoadGMROI(SessionRMS session, int itemID)
+        {
+            string l_Key = session.ConnectionString + "|" + itemID;
+            DataSet l_Set;
+            lock (_cache)
+            {
+                if (!_cache.TryGetValue(l_Key, out l_Set))
+                {
+                    l_Set = Compute(session.ConnectionString, itemID);
+                    _cache[l_Key] = l_Set;
+                }
+            }
+            _current = l_Set.Copy();
+        }
+
+        private static DataSet CreateSet()
+        {
+            DataSet l_Set = new DataSet("GMROI");
+            foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "OrderHistory", "KPIData" })
+            {
+                DataTable l_Table = l_Set.Tables.Add(l_Name);
+                l_Table.Columns.Add("Name", typeof(string));
+                l_Table.Columns.Add("Value", typeof(object));
+            }
+            return l_Set;
+        }
+
+        private static DataSet Compute(string connectionString, int itemID)
+        {
+            DataSet l_Set = CreateSet();
+            using (SqlConnection l_Cn = new SqlConnection(connectionString))
+            {
+                l_Cn.Open();
+                DataTable l_Item = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
+                    "SELECT * FROM Item WHERE ID = @ID", new SqlParameter("@ID", itemID)).Tables[0];
+                DataRow l_Row = l_Item.Rows.Count > 0 ? l_Item.Rows[0] : null;
+                double l_OnHand = Data.Dbl(l_Row, "Quantity");
+                double l_Committed = Data.Dbl(l_Row, "QuantityCommitted");
+                double l_Cost = Data.Dbl(l_Row, "Cost");
+                double l_Price = Data.Dbl(l_Row, "Price");
+
+                double[] l_Sold = new double[4];
+                double[] l_Sales = new double[4];
+                int[] l_Weeks = { 4, 8, 12, 52 };
+                bool l_HasSales = HasTable(l_Cn, "TransactionEntry") && HasTable(l_Cn, "Transaction");
+                for (int i = 0; i < l_Weeks.Length && l_HasSales; i++)
+                {
+                    DataTable l_T = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
+                        "SELECT ISNULL(SUM(TE.Quantity), 0) AS Qty, ISNULL(SUM(TE.Quantity * TE.Price), 0) AS Amount "
+                        + "FROM TransactionEntry TE INNER JOIN [Transaction] T ON T.TransactionNumber = TE.TransactionNumber "
+                        + "WHERE TE.ItemID = @ID AND T.[Time] >= @From",
+                        new SqlParameter("@ID", itemID), new SqlParameter("@From", DateTime.Today.AddDays(-7 * l_Weeks[i]))).Tables[0];
+                    l_Sold[i] = Convert.ToDouble(l_T.Rows[0]["Qty"]);
+                    l_Sales[i] = Convert.ToDouble(l_T.Rows[0]["Amount"]);
+                }
+
+                double l_OnOrder = 0, l_OnTransfer = 0;
+                if (HasTable(l_Cn, "POD_OrderEntry"))
+                {
+                    DataTable l_T = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
+                        "SELECT ISNULL(SUM(CASE WHEN O.DocType = 0 THEN E.Quantity - E.QtyReceived ELSE 0 END), 0) AS OnOrder, "
+                        + "ISNULL(SUM(CASE WHEN O.DocType <> 0 THEN E.Quantity - E.QtyReceived ELSE 0 END), 0) AS OnTransfer "
+                        + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID "
+                        + "WHERE E.EntryID = @ID AND E.EntryType = 2 AND O.Status < 4",
+                        new SqlParameter("@ID", itemID)).Tables[0];
+                    l_OnOrder = Convert.ToDouble(l_T.Rows[0]["OnOrder"]);
+                    l_OnTransfer = Convert.ToDouble(l_T.Rows[0]["OnTransfer"]);
+
+                    DataTable l_Hist = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
+                        "SELECT TOP 10 O.Number, O.OrderDate, E.Quantity, E.QtyReceived, E.Price "
+                        + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID "
+                        + "WHERE E.EntryID = @ID AND E.EntryType = 2 ORDER BY O.OrderDate DESC",
+                        new SqlParameter("@ID", itemID)).Tables[0];
+                    foreach (DataRow h in l_Hist.Rows)
+                        l_Set.Tables["OrderHistory"].Rows.Add(Convert.ToString(h["Number"]) + " " + Convert.ToString(h["OrderDate"]),
+                            Convert.ToString(h["Quantity"]) + " / " + Convert.ToString(h["QtyReceived"]));
+                }
+
+                double l_WeeklySale = l_Sold[2] / 12.0;
+                double l_WeeksCover = l_WeeklySale > 0 ? Math.Round(l_OnHand / l_WeeklySale, 1) : 0;
+                double l_Margin = l_Sales[3] - l_Sold[3] * l_Cost;
+                double l_AvgInventory = l_OnHand * l_Cost;
+                double l_Gmroi = l_AvgInventory > 0 ? Math.Round(l_Margin / l_AvgInventory, 2) : 0;
+
+                DataTable g = l_Set.Tables["OrderingGuidance"];
+                g.Rows.Add("Quantity on hand", l_OnHand);
+                g.Rows.Add("Quantity committed", l_Committed);
+                g.Rows.Add("Quantity available", l_OnHand - l_Committed);
+                g.Rows.Add("Quantity on order", l_OnOrder);
+                g.Rows.Add("Quantity on transfer", l_OnTransfer);
+                g.Rows.Add("Reorder point", Data.Dbl(l_Row, "ReorderPoint"));
+                g.Rows.Add("Restock level", Data.Dbl(l_Row, "RestockLevel"));
+                g.Rows.Add("Average weekly sales", Math.Round(l_WeeklySale, 2));
+                g.Rows.Add("Weeks of cover", l_WeeksCover);
+                g.Rows.Add("Suggested order", Math.Max(0, Data.Dbl(l_Row, "RestockLevel") - (l_OnHand - l_Committed + l_OnOrder)));
+                g.Rows.Add("Sold last 4 weeks", l_Sold[0]);
+                g.Rows.Add("Sold last 12 weeks", l_Sold[2]);
+                g.Rows.Add("Cost", l_Cost);
+                g.Rows.Add("Last received", Data.Str(l_Row, "LastReceived"));
+                g.Rows.Add("Last sold", Data.Str(l_Row, "LastSold"));
+                g.Rows.Add("GMROI", l_Gmroi);
+                g.Rows.Add("Price", l_Price);
+                g.Rows.Add("Inventory value", Math.Round(l_AvgInventory, 2));
+
+                DataTable s = l_Set.Tables["SalesHistory"];
+                for (int i = 0; i < l_Weeks.Length; i++)
+                    s.Rows.Add("Units sold last " + l_Weeks[i] + " weeks", l_Sold[i]);
+                s.Rows.Add("Units on hand", l_OnHand);
+                s.Rows.Add("Units on order", l_OnOrder);
+                s.Rows.Add("Units committed", l_Committed);
+                s.Rows.Add("Units available", l_OnHand - l_Committed);
+                for (int i = 0; i < l_Weeks.Length; i++)
+                    s.Rows.Add("Sales last " + l_Weeks[i] + " weeks", Math.Round(l_Sales[i], 2));
+                s.Rows.Add("Margin last 52 weeks", Math.Round(l_Margin, 2));
+                s.Rows.Add("Margin %", l_Sales[3] > 0 ? Math.Round(100 * l_Margin / l_Sales[3], 1) : 0);
+
+                DataTable k = l_Set.Tables["KPIData"];
+                k.Rows.Add("GMROI", l_Gmroi);
+                k.Rows.Add("Gross margin", Math.Round(l_Margin, 2));
+                k.Rows.Add("Inventory at cost", Math.Round(l_AvgInventory, 2));
+                k.Rows.Add("Weeks of cover", l_WeeksCover);
+            }
+            return l_Set;
+        }
+
+        private static bool HasTable(SqlConnection connection, string table)
+        {
+            using (SqlCommand l_Cmd = new SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @T", connection))
+            {
+                l_Cmd.Parameters.AddWithValue("@T", table);
+                return Convert.ToInt32(l_Cmd.ExecuteScalar()) > 0;
+            }
+        }
+        #endregion
+    }
+}
