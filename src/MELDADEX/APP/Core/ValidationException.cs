@@ -3,9 +3,10 @@ using System;
 namespace MELDADEX.APP.Core
 {
     /// <summary>
-    /// Input that fails a rule; its message tells the user what to correct.
+    /// Input that fails a rule; its message tells the user what to correct. It is a data-layer
+    /// validation failure too, so the forms that catch that one catch this.
     /// </summary>
-    public class ValidationException : Exception
+    public class ValidationException : MELDADEX.RMSPOP.Common.ValidationException
     {
         /// <summary>
         /// A validation failure with <paramref name="message"/>.
@@ -16,10 +17,10 @@ namespace MELDADEX.APP.Core
         }
 
         /// <summary>
-        /// A validation failure with <paramref name="message"/> caused by <paramref name="inner"/>.
+        /// A validation failure with <paramref name="message"/> concerning the field <paramref name="field"/>.
         /// </summary>
-        public ValidationException(string message, Exception inner)
-            : base(message, inner)
+        public ValidationException(string message, string field)
+            : base(message, field)
         {
         }
     }
