@@ -17,9 +17,9 @@ namespace MELDADEX.RMS.AddOn
         public static readonly string[] OwnTables =
         {
             "IF OBJECT_ID('RR_Application') IS NULL CREATE TABLE [dbo].[RR_Application] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [AppName] [nvarchar](50) NOT NULL DEFAULT (''), [DbVersion] [int] NOT NULL DEFAULT ((0)))",
-            "IF OBJECT_ID('RR_Config') IS NULL CREATE TABLE [dbo].[RR_Config] ([AppID] [int] NOT NULL, [ID] [int] NOT NULL, [Text] [nvarchar](255) NOT NULL DEFAULT (''), [Data] [nvarchar](max) NULL, [LastUpdated] [datetime] NULL, CONSTRAINT [PK_RR_Config] PRIMARY KEY ([AppID], [ID]))",
-            "IF OBJECT_ID('POP_Config') IS NULL CREATE TABLE [dbo].[POP_Config] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] [nvarchar](50) NOT NULL, [Value] [nvarchar](max) NULL)",
-            "IF OBJECT_ID('POP_ItemCreate') IS NULL CREATE TABLE [dbo].[POP_ItemCreate] ([ID] [nvarchar](20) NOT NULL PRIMARY KEY, [Value] [nvarchar](255) NULL, [Data] [nvarchar](max) NULL)"
+            "IF OBJECT_ID('RR_Config') IS NULL CREATE TABLE [dbo].[RR_Config] ([AppID] [int] NOT NULL, [ID] [int] NOT NULL, [Text] [nvarchar](255) NOT NULL DEFAULT (''), [Data] [nvarchar](4000) NULL, [LastUpdated] [datetime] NULL, CONSTRAINT [PK_RR_Config] PRIMARY KEY ([AppID], [ID]))",
+            "IF OBJECT_ID('POP_Config') IS NULL CREATE TABLE [dbo].[POP_Config] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] [nvarchar](50) NOT NULL, [Value] [nvarchar](4000) NULL)",
+            "IF OBJECT_ID('POP_ItemCreate') IS NULL CREATE TABLE [dbo].[POP_ItemCreate] ([ID] [nvarchar](20) NOT NULL PRIMARY KEY, [Value] [nvarchar](255) NULL, [Data] [nvarchar](4000) NULL)"
         };
         #endregion
 

@@ -12,7 +12,7 @@ namespace MELDADEX.RMSPOP.DB
     /// <summary>
     /// Saves the store configuration the settings dialogs edit. A setting goes into the column of
     /// the host table Configuration that holds it; a setting the host table has no column for is
-    /// kept in the program's table POP_Configuration (one row per store and setting).
+    /// kept in the program's table POP_Config (one row per setting).
     /// </summary>
     public class CommandConfiguration
     {
@@ -80,7 +80,7 @@ namespace MELDADEX.RMSPOP.DB
 
         /// <summary>
         /// The store's settings: the host's Configuration row with the program's own settings
-        /// (POP_Configuration) added as further columns.
+        /// (POP_Config) added as further columns.
         /// </summary>
         public static DataRow ReadSettings(SqlConnection connection, SqlTransaction transaction)
         {
@@ -93,9 +93,8 @@ namespace MELDADEX.RMSPOP.DB
             DataRow l_Row = l_Table.Rows[0];
             if (!HasOwnTable(connection, transaction))
                 return l_Row;
-            using (SqlCommand l_Cmd = new SqlCommand("SELECT Name, Value FROM POP_Configuration WHERE StoreID = @StoreID", connection, transaction))
+            using (SqlCommand l_Cmd = new SqlCommand("SELECT Name, Value FROM POP_Config", connection, transaction))
             {
-                l_Cmd.Parameters.AddWithValue("@StoreID", Data.Int(l_Row, "StoreID"));
                 using (SqlDataReader l_Rd = l_Cmd.ExecuteReader())
                 {
                     List<KeyValuePair<string, string>> l_Own = new List<KeyValuePair<string, string>>();
@@ -116,7 +115,7 @@ namespace MELDADEX.RMSPOP.DB
 
         private static bool HasOwnTable(SqlConnection connection, SqlTransaction transaction)
         {
-            using (SqlCommand l_Cmd = new SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'POP_Configuration'", connection, transaction))
+            using (SqlCommand l_Cmd = new SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'POP_Config'", connection, transaction))
                 return Convert.ToInt32(l_Cmd.ExecuteScalar()) > 0;
         }
 
@@ -148,22 +147,21 @@ namespace MELDADEX.RMSPOP.DB
             {
                 if (l_Host.Contains(kv.Key))
                     continue;
-                SaveOwn(transaction, storeId, kv.Key, kv.Value);
+                SaveOwn(transaction, kv.Key, kv.Value);
             }
         }
 
-        private static void SaveOwn(SqlTransaction transaction, int storeId, string name, object value)
+        private static void SaveOwn(SqlTransaction transaction, string name, object value)
         {
             string l_Value = value == null ? null
                 : value is bool ? ((bool)value ? "1" : "0")
                 : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
-                "IF EXISTS (SELECT * FROM POP_Configuration WHERE StoreID = @StoreID AND Name = @Name) "
-                + "UPDATE POP_Configuration SET Value = @Value WHERE StoreID = @StoreID AND Name = @Name "
-                + "ELSE INSERT INTO POP_Configuration (StoreID, Name, Value) VALUES (@StoreID, @Name, @Value)",
-                new SqlParameter("@StoreID", storeId),
+                "IF EXISTS (SELECT * FROM POP_Config WHERE Name = @Name) "
+                + "UPDATE POP_Config SET Value = @Value WHERE Name = @Name "
+                + "ELSE INSERT INTO POP_Config (Name, Value) VALUES (@Name, @Value)",
                 new SqlParameter("@Name", SqlDbType.NVarChar, 50) { Value = name },
-                new SqlParameter("@Value", SqlDbType.NVarChar, -1) { Value = (object)l_Value ?? DBNull.Value });
+                new SqlParameter("@Value", SqlDbType.NVarChar, 4000) { Value = (object)l_Value ?? DBNull.Value });
         }
         #endregion
 
@@ -188,7 +186,7 @@ namespace MELDADEX.RMSPOP.DB
                     "INSERT INTO POP_ItemCreate (ID, Value, Data) VALUES (@ID, @Value, @Data)",
                     new SqlParameter("@ID", SqlDbType.NVarChar, 20) { Value = Convert.ToString(l_Row["ID"]) },
                     new SqlParameter("@Value", SqlDbType.NVarChar, 255) { Value = l_Row["Value"] == DBNull.Value ? (object)DBNull.Value : Convert.ToString(l_Row["Value"]) },
-                    new SqlParameter("@Data", SqlDbType.NVarChar, -1) { Value = table.Columns.Contains("Data") && l_Row["Data"] != DBNull.Value ? Convert.ToString(l_Row["Data"]) : (object)DBNull.Value });
+                    new SqlParameter("@Data", SqlDbType.NVarChar, 4000) { Value = table.Columns.Contains("Data") && l_Row["Data"] != DBNull.Value ? Convert.ToString(l_Row["Data"]) : (object)DBNull.Value });
             }
         }
         #endregion
@@ -219,8 +217,7 @@ namespace MELDADEX.RMSPOP.DB
             StringBuilder l_Xml = new StringBuilder();
             using (StringWriter l_Writer = new StringWriter(l_Xml))
                 l_Ser.Serialize(l_Writer, model ?? new ConfigurationModelExt());
-            int l_StoreId = Data.Int(ReadSettings(transaction.Connection, transaction), "StoreID");
-            SaveOwn(transaction, l_StoreId, EXT_KEY, l_Xml.ToString());
+            SaveOwn(transaction, EXT_KEY, l_Xml.ToString());
         }
 
         /// <summary>Connection string the commands without a connection use.</summary>

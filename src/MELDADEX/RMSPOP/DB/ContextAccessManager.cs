@@ -5,7 +5,8 @@ using MELDADEX.RMS.DB;
 namespace MELDADEX.RMSPOP.DB
 {
     /// <summary>
-    /// What the logged-on cashier may do: administrators and managers may use every function;
+    /// What the logged-on cashier may do: administrators, managers and cashiers of the
+    /// highest security level may use every function;
     /// other cashiers only the rights their role grants.
     /// </summary>
     public class ContextAccessManager
@@ -34,10 +35,13 @@ namespace MELDADEX.RMSPOP.DB
         /// <summary>True when the cashier may only view the data of the current form.</summary>
         public bool HasViewOnlyAccess { get; set; }
 
-        /// <summary>True when the cashier may use every function.</summary>
+        /// <summary>
+        /// True when the cashier may use every function: administrators, managers and cashiers of
+        /// the highest security level (0).
+        /// </summary>
         public bool IsFullAccess
         {
-            get { return _Cashier.PrivilegesOptions.IsAdministrator || _Cashier.PrivilegesOptions.IsManager; }
+            get { return _Cashier.SecurityLevel == 0 || _Cashier.PrivilegesOptions.IsAdministrator || _Cashier.PrivilegesOptions.IsManager; }
         }
         #endregion
 

@@ -9,7 +9,7 @@ namespace MELDADEX.RMSPOP.DB
     /// Session-level database access: testing the connection settings, loading the store and its
     /// configuration into the session, and asking whether a table exists.
     /// </summary>
-    public static class DataAccess
+    public class DataAccess
     {
         #region Connection
         /// <summary>True when a connection with the settings opens.</summary>

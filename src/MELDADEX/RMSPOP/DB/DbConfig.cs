@@ -54,7 +54,7 @@ namespace MELDADEX.RMSPOP.DB
                 + "ELSE INSERT INTO RR_Config (AppID, ID, Text, Data, LastUpdated) VALUES (@AppID, @ID, @Text, @Data, GETDATE())",
                 new SqlParameter("@AppID", _appId), new SqlParameter("@ID", id),
                 new SqlParameter("@Text", SqlDbType.NVarChar, 255) { Value = (object)text ?? string.Empty },
-                new SqlParameter("@Data", SqlDbType.NVarChar, -1) { Value = (object)data ?? string.Empty });
+                new SqlParameter("@Data", SqlDbType.NVarChar, 4000) { Value = (object)data ?? string.Empty });
         }
 
         /// <summary>Removes the key.</summary>

@@ -26,7 +26,7 @@ namespace MELDADEX.RMSPOP.DB
             store.Address.EmailAddress = Str(row, "StoreEmail");
             store.Type = Int(row, "StoreType") == (int)EStoreType.HQ || Bool(row, "IsHQ") ? EStoreType.HQ : EStoreType.Store;
             store.IsHQControlled = Bool(row, "HQControlled") || Bool(row, "IsHQControlled");
-            store.ItemTaxID = Int(row, "ItemTaxID");
+            store.ItemTaxID = Has(row, "ItemTaxID") ? Int(row, "ItemTaxID") : Int(row, "DefaultItemTaxID");
             store.TaxSystem = (short)Int(row, "TaxSystem");
             store.TaxBasis = Int(row, "TaxBasis");
             store.TaxField = Int(row, "TaxField");
@@ -65,9 +65,9 @@ namespace MELDADEX.RMSPOP.DB
             store.PasswordWillExpire = Int(row, "PasswordWillExpire");
             store.ReminderPeriod = Int(row, "ReminderPeriod");
             store.IncrementNextNumberBy = Int(row, "IncrementNextNumberBy");
-            store.NextNumber = Str(row, "NextNumber");
+            store.NextNumber = Has(row, "NextNumber") ? Str(row, "NextNumber") : Str(row, "NextItemLookupCode");
             store.NumberFormat = Str(row, "NumberFormat");
-            store.useAutonumberConfig = Bool(row, "UseAutonumberConfig");
+            store.useAutonumberConfig = Has(row, "UseAutonumberConfig") ? Bool(row, "UseAutonumberConfig") : Bool(row, "UseAutoItemLookupCode");
         }
 
         /// <summary>Reads the store row (its name and address win over the configuration's).</summary>
@@ -86,6 +86,10 @@ namespace MELDADEX.RMSPOP.DB
             if (Has(row, "FaxNumber")) store.Address.Fax = Str(row, "FaxNumber");
             if (Has(row, "EmailAddress")) store.Address.EmailAddress = Str(row, "EmailAddress");
             if (Has(row, "Type")) store.Type = Int(row, "Type") == (int)EStoreType.HQ ? EStoreType.HQ : EStoreType.Store;
+            if (Has(row, "ItemTaxID") && Int(row, "ItemTaxID") != 0) store.ItemTaxID = Int(row, "ItemTaxID");
+            if (Has(row, "TaxSystem") && Int(row, "TaxSystem") != 0) store.TaxSystem = (short)Int(row, "TaxSystem");
+            if (Has(row, "RecordItemComments")) store.RecordItemComments = Bool(row, "RecordItemComments");
+            if (Has(row, "UseLandedCost")) store.UseLandedCost = store.UseLandedCost || Bool(row, "UseLandedCost");
         }
 
         private static bool Has(DataRow row, string column)
