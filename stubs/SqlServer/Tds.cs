@@ -150,6 +150,7 @@ namespace SqlServer
         public int Number;
         public byte Class;
         public bool AbortsBatch;
+        public bool Reported;
 
         public SqlError(int number, string message, bool abortsBatch = true, byte cls = 16) : base(message)
         {
@@ -395,6 +396,22 @@ namespace SqlServer
 
         /// <summary>Writes a result set: COLMETADATA and one ROW per row (none when metaOnly).</summary>
         public void Result(ResultSet rs, bool metaOnly)
+        {
+            long start = Buffer.Length;
+            try
+            {
+                Rows(rs, metaOnly);
+            }
+            catch (Exception)
+            {
+                // A value that does not convert: nothing of this result set goes out, the error does.
+                Buffer.SetLength(start);
+                Buffer.Position = start;
+                throw;
+            }
+        }
+
+        private void Rows(ResultSet rs, bool metaOnly)
         {
             var plp = new bool[rs.Columns.Count];
             for (int i = 0; i < rs.Columns.Count; i++)
