@@ -315,8 +315,8 @@ namespace MELDADEX.POP.BO
                     orders.Add(Convert.ToInt32(re["OrderID"]));
                 }
                 foreach (int r in receipts)
-                    Exec(trn, "UPDATE POD_Receipt SET Status = @Closed WHERE ID = @ID AND NOT EXISTS (SELECT * FROM POD_ReceiptEntry " +
-                        "WHERE ReceiptID = @ID AND QtyInvoiced < Quantity)", P("@Closed", boOrder.RECEIPT_CLOSED), P("@ID", r));
+                    Exec(trn, "UPDATE POD_Receipt SET Status = @RcpClosed WHERE ID = @ID AND NOT EXISTS (SELECT * FROM POD_ReceiptEntry " +
+                        "WHERE ReceiptID = @ID AND QtyInvoiced < Quantity)", P("@RcpClosed", boOrder.RECEIPT_CLOSED), P("@ID", r));
                 foreach (int o in orders)
                 {
                     object left = Scalar(cn, trn, "SELECT COUNT(*) FROM POD_OrderEntry WHERE OrderID = @ID AND QtyInvoiced < Quantity", P("@ID", o));
@@ -698,20 +698,24 @@ namespace MELDADEX.POP.BO
             List<int> list = ids.ToList();
             if (list.Count == 0) return 0;
             string key = all ? "E.ReceiptID" : "E.ID";
-            string inList = string.Join(",", list.Select(i => i.ToString()).ToArray());
-            DataSet ds;
+            DataTable rows = null;
             using (SqlConnection cn = new SqlConnection(((SessionRMS)invoice.BRule.Session).ConnectionString))
             {
                 cn.Open();
-                ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                    "SELECT E.*, R.Number AS ReceiptNumber, R.SupplierID, R.CurrencyID, O.Number AS OrderNumberDoc, I.ItemLookupCode, I.ItemType, I.Cost AS ItemCost " +
-                    "FROM POD_ReceiptEntry E INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_Order O ON O.ID = E.OrderID " +
-                    "LEFT JOIN Item I ON I.ID = E.EntryID WHERE " + key + " IN (" + inList + ") AND R.Status = @Open AND E.Quantity > E.QtyInvoiced " +
-                    "ORDER BY E.ReceiptID, E.LineNumber", new SqlParameter("@Open", boOrder.RECEIPT_OPEN));
+                foreach (int id in list.Distinct())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT E.*, R.Number AS ReceiptNumber, R.SupplierID, R.CurrencyID, O.Number AS OrderNumberDoc, I.ItemLookupCode, I.ItemType, I.Cost AS ItemCost " +
+                        "FROM POD_ReceiptEntry E INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_Order O ON O.ID = E.OrderID " +
+                        "LEFT JOIN Item I ON I.ID = E.EntryID WHERE " + key + " = @Key AND R.Status = @RcpOpen AND E.Quantity > E.QtyInvoiced " +
+                        "ORDER BY E.ReceiptID, E.LineNumber", new SqlParameter("@Key", id), new SqlParameter("@RcpOpen", (object)boOrder.RECEIPT_OPEN));
+                    if (rows == null) rows = ds.Tables[0].Clone();
+                    foreach (DataRow r in ds.Tables[0].Rows) rows.ImportRow(r);
+                }
             }
             boInvoice.borInvoice cur = invoice.Current;
             int n = 0;
-            foreach (DataRow r in ds.Tables[0].Rows)
+            foreach (DataRow r in rows.Rows)
             {
                 int reId = Convert.ToInt32(r["ID"]);
                 if (cur.Items.Any(x => x.ReceiptEntryID == reId)) continue;
