@@ -24,6 +24,11 @@ namespace SqlServer
         private void Dml(List<Tok> t)
         {
             var k = t[0];
+            if (FmtOnly)
+            {
+                Done(0, 0, false);
+                return;
+            }
             ushort cmd = k.Is("INSERT") ? TdsWriter.CmdInsert : k.Is("UPDATE") ? TdsWriter.CmdUpdate : k.Is("DELETE") ? TdsWriter.CmdDelete : (ushort)0;
             List<Tok> x = t;
             List<Tok> output = null;
@@ -46,6 +51,7 @@ namespace SqlServer
                     output = x.GetRange(outAt + 1, end - outAt - 1);
                     x.RemoveRange(outAt, end - outAt);
                 }
+                NormalizeInsertDates(x);
                 int execAt = TopLevel(x, "EXEC");
                 if (execAt < 0) execAt = TopLevel(x, "EXECUTE");
                 if (execAt > 0)
@@ -94,6 +100,37 @@ namespace SqlServer
             }
             int n = NonQuery(ToSqlite(x), x);
             Done(cmd, n, true);
+        }
+
+        /// <summary>INSERT ... (cols) VALUES ('2024-01-01', ...): dates stored as SQL Server compares them.</summary>
+        private void NormalizeInsertDates(List<Tok> x)
+        {
+            if (x.Count < 4 || !x[3].IsOp("(")) return;
+            int close = Lexer.Close(x, 3);
+            int values = close + 1;
+            if (values >= x.Count || !x[values].Is("VALUES")) return;
+            var cols = Lexer.SplitCommas(x, 4, close).Select(c => c.Count > 0 ? c[^1].Text : "").ToList();
+            string table = x[2].Text;
+            var dates = cols.Select(c => Catalog.ColumnType(table, c).Kind == SqlKind.DateTime).ToList();
+            if (!dates.Contains(true)) return;
+            int i = values + 1;
+            while (i < x.Count && x[i].IsOp("("))
+            {
+                int end = Lexer.Close(x, i);
+                int k = 0, depth = 0;
+                for (int j = i + 1; j < end; j++)
+                {
+                    if (x[j].IsOp("(")) depth++;
+                    else if (x[j].IsOp(")")) depth--;
+                    else if (depth == 0 && x[j].IsOp(",")) k++;
+                    else if (depth == 0 && k < dates.Count && dates[k] && x[j].Kind == TokKind.String && (x[j - 1].IsOp(",") || x[j - 1].IsOp("(")) && (x[j + 1].IsOp(",") || x[j + 1].IsOp(")")) && Conv.TryDate(x[j].Text, out var d))
+                    {
+                        x[j] = Tok.Str(Conv.Date(d));
+                    }
+                }
+                i = end + 1;
+                if (i < x.Count && x[i].IsOp(",")) i++;
+            }
         }
 
         private void InsertExec(List<Tok> x, int execAt)
@@ -307,6 +344,13 @@ namespace SqlServer
                         string cols = t[i + 2].IsOp("(") ? Lexer.Write(t.GetRange(i + 2, Lexer.Close(t, i + 2) - i - 1)) : "";
                         if (t[1].Is("OR")) NonQuery("DROP VIEW IF EXISTS [" + name + "]", new List<Tok>());
                         NonQuery("CREATE VIEW [" + name + "]" + cols + " AS " + ToSqlite(body), new List<Tok>());
+                        using (var cmd = Conn.CreateCommand())
+                        {
+                            cmd.CommandText = "INSERT OR REPLACE INTO __view (name, body) VALUES ($n, $b)";
+                            cmd.Parameters.AddWithValue("$n", name);
+                            cmd.Parameters.AddWithValue("$b", Lexer.Write(body));
+                            cmd.ExecuteNonQuery();
+                        }
                         break;
                     }
                 case "PROCEDURE":
@@ -499,6 +543,7 @@ namespace SqlServer
                                 throw new SqlError(3701, "Cannot drop the " + what.ToLowerInvariant() + " '" + name + "', because it does not exist or you do not have permission.", false);
                             }
                             NonQuery("DROP " + what + " IF EXISTS " + (name.StartsWith("#") ? "temp." : "") + "[" + name + "]", new List<Tok>());
+                            if (what == "VIEW") Exec("DELETE FROM __view WHERE name = '" + name.Replace("'", "''") + "'");
                             break;
                         }
                     case "INDEX":
@@ -689,6 +734,8 @@ namespace SqlServer
             if (head.Count > 1 && head[0].IsOp("(") && Lexer.Close(head, 0) == head.Count - 1) head = head.GetRange(1, head.Count - 2);
             var pvars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
             var pnames = new List<string>();
+            var supplied = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var defaults = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (var p in Lexer.SplitCommas(head, 0, head.Count))
             {
                 if (p.Count < 2 || p[0].Kind != TokKind.Var) continue;
@@ -696,6 +743,7 @@ namespace SqlServer
                 var type = SqlType.Parse(string.Concat(p.Skip(1).Take((eq < 0 ? p.Count : eq) - 1).Where(q => !q.Is("OUTPUT") && !q.Is("OUT") && !q.Is("AS")).Select(q => q.Text)));
                 object dflt = eq > 0 ? Scalar(p.Skip(eq + 1).ToList()) : null;
                 pvars[p[0].Text] = new Variable { Type = type, Value = dflt };
+                if (eq > 0 || p.Any(q => q.Is("OUTPUT") || q.Is("OUT"))) defaults.Add(p[0].Text);
                 pnames.Add(p[0].Text);
             }
             for (int n = 0; n < named.Count; n++)
@@ -704,8 +752,21 @@ namespace SqlServer
                 if (pn == null || !pvars.TryGetValue(pn, out var pv2)) throw new SqlError(8144, "Procedure or function " + bare + " has too many arguments specified.");
                 var val = Scalar(named[n].Expr);
                 pv2.Value = pv2.Type.Kind == SqlKind.Unknown ? val : Conv.ConvertTo(val, pv2.Type);
+                supplied.Add(pn);
             }
-            RunNested(Lexer.Write(toks.Skip(asAt + 1)), pvars);
+            foreach (var p in pnames)
+            {
+                if (!supplied.Contains(p) && !defaults.Contains(p)) throw new SqlError(201, "Procedure or function '" + bare + "' expects parameter '" + p + "', which was not supplied.");
+            }
+            bool noCount = NoCount;
+            try
+            {
+                RunNested(Lexer.Write(toks.Skip(asAt + 1)), pvars);
+            }
+            finally
+            {
+                NoCount = noCount;
+            }
             if (resultVar != null && Vars.ContainsKey(resultVar)) Assign(resultVar, 0L);
         }
 
@@ -759,7 +820,7 @@ namespace SqlServer
                 return new SqlError(515, "Cannot insert the value NULL into column '" + parts.Last() + "', table '" + parts[0] + "'; column does not allow nulls. INSERT fails.", false);
             }
             if (m.Contains("already exists")) return new SqlError(2714, "There is already an object named '" + m.Split('"', '\'').Skip(1).FirstOrDefault() + "' in the database.", false);
-            if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax near " + m.Split(new[] { "near" }, StringSplitOptions.None).Skip(1).FirstOrDefault()?.Split(':')[0].Trim() + ".");
+            if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax near '" + (m.Split(new[] { "near" }, StringSplitOptions.None).Skip(1).FirstOrDefault()?.Split(':')[0].Trim().Trim('"') ?? "") + "'.");
             if (e.SqliteErrorCode == 5 || e.SqliteErrorCode == 6) return new SqlError(1222, "Lock request time out period exceeded.");
             if (m.Contains("has no column named")) return new SqlError(207, "Invalid column name '" + m.Split(' ').Last() + "'.");
             if (m.Contains("values for") && m.Contains("columns")) return new SqlError(213, "Column name or number of supplied values does not match table definition.");
