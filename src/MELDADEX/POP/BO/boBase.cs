@@ -16,8 +16,7 @@ namespace MELDADEX.POP.BO
         #region Variables
 
         private readonly BusinessRule _brule;
-        /// <summary>The rows of the document (header and line tables).</summary>
-        protected DataSet _storage;
+        private DataSet _ds;
 
         #endregion
 
@@ -40,6 +39,22 @@ namespace MELDADEX.POP.BO
         }
 
         #region Properties
+
+        /// <summary>
+        /// The rows of the document (header and line tables). Column changes of every table are
+        /// reported through <see cref="ColumnChanged"/>.
+        /// </summary>
+        protected DataSet _storage
+        {
+            get { return _ds; }
+            set
+            {
+                _ds = value;
+                if (_ds != null)
+                    foreach (DataTable t in _ds.Tables)
+                        t.ColumnChanged += (s, e) => OnColumnChanged(e.Column, e.Row);
+            }
+        }
 
         /// <summary>The business rule (session, configuration, data objects).</summary>
         public BusinessRule BRule { get { return _brule; } }
@@ -80,11 +95,11 @@ namespace MELDADEX.POP.BO
         /// <summary>
         /// Tells listeners that a column of a row changed.
         /// </summary>
-        protected void OnColumnChanged(DataColumn column)
+        protected void OnColumnChanged(DataColumn column, DataRow row)
         {
             ColumnChangeEventHandler h = ColumnChanged;
             if (h != null && column != null)
-                h(this, new boColumnChangeEventArgs(column.Table, column));
+                h(this, new boColumnChangeEventArgs(column.Table, column, row));
         }
 
         /// <summary>

@@ -85,6 +85,11 @@ namespace MELDADEX.POP.BO
     }
 
     /// <summary>
+    /// Handles a business object's request for confirmation.
+    /// </summary>
+    public delegate void ConfirmActionEventHandler(object sender, boConfirmActionEventArgs e);
+
+    /// <summary>
     /// Raised by a document when it needs the user to confirm an action; the handler sets
     /// <see cref="Result"/>.
     /// </summary>

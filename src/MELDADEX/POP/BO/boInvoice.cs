@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.POP.DB;
 
 namespace MELDADEX.POP.BO
 {

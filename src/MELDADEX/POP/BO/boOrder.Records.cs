@@ -6,6 +6,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.POP.DB;
+using MELDADEX.App.Common;
 
 namespace MELDADEX.POP.BO
 {
