@@ -7,6 +7,9 @@ using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMS.AddOn;
+using MELDADEX.RMS.BO;
+using MELDADEX.RMS.DB;
 
 namespace MELDADEX.POP.BO
 {
@@ -14,7 +17,7 @@ namespace MELDADEX.POP.BO
     /// The business rule of the program: the session it works in, the signed-on user, the
     /// configuration and shared lookups, and the factories of its documents and jobs.
     /// </summary>
-    public partial class BusinessRule
+    public partial class BusinessRule : ILogon
     {
         #region Constants
 
@@ -54,6 +57,8 @@ namespace MELDADEX.POP.BO
         private readonly boJobMngt _jobMngt;
         private readonly boLicence _licence = new boLicence();
         private readonly DbApp _dbApp = new DbApp();
+        private readonly DbRms _dbRms;
+        private readonly TableSchema _tableSchema = new TableSchema();
 
         #endregion
 
@@ -69,6 +74,7 @@ namespace MELDADEX.POP.BO
             _activator = new boActivator(this);
             _docMngt = new boDocMngt(this);
             _jobMngt = new boJobMngt(this);
+            _dbRms = new DbRms(session);
         }
 
         #region Properties
@@ -109,8 +115,17 @@ namespace MELDADEX.POP.BO
         /// <summary>Order type text handed to the print templates.</summary>
         public string strOrderType { get; set; }
 
-        /// <summary>The user's access rights.</summary>
-        public object AccessManagerObject { get; set; }
+        /// <summary>The signed-on cashier's access rights (null before logon).</summary>
+        public ContextAccessManager AccessManager { get; set; }
+
+        /// <summary>The data objects over the host's tables.</summary>
+        public DbRms DbRms { get { return _dbRms; } }
+
+        /// <summary>The list definitions of the tables the program shows.</summary>
+        public TableSchema TableSchema { get { return _tableSchema; } }
+
+        /// <summary>Names of the list definitions.</summary>
+        public ICollection<string> TableList { get { return _tableSchema.Names; } }
 
         #endregion
 
@@ -135,6 +150,38 @@ namespace MELDADEX.POP.BO
                 _shared.Load();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Signs a cashier on with number and password (from the host's Cashier table). On
+        /// success the user and the access rights are set.
+        /// </summary>
+        public LogonResult Logon(string cashier, string password)
+        {
+            CashierModel c = CashierLogon.Verify(((SessionRMS)_session).ConnectionString, cashier, password);
+            if (c == null)
+                return LogonResult.Failed;
+            SetUser(c);
+            return LogonResult.Ok;
+        }
+
+        /// <summary>
+        /// Takes the cashier the logon dialog signed on (a utility run with no dialog runs as
+        /// administrator).
+        /// </summary>
+        public LogonResult Logon()
+        {
+            if (LoginManagement.Cashier != null)
+                SetUser(LoginManagement.Cashier);
+            else
+                _login.SetAdmin();
+            return LogonResult.Ok;
+        }
+
+        private void SetUser(CashierModel c)
+        {
+            _login.SetUser(c);
+            AccessManager = new ContextAccessManagerRms(c);
         }
 
         /// <summary>Reloads the configuration.</summary>
@@ -163,12 +210,49 @@ namespace MELDADEX.POP.BO
 
         internal boLogin(BusinessRule brule) { _brule = brule; }
 
-        /// <summary>Cashier ID of the user (0 before logon).</summary>
-        public int UserID { get; internal set; }
+        /// <summary>The signed-on user.</summary>
+        public boLoginUser User { get; private set; } = new boLoginUser();
         /// <summary>Name of the user.</summary>
-        public string UserName { get; internal set; } = string.Empty;
+        public string UserName { get { return User.Name; } }
         /// <summary>True for an administrator.</summary>
-        public bool IsAdmin { get; internal set; }
+        public bool IsAdmin { get; private set; }
+
+        internal void SetUser(CashierModel c)
+        {
+            bool admin = c.SecurityLevel == 0 || c.PrivilegesOptions.IsAdministrator;
+            User = new boLoginUser
+            {
+                ID = c.ID,
+                Number = c.Number,
+                Name = c.Name,
+                Privileges = c.Privileges,
+                ManagerRoleID = admin ? boLoginUser.FULL_ACCESS_ROLE : 0
+            };
+            IsAdmin = admin;
+        }
+
+        internal void SetAdmin()
+        {
+            User = new boLoginUser { Name = "Administrator", ManagerRoleID = boLoginUser.FULL_ACCESS_ROLE };
+            IsAdmin = true;
+        }
+    }
+
+    /// <summary>
+    /// The cashier signed on.
+    /// </summary>
+    public class boLoginUser
+    {
+        /// <summary>The built-in role with full access.</summary>
+        public const int FULL_ACCESS_ROLE = -91933321;
+
+        public int ID { get; internal set; }
+        public string Number { get; internal set; } = string.Empty;
+        public string Name { get; internal set; } = string.Empty;
+        /// <summary>Privilege bits of the cashier.</summary>
+        public long Privileges { get; internal set; }
+        /// <summary>The manager role (FULL_ACCESS_ROLE for administrators).</summary>
+        public int ManagerRoleID { get; internal set; }
     }
 
     /// <summary>
