@@ -128,9 +128,9 @@ namespace MELDADEX.POP.RP
         /// </summary>
         /// <param name="templateName">Template name of the print object ("Order", "Receipt" ...).</param>
         /// <param name="storage">The print object's tables ("Header" and "Lines").</param>
-        /// <param name="param">Extra print parameters; none are used by the shipped templates.</param>
+        /// <param name="param">Extra print parameters (a rohParamBase of the business layer); none are used by the shipped templates.</param>
         /// <param name="brule">The business rule of the session.</param>
-        public void PrintOut(string templateName, DataSet storage, rohParamBase param, BusinessRule brule)
+        public void PrintOut(string templateName, DataSet storage, object param, BusinessRule brule)
         {
             FileReportSlot l_Slot = PrepareDocument(templateName, storage);
             Send(l_Slot, templateName, null);
@@ -148,7 +148,7 @@ namespace MELDADEX.POP.RP
         /// <param name="options">Extra options (unused).</param>
         /// <param name="number">Number of the document; it names the file.</param>
         /// <param name="brule">The business rule of the session.</param>
-        public string POFile(string templateName, DataSet storage, rohParamBase param, string email, string title, object options, string number, BusinessRule brule)
+        public string POFile(string templateName, DataSet storage, object param, string email, string title, object options, string number, BusinessRule brule)
         {
             FileReportSlot l_Slot = PrepareDocument(templateName, storage);
             string l_Name = string.Join("_", (templateName + " " + number).Split(Path.GetInvalidFileNameChars(), StringSplitOptions.RemoveEmptyEntries)).Trim();

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.DB.ExtMethods;
 
 namespace MELDADEX.Reports.Core
 {
@@ -57,8 +57,8 @@ namespace MELDADEX.Reports.Core
         /// <summary>True when the column cannot be filtered.</summary>
         public bool FilterDisabled { get; set; }
 
-        /// <summary>Summary of the column in groups, or null.</summary>
-        public ColumnGroupMethod? GroupMethod { get; set; }
+        /// <summary>Summary of the column in groups.</summary>
+        public ColumnGroupMethod GroupMethod { get; set; }
 
         /// <summary>"Table.Field" a click on the column's cells opens, or null.</summary>
         public string DrillDownFieldName { get; set; }
