@@ -120,6 +120,9 @@ namespace MELDADEX.POP.RP
 
         /// <summary>The file the last printout was written to (PDF outputs), or null.</summary>
         public string LastOutputFile { get; private set; }
+
+        /// <summary>The rendering of the last printout, or null.</summary>
+        public PerpetuumSoft.Reporting.Rendering.RenderedDocument LastDocument { get; private set; }
         #endregion
 
         #region Print objects
@@ -155,6 +158,7 @@ namespace MELDADEX.POP.RP
             string l_File = Path.Combine(Path.GetTempPath(), l_Name + ".pdf");
             l_Slot.Export(l_File);
             LastOutputFile = l_File;
+            LastDocument = l_Slot.RenderedDocument;
             return l_File;
         }
 
@@ -269,6 +273,7 @@ namespace MELDADEX.POP.RP
                     LastOutputFile = l_File;
                     break;
             }
+            LastDocument = slot.RenderedDocument;
         }
 
         private static string FileName(string title)

@@ -1,0 +1,107 @@
+using System.IO;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.POP.RP;
+using MELDADEX.POP.RP.Object.Custom;
+using MELDADEX.RMSPOP.DB;
+using PerpetuumSoft.Reporting.Rendering;
+using Xunit;
+
+namespace POP.Tests.Reports
+{
+    /// <summary>
+    /// J100/J101: the report tree the main window shows, and printing its reports and custom
+    /// reports from the store database.
+    /// </summary>
+    public class ReportTreeTests : IClassFixture<ReportFixture>
+    {
+        private readonly ReportFixture _db;
+
+        public ReportTreeTests(ReportFixture db)
+        {
+            _db = db;
+        }
+
+        private static string[] Texts(RenderedDocument doc)
+        {
+            return doc.Pages.SelectMany(p => p.Items).OfType<RenderedText>().Select(t => t.Text).ToArray();
+        }
+
+        [Fact]
+        public void TreeListsEachHeadingBeforeItsReportsAndEveryReportNodeCreatesAReport()
+        {
+            var items = _db.Report.Broker.List();
+
+            for (int i = 0; i < items.Length; i++)
+                if (items[i].Parent != null)
+                    Assert.Contains(items.Take(i), p => p.Key == items[i].Parent && p.EntryType == MenuTreeItemType.Folder);
+            foreach (var item in items.Where(x => x.EntryType == MenuTreeItemType.EntryDropDown && x.Key != "CUSTOM"))
+                Assert.NotNull(_db.Report.Broker.Create(item.Key));
+            Assert.Contains(items, x => x.Key == "CUSTOM" && x.EntryType == MenuTreeItemType.EntryDropDown);
+            Assert.Null(_db.Report.Broker.Create("GRP_ORDER"));
+            Assert.Null(_db.Report.Broker.Create("CUSTOM"));
+        }
+
+        [Fact]
+        public void SupplierListPrintsTheSuppliersItsOptionSelects()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            rep.Parameters.Single(p => p.Name == "@Code").Value = "AC";
+
+            Assert.True(rep.GetData());
+            rep.PrintOut();
+
+            Assert.Equal(new[] { "ACME", "ACORN" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Code"]).ToArray());
+            Assert.True(File.Exists(_db.Report.LastOutputFile));
+            string[] texts = Texts(_db.Report.LastDocument);
+            Assert.Contains("Acme Tools", texts);
+            Assert.DoesNotContain("Bolt Brothers", texts);
+        }
+
+        [Fact]
+        public void ColumnFiltersNarrowTheQuery()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            var name = (rrTableColumn)rep.TableView.Table.Columns["SupplierName"];
+            var city = (rrTableColumn)rep.TableView.Table.Columns["City"];
+            rep.Filters.Add(new rrFilterCondition(name, rrFilterComparisionOperator.Contains, "Foods"));
+            rep.Filters.Add(new rrFilterCondition(city, rrFilterComparisionOperator.EqualTo, "Metz") { LogicalOr = true });
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "ACORN", "BOLT" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Code"]).ToArray());
+        }
+
+        [Fact]
+        public void ReportWithoutRowsGivesNoData()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            rep.Parameters.Single(p => p.Name == "@Code").Value = "ZZZ";
+
+            Assert.False(rep.GetData());
+        }
+
+        [Fact]
+        public void ItemsToReorderAreThoseAtOrBelowTheirReorderPoint()
+        {
+            roBase rep = _db.Report.Broker.Create("ITEM_REORDER");
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "HAM100" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["ItemLookupCode"]).ToArray());
+        }
+
+        [Fact]
+        public void CustomReportFiltersTheColumnsOfItsQuery()
+        {
+            var rep = new roCustomReport(_db.Report, "customReport", " * From (select Code, City from Supplier)A", string.Empty);
+            var city = (rrTableColumn)rep.TableView.Table.Columns.GetValueList().Cast<rrTableColumn>().Single(c => c.Name == "City");
+            rep.Filters.Add(new rrFilterCondition(city, rrFilterComparisionOperator.EqualTo, "Nice"));
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal("ACORN", rep.Data.Rows[0]["Code"]);
+            Assert.Equal(1, rep.Data.Rows.Count);
+        }
+    }
+}
