@@ -342,7 +342,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             foreach (ToolStrip l_Strip in l_Strips)
             {
-                l_Height += l_Strip.GetPreferredSize(Size.Empty).Height;
+                l_Height += l_Strip.AutoSize ? l_Strip.GetPreferredSize(Size.Empty).Height : l_Strip.Height;
             }
             p_Area.Extent = l_Height;
             p_Area.ResumeLayout(true);
@@ -409,6 +409,13 @@ namespace Infragistics.Win.UltraWinToolbars
                     l_First = false;
                 }
             }
+            int l_Height = 0;
+            foreach (ToolStripItem l_Item in l_Body.Items)
+            {
+                l_Height = Math.Max(l_Height, l_Item.AutoSize ? l_Item.GetPreferredSize(Size.Empty).Height : l_Item.Height);
+            }
+            l_Body.AutoSize = false;
+            l_Body.Height = l_Height + 6;
             return l_Body;
         }
 
@@ -527,6 +534,14 @@ namespace Infragistics.Win.UltraWinToolbars
                         : !p_InMenu && l_Props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars ? ToolStripItemDisplayStyle.Image
                         : ToolStripItemDisplayStyle.ImageAndText;
                     p_Item.TextImageRelation = p_Large && !p_InMenu ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+                    if (p_Large && !p_InMenu && p_Item.Image != null)
+                    {
+                        // a large ribbon tool: a 32-pixel image above its text
+                        Size l_Text = TextRenderer.MeasureText(p_Item.Text, p_Item.Font);
+                        p_Item.AutoSize = false;
+                        p_Item.ImageScaling = ToolStripItemImageScaling.SizeToFit;
+                        p_Item.Size = new Size(Math.Max(l_Text.Width + 8, 40), 32 + l_Text.Height + 10);
+                    }
                 }
                 StateButtonTool l_State = l_Root as StateButtonTool;
                 if (l_State != null)
