@@ -166,6 +166,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Most characters typed; 0 is no limit.</summary>
         public int MaxLength { get; set; }
 
+        /// <summary>Fewest characters (kept).</summary>
+        public int MinLength { get; set; }
+
         /// <summary>Largest value accepted.</summary>
         public object MaxValue { get; set; }
 
