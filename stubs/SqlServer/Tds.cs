@@ -150,6 +150,7 @@ namespace SqlServer
         public int Number;
         public byte Class;
         public bool AbortsBatch;
+        public bool Reported;
 
         public SqlError(int number, string message, bool abortsBatch = true, byte cls = 16) : base(message)
         {
@@ -396,6 +397,22 @@ namespace SqlServer
         /// <summary>Writes a result set: COLMETADATA and one ROW per row (none when metaOnly).</summary>
         public void Result(ResultSet rs, bool metaOnly)
         {
+            long start = Buffer.Length;
+            try
+            {
+                Rows(rs, metaOnly);
+            }
+            catch (Exception)
+            {
+                // A value that does not convert: nothing of this result set goes out, the error does.
+                Buffer.SetLength(start);
+                Buffer.Position = start;
+                throw;
+            }
+        }
+
+        private void Rows(ResultSet rs, bool metaOnly)
+        {
             var plp = new bool[rs.Columns.Count];
             for (int i = 0; i < rs.Columns.Count; i++)
             {
@@ -422,8 +439,11 @@ namespace SqlServer
             {
                 var c = rs.Columns[i];
                 Int(0);
-                UShort(0x0009 | (c.Identity ? 0x10 : 0));
-                TypeInfo(c.Type, plp[i]);
+                // A NOT NULL key of type int goes as SQL Server sends it: fixed INT4, no length byte in rows.
+                bool fixedKey = c.Key && c.Type.Kind == SqlKind.Int;
+                UShort((fixedKey ? 0x0008 : 0x0009) | (c.Identity ? 0x10 : 0));
+                if (fixedKey) Byte(0x38);
+                else TypeInfo(c.Type, plp[i]);
                 BVarChar(c.Name);
             }
             if (rs.BaseTable != null)
@@ -450,7 +470,9 @@ namespace SqlServer
                 Byte(0xD1);
                 for (int i = 0; i < rs.Columns.Count; i++)
                 {
-                    Value(rs.Columns[i].Type, plp[i], row[i]);
+                    var c = rs.Columns[i];
+                    if (c.Key && c.Type.Kind == SqlKind.Int) Int(row[i] == null ? 0 : (int)Conv.ToDecimal(row[i], c.Type));
+                    else Value(c.Type, plp[i], row[i]);
                 }
             }
         }

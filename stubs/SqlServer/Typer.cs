@@ -40,6 +40,7 @@ namespace SqlServer
         };
 
         private readonly Catalog _catalog;
+        private int _depth;
         private readonly Func<string, SqlType> _varType;
 
         public Typer(Catalog catalog, Func<string, SqlType> varType)
@@ -208,7 +209,22 @@ namespace SqlServer
 
         private SqlType FromSource(object src, string column)
         {
-            if (src is string table) return _catalog.ColumnType(table, column);
+            if (src is string table)
+            {
+                var ct = _catalog.ColumnType(table, column);
+                if (ct.Kind != SqlKind.Unknown || _depth > 8) return ct;
+                var view = _catalog.ViewSelect(table);
+                if (view == null) return ct;
+                _depth++;
+                try
+                {
+                    return FromSource(view, column);
+                }
+                finally
+                {
+                    _depth--;
+                }
+            }
             var sub = (List<Tok>)src;
             var items = Items(sub, 0, out _);
             var subSources = Sources(sub);
@@ -334,13 +350,19 @@ namespace SqlServer
                 }
                 return r;
             }
+            if (f.Kind == TokKind.Word && s + 1 < e && x[s + 1].IsOp("("))
+            {
+                // f(...) OVER (...): the type of f(...).
+                int close = Lexer.Close(x, s + 1);
+                if (close + 2 < e && x[close + 1].Is("OVER") && x[close + 2].IsOp("(") && Lexer.Close(x, close + 2) == e - 1) return Type(x, s, close + 1, src);
+            }
             if (f.Kind == TokKind.Word && s + 1 < e && x[s + 1].IsOp("(") && Lexer.Close(x, s + 1) == e - 1)
             {
                 var args = Lexer.SplitCommas(x, s + 2, e - 1);
                 SqlType A(int n) => n < args.Count ? TypeOf(args[n], src) : SqlType.Unknown;
                 switch (f.Upper)
                 {
-                    case "COUNT": case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "OBJECT_ID": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "COL_LENGTH": case "OBJECTPROPERTY": case "ASCII": case "UNICODE": case "SIGN":
+                    case "COUNT": case "ERROR_NUMBER": case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "OBJECT_ID": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "COL_LENGTH": case "OBJECTPROPERTY": case "ASCII": case "UNICODE": case "SIGN":
                         return SqlType.Int;
                     case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": case "NTILE":
                         return SqlType.BigInt;
@@ -364,7 +386,7 @@ namespace SqlServer
                             return a;
                         }
                     case "MAX": case "MIN": case "ABS": case "FLOOR": case "CEILING": case "ROUND":
-                        return A(args.Count > 0 && args[0].Count > 0 && args[0][0].Is("DISTINCT") ? 0 : 0) is var m && m.Kind != SqlKind.Unknown ? m : TypeOf(args[0].Skip(1).ToList(), src);
+                        return args.Count > 0 && args[0].Count > 1 && args[0][0].Is("DISTINCT") ? TypeOf(args[0].Skip(1).ToList(), src) : A(0);
                     case "ISNULL":
                         {
                             var a = A(0);
@@ -394,7 +416,7 @@ namespace SqlServer
                         return SqlType.Parse(string.Concat(args[0].Select(k => k.Text)));
                     case "POWER": case "SQRT": case "EXP": case "LOG": case "RAND": case "PI": case "SQUARE":
                         return SqlType.Float;
-                    case "SUBSTRING": case "LEFT": case "RIGHT": case "LTRIM": case "RTRIM": case "TRIM": case "UPPER": case "LOWER": case "REPLACE": case "REPLICATE": case "SPACE": case "STR": case "DATENAME": case "DB_NAME": case "OBJECT_NAME": case "REVERSE": case "STUFF": case "CHAR": case "NCHAR": case "CONCAT": case "USER_NAME": case "SUSER_SNAME": case "HOST_NAME": case "APP_NAME": case "FORMAT": case "QUOTENAME": case "SERVERPROPERTY": case "STRING_AGG":
+                    case "SUBSTRING": case "ERROR_MESSAGE": case "LEFT": case "RIGHT": case "LTRIM": case "RTRIM": case "TRIM": case "UPPER": case "LOWER": case "REPLACE": case "REPLICATE": case "SPACE": case "STR": case "DATENAME": case "DB_NAME": case "OBJECT_NAME": case "REVERSE": case "STUFF": case "CHAR": case "NCHAR": case "CONCAT": case "USER_NAME": case "SUSER_SNAME": case "HOST_NAME": case "APP_NAME": case "FORMAT": case "QUOTENAME": case "SERVERPROPERTY": case "STRING_AGG":
                         return SqlType.NVarChar;
                 }
             }
