@@ -103,6 +103,7 @@ namespace MELDADEX.RMS.DB.Shared { }
 namespace MELDADEX.RMS.DB.Util { }
 namespace MELDADEX.RMS.RV { }
 namespace MELDADEX.RMSPOP.BO { }
+namespace MELDADEX.RMSPOP.Common.BusinessObjects { }
 namespace MELDADEX.RMSPOP.Common.Constants { }
 namespace MELDADEX.RMSPOP.Common.Objects { }
 namespace MELDADEX.RMSPOP.Common.Preloader { }

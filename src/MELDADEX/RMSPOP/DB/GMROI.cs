@@ -52,9 +52,20 @@ namespace MELDADEX.RMSPOP.DB
                 _cache.Clear();
         }
 
-        /// <summary>Loads the figures of the item (from the cache when loaded before).</summary>
-        public static void LoadGMROI(SessionRMS session, int itemID)
+        /// <summary>
+        /// Loads the figures of the item (from the cache when loaded before) on the database of the
+        /// owner: a session, or the business rule whose Session it is.
+        /// </summary>
+        public static void LoadGMROI(object owner, int itemID)
         {
+            SessionRMS session = owner as SessionRMS;
+            if (session == null && owner != null)
+            {
+                System.Reflection.PropertyInfo l_Prop = owner.GetType().GetProperty("Session");
+                session = l_Prop == null ? null : l_Prop.GetValue(owner, null) as SessionRMS;
+            }
+            if (session == null)
+                throw new ArgumentException("The owner has no session.", "owner");
             string l_Key = session.ConnectionString + "|" + itemID;
             DataSet l_Set;
             lock (_cache)

@@ -499,7 +499,10 @@ namespace MELDADEX.RMSPOP.DB
             get { return _selects; }
         }
 
-        /// <summary>The WHERE predicate of the conditions (empty when there are none), values as parameters.</summary>
+        /// <summary>
+        /// The WHERE predicate of the conditions (empty when there are none), values added to the
+        /// command as parameters. Columns of the table definitions read the main table as alias A.
+        /// </summary>
         public string GetWhere(SqlCommand cmd)
         {
             return _filters.ToSql(cmd);
@@ -507,13 +510,14 @@ namespace MELDADEX.RMSPOP.DB
 
         /// <summary>
         /// A command selecting the columns of the table's rows that pass the filter
-        /// ("SELECT columns FROM table [WHERE ...]").
+        /// ("SELECT columns FROM table A [WHERE ...]": the table is aliased A, as the columns of
+        /// the table definitions read it).
         /// </summary>
         public SqlCommand CreateCommand(SqlConnection connection, string columns)
         {
             SqlCommand l_Cmd = new SqlCommand(string.Empty, connection);
             string l_Where = GetWhere(l_Cmd);
-            l_Cmd.CommandText = "SELECT " + (string.IsNullOrEmpty(columns) ? "*" : columns) + " FROM " + Table.Source
+            l_Cmd.CommandText = "SELECT " + (string.IsNullOrEmpty(columns) ? "*" : columns) + " FROM " + Table.Source + " A"
                 + (l_Where.Length > 0 ? " WHERE " + l_Where : string.Empty);
             return l_Cmd;
         }
