@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
+using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using Contracts = MELDADEX.APP.Core.Shared.Contracts;
@@ -17,7 +18,7 @@ namespace MELDADEX.RMSPOP.Forms
     {
         #region Fields
         /// <summary>The store database (set by the program at logon).</summary>
-        protected static object _data_rms;
+        protected static DbRms _data_rms;
         /// <summary>The list tables by name (set by the program at logon).</summary>
         protected static TableSchema _table_schema;
         /// <summary>The tables of the program (set by the program at logon).</summary>
@@ -28,19 +29,10 @@ namespace MELDADEX.RMSPOP.Forms
         #endregion
 
         #region Properties
-        /// <summary>
-        /// The connection string of the store database (of the session of
-        /// <see cref="_data_rms"/>); empty before logon.
-        /// </summary>
-        internal static string ConnectionString
+        /// <summary>The store database: its session (connection, store, texts) and commands.</summary>
+        public static DbRms DbRms
         {
-            get
-            {
-                if (_data_rms == null) return string.Empty;
-                System.Reflection.PropertyInfo l_Prop = _data_rms.GetType().GetProperty("Session");
-                SessionRMS l_Session = l_Prop == null ? null : l_Prop.GetValue(_data_rms, null) as SessionRMS;
-                return l_Session == null ? string.Empty : l_Session.ConnectionString;
-            }
+            get { return _data_rms; }
         }
 
         /// <summary>The list tables by name.</summary>

@@ -118,7 +118,7 @@ namespace MELDADEX.RMSPOP.Forms
             rrQuery l_Query = new rrQuery("A.ID, A.ItemLookupCode, A.Description, A.ItemType, A.Price, A.Cost FROM Item A");
             l_Query.Filters = "A.ID = " + Int(itemId);
             l_View.Query = l_Query;
-            DataTable l_Rows = l_View.Load(GlobalRMS.ConnectionString);
+            DataTable l_Rows = l_View.Load(GlobalRMS.DbRms.Session.ConnectionString);
             if (l_Rows.Rows.Count == 0)
                 return false;
             DataRowView l_Row = l_Rows.DefaultView[0];

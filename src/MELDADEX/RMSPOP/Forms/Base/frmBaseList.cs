@@ -413,7 +413,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         protected virtual void FillDataset()
         {
-            DataTable l_Rows = _listView.Load(GlobalRMS.ConnectionString);
+            DataTable l_Rows = _listView.Load(GlobalRMS.DbRms.Session.ConnectionString);
             DataTable l_Table = _listData.Tables.Contains(TableName) ? _listData.Tables[TableName] : null;
             if (l_Table == null)
             {
