@@ -58,6 +58,7 @@ namespace MELDADEX.POP.BO
         private readonly boLicence _licence = new boLicence();
         private readonly DbApp _dbApp = new DbApp();
         private readonly DbRms _dbRms;
+        private readonly DbRul _dbRul;
         private readonly TableSchema _tableSchema = new TableSchema();
 
         #endregion
@@ -75,6 +76,7 @@ namespace MELDADEX.POP.BO
             _docMngt = new boDocMngt(this);
             _jobMngt = new boJobMngt(this);
             _dbRms = new DbRms(session);
+            _dbRul = new DbRul(session);
         }
 
         #region Properties
@@ -120,6 +122,9 @@ namespace MELDADEX.POP.BO
 
         /// <summary>The data objects over the host's tables.</summary>
         public DbRms DbRms { get { return _dbRms; } }
+
+        /// <summary>The records order entry reads.</summary>
+        public DbRul DbRul { get { return _dbRul; } }
 
         /// <summary>The list definitions of the tables the program shows.</summary>
         public TableSchema TableSchema { get { return _tableSchema; } }
@@ -295,6 +300,10 @@ namespace MELDADEX.POP.BO
 
         public soOrder CreateOrder() { return new soOrder(_brule); }
         public soMatrix CreateMatrix() { return new soMatrix(_brule); }
+        /// <summary>The print object of an order type (its template is the type's own).</summary>
+        public soOrder CreateOrder(PurchaseOrderType type) { return new soOrder(_brule, type); }
+        /// <summary>The matrix print object of an order type.</summary>
+        public soMatrix CreateMatrix(PurchaseOrderType type) { return new soMatrix(_brule, type); }
         public soReceipt CreateReceipt(ReceiptType type) { return new soReceipt(_brule, type); }
         public soInvoice CreateInvoice(InvoiceType type) { return new soInvoice(_brule, type); }
     }

@@ -75,11 +75,14 @@ namespace MELDADEX.POP.BO
         private readonly CommandOrder _order = new CommandOrder();
         private readonly CommandRmsOrder _rmsOrder = new CommandRmsOrder();
         private readonly CommandPOToInvoiceConfig _poToInvoice = new CommandPOToInvoiceConfig();
+        private readonly CommandSupplier _supplier = new CommandSupplier();
 
         /// <summary>Orders (POD_Order, POD_OrderEntry).</summary>
         public CommandOrder Order { get { return _order; } }
         /// <summary>Links of orders to the host's purchase orders.</summary>
         public CommandRmsOrder RmsOrder { get { return _rmsOrder; } }
+        /// <summary>Supplier discounts.</summary>
+        public CommandSupplier Supplier { get { return _supplier; } }
         /// <summary>Franchise mappings that turn purchase orders into invoices.</summary>
         public CommandPOToInvoiceConfig CommandPOToInvoiceConfig { get { return _poToInvoice; } }
     }
@@ -188,5 +191,33 @@ namespace MELDADEX.POP.BO
                 "SELECT ID, MappingType, LocalID, FranID FROM POP_FranMapping WHERE MappingType = @T AND LocalID = @ID",
                 new SqlParameter("@T", type), new SqlParameter("@ID", id));
         }
+    }
+}
+
+namespace MELDADEX.POP.BO
+{
+    /// <summary>
+    /// Commands over supplier data of the program (table POA_SupplierDiscount).
+    /// </summary>
+    public class CommandSupplier
+    {
+        /// <summary>
+        /// Records a discount of a supplier on an item (in a unit of measure) for a period: the
+        /// discount rate in percent, from a minimum quantity.
+        /// </summary>
+        public int InsertSupplierDiscount(string connectionString, int supplierId, int promoType, int itemId, DateTime startDate,
+            DateTime endDate, int uomId, double minQuantity, double discount)
+        {
+            object id = SqlHelper.ExecuteScalar(connectionString, CommandType.Text,
+                "INSERT INTO POA_SupplierDiscount (SupplierID, PromoType, EntryType, EntryID, UOMID, StartDate, EndDate, MinQuantity, Discount) " +
+                "VALUES (@S, @P, @T, @E, @U, @From, @To, @Q, @D); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                new SqlParameter("@S", supplierId), new SqlParameter("@P", promoType), new SqlParameter("@T", (object)SUPPLIER_DISCOUNT_ITEM),
+                new SqlParameter("@E", itemId), new SqlParameter("@U", uomId), new SqlParameter("@From", startDate), new SqlParameter("@To", endDate),
+                new SqlParameter("@Q", minQuantity), new SqlParameter("@D", discount));
+            return Convert.ToInt32(id);
+        }
+
+        /// <summary>Entry type of a discount on one item.</summary>
+        public const int SUPPLIER_DISCOUNT_ITEM = 1;
     }
 }

@@ -92,6 +92,12 @@ namespace MELDADEX.POP.BO
             return e.Result;
         }
 
+        /// <summary>Asks a yes/no question (default yes).</summary>
+        internal DialogResult Ask(string number, string message)
+        {
+            return Confirm(number, message, MessageBoxButtons.YesNo, DialogResult.Yes);
+        }
+
         /// <summary>
         /// Tells listeners that a column of a row changed.
         /// </summary>

@@ -151,6 +151,7 @@ namespace MELDADEX.POP.BO
         public const string MSG_INVOICE_POSTED = "The invoice is already posted.";
         public const string MSG_INVOICE_OVER_RECEIPT = "An invoice line exceeds the quantity received and not yet invoiced.";
         public const string MSG_INVOICE_AMOUNT = "The supplier's invoice amount differs from the invoice total.";
+        public const string MSG_ITEM_NOT_ON_ORDER = "The item is not on the order.";
         public const string MSG_SERIAL_EMPTY = "The serial number is empty.";
         public const string MSG_SERIAL_DUPLICATE = "The serial number is already used.";
         public const string MSG_NO_ITEM = "The item does not exist.";

@@ -617,7 +617,8 @@ namespace MELDADEX.POP.BO
             public decimal UnitCostRMS { get { return GetDec("UnitCostRMS"); } }
             public decimal UnitCostRMSRec { get { return GetDec("UnitCostRMSRec"); } }
             public string UOMCode { get { return GetStr("UOMCode"); } }
-            public object Item { get { return EntryID == 0 ? null : (object)new { ID = EntryID, ItemType = ItemType }; } }
+            /// <summary>The line's item (null for lines without one).</summary>
+            public boOrder.borLineItem Item { get { return EntryID == 0 ? null : new boOrder.borLineItem(EntryID, ItemType, GetInt("UOMID")); } }
         }
 
         /// <summary>A charge line of an invoice.</summary>
@@ -652,6 +653,12 @@ namespace MELDADEX.POP.BO
                 DataRow r = Rows.FirstOrDefault(x => Convert.ToInt32(x["ID"]) == id);
                 _current = r == null ? null : _create(r);
                 return _current != null;
+            }
+
+            /// <summary>Makes the line of a grid row current.</summary>
+            public bool Load(DataRowView row)
+            {
+                return row != null && Load(Convert.ToInt32(row["ID"]));
             }
 
             /// <summary>Adds a new line and makes it current.</summary>
@@ -694,9 +701,9 @@ namespace MELDADEX.POP.BO
         /// Adds the receipt lines with the given IDs (with <paramref name="all"/>, every open line
         /// of the receipts with those IDs) to the invoice; returns the number of lines added.
         /// </summary>
-        public static int LoadReceipt(boInvoice invoice, IEnumerable<int> ids, bool all)
+        public static int LoadReceipt(boInvoice invoice, System.Collections.IEnumerable ids, bool all)
         {
-            List<int> list = ids.ToList();
+            List<int> list = ids.Cast<object>().Select(o => Convert.ToInt32(o)).ToList();
             if (list.Count == 0) return 0;
             string key = all ? "E.ReceiptID" : "E.ID";
             DataTable rows = null;

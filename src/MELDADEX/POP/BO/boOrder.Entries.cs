@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.POP.DB;
 
 namespace MELDADEX.POP.BO
 {
@@ -49,6 +50,12 @@ namespace MELDADEX.POP.BO
                 DataRow r = Rows.FirstOrDefault(x => Convert.ToInt32(x["ID"]) == id);
                 _current = r == null ? null : _create(r);
                 return _current != null;
+            }
+
+            /// <summary>Makes the line of a grid row current.</summary>
+            public bool Load(DataRowView row)
+            {
+                return row != null && Load(Convert.ToInt32(row["ID"]));
             }
 
             /// <summary>Adds a new line (with the line number, 0 for the next one) and makes it current.</summary>
@@ -100,6 +107,54 @@ namespace MELDADEX.POP.BO
             public bool Delete() { return Delete(false); }
 
             /// <summary>
+            /// Removes the current line; with <paramref name="confirm"/> the user is asked first
+            /// (a "No" cancels).
+            /// </summary>
+            public bool Delete(bool confirm, bool recalc)
+            {
+                if (_current == null) return false;
+                if (confirm && _order.BO.Ask("W001", MELDADEX.APP.Resources.AppResource.ATN_Delete) != System.Windows.Forms.DialogResult.Yes)
+                    throw new CancellException();
+                return Delete(false);
+            }
+
+            /// <summary>
+            /// Adds a scanned item: in order mode (0) its quantity is added to the item's line (a
+            /// new line when there is none, at <paramref name="lineNo"/> when given); in delivery
+            /// mode (1) the quantity is added to the quantity to receive of the item's line, and
+            /// an item not on the order is refused unless <paramref name="warning"/> is 2 (then
+            /// it is added as a new line). Returns the line's ID.
+            /// </summary>
+            public int BatchAdd(int mode, recItemPO item, double quantity, int lineNo, int warning)
+            {
+                if (item == null || item.ID == 0) return 0;
+                borOrderItemEntry line = Rows.Select(r => _create(r)).OfType<borOrderItemEntry>()
+                    .FirstOrDefault(e => e.EntryID == item.ID && e.IsItemEntry);
+                if (line == null)
+                {
+                    if (mode == 1 && warning != 2)
+                        throw new ValidationException(boText.MSG_ITEM_NOT_ON_ORDER);
+                    Init(lineNo);
+                    line = _current as borOrderItemEntry;
+                    line.SetItemID(item.ID, null, true, false, false);
+                    if (mode == 1)
+                    {
+                        line.SetQuantity(quantity);
+                        line.SetQtyToReceive(quantity);
+                    }
+                    else
+                        line.SetQuantity(quantity);
+                }
+                else if (mode == 1)
+                    line.SetQtyToReceive(line.QtyToReceive + quantity);
+                else
+                    line.SetQuantity(line.Quantity + quantity);
+                _current = line as T;
+                _order.CalcTotal();
+                return line.ID;
+            }
+
+            /// <summary>
             /// Adds a copy of the line with the ID (nothing received) and makes it current.
             /// </summary>
             public bool Copy(int id, bool withQuantity)
@@ -116,6 +171,22 @@ namespace MELDADEX.POP.BO
                 if (Table.Columns.Contains("QtyToReceive")) { n["QtyToReceive"] = 0d; n["RmsID"] = 0; n["InventoryOfflineID"] = 0; }
                 _order.CalcTotal();
                 return true;
+            }
+
+            /// <summary>
+            /// Loads the ordering guidance, sales and order history and KPI figures of a line's
+            /// item into the line.
+            /// </summary>
+            public void LoadGMROI(int entryId, MELDADEX.RMSPOP.DB.GMROIViewOption option)
+            {
+                borOrderItemEntry e = Rows.Where(x => Convert.ToInt32(x["ID"]) == entryId).Select(r => _create(r)).OfType<borOrderItemEntry>().FirstOrDefault();
+                if (e == null || e.EntryID == 0) return;
+                MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
+                e.OrderingGuidance = MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance;
+                e.SalesHistory = MELDADEX.RMSPOP.DB.GMROI.SalesHistory;
+                e.OrderHistory = MELDADEX.RMSPOP.DB.GMROI.OrderHistory;
+                e.KPIData = MELDADEX.RMSPOP.DB.GMROI.KPIData;
+                _current = e as T;
             }
 
             /// <summary>The matrix (item class) an item belongs to (0 when none).</summary>
@@ -297,14 +368,18 @@ namespace MELDADEX.POP.BO
             public bool IsMatrixEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Matrix; } }
             public bool IsWholeNumber { get { return GetBool("WholeNumber"); } }
             public override double LineDiscRate { get { return GetDbl("LineDiscRate"); } }
-            public double QtyToReceive { get { return GetDbl("QtyToReceive"); } }
+            public double QtyToReceive { get { return GetDbl("QtyToReceive"); } set { SetQtyToReceive(value); } }
             public string UOMCode { get { return GetStr("UOMCode"); } }
             public int InventoryOfflineID { get { return GetInt("InventoryOfflineID"); } set { Set("InventoryOfflineID", value); } }
             public double ItemQtyCommitted { set { Set("ItemQtyCommitted", value); } }
             public double ItemRestockLevel { get { return GetDbl("ItemRestockLevel"); } set { Set("ItemRestockLevel", value); } }
             public double ItemReorderPoint { get { return GetDbl("ItemReorderPoint"); } set { Set("ItemReorderPoint", value); } }
             /// <summary>New selling price to give the item when the line is received (0 keeps it).</summary>
-            public double NewPrice { get { return GetDbl("NewPrice"); } }
+            public double? NewPrice
+            {
+                get { return GetDbl("NewPrice") == 0 ? (double?)null : GetDbl("NewPrice"); }
+                set { Set("NewPrice", value ?? 0d); }
+            }
             public void SetNewPrice(double price) { Set("NewPrice", price); }
             /// <summary>The serial number cell button of the line was clicked (1) or not (0).</summary>
             public int IsSNCellButtonClicked { get; private set; }
@@ -331,7 +406,7 @@ namespace MELDADEX.POP.BO
             /// 0 when the item does not exist, 2 when it may not be ordered (do not order or
             /// inactive) and <paramref name="allowDoNotOrder"/> is false.
             /// </summary>
-            public int SetItemIDForImport(int itemId, double quantity, bool setCatchId, object itemOrdered, decimal unitCost, bool allowDoNotOrder)
+            public int SetItemIDForImport(int itemId, double quantity, bool setCatchId, object itemOrdered, double unitCost, bool allowDoNotOrder)
             {
                 using (SqlConnection cn = Parent.BO.Connect())
                 {
@@ -344,7 +419,7 @@ namespace MELDADEX.POP.BO
                 }
                 if (!SetItemID(itemId, null, true, false, false)) return 0;
                 Set("Quantity", quantity);
-                if (unitCost != 0) Set("UnitCost", unitCost);
+                if (unitCost != 0) Set("UnitCost", (decimal)unitCost);
                 Recalc();
                 return 1;
             }
@@ -370,6 +445,14 @@ namespace MELDADEX.POP.BO
 
             public void SetBIDPrice(bool v) { Set("BIDPrice", v); }
             public void SetLineDiscRate(double v) { Set("LineDiscRate", v); Recalc(); }
+            /// <summary>Sets the quantity to post; with <paramref name="recalc"/> the order's totals follow.</summary>
+            public void SetQtyToReceive(double q, bool recalc)
+            {
+                SetQtyToReceive(q);
+                if (recalc) Parent.CalcTotal();
+            }
+
+            /// <summary>Sets the quantity to post.</summary>
             public void SetQtyToReceive(double q)
             {
                 Set("QtyToReceive", q);

@@ -160,6 +160,8 @@ namespace MELDADEX.POP.BO
                     : cost;
                 Exec(trn, "UPDATE Item SET Quantity = Quantity + @Q, Cost = @Cost, LastCost = @Last, LastReceived = @Now, LastUpdated = @Now WHERE ID = @ID",
                     P("@Q", qty), P("@Cost", avg), P("@Last", cost), P("@Now", DateTime.Now), P("@ID", e.EntryID));
+                if (e.NewPrice.HasValue)
+                    Exec(trn, "UPDATE Item SET Price = @P WHERE ID = @ID", P("@P", (decimal)e.NewPrice.Value), P("@ID", e.EntryID));
             }
             Exec(trn, "INSERT INTO POH_ItemMovement (ItemID, Type, Date, TransactionNumber, PONumber, Quantity, SerialNumber, SerialNumber2, " +
                 "SerialNumber3, CashierName, ReasonCode) VALUES (@ItemID, @Type, @Date, 0, @PONumber, @Quantity, '', '', '', @Cashier, '')",

@@ -42,6 +42,23 @@ namespace MELDADEX.POP.BO
         #region borOrder
 
         /// <summary>
+        /// The supplier of an order, as printing and e-mailing need it.
+        /// </summary>
+        public class borOrderSupplier
+        {
+            internal borOrderSupplier(int id, string code, string name, string email)
+            {
+                ID = id; Code = code; Name = name; Email = email;
+            }
+
+            public int ID { get; private set; }
+            public string Code { get; private set; }
+            public string Name { get; private set; }
+            /// <summary>E-mail address orders are sent to.</summary>
+            public string Email { get; private set; }
+        }
+
+        /// <summary>
         /// The order header with its item lines and charges.
         /// </summary>
         public class borOrder : borOrderBase, biMatrixEdit
@@ -72,6 +89,8 @@ namespace MELDADEX.POP.BO
             public IEnumerable<borOrderEntry> OrderItems { get { return _items.Cast<borOrderEntry>(); } }
 
             public new int ID { get { return GetInt("ID"); } }
+            /// <summary>Where the order came from, as the order card shows it.</summary>
+            public new PurchaseOrderSource DocSource { get { return (PurchaseOrderSource)GetInt("DocSource"); } }
             public string Number { get { return GetStr("Number"); } }
             public string Title { get { return Number + " " + SupplierName; } }
             public POAndTransferOrderStatus OrderStatus { get { return (POAndTransferOrderStatus)GetInt("Status"); } }
@@ -79,7 +98,27 @@ namespace MELDADEX.POP.BO
             public InvoiceStatus InvoiceStatus { get { return (InvoiceStatus)GetInt("InvStatus"); } }
             public string SupplierCode { get { return GetStr("SupplierCode"); } }
             public string SupplierName { get { return GetStr("SupplierName"); } }
-            public string Supplier { get { return SupplierCode; } }
+            /// <summary>The supplier of the order (null when none).</summary>
+            public borOrderSupplier Supplier
+            {
+                get
+                {
+                    if (SupplierID == 0) return null;
+                    using (SqlConnection cn = _bo.OpenConnection())
+                    {
+                        DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                            "SELECT ID, Code, SupplierName, EmailAddress FROM Supplier WHERE ID = @ID", P("@ID", SupplierID));
+                        if (ds.Tables[0].Rows.Count == 0) return null;
+                        DataRow r = ds.Tables[0].Rows[0];
+                        return new borOrderSupplier(SupplierID, Convert.ToString(r["Code"]), Convert.ToString(r["SupplierName"]), Convert.ToString(r["EmailAddress"]));
+                    }
+                }
+            }
+            /// <summary>The supplier as a lookup record (item lookups are limited to its items).</summary>
+            public recLookup SupplierLookup
+            {
+                get { return SupplierID == 0 ? null : new recLookup { ID = SupplierID, Code = SupplierCode, Name = SupplierName }; }
+            }
             public decimal SupplierMinValue { get; internal set; }
             public int PurchaserID { get { return GetInt("PurchaserID"); } }
             public string PurchaserCode { get { return GetStr("PurchaserCode"); } }
@@ -331,6 +370,9 @@ namespace MELDADEX.POP.BO
             /// Converts unit costs between the order's currency and local currency.
             /// </summary>
             public void ReCalcUnitCostV(bool toLocal, bool all) { ReCalcUnitCost(toLocal, all); }
+
+            /// <summary>Converts unit costs for the local-currency view switch.</summary>
+            public void ReCalcUnitCostV2(bool toLocal, bool all) { ReCalcUnitCost(toLocal, all); }
 
             /// <summary>
             /// Converts unit costs between the order's currency and local currency.

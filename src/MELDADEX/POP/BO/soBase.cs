@@ -61,6 +61,16 @@ namespace MELDADEX.POP.BO
     {
         public soOrder(BusinessRule brule) : base(brule, "Order") { }
 
+        /// <summary>The print object of an order type: Order, TransferIn or TransferOut template.</summary>
+        public soOrder(BusinessRule brule, PurchaseOrderType type) : base(brule, TemplateOf(type, "")) { }
+
+        internal static string TemplateOf(PurchaseOrderType type, string suffix)
+        {
+            if (boOrder.IsTransferIn(type)) return "TransferIn" + suffix;
+            if (boOrder.IsOutgoing(type)) return "TransferOut" + suffix;
+            return "Order" + suffix;
+        }
+
         /// <summary>Adds an order (header, item lines then charges).</summary>
         public void Copy(boOrder order)
         {
@@ -75,6 +85,9 @@ namespace MELDADEX.POP.BO
     public class soMatrix : soBase
     {
         public soMatrix(BusinessRule brule) : base(brule, "OrderMatrix") { }
+
+        /// <summary>The matrix print object of an order type.</summary>
+        public soMatrix(BusinessRule brule, PurchaseOrderType type) : base(brule, soOrder.TemplateOf(type, "Matrix")) { }
 
         /// <summary>Adds an order's item lines (matrix layout prints the same lines by item class).</summary>
         public void Copy(boOrder order)
