@@ -129,6 +129,19 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void PrintObjectCopiesTheOrderAndItsLines()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
+            soOrder print = rule.DocMngt.CreateOrder(bo.Current.DocType);
+            Assert.True(print.IsEmpty);
+            print.Copy(bo);
+            Assert.False(print.IsEmpty);
+            Assert.Equal(bo.Current.Number, print.Storage.Tables["Order"].Rows[0]["Number"]);
+            Assert.Equal(2, print.Storage.Tables["OrderEntry"].Rows.Count);
+        }
+
+        [Fact]
         public void PurchaseOrderWithoutSupplierIsRefused()
         {
             boOrder bo = _db.NewRule().Activator.CreateOrder();

@@ -6,8 +6,8 @@ using MELDADEX.APP.Core.Shared.Contracts;
 namespace MELDADEX.POP.BO
 {
     /// <summary>
-    /// A print object: a copy of a document in the tables its report template prints
-    /// ("Header" and "Lines").
+    /// A print object: a copy of a document in the tables its report template prints (the
+    /// document's header table and its lines, e.g. "Order" and "OrderEntry").
     /// </summary>
     public class soBase
     {
@@ -31,38 +31,43 @@ namespace MELDADEX.POP.BO
         /// <summary>True when nothing was copied.</summary>
         public bool IsEmpty { get { return _storage.Tables.Count == 0 || _storage.Tables[0].Rows.Count == 0; } }
 
+        /// <summary>Name of the header table.</summary>
+        protected string HeaderTable = "Header";
+        /// <summary>Name of the line table.</summary>
+        protected string LinesTable = "Lines";
+
         /// <summary>
         /// Adds the copy of a header row and its line rows.
         /// </summary>
         protected void CopyRows(DataRow header, DataTable lines)
         {
-            if (!_storage.Tables.Contains("Header"))
+            if (!_storage.Tables.Contains(HeaderTable))
             {
                 DataTable h = header.Table.Clone();
-                h.TableName = "Header";
+                h.TableName = HeaderTable;
                 h.Constraints.Clear();
                 h.PrimaryKey = null;
                 _storage.Tables.Add(h);
                 DataTable l = lines.Clone();
-                l.TableName = "Lines";
+                l.TableName = LinesTable;
                 l.Constraints.Clear();
                 l.PrimaryKey = null;
                 foreach (DataColumn c in l.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
                 _storage.Tables.Add(l);
             }
-            _storage.Tables["Header"].ImportRow(header);
+            _storage.Tables[HeaderTable].ImportRow(header);
             foreach (DataRow r in lines.Rows.Cast<DataRow>().Where(x => x.RowState != DataRowState.Deleted))
-                _storage.Tables["Lines"].ImportRow(r);
+                _storage.Tables[LinesTable].ImportRow(r);
         }
     }
 
     /// <summary>Print object of an order.</summary>
     public class soOrder : soBase
     {
-        public soOrder(BusinessRule brule) : base(brule, "Order") { }
+        public soOrder(BusinessRule brule) : base(brule, "Order") { HeaderTable = "Order"; LinesTable = "OrderEntry"; }
 
         /// <summary>The print object of an order type: Order, TransferIn or TransferOut template.</summary>
-        public soOrder(BusinessRule brule, PurchaseOrderType type) : base(brule, TemplateOf(type, "")) { }
+        public soOrder(BusinessRule brule, PurchaseOrderType type) : base(brule, TemplateOf(type, "")) { HeaderTable = "Order"; LinesTable = "OrderEntry"; }
 
         internal static string TemplateOf(PurchaseOrderType type, string suffix)
         {
@@ -84,10 +89,10 @@ namespace MELDADEX.POP.BO
     /// <summary>Print object of an order in matrix layout.</summary>
     public class soMatrix : soBase
     {
-        public soMatrix(BusinessRule brule) : base(brule, "OrderMatrix") { }
+        public soMatrix(BusinessRule brule) : base(brule, "OrderMatrix") { HeaderTable = "Order"; LinesTable = "OrderEntry"; }
 
         /// <summary>The matrix print object of an order type.</summary>
-        public soMatrix(BusinessRule brule, PurchaseOrderType type) : base(brule, soOrder.TemplateOf(type, "Matrix")) { }
+        public soMatrix(BusinessRule brule, PurchaseOrderType type) : base(brule, soOrder.TemplateOf(type, "Matrix")) { HeaderTable = "Order"; LinesTable = "OrderEntry"; }
 
         /// <summary>Adds an order's item lines (matrix layout prints the same lines by item class).</summary>
         public void Copy(boOrder order)
@@ -100,7 +105,7 @@ namespace MELDADEX.POP.BO
     /// <summary>Print object of a receipt or shipment.</summary>
     public class soReceipt : soBase
     {
-        public soReceipt(BusinessRule brule, ReceiptType type) : base(brule, type == ReceiptType.PurchaseOrder ? "Return" : "Receipt") { }
+        public soReceipt(BusinessRule brule, ReceiptType type) : base(brule, type == ReceiptType.PurchaseOrder ? "Return" : "Receipt") { HeaderTable = "Receipt"; LinesTable = "ReceiptEntry"; }
 
         /// <summary>Adds a receipt of an order.</summary>
         public void Copy(boOrder order, boReceipt receipt)
@@ -113,7 +118,7 @@ namespace MELDADEX.POP.BO
     /// <summary>Print object of an invoice or credit note.</summary>
     public class soInvoice : soBase
     {
-        public soInvoice(BusinessRule brule, InvoiceType type) : base(brule, type == InvoiceType.CreditNote ? "CreditNote" : "Invoice") { }
+        public soInvoice(BusinessRule brule, InvoiceType type) : base(brule, type == InvoiceType.CreditNote ? "CreditNote" : "Invoice") { HeaderTable = "Invoice"; LinesTable = "InvoiceEntry"; }
 
         /// <summary>Adds an invoice.</summary>
         public void Copy(boInvoice invoice)
