@@ -225,6 +225,9 @@ namespace POP.Tests.BO
             bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
             bo.Post(boOrderPostMode.boTransferPost_Normal);
 
+            // The receipt lines list (frmReceiptLines) reads the open lines through the view.
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_ReceiptEntryVw WHERE ReceiptID = " + receipt.Current.ID +
+                " AND DocType = 0 AND Status = 0 AND EntryType = 2 AND Quantity <> QtyInvoiced AND Correction = 0")));
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
             Assert.Equal(2, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
