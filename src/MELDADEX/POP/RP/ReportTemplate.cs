@@ -84,6 +84,45 @@ namespace MELDADEX.POP.RP
             return l_Doc;
         }
 
+
+        /// <summary>
+        /// A shelf label sheet: three labels across an A4 page, each with the item's description,
+        /// lookup code, price and bar code, filled from the label wizard's "NewDataset".
+        /// </summary>
+        public static Document Label(string title)
+        {
+            Document l_Doc = new Document { Name = "doc1", Title = title, IsTemplate = true };
+            Page l_Page = new Page { Name = "page1" };
+            l_Doc.Pages.Add(l_Page);
+            DataBand l_Band = new DataBand { Name = "dataBand1", DataSource = "NewDataset", ColumnsCount = 3 };
+            l_Band.ColumnsGap = Cm(0.3D, 0D).X;
+            l_Band.Location = Cm(0D, 0D);
+            l_Band.Size = Cm(PAGE_WIDTH, 3.2D);
+            Detail l_Detail = new Detail { Name = "detail1" };
+            l_Detail.Size = Cm(6.1D, 3.2D);
+
+            PerpetuumSoft.Reporting.DOM.TextBox l_Description = Text("description", null, 0.1D, 0.1D, 5.9D, true);
+            l_Description.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"Description\"]"));
+            PerpetuumSoft.Reporting.DOM.TextBox l_Code = Text("lookupCode", null, 0.1D, 0.6D, 3.4D, false);
+            l_Code.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"ItemLookupCode\"]"));
+            PerpetuumSoft.Reporting.DOM.TextBox l_Price = Text("price", null, 3.5D, 0.6D, 2.5D, true);
+            l_Price.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"Price\"]"));
+            l_Price.TextFormat = "{0:N2}";
+            l_Price.TextAlign = ContentAlignment.MiddleRight;
+            BarCode l_Bars = new BarCode { Name = "barCode1" };
+            l_Bars.Location = Cm(0.1D, 1.2D);
+            l_Bars.Size = Cm(5.9D, 1.8D);
+            l_Bars.DataBindings.Add(new ReportDataBinding("Code", "dataBand1[\"ItemLookupCode\"]"));
+
+            l_Detail.Controls.Add(l_Description);
+            l_Detail.Controls.Add(l_Code);
+            l_Detail.Controls.Add(l_Price);
+            l_Detail.Controls.Add(l_Bars);
+            l_Band.Controls.Add(l_Detail);
+            l_Page.Controls.Add(l_Band);
+            return l_Doc;
+        }
+
         #endregion
 
         #region Private methods
