@@ -5,8 +5,11 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using MELDADEX.APP.BO;
 using MELDADEX.APP.Forms;
+using MELDADEX.POP.RP.Object.Custom;
+using MELDADEX.RMSPOP.DB;
 using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Common;
 using PerpetuumSoft.Reporting.Components;
@@ -29,6 +32,7 @@ namespace MELDADEX.POP.RP
         private readonly ReportResources _res = new ReportResources();
         private string _reportFolder;
         private string _outputFolder;
+        private string _filterFolder;
         #endregion
 
         #region Events
@@ -118,6 +122,18 @@ namespace MELDADEX.POP.RP
             set { _outputFolder = value; }
         }
 
+        /// <summary>Folder of the filters saved with the custom reports (by the custom report editor).</summary>
+        public string FilterFolder
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(_filterFolder))
+                    _filterFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData");
+                return _filterFolder;
+            }
+            set { _filterFolder = value; }
+        }
+
         /// <summary>The file the last printout was written to (PDF outputs), or null.</summary>
         public string LastOutputFile { get; private set; }
 
@@ -178,8 +194,8 @@ namespace MELDADEX.POP.RP
         #region Report files
         /// <summary>
         /// Shows a custom report file: its query (the first SQL data source, else the query kept as
-        /// a parameter default) is run on the store database and handed to the report as
-        /// "DataSource1".
+        /// a parameter default) is run on the store database with the report's saved filters and
+        /// handed to the report as "DataSource1".
         /// </summary>
         /// <param name="fileName">The report template file (.rst).</param>
         public void PreviewReport(string fileName)
@@ -205,10 +221,27 @@ namespace MELDADEX.POP.RP
 
             Dictionary<string, object> l_Sources = new Dictionary<string, object>();
             if (!string.IsNullOrEmpty(l_Query))
-                l_Sources["DataSource1"] = Fill(l_Query, null);
+            {
+                // The filters saved with the report (frmEditReport) narrow its query.
+                roCustomReport l_Report = new roCustomReport(this, Path.GetFileNameWithoutExtension(fileName), " * From (" + l_Query + ")A", string.Empty);
+                l_Report.Filters = SavedFilters(fileName);
+                l_Report.GetData();
+                l_Sources["DataSource1"] = l_Report.Data;
+            }
             l_Sources["StoreInfo"] = StoreInfo();
             FileReportSlot l_Run = CreateSlot(fileName, l_Sources);
             Send(l_Run, Path.GetFileNameWithoutExtension(fileName), l_Doc);
+        }
+
+        /// <summary>
+        /// The filters saved for a custom report: "Filters" XML of the encoded conditions in
+        /// FilterFolder, named as the report; none when there is no such file.
+        /// </summary>
+        public rrFilterConditions SavedFilters(string reportFile)
+        {
+            string l_File = Path.Combine(FilterFolder, Path.ChangeExtension(Path.GetFileName(reportFile), "xml"));
+            if (!File.Exists(l_File)) return new rrFilterConditions();
+            return ObjectEncoder.Parse(XElement.Load(l_File).Value, typeof(rrFilterConditions)) as rrFilterConditions ?? new rrFilterConditions();
         }
 
         /// <summary>The template file of a name in the report folder (".rst" added).</summary>
