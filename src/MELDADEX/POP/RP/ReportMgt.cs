@@ -146,7 +146,7 @@ namespace MELDADEX.POP.RP
         /// Prints a print object (order, matrix order, receipt, invoice ...) into its template.
         /// </summary>
         /// <param name="templateName">Template name of the print object ("Order", "Receipt" ...).</param>
-        /// <param name="storage">The print object's tables ("Header" and "Lines").</param>
+        /// <param name="storage">The print object's tables (the document and its lines).</param>
         /// <param name="param">Extra print parameters (a rohParamBase of the business layer); none are used by the shipped templates.</param>
         /// <param name="brule">The business rule of the session.</param>
         public void PrintOut(string templateName, DataSet storage, object param, BusinessRule brule)

@@ -47,8 +47,9 @@ namespace MELDADEX.POP.RP
         }
 
         /// <summary>
-        /// A document template over a print object's data set: the title, the header fields of the
-        /// "Header" table (caption and value side by side) and the "Lines" table as a list.
+        /// A document template over a print object's data set: the title, the header fields of its
+        /// first table (the document, e.g. "Order"; caption and value side by side) and its second
+        /// table (the lines, e.g. "OrderEntry") as a list.
         /// </summary>
         /// <param name="title">Document title.</param>
         /// <param name="storage">The print object's tables; the columns printed are those found there.</param>
@@ -58,10 +59,10 @@ namespace MELDADEX.POP.RP
             Page l_Page = l_Doc.Pages[0];
             AddTitle(l_Page, title, 0D);
 
-            DataTable l_Header = storage.Tables.Contains("Header") ? storage.Tables["Header"] : null;
+            DataTable l_Header = storage.Tables.Count > 0 ? storage.Tables[0] : null;
             List<KeyValuePair<string, string>> l_Fields = Pick(l_Header, HEADER_FIELDS, 8);
             double l_Y = 1.5D;
-            DataBand l_HeaderBand = new DataBand { Name = "headerBand", DataSource = PRINT_SOURCE + ".Header" };
+            DataBand l_HeaderBand = new DataBand { Name = "headerBand", DataSource = PRINT_SOURCE + "." + (l_Header == null ? "Header" : l_Header.TableName) };
             Detail l_HeaderDetail = new Detail { Name = "headerDetail" };
             l_HeaderDetail.Location = Cm(0D, 0D);
             l_HeaderDetail.Size = Cm(PAGE_WIDTH, LINE_HEIGHT * Math.Max(1, l_Fields.Count));
@@ -79,8 +80,8 @@ namespace MELDADEX.POP.RP
             l_Page.Controls.Add(l_HeaderBand);
             l_Y += LINE_HEIGHT * Math.Max(1, l_Fields.Count) + 0.5D;
 
-            DataTable l_Lines = storage.Tables.Contains("Lines") ? storage.Tables["Lines"] : null;
-            AddLines(l_Page, PRINT_SOURCE + ".Lines", Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_Y);
+            DataTable l_Lines = storage.Tables.Count > 1 ? storage.Tables[1] : null;
+            AddLines(l_Page, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_Y);
             return l_Doc;
         }
 
