@@ -88,6 +88,7 @@ namespace MELDADEX.POP.Forms.SystemUI { }
 namespace MELDADEX.POP.Forms.SystemUI.RadioButton { }
 namespace MELDADEX.POP.Merchandise { }
 namespace MELDADEX.POP.RP.Objects { }
+namespace MELDADEX.POP.RP.Report.PO { }
 namespace MELDADEX.POP.ServiceClients { }
 namespace MELDADEX.POP.Shared { }
 namespace MELDADEX.RMS.AddOn.AddOnData { }
