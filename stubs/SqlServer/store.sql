@@ -239,6 +239,22 @@ CREATE TABLE [Item] (
     [LastSold] datetime NULL,
     [LastUpdated] datetime NULL,
     [Notes] ntext NULL,
+    [Taxable] bit NOT NULL DEFAULT ((1)),
+    [SaleType] int NOT NULL DEFAULT ((0)),
+    [SaleScheduleID] int NOT NULL DEFAULT ((0)),
+    [PriceLowerBound] money NOT NULL DEFAULT ((0)),
+    [PriceUpperBound] money NOT NULL DEFAULT ((0)),
+    [BuydownPrice] money NOT NULL DEFAULT ((0)),
+    [BuydownQuantity] float NOT NULL DEFAULT ((0)),
+    [ParentItem] int NOT NULL DEFAULT ((0)),
+    [ParentQuantity] float NOT NULL DEFAULT ((0)),
+    [TagAlongItem] int NOT NULL DEFAULT ((0)),
+    [TagAlongQuantity] float NOT NULL DEFAULT ((0)),
+    [QuantityEntryNotAllowed] bit NOT NULL DEFAULT ((0)),
+    [ItemNotDiscountable] bit NOT NULL DEFAULT ((0)),
+    [BlockSalesType] int NOT NULL DEFAULT ((0)),
+    [BlockSalesReason] nvarchar(30) NOT NULL DEFAULT (''),
+    [LastOrdered] datetime NULL,
     [SyncGuid] uniqueidentifier NOT NULL DEFAULT (newid())
 )
 GO
@@ -385,6 +401,14 @@ CREATE TABLE [ReasonCode] (
     [Type] int NOT NULL DEFAULT ((0)),
     [Code] nvarchar(17) NOT NULL DEFAULT (''),
     [Description] nvarchar(30) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [MELDADEX_WAM_TareConfig] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(20) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT (''),
+    [Weight] money NOT NULL DEFAULT ((0)),
+    [Percent] money NOT NULL DEFAULT ((0))
 )
 GO
 CREATE TABLE [Check] (

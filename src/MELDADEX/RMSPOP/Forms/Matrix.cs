@@ -1,0 +1,255 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMS.CardControls;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.Forms.CommonEvents;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// A matrix (host table ItemClass): its header item (lookup code, description, prices,
+    /// department, category, supplier), its dimension titles and its components (table
+    /// ItemClassComponent, one item per combination of dimension values).
+    /// </summary>
+    public class borMatrix
+    {
+        /// <summary>ID of the matrix (0 until saved).</summary>
+        public int ID { get; set; }
+        /// <summary>The header of the matrix as an item.</summary>
+        public borRmsItem Item { get; } = new borRmsItem();
+        /// <summary>Kind of matrix (regular, lot, assembly).</summary>
+        public enumClasstype ClassType { get; set; }
+        /// <summary>How many dimensions the matrix has.</summary>
+        public short DimensionsCount { get; set; }
+        /// <summary>Title of dimension 1.</summary>
+        public string Title1 { get; set; } = string.Empty;
+        /// <summary>Title of dimension 2.</summary>
+        public string Title2 { get; set; } = string.Empty;
+        /// <summary>Title of dimension 3.</summary>
+        public string Title3 { get; set; } = string.Empty;
+        /// <summary>The dimensions with their values.</summary>
+        public Dimensions Dimensions { get; set; } = new Dimensions();
+        /// <summary>The component items.</summary>
+        public ClassComponents ClassComponents { get; set; } = new ClassComponents();
+        /// <summary>The header fields the user changed, which go to the components on save.</summary>
+        public List<string> UpdatedFields { get; } = new List<string>();
+        /// <summary>Whether changed header fields must be copied to the components.</summary>
+        public bool RequireUpdateComponents
+        {
+            get { return UpdatedFields.Count > 0 && ClassComponents.Count > 0; }
+        }
+        /// <summary>Code of the matrix's supplier.</summary>
+        public string Supplier
+        {
+            get
+            {
+                if (Item.SupplierID == 0)
+                    return null;
+                return Convert.ToString(RecordDb.Scalar("SELECT Code FROM Supplier WHERE ID = @ID", new SqlParameter("@ID", Item.SupplierID)));
+            }
+        }
+
+        /// <summary>Receives the outcome of <see cref="ValidateItemLookupCode"/> (status 0: lookup code).</summary>
+        public ValidatonResultHandler ValidationResult { get; set; }
+
+        /// <summary>The lookup code must be given and belong to no item and no other matrix.</summary>
+        public bool ValidateItemLookupCode()
+        {
+            string l_Code = Item.ItemLookupCode;
+            if (string.IsNullOrEmpty(l_Code))
+                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.VAL_ITEMLOOKUPCODE), 0);
+            if (RecordDb.Exists("ItemClass", "ItemLookupCode", l_Code, ID) ||
+                Convert.ToInt32(RecordDb.Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode = @C", new SqlParameter("@C", l_Code))) > 0)
+                return RecordDb.Fail(ValidationResult, AppResource.VAL_ITEMLOOKUPCODEUNIQUE, 0);
+            return true;
+        }
+
+        /// <summary>
+        /// The items whose lookup codes are in the list (a quoted, comma separated list the card
+        /// builds): ItemLookupCode.
+        /// </summary>
+        public DataSet GetDuplicateItemLookupCodes(string quotedCodes)
+        {
+            string[] l_Codes = quotedCodes.Split(',').Select(c => c.Trim().Trim('\'').Replace("''", "'")).Where(c => c.Length > 0).ToArray();
+            if (l_Codes.Length == 0)
+                return RecordDb.SelectSet("SELECT ItemLookupCode FROM Item WHERE 1 = 0");
+            SqlParameter[] l_Params = l_Codes.Select((c, i) => new SqlParameter("@C" + i, c)).ToArray();
+            return RecordDb.SelectSet("SELECT ItemLookupCode FROM Item WHERE ItemLookupCode IN (" + string.Join(", ", l_Params.Select(p => p.ParameterName)) + ")", l_Params);
+        }
+
+        /// <summary>The departments (ID, Code, Name).</summary>
+        public DataSet LoadDepartment()
+        {
+            return RecordDb.SelectSet("SELECT ID, Code, Name FROM Department ORDER BY Code");
+        }
+
+        /// <summary>The categories of a department (ID, Code, Name).</summary>
+        public DataSet LoadCategory(int departmentId)
+        {
+            return RecordDb.SelectSet("SELECT ID, Code, Name FROM Category WHERE DepartmentID = @D ORDER BY Code", new SqlParameter("@D", departmentId));
+        }
+
+        /// <summary>The item taxes (ID, Code, Description).</summary>
+        public DataTable LoadItemTax()
+        {
+            return RecordDb.Select("SELECT ID, Code, Description FROM ItemTax ORDER BY ID");
+        }
+
+        /// <summary>The quantities of a component item (Quantity, QuantityCommitted).</summary>
+        public DataTable LoadQuantity(int itemId)
+        {
+            return RecordDb.Select("SELECT Quantity, QuantityCommitted FROM Item WHERE ID = @ID", new SqlParameter("@ID", itemId));
+        }
+
+        /// <summary>What of a component item is on open orders and transfers out (OnOrder, TransferOut).</summary>
+        public DataTable LoadTransferOutQuantity(int itemId)
+        {
+            return RecordDb.Select("SELECT ISNULL(SUM(CASE WHEN O.DocType = 2 THEN 0 ELSE E.Quantity - E.QtyReceived END), 0) AS OnOrder, " +
+                "ISNULL(SUM(CASE WHEN O.DocType = 2 THEN E.Quantity - E.QtyReceived ELSE 0 END), 0) AS TransferOut " +
+                "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID WHERE E.EntryID = @ID AND E.EntryType = 2 AND O.Status < 5",
+                new SqlParameter("@ID", itemId));
+        }
+    }
+
+    /// <summary>
+    /// Loads, saves and deletes the matrices with their components.
+    /// </summary>
+    public class Matrix
+    {
+        private borMatrix _current = new borMatrix();
+        private readonly ArrayList _available = new ArrayList { "Price", "Cost", "Quantity", "QuantityCommitted", "OnOrder", "TransferOut" };
+        private readonly ArrayList _shown = new ArrayList { "ItemLookupCode", "Description", "Dimension1", "Dimension2", "Dimension3" };
+
+        /// <summary>The matrix the card shows.</summary>
+        public borMatrix Current
+        {
+            get { return _current; }
+        }
+
+        /// <summary>The component columns the user can add.</summary>
+        public ArrayList AvailableFields
+        {
+            get { return _available; }
+        }
+
+        /// <summary>The component columns shown.</summary>
+        public ArrayList ShowFields
+        {
+            get { return _shown; }
+        }
+
+        /// <summary>Starts a new, empty matrix.</summary>
+        public bool InitRec()
+        {
+            _current = new borMatrix();
+            return true;
+        }
+
+        /// <summary>Loads the matrix with the ID and its components; false when there is none.</summary>
+        public bool Load(int id)
+        {
+            DataTable l_Tbl = RecordDb.Select("SELECT * FROM ItemClass WHERE ID = @ID", new SqlParameter("@ID", id));
+            if (l_Tbl.Rows.Count == 0)
+                return false;
+            DataRow l_Row = l_Tbl.Rows[0];
+            borMatrix l_Rec = new borMatrix { ID = id };
+            RecordDb.Fill(l_Rec.Item, l_Row);
+            l_Rec.Item.ID = 0;
+            l_Rec.ClassType = (enumClasstype)Convert.ToInt32(l_Row["ClassType"]);
+            l_Rec.DimensionsCount = Convert.ToInt16(l_Row["Dimensions"]);
+            l_Rec.Title1 = Convert.ToString(l_Row["Title1"]);
+            l_Rec.Title2 = Convert.ToString(l_Row["Title2"]);
+            l_Rec.Title3 = Convert.ToString(l_Row["Title3"]);
+            foreach (borClassComponent l_C in borClassComponent.LoadComponents(id))
+                l_Rec.ClassComponents.Add(l_C);
+            _current = l_Rec;
+            return true;
+        }
+
+        /// <summary>Inserts or updates the matrix and its components; returns its ID (0 when it was not saved).</summary>
+        public int Save(borMatrix rec, enumTargetDatabase target)
+        {
+            using (SqlConnection l_Cn = new SqlConnection(RecordDb.ConnectionString))
+            {
+                l_Cn.Open();
+                using (SqlTransaction l_Trn = l_Cn.BeginTransaction())
+                {
+                    rec.ID = borClassComponent.SaveClass(l_Trn, rec.ID, rec.Item.ItemLookupCode, (int)rec.ClassType, rec.Item.Description, rec.DimensionsCount,
+                        rec.Title1, rec.Title2, rec.Title3, false, rec.Item);
+                    borClassComponent.SaveComponents(l_Trn, rec.ID, rec.ClassComponents);
+                    l_Trn.Commit();
+                }
+            }
+            rec.UpdatedFields.Clear();
+            _current = rec;
+            return rec.ID;
+        }
+
+        /// <summary>Deletes the matrix with the ID and its component links (the items stay).</summary>
+        public bool Delete(int id)
+        {
+            RecordDb.Execute(null, "DELETE FROM ItemClassComponent WHERE ItemClassID = @ID", new SqlParameter("@ID", id));
+            return RecordDb.Delete("ItemClass", id);
+        }
+    }
+
+    /// <summary>The dimensions of a matrix, found by their key.</summary>
+    public class Dimensions : List<borDimension>
+    {
+        /// <summary>Removes the dimension with the key.</summary>
+        public void Remove(string key)
+        {
+            RemoveAll(d => d.Key == key);
+        }
+
+        /// <summary>Marks the dimensions above the count deleted.</summary>
+        public void UpdateDeleted(int dimensionCount)
+        {
+            foreach (borDimension l_D in this)
+                if ((int)l_D.DimensionCount > dimensionCount)
+                    l_D.Deleted = 1;
+        }
+    }
+
+    /// <summary>One dimension of a matrix with its values.</summary>
+    public class borDimension
+    {
+        /// <summary>The key the card finds the dimension by.</summary>
+        public string Key { get; set; } = Guid.NewGuid().ToString();
+        /// <summary>Title of the dimension.</summary>
+        public string Description { get; set; } = string.Empty;
+        /// <summary>Which dimension of the matrix it is.</summary>
+        public enumDimensionCount DimensionCount { get; set; }
+        /// <summary>1 when the dimension was removed.</summary>
+        public int Deleted { get; set; }
+        /// <summary>The values of the dimension.</summary>
+        public DimensionAttributes DimensionAttributes { get; } = new DimensionAttributes();
+    }
+
+    /// <summary>The values of a dimension.</summary>
+    public class DimensionAttributes : List<DimensionAttribute>
+    {
+        /// <summary>How many values are not removed.</summary>
+        public int NonDeletedCount
+        {
+            get { return this.Count(a => a.Deleted == 0); }
+        }
+    }
+
+    /// <summary>One value of a dimension (code and text).</summary>
+    public class DimensionAttribute
+    {
+        /// <summary>Code of the value.</summary>
+        public string Code { get; set; } = string.Empty;
+        /// <summary>The value.</summary>
+        public string Attribute { get; set; } = string.Empty;
+        /// <summary>1 when the value was removed.</summary>
+        public int Deleted { get; set; }
+    }
+}
