@@ -1,0 +1,296 @@
+using System;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.POP.BO;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB.DO;
+using MELDADEX.RMSPOP.Forms;
+using POP.Tests.BO;
+using Xunit;
+
+namespace POP.Tests.Records
+{
+    /// <summary>
+    /// The record objects the cards save through: what a card writes is there again when the card
+    /// reopens the record, and a record refuses what its validation does not allow.
+    /// </summary>
+    public class RecordJobsTests : IClassFixture<StoreFixture>
+    {
+        /// <summary>Puts the logged-on store database where the forms find it, as the program's Global does.</summary>
+        private sealed class LoggedOn : GlobalRMS
+        {
+            public static void Use(DbRms data)
+            {
+                _data_rms = data;
+            }
+        }
+
+        private readonly StoreFixture _db;
+
+        public RecordJobsTests(StoreFixture db)
+        {
+            _db = db;
+            LoggedOn.Use(db.NewRule().DbRms);
+        }
+
+        private static RREventArgs Refusal(Func<MELDADEX.RMSPOP.Forms.CommonEvents.ValidatonResultHandler, bool> validate)
+        {
+            RREventArgs l_Result = null;
+            Assert.False(validate(e => l_Result = e));
+            Assert.NotNull(l_Result);
+            return l_Result;
+        }
+
+        [Fact]
+        public void CheckAccountIsSavedAndAccountNumberMustBeUnique()
+        {
+            Checks bo = new Checks();
+            bo.InitRec();
+            bo.current.LookupCode = "CHK-1";
+            bo.current.AccountName = "Main account";
+            bo.current.StatusCode = 3;
+            Assert.True(bo.current.Validate());
+            bo.Save(bo.current);
+
+            Checks reopened = new Checks();
+            Assert.True(reopened.Load(bo.current.ID));
+            Assert.Equal("Main account", reopened.current.AccountName);
+            Assert.Equal(3, reopened.current.StatusCode);
+
+            borChecks copy = new borChecks { LookupCode = "CHK-1" };
+            Assert.Equal(0, Refusal(h => { copy.ValidationResult = h; return copy.Validate(); }).CustomStatus);
+            borChecks blank = new borChecks();
+            Assert.Equal(0, Refusal(h => { blank.ValidationResult = h; return blank.Validate(); }).CustomStatus);
+        }
+
+        [Fact]
+        public void TareIsSavedAndNeedsAWeightAndALabel()
+        {
+            Tare bo = new Tare();
+            bo.InitRec();
+            borTare tare = bo.current;
+            tare.Label = "Tray";
+            tare.Weight = 0.125m;
+            Assert.True(tare.Validate());
+            bo.Save(tare);
+
+            Tare reopened = new Tare();
+            Assert.True(reopened.Load(tare.ID));
+            Assert.Equal("Tray", reopened.current.Label);
+            Assert.Equal(0.125m, reopened.current.Weight);
+
+            borTare noWeight = new borTare { Label = "Box" };
+            Assert.Equal(0, Refusal(h => { noWeight.ValidationResult = h; return noWeight.Validate(); }).CustomStatus);
+            borTare sameLabel = new borTare { Label = "Tray", Percent = 2m };
+            Assert.Equal(1, Refusal(h => { sameLabel.ValidationResult = h; return sameLabel.Validate(); }).CustomStatus);
+        }
+
+        [Fact]
+        public void PanelAndLayoutAreSavedWithTheirData()
+        {
+            Panels panels = new Panels();
+            panels.InitRec();
+            panels.current.Name = "Front";
+            panels.current.Data = "<panel/>";
+            panels.current.Version = "2";
+            Assert.True(panels.current.Validate());
+            panels.Save(panels.current);
+            Panels panel = new Panels();
+            Assert.True(panel.Load(panels.current.ID));
+            Assert.Equal("<panel/>", panel.current.Data);
+            Assert.Equal("2", panel.current.Version);
+
+            Layout layouts = new Layout();
+            layouts.InitRec();
+            layouts.current.Name = "Receipt";
+            layouts.current.Description = "Receipt layout";
+            layouts.Save(layouts.current);
+            Layout layout = new Layout();
+            Assert.True(layout.Load(layouts.current.ID));
+            Assert.Equal("Receipt layout", layout.current.Description);
+            Assert.True(layout.Delete(layouts.current.ID));
+            Assert.False(new Layout().Load(layouts.current.ID));
+        }
+
+        [Fact]
+        public void UserRoleKeepsItsPrivilegesAndCodeIsUniquePerType()
+        {
+            UserRoles bo = new UserRoles();
+            bo.InitRec();
+            borUserRoles role = bo.current;
+            role.Code = "CLERK";
+            role.Name = "Clerk";
+            role.PrivilegesType = 1;
+            role.PrivilegesOptions.Allowed_ToExitPOS = true;
+            role.PrivilegesOptions.Manager_Rights = true;
+            role.Privileges = role.PrivilegesOptions.Privileges.ToString();
+            role.OverShortLimitType = 1;
+            role.MaxOverShortAmount = 25;
+            Assert.True(role.Validate());
+            bo.Save(role);
+
+            UserRoles reopened = new UserRoles();
+            Assert.True(reopened.Load(role.ID));
+            Assert.True(reopened.current.PrivilegesOptions.Allowed_ToExitPOS);
+            Assert.True(reopened.current.PrivilegesOptions.Manager_Rights);
+            Assert.False(reopened.current.PrivilegesOptions.Administrator_Rights);
+            Assert.Equal(25d, reopened.current.MaxOverShortAmount);
+
+            borUserRoles same = new borUserRoles { Code = "CLERK", Name = "Other", PrivilegesType = 1 };
+            Assert.Equal(0, Refusal(h => { same.ValidationResult = h; return same.Validate(); }).CustomStatus);
+            borUserRoles posRole = new borUserRoles { Code = "CLERK", Name = "POS clerk", PrivilegesType = 0 };
+            Assert.True(posRole.Validate());
+            Assert.False(new UserRoles().Delete(role.ID, 0));
+            Assert.True(new UserRoles().Delete(role.ID, 1));
+        }
+
+        [Fact]
+        public void PurchaseLimitKeepsItsHoldersAndItems()
+        {
+            _db.Scalar("INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES ('C100', 'Ann', 'Lee'); SELECT 1");
+            int customer = Convert.ToInt32(_db.Scalar("SELECT ID FROM Customer WHERE AccountNumber = 'C100'"));
+            int apple = Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'"));
+
+            PurchaseLimit bo = new PurchaseLimit();
+            bo.InitRec();
+            borPurchaseLimit limit = bo.current;
+            limit.LimitCode = "PL1";
+            limit.LimitDescription = "Two apples a day";
+            limit.LimitType = enumLimitType.Unit;
+            limit.LimitPeriod = enumLimitperiod.Day;
+            limit.LimitValue = 2;
+            limit.LimitHolderType = enumLimitHolder.Customer;
+            limit.LimitBaseType = enumLimitbaseon.Item;
+            limit.Customers.Add(new Customer { ID = customer });
+            borRmsItem item = new borRmsItem();
+            item.ID = apple;
+            limit.Items.Add(item);
+            Assert.True(limit.Validate());
+            bo.Save(limit);
+
+            PurchaseLimit reopened = new PurchaseLimit();
+            Assert.True(reopened.Load(limit.ID));
+            Assert.Equal(enumLimitperiod.Day, reopened.current.LimitPeriod);
+            Assert.Equal(2d, reopened.current.LimitValue);
+            Assert.True(reopened.current.LimitActive);
+            Assert.Equal("C100", reopened.current.Customers.Single().AccountNumber);
+            Assert.Equal("A1", reopened.current.Items.Single().ItemLookupCode);
+
+            borPurchaseLimit same = new borPurchaseLimit { LimitCode = "PL1" };
+            Assert.Equal(0, Refusal(h => { same.ValidationResult = h; return same.Validate(); }).CustomStatus);
+            Assert.True(reopened.PLDelete(limit.ID));
+            Assert.True(same.Validate());
+        }
+
+        [Fact]
+        public void ItemProfileAndMatrixDimensionAreSaved()
+        {
+            ItemProfile profiles = new ItemProfile();
+            profiles.InitRec();
+            borItemProfile profile = profiles.current;
+            profile.Code = "SHOES";
+            profile.DescriptionMask = "[D1] [D2]";
+            profile.CreateQty = 4;
+            profile.SeqNoInMatrix = true;
+            Assert.True(profile.Validate());
+            profiles.Save(profile);
+            ItemProfile reopened = new ItemProfile();
+            Assert.True(reopened.Load(profile.ID));
+            Assert.Equal("[D1] [D2]", reopened.current.DescriptionMask);
+            Assert.Equal(4, reopened.current.CreateQty);
+            Assert.True(reopened.current.SeqNoInMatrix);
+            borItemProfile same = new borItemProfile { Code = "SHOES" };
+            Assert.Equal(0, Refusal(h => { same.ValidationResult = h; return same.Validate(); }).CustomStatus);
+
+            MatrixDimension dims = new MatrixDimension();
+            dims.InitRec();
+            dims.Current.Title = "Size";
+            dims.Save(dims.Current);
+            int dimId = dims.Current.ID;
+            dims.LoadDetail(dimId);
+            dims.Current.Code = "42";
+            dims.Current.Detail = "Forty-two";
+            dims.Current.Sequence = 1;
+            Assert.False(dims.Current.DetailValidation());
+            dims.SaveDetail(dims.Current);
+
+            borMatrixDimension reader = new borMatrixDimension();
+            Assert.Equal("Size", reader.LoadDimension(dimId).Tables[0].Rows[0]["Title"]);
+            Assert.Equal("Forty-two", reader.LoadDimDetail(dimId).Tables[0].Rows[0]["Detail"]);
+            dims.Delete(dimId);
+            Assert.Equal(0, reader.LoadDimDetail(dimId).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void ItemIsSavedWithItsAliasesAndLookupCodeMustBeUnique()
+        {
+            Item bo = new Item();
+            bo.InitRec();
+            borRmsItem item = bo.Current;
+            item.ItemLookupCode = "P100";
+            item.Description = "Pear";
+            item.Price = 4.5m;
+            item.Cost = 1.5m;
+            item.Quantity = 7;
+            item.DoNotOrder = true;
+            item.SaleStartDate = new DateTime(2026, 1, 1);
+            item.Aliases.Add(new borAlias { Alias = "PEAR-ALIAS" });
+            Assert.True(item.Validate());
+            bo.Save(item, false);
+
+            Item reopened = new Item();
+            Assert.True(reopened.Load(item.ID));
+            Assert.Equal("Pear", reopened.Current.Description);
+            Assert.Equal(4.5m, reopened.Current.Price);
+            Assert.Equal(66.67m, reopened.Current.ProfitMargin);
+            Assert.True(reopened.Current.DoNotOrder);
+            Assert.Equal(new DateTime(2026, 1, 1), reopened.Current.SaleStartDate);
+            Assert.Null(reopened.Current.SaleEndDate);
+            Assert.Equal("PEAR-ALIAS", reopened.Current.Aliases.Single().Alias);
+
+            borRmsItem copy = new borRmsItem { ItemLookupCode = "P100", Description = "Copy" };
+            Assert.Equal(0, Refusal(h => { copy.ValidationResult = h; return copy.Validate(); }).CustomStatus);
+            Assert.True(reopened.Delete(item.ID));
+            Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM Alias WHERE Alias = 'PEAR-ALIAS'")));
+        }
+
+        [Fact]
+        public void MatrixAndLotKeepTheirComponents()
+        {
+            int apple = Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'"));
+            int banana = Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'B1'"));
+
+            Matrix matrices = new Matrix();
+            matrices.InitRec();
+            borMatrix matrix = matrices.Current;
+            matrix.Item.ItemLookupCode = "FRUIT";
+            matrix.Item.Description = "Fruit";
+            matrix.DimensionsCount = 1;
+            matrix.Title1 = "Kind";
+            Assert.True(matrix.ValidateItemLookupCode());
+            matrix.ClassComponents.Add(new borClassComponent { ItemID = apple, Dimension1 = "Apple" });
+            matrix.ClassComponents.Add(new borClassComponent { ItemID = banana, Dimension1 = "Banana", Deleted = 1 });
+            Assert.NotEqual(0, matrices.Save(matrix, MELDADEX.RMS.CardControls.enumTargetDatabase.RMS));
+
+            Matrix reopened = new Matrix();
+            Assert.True(reopened.Load(matrix.ID));
+            Assert.Equal("Kind", reopened.Current.Title1);
+            Assert.Equal("Fruit", reopened.Current.Item.Description);
+            borClassComponent component = reopened.Current.ClassComponents.Single();
+            Assert.Equal("A1", component.ItemLookupCode);
+            Assert.Equal("Apple", component.Dimension1);
+            Assert.Equal("FRUIT", Convert.ToString(new Item().GetMemberOf(apple).Tables[0].Rows[0]["Item Lookup Code"]));
+
+            borMatrix sameCode = new borMatrix();
+            sameCode.Item.ItemLookupCode = "A1";
+            Assert.Equal(0, Refusal(h => { sameCode.ValidationResult = h; return sameCode.ValidateItemLookupCode(); }).CustomStatus);
+
+            borLotMatrixNAssembly lot = new borLotMatrixNAssembly { ItemLookupCode = "LOT1", Description = "Lot", ClassType = 1 };
+            Assert.Equal(0, lot.ValidateItemLookupCode(ItemType.Lot));
+            Assert.True(lot.AddComponent(banana));
+            Assert.False(lot.AddComponent(banana));
+            new LotMatrixNAssembly().Save(lot);
+            Assert.Equal("B1", Convert.ToString(new borClassComponent().LoadLMItemClassComp(lot.ID).Tables[0].Rows[0]["ItemLookupCode"]));
+        }
+    }
+}
