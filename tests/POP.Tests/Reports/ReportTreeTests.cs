@@ -4,6 +4,7 @@ using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP.RP;
 using MELDADEX.POP.RP.Object.Custom;
 using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.Forms;
 using PerpetuumSoft.Reporting.Rendering;
 using Xunit;
 
@@ -102,6 +103,34 @@ namespace POP.Tests.Reports
 
             Assert.Equal("ACORN", rep.Data.Rows[0]["Code"]);
             Assert.Equal(1, rep.Data.Rows.Count);
+        }
+            [Fact]
+        public void OptionsAndFiltersChosenInTheReportDialogSelectTheRows()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            using (var dialog = new frmReport())
+            {
+                Assert.True(dialog.Init(rep));
+                var controls = All(dialog).ToList();
+                controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "AC";
+                var grid = controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                grid.Rows.Add("City", "equal to", "Lyon", null);
+                dialog.Save(rep);
+            }
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "ACME" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Code"]).ToArray());
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var inner in All(child))
+                    yield return inner;
+            }
         }
     }
 }
