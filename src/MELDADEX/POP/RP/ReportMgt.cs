@@ -152,7 +152,7 @@ namespace MELDADEX.POP.RP
         public void PrintOut(string templateName, DataSet storage, object param, BusinessRule brule)
         {
             FileReportSlot l_Slot = PrepareDocument(templateName, storage);
-            Send(l_Slot, templateName, null);
+            Send(l_Slot, templateName);
         }
 
         /// <summary>
@@ -229,8 +229,18 @@ namespace MELDADEX.POP.RP
                 l_Sources["DataSource1"] = l_Report.Data;
             }
             l_Sources["StoreInfo"] = StoreInfo();
-            FileReportSlot l_Run = CreateSlot(fileName, l_Sources);
-            Send(l_Run, Path.GetFileNameWithoutExtension(fileName), l_Doc);
+            // The connection settings go into a copy of the template, never into the user's file.
+            string l_Copy = Path.Combine(Path.GetTempPath(), "POP_" + Guid.NewGuid().ToString("N") + ".rst");
+            l_Slot.FilePath = l_Copy;
+            l_Slot.SaveReport(l_Doc);
+            try
+            {
+                Send(CreateSlot(l_Copy, l_Sources), Path.GetFileNameWithoutExtension(fileName));
+            }
+            finally
+            {
+                File.Delete(l_Copy);
+            }
         }
 
         /// <summary>
@@ -276,10 +286,8 @@ namespace MELDADEX.POP.RP
         /// </summary>
         /// <param name="slot">The slot to render.</param>
         /// <param name="title">Title; it names the PDF file.</param>
-        /// <param name="document">The template already loaded and adjusted, or null to read the file.</param>
-        public void Send(FileReportSlot slot, string title, Document document)
+        public void Send(FileReportSlot slot, string title)
         {
-            if (document != null) slot.SaveReport(document);
             LastOutputFile = null;
             switch (Output)
             {

@@ -140,7 +140,7 @@ namespace MELDADEX.POP.RP
             }
             Dictionary<string, object> l_Sources = new Dictionary<string, object>();
             l_Sources[ReportTemplate.DATA_SOURCE] = _data;
-            _mgt.Send(_mgt.CreateSlot(l_File, l_Sources), Title, null);
+            _mgt.Send(_mgt.CreateSlot(l_File, l_Sources), Title);
         }
 
         /// <summary>
