@@ -83,6 +83,27 @@ namespace POP.Tests.Reports
         }
 
         [Fact]
+        public void OrderListTakesTheOrdersOfTheWholeLastDay()
+        {
+            using (var cn = new System.Data.SqlClient.SqlConnection(_db.Session.ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO POD_Order (Number, SupplierID, OrderDate) VALUES ('R-1', 1, @d1), ('R-2', 2, @d2), ('R-3', 1, @d3)", cn))
+            {
+                cmd.Parameters.AddWithValue("@d1", new System.DateTime(2026, 3, 1));
+                cmd.Parameters.AddWithValue("@d2", new System.DateTime(2026, 3, 31, 16, 30, 0));
+                cmd.Parameters.AddWithValue("@d3", new System.DateTime(2026, 4, 1));
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            roBase rep = _db.Report.Broker.Create("PO_LIST");
+            rep.Parameters.Single(p => p.Name == "@DateFrom").Value = new System.DateTime(2026, 3, 1);
+            rep.Parameters.Single(p => p.Name == "@DateTo").Value = new System.DateTime(2026, 3, 31);
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "R-1", "R-2" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Number"]).ToArray());
+        }
+
+        [Fact]
         public void ItemsToReorderAreThoseAtOrBelowTheirReorderPoint()
         {
             roBase rep = _db.Report.Broker.Create("ITEM_REORDER");

@@ -282,7 +282,7 @@ namespace MELDADEX.POP.RP
 
         /// <summary>
         /// Renders a slot and sends it to the output: the preview window, a PDF opened in the
-        /// viewer, or a PDF file in OutputFolder.
+        /// viewer, or a file (in the main window the user names it; else a PDF in OutputFolder).
         /// </summary>
         /// <param name="slot">The slot to render.</param>
         /// <param name="title">Title; it names the PDF file.</param>
@@ -310,6 +310,18 @@ namespace MELDADEX.POP.RP
                 default:
                     if (!Directory.Exists(OutputFolder)) Directory.CreateDirectory(OutputFolder);
                     string l_File = Path.Combine(OutputFolder, FileName(title) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf");
+                    if (_mdi != null)
+                    {
+                        // In the main window the user names the file (PDF, or CSV for the rows).
+                        using (System.Windows.Forms.SaveFileDialog l_Dialog = new System.Windows.Forms.SaveFileDialog())
+                        {
+                            l_Dialog.Filter = "PDF files (*.pdf)|*.pdf|CSV files (*.csv)|*.csv";
+                            l_Dialog.InitialDirectory = OutputFolder;
+                            l_Dialog.FileName = Path.GetFileName(l_File);
+                            if (l_Dialog.ShowDialog(_mdi.Form) != System.Windows.Forms.DialogResult.OK) return;
+                            l_File = l_Dialog.FileName;
+                        }
+                    }
                     slot.Export(l_File);
                     LastOutputFile = l_File;
                     break;

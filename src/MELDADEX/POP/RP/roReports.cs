@@ -19,7 +19,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Amount", "(SELECT SUM(E.Quantity * E.Price) FROM POD_OrderEntry E WHERE E.OrderID = O.ID)", "Amount", typeof(decimal));
             AddColumn("ID", "O.ID", "ID", typeof(int)).Printed = false;
             AddParameter("@DateFrom", "Order date from", typeof(DateTime), "O.OrderDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate <= @DateTo", null);
+            AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -90,7 +90,7 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "R.Reference", "Reference", typeof(string));
             AddParameter("@DateFrom", "Posted from", typeof(DateTime), "R.DatePosted >= @DateFrom", null);
-            AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted <= @DateTo", null);
+            AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -122,7 +122,7 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "N.Reference", "Reference", typeof(string));
             AddParameter("@DateFrom", "Invoice date from", typeof(DateTime), "N.SupplierInvDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Invoice date to", typeof(DateTime), "N.SupplierInvDate <= @DateTo", null);
+            AddParameter("@DateTo", "Invoice date to", typeof(DateTime), "N.SupplierInvDate < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -220,7 +220,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Quantity", "A.Quantity", "Quantity", typeof(double));
             AddColumn("CashierName", "A.CashierName", "Cashier", typeof(string));
             AddParameter("@DateFrom", "Date from", typeof(DateTime), "A.[Date] >= @DateFrom", null);
-            AddParameter("@DateTo", "Date to", typeof(DateTime), "A.[Date] <= @DateTo", null);
+            AddParameter("@DateTo", "Date to", typeof(DateTime), "A.[Date] < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Item", "Item lookup code", typeof(string), "I.ItemLookupCode = @Item", null);
         }
 
@@ -255,7 +255,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Tax", "B.Tax", "Tax", typeof(decimal));
             AddColumn("ClosingTotal", "B.ClosingTotal", "Closing total", typeof(decimal));
             AddParameter("@DateFrom", "Opened from", typeof(DateTime), "B.OpeningTime >= @DateFrom", null);
-            AddParameter("@DateTo", "Opened to", typeof(DateTime), "B.OpeningTime <= @DateTo", null);
+            AddParameter("@DateTo", "Opened to", typeof(DateTime), "B.OpeningTime < DATEADD(dd, 1, @DateTo)", null);
         }
 
         /// <inheritdoc/>
