@@ -191,7 +191,7 @@ namespace MELDADEX.POP
             e.Layout.Override.AllowAddNew = AllowAddNew.Yes;
             e.Layout.Override.SelectTypeCol = SelectType.None;
             e.Layout.Override.SelectTypeRow = SelectType.Default;
-            e.Layout.ViewStyle = ViewStyle.SingleBand;
+            e.Layout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             e.Layout.Override.WrapHeaderText = DefaultableBoolean.True;
             e.Layout.Override.SummaryDisplayArea = SummaryDisplayAreas.BottomFixed;
             // Row summaries are enabled grid-wide. Each text column turns them off in

@@ -1436,7 +1436,7 @@ namespace MELDADEX.POP
 			e.Layout.Override.SelectTypeCol = SelectType.None;
 			e.Layout.Override.SelectTypeRow = SelectType.Default;
 
-			e.Layout.ViewStyle = ViewStyle.SingleBand;
+			e.Layout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
 
 			// This is the width left for the percentage columns after a 20px margin and the fixed
 			// LineNumber (40), EntryType (35) and ItemType (35) columns. For a 716px grid, 716 -
