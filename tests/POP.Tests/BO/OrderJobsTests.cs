@@ -142,6 +142,26 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void OrderOptionsWrittenByTheStoreConfigurationReadBack()
+        {
+            BusinessRule rule = _db.NewRule();
+            var options = new MELDADEX.APP.Forms.ConfigApp { SortEntries = 2, Ascending = false, PathPurchaseOrder = "po.rst" };
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                using (SqlTransaction trn = cn.BeginTransaction())
+                {
+                    rule.DbApp.Config.WriteConfig(options, trn);
+                    trn.Commit();
+                }
+            }
+            rule.ReadConfig();
+            Assert.Equal(2, rule.Session.Config.SortEntries);
+            Assert.False(rule.Session.Config.Ascending);
+            Assert.Equal("po.rst", rule.Session.Config.PathPurchaseOrder);
+        }
+
+        [Fact]
         public void PurchaseOrderWithoutSupplierIsRefused()
         {
             boOrder bo = _db.NewRule().Activator.CreateOrder();

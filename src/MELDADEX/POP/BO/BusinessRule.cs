@@ -151,7 +151,7 @@ namespace MELDADEX.POP.BO
         {
             if (!skipTables)
             {
-                _configuration.Load();
+                ReadConfig();
                 _shared.Load();
             }
             return true;
@@ -189,10 +189,15 @@ namespace MELDADEX.POP.BO
             AccessManager = new ContextAccessManagerRms(c);
         }
 
-        /// <summary>Reloads the configuration.</summary>
+        /// <summary>Reloads the configuration: the program's switches and the session's order options.</summary>
         public void ReadConfig()
         {
             _configuration.Load();
+            using (SqlConnection cn = new SqlConnection(((SessionRMS)_session).ConnectionString))
+            {
+                cn.Open();
+                _dbApp.Config.ReadConfig(_session.Config, cn);
+            }
         }
 
         /// <summary>The mask (numbering) type of an order type.</summary>
