@@ -35,6 +35,8 @@ namespace POP.Tests.BO
                 new SqlCommand("INSERT INTO Supplier (Code, SupplierName) VALUES ('S1', 'Supplier One')", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('A1', 'Apple', 10, 2)", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('B1', 'Banana', 0, 0)", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SerialNumberCount) VALUES ('P1', 'Phone', 0, 0, 1)", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO POP_Config (Name, Value) VALUES ('EnableSerialNumber', '1')", cn).ExecuteNonQuery();
             }
         }
 
@@ -231,6 +233,35 @@ namespace POP.Tests.BO
             bo.Current.Items.First().SetQtyToReceive(6);
             Assert.Throws<ValidationException>(() => bo.Post(boOrderPostMode.boTransferPost_Normal));
             Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_Receipt WHERE OrderID = " + bo.Current.ID)));
+        }
+
+        [Fact]
+        public void SerializedLineIsReceivedOnlyWithItsSerialNumbers()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = rule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.PurchaseOrder, false, false);
+            bo.Current.SetSupplierCode("S1");
+            AddLine(bo, "P1", 2, 100m);
+            bo.Save(true);
+            bo.Release(false);
+            bo.Load(bo.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+            bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
+
+            Assert.False(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            Assert.True(bo.Current.serialNumCountNotEqualToQnt);
+
+            boSerialNumber serials = rule.Activator.CreateSerialNumber();
+            Assert.True(serials.Load(bo.Current.Items.First().Serials, 2));
+            serials.Add("SN-1", "", "");
+            Assert.Throws<ValidationException>(() => serials.Add("sn-1", "", ""));
+            serials.Add("SN-2", "", "");
+            Assert.Equal(2d, serials.QtyBooked);
+            Assert.True(serials.Save());
+
+            bo.Current.serialNumCountNotEqualToQnt = false;
+            Assert.True(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_SerialNumber WHERE OrderID = " + bo.Current.ID + " AND ReceiptID <> 0")));
         }
 
         [Fact]

@@ -48,6 +48,14 @@ namespace MELDADEX.POP.BO
                     throw new ValidationException(boText.MSG_OVER_RECEIVED);
             }
 
+            // With serial numbers enabled, an incoming serialized line needs one serial number per
+            // unit; otherwise the card is told (serialNumCountNotEqualToQnt) and nothing is posted.
+            if (BRule.Configuration.EnableSerialNumber && !IsOutgoing(_current.DocType) && !SerialsComplete(lines))
+            {
+                _current.serialNumCountNotEqualToQnt = true;
+                return false;
+            }
+
             bool outgoing = IsOutgoing(_current.DocType);
             int receiptId;
             using (SqlConnection cn = OpenConnection())
@@ -79,6 +87,24 @@ namespace MELDADEX.POP.BO
                 boReceipt rc = BRule.Activator.CreateReceipt();
                 if (rc.Load(receiptId))
                     h(rc);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// True when every serialized line to post has as many serial numbers entered (not yet
+        /// posted) as it receives.
+        /// </summary>
+        private bool SerialsComplete(List<borOrderItemEntry> lines)
+        {
+            using (SqlConnection cn = OpenConnection())
+            {
+                foreach (borOrderItemEntry e in lines.Where(l => l.QtyToReceive > 0 && Convert.ToInt32(l.Row["SerialNumberCount"]) > 0))
+                {
+                    object n = Scalar(cn, null, "SELECT COUNT(*) FROM POD_SerialNumber WHERE OrderEntryID = @E AND ReceiptID = 0", P("@E", e.ID));
+                    if (Convert.ToInt32(n) < e.QtyToReceive)
+                        return false;
+                }
             }
             return true;
         }
