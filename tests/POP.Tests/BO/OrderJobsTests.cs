@@ -293,6 +293,27 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void CompletedReceiptIsNoLongerOfferedForInvoicing()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
+            bo.Release(false);
+            bo.Load(bo.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+            boReceipt receipt = null;
+            bo.onOrderReceived += r => receipt = r;
+            bo.Current.Items.First().SetQtyToReceive(1);
+            bo.Post(boOrderPostMode.boTransferPost_Normal);
+
+            boReceipt card = rule.Activator.CreateReceipt();
+            Assert.True(card.Load(receipt.Current.ID));
+            card.Complete();
+            Assert.True(card.Current.IsClosed);
+            boInvoice inv = rule.Activator.CreateInvoice();
+            inv.Init(InvoiceType.Invoice);
+            Assert.Equal(0, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
+        }
+
+        [Fact]
         public void InvoiceLineBeyondReceivedQuantityIsRefused()
         {
             BusinessRule rule = _db.NewRule();
