@@ -104,6 +104,27 @@ namespace POP.Tests.Reports
         }
 
         [Fact]
+        public void SupplierCodeInTheReportLeadsToTheSuppliersCard()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            Assert.True(rep.GetData());
+            string followed = null;
+            MELDADEX.RMSPOP.Common.HyperLinkEventHandler handler = (s, e) => { followed = e.HyperLink; e.Handled = true; };
+            _db.Report.HyperLink += handler;
+            try
+            {
+                Assert.True(_db.Report.FollowHyperLink(rep.LinkOf("ACORN")));
+            }
+            finally
+            {
+                _db.Report.HyperLink -= handler;
+            }
+
+            Assert.Equal("SUPPLIER:2", followed);
+            Assert.Null(rep.LinkOf("Lyon"));
+        }
+
+        [Fact]
         public void ItemsToReorderAreThoseAtOrBelowTheirReorderPoint()
         {
             roBase rep = _db.Report.Broker.Create("ITEM_REORDER");

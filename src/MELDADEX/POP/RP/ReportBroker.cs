@@ -57,8 +57,8 @@ namespace MELDADEX.POP.RP
             Report("CUSTOM", "Custom reports", null, null);
             _entries[_entries.Count - 1].NewGroup = true;
             // Reports printed from their own forms, not listed in the tree.
-            Hidden("BatchInfo", "Batch information", m => new roBatchInfo(m));
-            Hidden("CONFIG_PHY_INV", "Physical inventory count sheet", m => new roPhysicalInventory(m));
+            Hidden("BatchInfo", m => new roBatchInfo(m));
+            Hidden("CONFIG_PHY_INV", m => new roPhysicalInventory(m));
         }
 
         /// <summary>The entries of the report tree, each heading before the reports under it.</summary>
@@ -94,7 +94,7 @@ namespace MELDADEX.POP.RP
             _entries.Add(new Entry { Key = key, Title = title, Parent = parent, Create = create });
         }
 
-        private void Hidden(string key, string title, Func<ReportMgt, roBase> create)
+        private void Hidden(string key, Func<ReportMgt, roBase> create)
         {
             _entries.Add(new Entry { Key = key, Create = create });
         }

@@ -286,13 +286,25 @@ namespace MELDADEX.POP.RP
         /// </summary>
         /// <param name="slot">The slot to render.</param>
         /// <param name="title">Title; it names the PDF file.</param>
-        public void Send(FileReportSlot slot, string title)
+        /// <param name="linkOf">Turns a text of the report into a link to a record ("ORDER:12"), or null.</param>
+        public void Send(FileReportSlot slot, string title, Func<string, string> linkOf = null)
         {
             LastOutputFile = null;
             switch (Output)
             {
                 case ReportEngineOutput.Preview:
-                    slot.ShowPreview();
+                    if (linkOf == null)
+                        slot.ShowPreview();
+                    else
+                    {
+                        // The program's own viewer: a double-click on a linked text opens its record.
+                        using (MELDADEX.RMSPOP.Forms.frmReport l_View = new MELDADEX.RMSPOP.Forms.frmReport(slot, linkOf, l => FollowHyperLink(l)))
+                        {
+                            l_View.Text = title;
+                            l_View.RRRefresh();
+                            l_View.ShowDialog(_mdi == null ? null : _mdi.Form);
+                        }
+                    }
                     break;
                 case ReportEngineOutput.PdfViewer:
                     string l_Temp = Path.Combine(Path.GetTempPath(), FileName(title) + ".pdf");

@@ -25,6 +25,9 @@ namespace MELDADEX.POP.RP
         private rrFilterConditions _filters = new rrFilterConditions();
         private roTableView _tableView;
         private DataTable _data;
+        private string _linkType;
+        private string _linkText;
+        private string _linkId;
         #endregion
 
         #region Constructor
@@ -140,7 +143,7 @@ namespace MELDADEX.POP.RP
             }
             Dictionary<string, object> l_Sources = new Dictionary<string, object>();
             l_Sources[ReportTemplate.DATA_SOURCE] = _data;
-            _mgt.Send(_mgt.CreateSlot(l_File, l_Sources), Title);
+            _mgt.Send(_mgt.CreateSlot(l_File, l_Sources), Title, _linkType == null ? null : new Func<string, string>(LinkOf));
         }
 
         /// <summary>
@@ -167,9 +170,32 @@ namespace MELDADEX.POP.RP
             if (!string.IsNullOrEmpty(OrderBy)) l_Sql.Append(" ORDER BY ").Append(OrderBy);
             return l_Sql.ToString();
         }
+
+        /// <summary>
+        /// The link to the record of the first row whose link column shows the text ("ORDER:12"),
+        /// or null when the report has no links or no row shows it.
+        /// </summary>
+        public string LinkOf(string text)
+        {
+            if (_linkType == null || _data == null || string.IsNullOrEmpty(text)) return null;
+            DataRow l_Row = _data.Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(Convert.ToString(r[_linkText]), text, StringComparison.OrdinalIgnoreCase));
+            return l_Row == null ? null : _linkType + ":" + Convert.ToString(l_Row[_linkId]);
+        }
         #endregion
 
         #region Protected methods
+        /// <summary>
+        /// Makes the texts of a column lead to their records: a double-click in the preview on a
+        /// text of <paramref name="textColumn"/> opens the record of type <paramref name="linkType"/>
+        /// ("ORDER", "RECEIPT", "SUPPLIER") whose ID is in <paramref name="idColumn"/>.
+        /// </summary>
+        protected void SetLink(string linkType, string textColumn, string idColumn)
+        {
+            _linkType = linkType;
+            _linkText = textColumn;
+            _linkId = idColumn;
+        }
+
         /// <summary>Adds a column: its alias, its SQL expression, its caption and type.</summary>
         protected roColumn AddColumn(string name, string expression, string caption, Type dataType)
         {

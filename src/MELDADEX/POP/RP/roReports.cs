@@ -18,6 +18,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Reference", "O.Reference", "Reference", typeof(string));
             AddColumn("Amount", "(SELECT SUM(E.Quantity * E.Price) FROM POD_OrderEntry E WHERE E.OrderID = O.ID)", "Amount", typeof(decimal));
             AddColumn("ID", "O.ID", "ID", typeof(int)).Printed = false;
+            SetLink("ORDER", "Number", "ID");
             AddParameter("@DateFrom", "Order date from", typeof(DateTime), "O.OrderDate >= @DateFrom", null);
             AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
@@ -89,6 +90,8 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierCode", "S.Code", "Supplier", typeof(string));
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "R.Reference", "Reference", typeof(string));
+            AddColumn("ID", "R.ID", "ID", typeof(int)).Printed = false;
+            SetLink("RECEIPT", "Number", "ID");
             AddParameter("@DateFrom", "Posted from", typeof(DateTime), "R.DatePosted >= @DateFrom", null);
             AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
@@ -154,6 +157,8 @@ namespace MELDADEX.POP.RP
             AddColumn("City", "S.City", "City", typeof(string));
             AddColumn("PhoneNumber", "S.PhoneNumber", "Phone", typeof(string));
             AddColumn("EmailAddress", "S.EmailAddress", "E-mail", typeof(string));
+            AddColumn("ID", "S.ID", "ID", typeof(int)).Printed = false;
+            SetLink("SUPPLIER", "Code", "ID");
             AddParameter("@Code", "Code starts with", typeof(string), "S.Code LIKE @Code + '%'", null);
         }
 

@@ -9,6 +9,7 @@ using MELDADEX.POP.RP;
 using MELDADEX.RMSPOP.DB;
 using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.Preview;
+using PerpetuumSoft.Reporting.Rendering;
 
 namespace MELDADEX.RMSPOP.Forms
 {
@@ -28,6 +29,8 @@ namespace MELDADEX.RMSPOP.Forms
         private readonly Dictionary<roParameter, Control> _editors = new Dictionary<roParameter, Control>();
         private readonly FileReportSlot _slot;
         private ReportPreviewControl _preview;
+        private Func<string, string> _linkOf;
+        private Action<string> _follow;
         #endregion
 
         #region Constructors
@@ -78,8 +81,26 @@ namespace MELDADEX.RMSPOP.Forms
             l_Scroll.Controls.Add(_preview);
             Controls.Add(l_Scroll);
             l_Scroll.BringToFront();
+            ToolStrip l_Tools = new ToolStrip();
+            l_Tools.Items.Add(new ToolStripButton("<", null, (o, e) => _preview.PageIndex--));
+            l_Tools.Items.Add(new ToolStripButton(">", null, (o, e) => _preview.PageIndex++));
+            l_Tools.Items.Add(new ToolStripButton("Print", null, (o, e) => PrintReport()));
+            Controls.Add(l_Tools);
             _ok.Visible = false;
             _cancel.Text = "Close";
+        }
+
+        /// <summary>
+        /// Creates the viewer of a report whose texts lead to records: a double-click on a text
+        /// that <paramref name="linkOf"/> turns into a link ("ORDER:12") hands it to
+        /// <paramref name="follow"/>.
+        /// </summary>
+        public frmReport(FileReportSlot slot, Func<string, string> linkOf, Action<string> follow)
+            : this(slot)
+        {
+            _linkOf = linkOf;
+            _follow = follow;
+            _preview.MouseDoubleClick += new MouseEventHandler(Preview_MouseDoubleClick);
         }
         #endregion
 
@@ -143,6 +164,33 @@ namespace MELDADEX.RMSPOP.Forms
         #endregion
 
         #region Private methods
+        private void PrintReport()
+        {
+            using (ReportPrintDocument l_Print = new ReportPrintDocument { Source = _slot })
+            using (PrintDialog l_Dialog = new PrintDialog { Document = l_Print, UseEXDialog = true })
+            {
+                if (l_Dialog.ShowDialog(this) == DialogResult.OK) l_Print.Print();
+            }
+        }
+
+        /// <summary>Follows the link of the text double-clicked, if it has one.</summary>
+        private void Preview_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            RenderedDocument l_Doc = _preview.Document;
+            if (l_Doc == null || l_Doc.Pages.Count == 0 || _linkOf == null || _follow == null) return;
+            double l_X, l_Y;
+            using (Graphics l_Graphics = _preview.CreateGraphics())
+            {
+                // The control draws the page 10 pixels in, at its dpi and zoom.
+                l_X = (e.X - 10) / (l_Graphics.DpiX / 300D * _preview.Zoom);
+                l_Y = (e.Y - 10) / (l_Graphics.DpiY / 300D * _preview.Zoom);
+            }
+            RenderedText l_Text = l_Doc.Pages[_preview.PageIndex].Items.OfType<RenderedText>()
+                .FirstOrDefault(t => l_X >= t.X && l_X <= t.X + t.Width && l_Y >= t.Y && l_Y <= t.Y + t.Height);
+            string l_Link = l_Text == null ? null : _linkOf(l_Text.Text);
+            if (!string.IsNullOrEmpty(l_Link)) _follow(l_Link);
+        }
+
         private static Control CreateEditor(roParameter param)
         {
             if (param.DataType == typeof(DateTime))
