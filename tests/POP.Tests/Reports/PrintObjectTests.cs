@@ -25,27 +25,11 @@ namespace POP.Tests.Reports
             return doc.Pages.SelectMany(p => p.Items).OfType<RenderedText>().Select(t => t.Text).ToArray();
         }
 
-        private boOrder NewOrder(string number)
-        {
-            boOrder order = _db.BRule.Activator.CreateOrder();
-            order.Init(PurchaseOrderType.Purchase, false, false);
-            order.Current.SetNumber(number);
-            order.Current.SetSupplierCode("ACME");
-            foreach (var line in new[] { new { Code = "HAM100", Qty = 12d }, new { Code = "NAIL10", Qty = 500d } })
-            {
-                order.Current.Items.Init(0);
-                order.Current.Items.Current.SetEntryCode(line.Code, false);
-                order.Current.Items.Current.SetQuantity(line.Qty);
-                order.Current.Items.Save(false);
-            }
-            return order;
-        }
-
         [Fact]
         public void PrintedOrderShowsItsHeaderAndLines()
         {
             soOrder so = _db.BRule.DocMngt.CreateOrder();
-            so.Copy(NewOrder("PO-77"));
+            so.Copy(_db.NewOrder("PO-77"));
 
             _db.Report.PrintOut(so.TemplateName, so.Storage, null, _db.BRule);
 
@@ -62,7 +46,7 @@ namespace POP.Tests.Reports
         public void OrderFileForTheSupplierIsAPdfNamedByTheOrderNumber()
         {
             soOrder so = _db.BRule.DocMngt.CreateOrder();
-            so.Copy(NewOrder("PO-78"));
+            so.Copy(_db.NewOrder("PO-78"));
 
             string file = _db.Report.POFile(so.TemplateName, so.Storage, null, "orders@acme.test", "Order", null, "PO-78", _db.BRule);
 
@@ -94,12 +78,8 @@ namespace POP.Tests.Reports
         [Fact]
         public void PrintedReceiptShowsTheLinesReceived()
         {
-            boOrder order = NewOrder("PO-79");
-            order.Release(true);
-            boReceipt receipt = null;
-            order.onOrderReceived += r => receipt = r;
-            order.Post(boOrderPostMode.boDelivery_Post);
-            order.Post(boOrderPostMode.boTransferPost_Normal);
+            boOrder order = _db.NewOrder("PO-79");
+            boReceipt receipt = _db.Receive(order);
             soReceipt so = _db.BRule.DocMngt.CreateReceipt(ReceiptType.Receipt);
             so.Copy(order, receipt);
 

@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using MELDADEX.APP.BO;
+using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP;
 using MELDADEX.POP.BO;
 using MELDADEX.POP.RP;
@@ -48,6 +49,34 @@ namespace POP.Tests.Reports
         public BusinessRule BRule { get; }
         public ReportMgt Report { get; }
         public string Folder { get; }
+
+        /// <summary>A new order to ACME for 12 HAM100 and 500 NAIL10, as the order card builds it.</summary>
+        public boOrder NewOrder(string number)
+        {
+            boOrder order = BRule.Activator.CreateOrder();
+            order.Init(PurchaseOrderType.Purchase, false, false);
+            order.Current.SetNumber(number);
+            order.Current.SetSupplierCode("ACME");
+            foreach (var line in new[] { new { Code = "HAM100", Qty = 12d }, new { Code = "NAIL10", Qty = 500d } })
+            {
+                order.Current.Items.Init(0);
+                order.Current.Items.Current.SetEntryCode(line.Code, false);
+                order.Current.Items.Current.SetQuantity(line.Qty);
+                order.Current.Items.Save(false);
+            }
+            return order;
+        }
+
+        /// <summary>Releases an order and receives all of it, as the delivery card posts it; gives the receipt.</summary>
+        public boReceipt Receive(boOrder order)
+        {
+            order.Release(true);
+            boReceipt receipt = null;
+            order.onOrderReceived += r => receipt = r;
+            order.Post(boOrderPostMode.boDelivery_Post);
+            order.Post(boOrderPostMode.boTransferPost_Normal);
+            return receipt;
+        }
 
         /// <summary>Runs a statement with @c and @n as its values.</summary>
         public void Execute(string sql, string code, string name)

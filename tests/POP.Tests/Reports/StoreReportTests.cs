@@ -27,19 +27,21 @@ namespace POP.Tests.Reports
         public StoreReportTests(ReportFixture db)
         {
             _db = db;
-            using (var cn = new SqlConnection(_db.Session.ConnectionString))
-            using (var cmd = new SqlCommand("DELETE FROM POH_ItemMovement; INSERT INTO POH_ItemMovement (ItemID, Type, [Date], Quantity, PONumber) VALUES (1, 1, @Old, 5, 'PO-1'), (1, 1, @New, 7, 'PO-2'), (2, 1, @New, 100, 'PO-2')", cn))
-            {
-                cmd.Parameters.AddWithValue("@Old", new DateTime(2026, 10, 3));
-                cmd.Parameters.AddWithValue("@New", new DateTime(2026, 12, 5));
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
         }
 
         [Fact]
-        public void ItemMovementHistoryShowsTheItemsMovementsSinceTheDateGiven()
+        public void ItemMovementHistoryShowsTheItemsReceiptsSinceTheStartOfTheMonth()
         {
+            // An older movement of the item, before the month the report is asked from.
+            using (var cn = new SqlConnection(_db.Session.ConnectionString))
+            using (var cmd = new SqlCommand("INSERT INTO POH_ItemMovement (ItemID, Type, [Date], Quantity, PONumber) VALUES (1, 0, @Old, 5, 'PO-OLD')", cn))
+            {
+                cmd.Parameters.AddWithValue("@Old", new DateTime(DateTime.Today.Year - 1, 1, 3));
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            // Receiving an order logs its items' movements.
+            _db.Receive(_db.NewOrder("PO-IMH"));
             Session session = Session.Create();
             session.Database.OpenConnection(_db.Session.ConnectionString);
             session.Command.PrepareCommands();
@@ -50,13 +52,13 @@ namespace POP.Tests.Reports
             session.ReportTrigger.SetReportType("IMH");
             bool shown = session.ReportTrigger.TriggerReport("IMH", new Dictionary<string, string>
             {
-                { "Date;DateTransferred ", "12/1/2026" }, { "Cashier Inactive;Inactive", "0" }, { "ItemLookupCode;ItemLookupCode", "HAM100" }
+                { "Date;DateTransferred ", string.Join("/", DateTime.Now.Month, 1, DateTime.Now.Year) }, { "Cashier Inactive;Inactive", "0" }, { "ItemLookupCode;ItemLookupCode", "HAM100" }
             });
 
             Assert.True(shown);
             DataRow row = Assert.Single(session.ReportTrigger.LastData.Rows.Cast<DataRow>());
-            Assert.Equal("PO-2", row["PONumber"]);
-            Assert.Equal(7d, Convert.ToDouble(row["Quantity"]));
+            Assert.Equal("PO-IMH", row["PONumber"]);
+            Assert.Equal(12d, Convert.ToDouble(row["Quantity"]));
             Assert.True(File.Exists(session.ReportTrigger.ExportFile));
         }
 
