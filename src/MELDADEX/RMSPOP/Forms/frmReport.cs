@@ -29,6 +29,7 @@ namespace MELDADEX.RMSPOP.Forms
         private readonly Dictionary<roParameter, Control> _editors = new Dictionary<roParameter, Control>();
         private readonly FileReportSlot _slot;
         private ReportPreviewControl _preview;
+        private readonly ToolStrip _tools = new ToolStrip();
         private Func<string, string> _linkOf;
         private Action<string> _follow;
         #endregion
@@ -81,7 +82,7 @@ namespace MELDADEX.RMSPOP.Forms
             l_Scroll.Controls.Add(_preview);
             Controls.Add(l_Scroll);
             l_Scroll.BringToFront();
-            ToolStrip l_Tools = new ToolStrip();
+            ToolStrip l_Tools = _tools;
             l_Tools.Items.Add(new ToolStripButton("<", null, (o, e) => _preview.PageIndex--));
             l_Tools.Items.Add(new ToolStripButton(">", null, (o, e) => _preview.PageIndex++));
             l_Tools.Items.Add(new ToolStripButton("Print", null, (o, e) => PrintReport()));
@@ -152,6 +153,12 @@ namespace MELDADEX.RMSPOP.Forms
         {
             _options.Visible = show;
             _filter.Visible = show;
+        }
+
+        /// <summary>Adds a button to the viewer's tool bar.</summary>
+        public void AddTool(string text, Action action)
+        {
+            _tools.Items.Add(new ToolStripButton(text, null, (o, e) => action()));
         }
 
         /// <summary>Renders the report slot again and shows its first page.</summary>

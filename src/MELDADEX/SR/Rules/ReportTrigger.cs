@@ -6,15 +6,16 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using MELDADEX.POP.RP;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.Forms;
 using PerpetuumSoft.Reporting.Components;
-using PerpetuumSoft.Reporting.View;
 
 namespace MELDADEX.SR.Rules
 {
     /// <summary>
     /// Runs a store report by key ("IMH" item movement history, "IQL" item quantities, "ISL" item
     /// suppliers, "IAL" aliases, "OIL" offline inventory) with the filter the calling form passes,
-    /// and shows its rows in the report preview.
+    /// and shows its rows in the report viewer (whose "E-mail" tool passes the report on as a PDF).
     /// </summary>
     public class ReportTrigger
     {
@@ -193,9 +194,23 @@ namespace MELDADEX.SR.Rules
             l_Slot.SaveReport(ReportTemplate.List(title, l_Columns, data));
 
             if (!string.IsNullOrEmpty(ExportFile))
+            {
                 l_Slot.Export(ExportFile);
-            else
-                l_Slot.ShowPreview();
+                return;
+            }
+            using (frmReport l_View = new frmReport(l_Slot))
+            {
+                l_View.Text = title;
+                // "E-mail" hands the report as a PDF file to the session's handlers.
+                l_View.AddTool("E-mail", () =>
+                {
+                    string l_Pdf = Path.Combine(Path.GetTempPath(), title.Replace(" ", string.Empty) + ".pdf");
+                    l_Slot.Export(l_Pdf);
+                    _session.OnActionPerformed(new ToolButtonEventArgs("email", l_Pdf));
+                });
+                l_View.RRRefresh();
+                l_View.ShowDialog(_session.ParentForm);
+            }
         }
         #endregion
     }
