@@ -350,5 +350,20 @@ namespace POP.Tests.BO
             Assert.Equal(POAndTransferOrderStatus.Complete, to.Current.OrderStatus);
             Assert.Equal(apples - 5, Stock("A1"));
         }
+    
+        [Fact]
+        public void AutomaticItemLookupCodesSkipCodesInUse()
+        {
+            BusinessRule rule = _db.NewRule();
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description) VALUES ('1000', 'Numbered')", cn).ExecuteNonQuery();
+                new SqlCommand("UPDATE Configuration SET NextItemLookupCode = 1000", cn).ExecuteNonQuery();
+                Assert.Equal(Tuple.Create("OK", "1001"), rule.DbRms.DO.CommandItem.GetNewAutoItemLookupCode(cn));
+                Assert.Equal("1002", rule.DbRms.DO.CommandItem.GetNewAutoItemLookupCode(cn).Item2);
+                Assert.True(rule.DbRms.DO.CommandItem.IsDuplicateAlias(cn, "B1", 0));
+            }
+        }
     }
 }
