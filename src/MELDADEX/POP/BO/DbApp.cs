@@ -70,7 +70,7 @@ namespace MELDADEX.POP.BO
     /// <summary>
     /// The command objects over the program's tables.
     /// </summary>
-    public class DbAppDO
+    public partial class DbAppDO
     {
         private readonly CommandOrder _order = new CommandOrder();
         private readonly CommandRmsOrder _rmsOrder = new CommandRmsOrder();
