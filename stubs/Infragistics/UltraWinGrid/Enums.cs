@@ -61,9 +61,6 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>How the user filters rows.</summary>
     public enum FilterUIType { Default, HeaderIcons, FilterRow }
 
-    /// <summary>Kinds of rows an enumeration visits.</summary>
-    public enum GridRowType { DataRow, GroupByRow }
-
     /// <summary>How group-by summaries show.</summary>
     public enum GroupBySummaryDisplayStyle { Default, Text, SummaryCells, SummaryCellsAlwaysBelowDescription }
 

@@ -114,10 +114,13 @@ namespace Infragistics.Win.UltraWinGrid
             _sortedColumns.ClearGroupBy();
         }
 
-        /// <summary>The rows of this band (all of band 0; none of a child band, which is not shown).</summary>
-        public IEnumerable<UltraGridRow> GetRowEnumerator(GridRowType p_RowType)
+        /// <summary>
+        /// The rows of this band of a kind (the program's GridRowType: DataRow gives all data rows
+        /// of band 0; a child band, which is not shown, has none).
+        /// </summary>
+        public IEnumerable<UltraGridRow> GetRowEnumerator(Enum p_RowType)
         {
-            if (p_RowType != GridRowType.DataRow || Index != 0 || Layout == null)
+            if (p_RowType == null || p_RowType.ToString() != "DataRow" || Index != 0 || Layout == null)
             {
                 return new UltraGridRow[0];
             }

@@ -102,6 +102,22 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Where Tab moves.</summary>
         public TabNavigation TabNavigation { get; set; }
 
+        /// <summary>Background of selected cells; Empty keeps the DataGridView's.</summary>
+        public Color DefaultSelectedBackColor
+        {
+            get { return _defaultSelectedBackColor; }
+            set { _defaultSelectedBackColor = value; Grid.OnLayoutChanged(); }
+        }
+        private Color _defaultSelectedBackColor = Color.Empty;
+
+        /// <summary>Text colour of selected cells; Empty keeps the DataGridView's.</summary>
+        public Color DefaultSelectedForeColor
+        {
+            get { return _defaultSelectedForeColor; }
+            set { _defaultSelectedForeColor = value; Grid.OnLayoutChanged(); }
+        }
+        private Color _defaultSelectedForeColor = Color.Empty;
+
         /// <summary>Fixed headers (kept).</summary>
         public bool UseFixedHeaders { get; set; }
 
