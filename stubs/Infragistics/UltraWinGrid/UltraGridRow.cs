@@ -371,7 +371,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The value when the cell entered edit mode (or its value when not editing).</summary>
         public object OriginalValue
         {
-            get { return IsInEditMode || EditOriginalSet ? EditOriginal : Value; }
+            get { return EditOriginalSet ? EditOriginal : Value; }
         }
 
         /// <summary>Whether the user can edit the cell; unset takes the row's and column's.</summary>
@@ -519,6 +519,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool HasAppearance { get { return _appearance != null; } }
 
         internal object EditOriginal { get; set; }
+
+        /// <summary>The text of a check box's new state while CellChange runs for a click.</summary>
+        internal string PendingText { get; set; }
 
         internal bool EditOriginalSet { get; set; }
 
