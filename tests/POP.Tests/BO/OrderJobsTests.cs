@@ -129,6 +129,19 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void PrintObjectCopiesTheOrderAndItsLines()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
+            soOrder print = rule.DocMngt.CreateOrder(bo.Current.DocType);
+            Assert.True(print.IsEmpty);
+            print.Copy(bo);
+            Assert.False(print.IsEmpty);
+            Assert.Equal(bo.Current.Number, print.Storage.Tables["Order"].Rows[0]["Number"]);
+            Assert.Equal(2, print.Storage.Tables["OrderEntry"].Rows.Count);
+        }
+
+        [Fact]
         public void PurchaseOrderWithoutSupplierIsRefused()
         {
             boOrder bo = _db.NewRule().Activator.CreateOrder();
@@ -212,6 +225,9 @@ namespace POP.Tests.BO
             bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
             bo.Post(boOrderPostMode.boTransferPost_Normal);
 
+            // The receipt lines list (frmReceiptLines) reads the open lines through the view.
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_ReceiptEntryVw WHERE ReceiptID = " + receipt.Current.ID +
+                " AND DocType = 0 AND Status = 0 AND EntryType = 2 AND Quantity <> QtyInvoiced AND Correction = 0")));
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
             Assert.Equal(2, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));

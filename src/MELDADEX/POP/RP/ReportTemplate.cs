@@ -47,8 +47,9 @@ namespace MELDADEX.POP.RP
         }
 
         /// <summary>
-        /// A document template over a print object's data set: the title, the header fields of the
-        /// "Header" table (caption and value side by side) and the "Lines" table as a list.
+        /// A document template over a print object's data set: the title, the header fields of its
+        /// first table (the document, e.g. "Order"; caption and value side by side) and its second
+        /// table (the lines, e.g. "OrderEntry") as a list.
         /// </summary>
         /// <param name="title">Document title.</param>
         /// <param name="storage">The print object's tables; the columns printed are those found there.</param>
@@ -58,10 +59,10 @@ namespace MELDADEX.POP.RP
             Page l_Page = l_Doc.Pages[0];
             AddTitle(l_Page, title, 0D);
 
-            DataTable l_Header = storage.Tables.Contains("Header") ? storage.Tables["Header"] : null;
+            DataTable l_Header = storage.Tables.Count > 0 ? storage.Tables[0] : null;
             List<KeyValuePair<string, string>> l_Fields = Pick(l_Header, HEADER_FIELDS, 8);
             double l_Y = 1.5D;
-            DataBand l_HeaderBand = new DataBand { Name = "headerBand", DataSource = PRINT_SOURCE + ".Header" };
+            DataBand l_HeaderBand = new DataBand { Name = "headerBand", DataSource = PRINT_SOURCE + "." + (l_Header == null ? "Header" : l_Header.TableName) };
             Detail l_HeaderDetail = new Detail { Name = "headerDetail" };
             l_HeaderDetail.Location = Cm(0D, 0D);
             l_HeaderDetail.Size = Cm(PAGE_WIDTH, LINE_HEIGHT * Math.Max(1, l_Fields.Count));
@@ -79,8 +80,47 @@ namespace MELDADEX.POP.RP
             l_Page.Controls.Add(l_HeaderBand);
             l_Y += LINE_HEIGHT * Math.Max(1, l_Fields.Count) + 0.5D;
 
-            DataTable l_Lines = storage.Tables.Contains("Lines") ? storage.Tables["Lines"] : null;
-            AddLines(l_Page, PRINT_SOURCE + ".Lines", Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_Y);
+            DataTable l_Lines = storage.Tables.Count > 1 ? storage.Tables[1] : null;
+            AddLines(l_Page, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_Y);
+            return l_Doc;
+        }
+
+
+        /// <summary>
+        /// A shelf label sheet: three labels across an A4 page, each with the item's description,
+        /// lookup code, price and bar code, filled from the label wizard's "NewDataset".
+        /// </summary>
+        public static Document Label(string title)
+        {
+            Document l_Doc = new Document { Name = "doc1", Title = title, IsTemplate = true };
+            Page l_Page = new Page { Name = "page1" };
+            l_Doc.Pages.Add(l_Page);
+            DataBand l_Band = new DataBand { Name = "dataBand1", DataSource = "NewDataset", ColumnsCount = 3 };
+            l_Band.ColumnsGap = Cm(0.3D, 0D).X;
+            l_Band.Location = Cm(0D, 0D);
+            l_Band.Size = Cm(PAGE_WIDTH, 3.2D);
+            Detail l_Detail = new Detail { Name = "detail1" };
+            l_Detail.Size = Cm(6.1D, 3.2D);
+
+            PerpetuumSoft.Reporting.DOM.TextBox l_Description = Text("description", null, 0.1D, 0.1D, 5.9D, true);
+            l_Description.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"Description\"]"));
+            PerpetuumSoft.Reporting.DOM.TextBox l_Code = Text("lookupCode", null, 0.1D, 0.6D, 3.4D, false);
+            l_Code.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"ItemLookupCode\"]"));
+            PerpetuumSoft.Reporting.DOM.TextBox l_Price = Text("price", null, 3.5D, 0.6D, 2.5D, true);
+            l_Price.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"Price\"]"));
+            l_Price.TextFormat = "{0:N2}";
+            l_Price.TextAlign = ContentAlignment.MiddleRight;
+            BarCode l_Bars = new BarCode { Name = "barCode1" };
+            l_Bars.Location = Cm(0.1D, 1.2D);
+            l_Bars.Size = Cm(5.9D, 1.8D);
+            l_Bars.DataBindings.Add(new ReportDataBinding("Code", "dataBand1[\"ItemLookupCode\"]"));
+
+            l_Detail.Controls.Add(l_Description);
+            l_Detail.Controls.Add(l_Code);
+            l_Detail.Controls.Add(l_Price);
+            l_Detail.Controls.Add(l_Bars);
+            l_Band.Controls.Add(l_Detail);
+            l_Page.Controls.Add(l_Band);
             return l_Doc;
         }
 
