@@ -2,6 +2,7 @@
 // label, group box, panel) built on the Windows Forms ones. Their appearance's colours, font,
 // alignment and image are applied.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -131,9 +132,21 @@ namespace Infragistics.Win.Misc
     /// <summary>
     /// A group box.
     /// </summary>
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, ISupportInitialize
     {
         private Appearance _appearance;
+
+        /// <summary>Starts a batch of settings (as the designer does).</summary>
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        /// <summary>Ends a batch of settings.</summary>
+        public void EndInit()
+        {
+            ResumeLayout(false);
+        }
 
         /// <summary>Colours and font of the group box.</summary>
         public Appearance Appearance
