@@ -25,6 +25,11 @@ namespace MELDADEX.APP.Forms
     /// </summary>
     public interface IParentNavigator
     {
+        /// <summary>
+        /// Moves to the first, previous, next or last record (<paramref name="action"/>) and opens
+        /// <paramref name="card"/> on it.
+        /// </summary>
+        void Navigate(int action, System.Windows.Forms.Form card);
     }
 
     /// <summary>

@@ -465,7 +465,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_CATG { get { return ResourceManager.GetString("COL_CATG", _resourceCulture); } }
         /// <summary>Looks up "City".</summary>
         public static string COL_CITY { get { return ResourceManager.GetString("COL_CITY", _resourceCulture); } }
-        /// <summary>Looks up "Comp Any".</summary>
+        /// <summary>Looks up "Company".</summary>
         public static string COL_COMPANY { get { return ResourceManager.GetString("COL_COMPANY", _resourceCulture); } }
         /// <summary>Looks up "Contact".</summary>
         public static string COL_CONTACT { get { return ResourceManager.GetString("COL_CONTACT", _resourceCulture); } }
@@ -607,9 +607,9 @@ namespace MELDADEX.APP.Resources
         public static string CTLUSERFIELD_LOWERCASE_az { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_az", _resourceCulture); } }
         /// <summary>Looks up "C T L User Field Numbers 09".</summary>
         public static string CTLUSERFIELD_NUMBERS_09 { get { return ResourceManager.GetString("CTLUSERFIELD_NUMBERS_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Uppercase Alpha Number Az 09".</summary>
+        /// <summary>Looks up "C T L User Field Upper Case Alpha Number Az 09".</summary>
         public static string CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Uppercase Az".</summary>
+        /// <summary>Looks up "C T L User Field Upper Case Az".</summary>
         public static string CTLUSERFIELD_UPPERCASE_AZ { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_AZ", _resourceCulture); } }
         /// <summary>Looks up "Customer Account Number".</summary>
         public static string CUST_ACC_NUM { get { return ResourceManager.GetString("CUST_ACC_NUM", _resourceCulture); } }
@@ -1025,7 +1025,7 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPRICING_LBL_PROFITMARGIN { get { return ResourceManager.GetString("ITEMPRICING_LBL_PROFITMARGIN", _resourceCulture); } }
         /// <summary>Looks up "Sale Price".</summary>
         public static string ITEMPRICING_LBL_SALEPRICE { get { return ResourceManager.GetString("ITEMPRICING_LBL_SALEPRICE", _resourceCulture); } }
-        /// <summary>Looks up "Upperbound".</summary>
+        /// <summary>Looks up "Upper Bound".</summary>
         public static string ITEMPRICING_LBL_UPPERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_UPPERBOUND", _resourceCulture); } }
         /// <summary>Looks up "Buy D N Price".</summary>
         public static string ITEMPRICING_OPT_BUYDNPRICE { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNPRICE", _resourceCulture); } }
@@ -1041,7 +1041,7 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPROFILE_CHECKTITLE { get { return ResourceManager.GetString("ITEMPROFILE_CHECKTITLE", _resourceCulture); } }
         /// <summary>Looks up "Lands Cap E".</summary>
         public static string LABELDESIGNER_CHK_LANDSCAPE { get { return ResourceManager.GetString("LABELDESIGNER_CHK_LANDSCAPE", _resourceCulture); } }
-        /// <summary>Looks up "P or Tra It".</summary>
+        /// <summary>Looks up "Port R a It".</summary>
         public static string LABELDESIGNER_CHK_PORTRAIT { get { return ResourceManager.GetString("LABELDESIGNER_CHK_PORTRAIT", _resourceCulture); } }
         /// <summary>Looks up "Bottom Margin".</summary>
         public static string LABELDESIGNER_LBL_BOTTOMMARGIN { get { return ResourceManager.GetString("LABELDESIGNER_LBL_BOTTOMMARGIN", _resourceCulture); } }
@@ -1085,7 +1085,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ACC_NUMBER { get { return ResourceManager.GetString("LBL_ACC_NUMBER", _resourceCulture); } }
         /// <summary>Looks up "Account Type".</summary>
         public static string LBL_ACC_TYPE { get { return ResourceManager.GetString("LBL_ACC_TYPE", _resourceCulture); } }
-        /// <summary>Looks up "Account Lockout".</summary>
+        /// <summary>Looks up "Account Lock Out".</summary>
         public static string LBL_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_ACCOUNTLOCKOUT", _resourceCulture); } }
         /// <summary>Looks up "Action".</summary>
         public static string LBL_ACTION { get { return ResourceManager.GetString("LBL_ACTION", _resourceCulture); } }
@@ -1513,7 +1513,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_LINKEDTENDER { get { return ResourceManager.GetString("LBL_LINKEDTENDER", _resourceCulture); } }
         /// <summary>Looks up "List Options".</summary>
         public static string LBL_LIST_OPTIONS { get { return ResourceManager.GetString("LBL_LIST_OPTIONS", _resourceCulture); } }
-        /// <summary>Looks up "Lockout Period".</summary>
+        /// <summary>Looks up "Lock Out Period".</summary>
         public static string LBL_LOCKOUT_PERIOD { get { return ResourceManager.GetString("LBL_LOCKOUT_PERIOD", _resourceCulture); } }
         /// <summary>Looks up "Logon Attempt Fail".</summary>
         public static string LBL_LOGONATTEMPT_FAIL { get { return ResourceManager.GetString("LBL_LOGONATTEMPT_FAIL", _resourceCulture); } }
@@ -1977,7 +1977,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_UPDATING { get { return ResourceManager.GetString("LBL_UPDATING", _resourceCulture); } }
         /// <summary>Looks up "Upper Bound".</summary>
         public static string LBL_UPPER_BOUND { get { return ResourceManager.GetString("LBL_UPPER_BOUND", _resourceCulture); } }
-        /// <summary>Looks up "Use Account Lockout".</summary>
+        /// <summary>Looks up "Use Account Lock Out".</summary>
         public static string LBL_USE_ACCOUNTLOCKOUT { get { return ResourceManager.GetString("LBL_USE_ACCOUNTLOCKOUT", _resourceCulture); } }
         /// <summary>Looks up "Use Quantity Discounts Pricing".</summary>
         public static string LBL_USE_QTY_DIS_PRICING { get { return ResourceManager.GetString("LBL_USE_QTY_DIS_PRICING", _resourceCulture); } }
@@ -2237,7 +2237,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_NOT_BLANK { get { return ResourceManager.GetString("MSG_NOT_BLANK", _resourceCulture); } }
         /// <summary>Looks up "Number validation.".</summary>
         public static string MSG_NUMBER_VALIDATION { get { return ResourceManager.GetString("MSG_NUMBER_VALIDATION", _resourceCulture); } }
-        /// <summary>Looks up "Openingtotal.".</summary>
+        /// <summary>Looks up "Opening total.".</summary>
         public static string MSG_OPENINGTOTAL { get { return ResourceManager.GetString("MSG_OPENINGTOTAL", _resourceCulture); } }
         /// <summary>Looks up "Oprt cancelled.".</summary>
         public static string MSG_OPRT_CANCELLED { get { return ResourceManager.GetString("MSG_OPRT_CANCELLED", _resourceCulture); } }
@@ -2447,7 +2447,7 @@ namespace MELDADEX.APP.Resources
         public static string ORDERCARD_FORM_CAPTION { get { return ResourceManager.GetString("ORDERCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Currency".</summary>
         public static string ORDERCARD_LBL_CURRENCY { get { return ResourceManager.GetString("ORDERCARD_LBL_CURRENCY", _resourceCulture); } }
-        /// <summary>Looks up "Dateplaced".</summary>
+        /// <summary>Looks up "Date Placed".</summary>
         public static string ORDERCARD_LBL_DATEPLACED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEPLACED", _resourceCulture); } }
         /// <summary>Looks up "Date Required".</summary>
         public static string ORDERCARD_LBL_DATEREQUIRED { get { return ResourceManager.GetString("ORDERCARD_LBL_DATEREQUIRED", _resourceCulture); } }
@@ -2509,7 +2509,7 @@ namespace MELDADEX.APP.Resources
         public static string ORDERLIST_MESSAGE { get { return ResourceManager.GetString("ORDERLIST_MESSAGE", _resourceCulture); } }
         /// <summary>Looks up "Do you want to {0} the selected order?".</summary>
         public static string ORDERLIST_ORDER_MSG { get { return ResourceManager.GetString("ORDERLIST_ORDER_MSG", _resourceCulture); } }
-        /// <summary>Looks up "Pay Term Card".</summary>
+        /// <summary>Looks up "Payterm Card".</summary>
         public static string PAYTERMCARD_FORM_CAPTION { get { return ResourceManager.GetString("PAYTERMCARD_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Physical inventory calculate.".</summary>
         public static string PHYINV_CALCULATE_MSG { get { return ResourceManager.GetString("PHYINV_CALCULATE_MSG", _resourceCulture); } }
@@ -3071,7 +3071,7 @@ namespace MELDADEX.APP.Resources
         public static string TENDER_COLUMN_DESC { get { return ResourceManager.GetString("TENDER_COLUMN_DESC", _resourceCulture); } }
         /// <summary>Looks up "Tender Column Item Lookup".</summary>
         public static string TENDER_COLUMN_ITEMLOOKUP { get { return ResourceManager.GetString("TENDER_COLUMN_ITEMLOOKUP", _resourceCulture); } }
-        /// <summary>Looks up "Cashiername".</summary>
+        /// <summary>Looks up "Cashier Name".</summary>
         public static string TIMECLOCK_LBL_CASHIERNAME { get { return ResourceManager.GetString("TIMECLOCK_LBL_CASHIERNAME", _resourceCulture); } }
         /// <summary>Looks up "Date".</summary>
         public static string TIMECLOCK_LBL_DATE { get { return ResourceManager.GetString("TIMECLOCK_LBL_DATE", _resourceCulture); } }
@@ -3277,6 +3277,42 @@ namespace MELDADEX.APP.Resources
         public static string WIZ_WELCOME_ADV_ITEM_UPD { get { return ResourceManager.GetString("WIZ_WELCOME_ADV_ITEM_UPD", _resourceCulture); } }
         /// <summary>Looks up "You May Select Option TO Continue".</summary>
         public static string WIZ_YOU_MAY_SELECT_OPTION_TO_CONTINUE { get { return ResourceManager.GetString("WIZ_YOU_MAY_SELECT_OPTION_TO_CONTINUE", _resourceCulture); } }
+        /// <summary>Looks up "Print Order".</summary>
+        public static string ATN_Print_Order { get { return ResourceManager.GetString("ATN_Print_Order", _resourceCulture); } }
+        /// <summary>Looks up "Quick Scan".</summary>
+        public static string BTN_QUICK_SCAN { get { return ResourceManager.GetString("BTN_QUICK_SCAN", _resourceCulture); } }
+        /// <summary>Looks up "The changes were committed successfully.".</summary>
+        public static string COMMITSUCCESSFULLY { get { return ResourceManager.GetString("COMMITSUCCESSFULLY", _resourceCulture); } }
+        /// <summary>Looks up "Commit".</summary>
+        public static string COMMITWIZARD { get { return ResourceManager.GetString("COMMITWIZARD", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the supplier is listed twice.".</summary>
+        public static string MSG_CHECK_ItemLookupCode_Dupliate_Supplier { get { return ResourceManager.GetString("MSG_CHECK_ItemLookupCode_Dupliate_Supplier", _resourceCulture); } }
+        /// <summary>Looks up "Some item lookup codes do not exist.".</summary>
+        public static string MSG_CHECK_ItemLookupCode_Not_Existed { get { return ResourceManager.GetString("MSG_CHECK_ItemLookupCode_Not_Existed", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the upper bound must not be less than the lower bound.".</summary>
+        public static string MSG_CHECK_ItemLookupCode_UPPERLOWERBOUND { get { return ResourceManager.GetString("MSG_CHECK_ItemLookupCode_UPPERLOWERBOUND", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the commission amount is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_CommissionAmount { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_CommissionAmount", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the commission maximum is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_CommissionMaximum { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_CommissionMaximum", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the commission percent of profit is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_CommissionPercentProfit { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_CommissionPercentProfit", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the commission percent of sale is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_CommissionPercentSale { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_CommissionPercentSale", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the supplier is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_Invalid_Supplier { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_Invalid_Supplier", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the parent quantity is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_ParentQuantity { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_ParentQuantity", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the tag-along quantity is not valid.".</summary>
+        public static string MSG_Check_ItemLookupCode_TagQuantity { get { return ResourceManager.GetString("MSG_Check_ItemLookupCode_TagQuantity", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: {1} can have at most {2} characters.".</summary>
+        public static string MSG_ItemLookupCode_VALID_FIELD_LENGTH { get { return ResourceManager.GetString("MSG_ItemLookupCode_VALID_FIELD_LENGTH", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the restock level must be greater than the reorder point.".</summary>
+        public static string MSG_ItemLookupCode_VAL_RESTOCK_LEVEL_MUST_BE_GREATER { get { return ResourceManager.GetString("MSG_ItemLookupCode_VAL_RESTOCK_LEVEL_MUST_BE_GREATER", _resourceCulture); } }
+        /// <summary>Looks up "Print Credit Note".</summary>
+        public static string Print_CN { get { return ResourceManager.GetString("Print_CN", _resourceCulture); } }
+        /// <summary>Looks up "Item {0}: the block sales reason can have at most {1} characters.".</summary>
+        public static string VAL_MAX_LENGTH_BLOCK_SALES_REASON { get { return ResourceManager.GetString("VAL_MAX_LENGTH_BLOCK_SALES_REASON", _resourceCulture); } }
         #endregion
     }
 }

@@ -1,17 +1,11 @@
 namespace MELDADEX.APP.BO.Contracts
 {
     /// <summary>
-    /// What a masked value includes.
+    /// The mask display modes the item grids use, as values of the editors' own mode.
     /// </summary>
-    public enum MaskMode
+    public static class MaskMode
     {
-        /// <summary>Raw value.</summary>
-        Raw = 0,
-        /// <summary>With literals.</summary>
-        IncludeLiterals = 1,
-        /// <summary>With prompt characters.</summary>
-        IncludePromptChars = 2,
-        /// <summary>With both.</summary>
-        IncludeBoth = 3
+        /// <summary>Show the value with the mask's literals (separators, currency sign).</summary>
+        public const Infragistics.Win.UltraWinMaskedEdit.MaskMode IncludeLiterals = Infragistics.Win.UltraWinMaskedEdit.MaskMode.IncludeLiterals;
     }
 }

@@ -1,17 +1,12 @@
 namespace MELDADEX.APP.Core.Shared.Contracts
 {
     /// <summary>
-    /// Location a purchase or transfer order is delivered to.
+    /// Locations a purchase or transfer order is delivered to, as values of
+    /// <see cref="OrderLocationType"/>.
     /// </summary>
-    public enum POAndTransferOrderLocationType
+    public static class POAndTransferOrderLocationType
     {
-        /// <summary>The store itself.</summary>
-        None = 0,
-        /// <summary>A customer.</summary>
-        Customer = 1,
-        /// <summary>A free-text location.</summary>
-        FreeLocation = 2,
-        /// <summary>A registry.</summary>
-        Registry = 3
+        /// <summary>The store itself (no other location).</summary>
+        public const OrderLocationType None = OrderLocationType.LocationNone;
     }
 }

@@ -1,13 +1,12 @@
 namespace MELDADEX.APP.Core.Shared.Contracts
 {
     /// <summary>
-    /// Where a purchase order came from.
+    /// Sources of a purchase order, as values of <see cref="OrderSourceType"/> (an order's
+    /// DocSource).
     /// </summary>
-    public enum PurchaseOrderSource
+    public static class PurchaseOrderSource
     {
-        /// <summary>Entered by hand.</summary>
-        None = 0,
-        /// <summary>Created by a worksheet.</summary>
-        Worksheet = 1
+        /// <summary>Entered in this program (no outside source).</summary>
+        public const OrderSourceType None = OrderSourceType.POP;
     }
 }

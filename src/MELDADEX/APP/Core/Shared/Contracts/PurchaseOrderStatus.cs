@@ -1,15 +1,11 @@
 namespace MELDADEX.APP.Core.Shared.Contracts
 {
     /// <summary>
-    /// Status of a purchase order.
+    /// Statuses of a purchase order, as values of <see cref="POAndTransferOrderStatus"/>.
     /// </summary>
-    public enum PurchaseOrderStatus
+    public static class PurchaseOrderStatus
     {
-        /// <summary>Open.</summary>
-        Open = 0,
-        /// <summary>Released.</summary>
-        Released = 1,
-        /// <summary>Completed.</summary>
-        Complete = 2
+        /// <summary>Open: being entered, not yet released.</summary>
+        public const POAndTransferOrderStatus Open = POAndTransferOrderStatus.Open;
     }
 }
