@@ -1,12 +1,16 @@
 namespace MELDADEX.APP.Core.Shared.Contracts
 {
     /// <summary>
-    /// Sources of a purchase order, as values of <see cref="OrderSourceType"/> (an order's
-    /// DocSource).
+    /// Where a purchase order came from, as the order card shows it; the values are those of
+    /// <see cref="OrderSourceType"/> (the order's DocSource).
     /// </summary>
-    public static class PurchaseOrderSource
+    public enum PurchaseOrderSource
     {
-        /// <summary>Entered in this program (no outside source).</summary>
-        public const OrderSourceType None = OrderSourceType.POP;
+        /// <summary>Entered in this program.</summary>
+        None = OrderSourceType.POP,
+        /// <summary>Imported from the store database.</summary>
+        RMS = OrderSourceType.RMS,
+        /// <summary>Received from the supplier's B2B service.</summary>
+        SupplierB2B = OrderSourceType.SupplierB2B
     }
 }
