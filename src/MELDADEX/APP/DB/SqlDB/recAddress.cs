@@ -1,3 +1,5 @@
+using MELDADEX.RMSPOP.Common;
+
 namespace MELDADEX.APP.DB.SqlDB
 {
     /// <summary>
@@ -17,5 +19,22 @@ namespace MELDADEX.APP.DB.SqlDB
         public string Zip { get; set; }
         /// <summary>Country.</summary>
         public string Country { get; set; }
+
+        /// <summary>
+        /// The address of a store as the data layer keeps it.
+        /// </summary>
+        public static implicit operator recAddress(rrAddress address)
+        {
+            if (address == null) return null;
+            return new recAddress
+            {
+                Address1 = address.Address,
+                Address2 = string.Empty,
+                City = address.City,
+                State = address.State,
+                Zip = address.Zip,
+                Country = address.Country
+            };
+        }
     }
 }
