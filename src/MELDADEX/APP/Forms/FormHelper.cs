@@ -144,7 +144,7 @@ namespace MELDADEX.APP.Forms
         /// </summary>
         public static string GetCurrencyFormat(int decimals)
         {
-            return "#,##0." + new string('0', Math.Max(decimals, 0)).PadRight(1, '#');
+            return GetDoubleFormat(decimals);
         }
 
         /// <summary>
