@@ -9,7 +9,7 @@ namespace MELDADEX.APP.BO
     public class borRegisters
     {
         #region Constants
-        private const string SQL_LOAD = "SELECT ID, Description, POSProfileID FROM Register WHERE Number = @Number";
+        private const string SQL_LOAD = "SELECT * FROM Register WHERE Number = @Number";
         #endregion
 
         #region Properties
@@ -21,6 +21,8 @@ namespace MELDADEX.APP.BO
         public string Description { get; private set; }
         /// <summary>POS profile of the register; 0 when it has none.</summary>
         public int POSProfileID { get; private set; }
+        /// <summary>File of the store logo the register prints; empty when there is none.</summary>
+        public string StoreLogo { get; private set; }
         #endregion
 
         #region Methods
@@ -34,6 +36,7 @@ namespace MELDADEX.APP.BO
             ID = 0;
             POSProfileID = 0;
             Description = string.Empty;
+            StoreLogo = string.Empty;
             using (SqlConnection l_Cn = new SqlConnection(AppSettings.Database.ConnectionString))
             using (SqlCommand l_Cmd = new SqlCommand(SQL_LOAD, l_Cn))
             {
@@ -42,12 +45,27 @@ namespace MELDADEX.APP.BO
                 using (SqlDataReader l_Reader = l_Cmd.ExecuteReader())
                 {
                     if (!l_Reader.Read()) return false;
-                    ID = l_Reader.IsDBNull(0) ? 0 : System.Convert.ToInt32(l_Reader.GetValue(0));
-                    Description = l_Reader.IsDBNull(1) ? string.Empty : System.Convert.ToString(l_Reader.GetValue(1));
-                    POSProfileID = l_Reader.IsDBNull(2) ? 0 : System.Convert.ToInt32(l_Reader.GetValue(2));
+                    ID = System.Convert.ToInt32(GetValue(l_Reader, "ID", 0));
+                    Description = System.Convert.ToString(GetValue(l_Reader, "Description", string.Empty));
+                    POSProfileID = System.Convert.ToInt32(GetValue(l_Reader, "POSProfileID", 0));
+                    StoreLogo = System.Convert.ToString(GetValue(l_Reader, "StoreLogo", string.Empty));
                     return true;
                 }
             }
+        }
+
+        /// <summary>
+        /// The value of <paramref name="column"/> in the current row; <paramref name="fallback"/>
+        /// when the table has no such column or the value is NULL.
+        /// </summary>
+        private static object GetValue(SqlDataReader reader, string column, object fallback)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+            {
+                if (string.Equals(reader.GetName(i), column, System.StringComparison.OrdinalIgnoreCase))
+                    return reader.IsDBNull(i) ? fallback : reader.GetValue(i);
+            }
+            return fallback;
         }
         #endregion
     }

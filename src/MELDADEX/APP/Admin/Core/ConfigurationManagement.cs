@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Data.SqlClient;
 using System.IO;
+using MELDADEX.APP.BO;
+using MELDADEX.APP.Core.Shared;
 
 namespace MELDADEX.APP.Admin.Core
 {
     /// <summary>
     /// Reads the application configuration of a computer. It is kept in the program's folder in
     /// "rrapp.config", one "Key=Value" a line (LabelsPath, PicturesPath, ReportsPath,
-    /// RegisterNumber, StoreLogo); what is missing falls back to the program's own subfolders
-    /// and register 1.
+    /// RegisterNumber, StoreLogo); what is missing falls back to the program's own subfolders,
+    /// register 1 and the store logo of that register in the store database.
     /// </summary>
     public static class ConfigurationManagement
     {
@@ -51,8 +54,27 @@ namespace MELDADEX.APP.Admin.Core
                 l_Config.Register = new rrappRegisterConfiguration();
                 l_Config.Register.Number = int.TryParse(GetValue(l_Values, "RegisterNumber", "1"), NumberStyles.Integer, CultureInfo.InvariantCulture, out l_Number) ? l_Number : 1;
                 l_Config.Register.StoreLogo = GetValue(l_Values, "StoreLogo", string.Empty);
+                if (l_Config.Register.StoreLogo.Length == 0) l_Config.Register.StoreLogo = ReadStoreLogo(l_Config.Register.Number);
             }
             return l_Config;
+        }
+
+        /// <summary>
+        /// The store logo the register's row in the store database names; empty when there is no
+        /// database yet or the register is not found.
+        /// </summary>
+        private static string ReadStoreLogo(int registerNumber)
+        {
+            if (string.IsNullOrEmpty(AppSettings.Database.ConnectionString)) return string.Empty;
+            try
+            {
+                borRegisters l_Register = new borRegisters();
+                return l_Register.Load(registerNumber) ? l_Register.StoreLogo : string.Empty;
+            }
+            catch (SqlException)
+            {
+                return string.Empty;
+            }
         }
 
         private static string GetValue(Dictionary<string, string> values, string key, string fallback)
