@@ -31,10 +31,10 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         KitItem = Kit,
         /// <summary>Lot matrix item.</summary>
         LotMatrix = 4,
-        /// <summary>Gasoline.</summary>
-        Gasoline = 5,
-        /// <summary>Same as Gasoline.</summary>
-        GasService = Gasoline,
+        /// <summary>Gift card.</summary>
+        Gift = 5,
+        /// <summary>Same as Gift.</summary>
+        Giftcard = Gift,
         /// <summary>Weighed item.</summary>
         Weighed = 6,
         /// <summary>Same as Weighed.</summary>
@@ -49,10 +49,6 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         Assembly = 8,
         /// <summary>Voucher.</summary>
         Voucher = 9,
-        /// <summary>Same as Voucher.</summary>
-        Gift = Voucher,
-        /// <summary>Same as Voucher.</summary>
-        Giftcard = Voucher,
         /// <summary>Same as Voucher.</summary>
         SavingsVoucher = Voucher,
         /// <summary>Lot.</summary>
@@ -69,6 +65,10 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         PresetTare = 15,
         /// <summary>Percent of sales.</summary>
         PercentSales = 16,
+        /// <summary>Gasoline.</summary>
+        Gasoline = 17,
+        /// <summary>Same as Gasoline.</summary>
+        GasService = Gasoline,
         /// <summary>No type.</summary>
         None = -1,
         /// <summary>Same as None.</summary>
