@@ -4,7 +4,7 @@ namespace MELDADEX.RMSPOP.Common
 {
     /// <summary>
     /// Translates forms: a caption that is a text key ("LBL_...", "COL_...", "TXT_...") is replaced
-    /// by the text of that key; any other caption stays as the designer wrote it.
+    /// by the text of that key; any other caption, and the text of edit boxes, stays as it is.
     /// </summary>
     public class rrTranslate
     {
@@ -21,7 +21,9 @@ namespace MELDADEX.RMSPOP.Common
         {
             if (form == null)
                 return;
-            form.Text = TranslateText(form.Text);
+            string l_Text = TranslateText(form.Text);
+            if (l_Text != form.Text)
+                form.Text = l_Text;
             TranslateControls(form.Controls);
         }
 
@@ -32,7 +34,12 @@ namespace MELDADEX.RMSPOP.Common
                 return;
             foreach (Control l_Control in controls)
             {
-                l_Control.Text = TranslateText(l_Control.Text);
+                if (!(l_Control is TextBoxBase))
+                {
+                    string l_Text = TranslateText(l_Control.Text);
+                    if (l_Text != l_Control.Text)
+                        l_Control.Text = l_Text;
+                }
                 if (l_Control.HasChildren)
                     TranslateControls(l_Control.Controls);
             }

@@ -19,6 +19,8 @@ namespace MELDADEX.RMSPOP.DB
         #region Constants
         private const string TBL_HOST = "Configuration";
         private const string EXT_KEY = "ConfigurationModelExt";
+        private const int EXT_APP = 0;
+        private const int EXT_ID = 1;
         #endregion
 
         #region Configuration
@@ -43,6 +45,15 @@ namespace MELDADEX.RMSPOP.DB
                 { "Options3", config.Options3 }, { "Options4", config.Options4 }
             };
             Save(transaction, config.StoreID, l_Values);
+
+            // The store's own row carries its name and address too.
+            Dictionary<string, object> l_Store = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "Name", config.StoreName }, { "Address1", config.StoreAddress1 }, { "Address2", config.StoreAddress2 },
+                { "City", config.StoreCity }, { "State", config.StoreState }, { "Zip", config.StoreZip },
+                { "Country", config.StoreCountry }, { "PhoneNumber", config.StorePhone }, { "FaxNumber", config.StoreFax }
+            };
+            Update(transaction, "Store", l_Store, "ID", config.StoreID);
         }
 
         /// <summary>Saves the password policy.</summary>
@@ -99,7 +110,7 @@ namespace MELDADEX.RMSPOP.DB
                 {
                     List<KeyValuePair<string, string>> l_Own = new List<KeyValuePair<string, string>>();
                     while (l_Rd.Read())
-                        l_Own.Add(new KeyValuePair<string, string>(l_Rd.GetString(0), l_Rd.IsDBNull(1) ? null : l_Rd.GetString(1)));
+                        l_Own.Add(new KeyValuePair<string, string>(Convert.ToString(l_Rd.GetValue(0)), l_Rd.IsDBNull(1) ? null : Convert.ToString(l_Rd.GetValue(1))));
                     l_Rd.Close();
                     foreach (KeyValuePair<string, string> kv in l_Own)
                     {
@@ -121,15 +132,30 @@ namespace MELDADEX.RMSPOP.DB
 
         private static void Save(SqlTransaction transaction, int storeId, Dictionary<string, object> values)
         {
+            HashSet<string> l_Host = Update(transaction, TBL_HOST, values, null, 0);
+            foreach (KeyValuePair<string, object> kv in values)
+            {
+                if (l_Host.Contains(kv.Key))
+                    continue;
+                SaveOwn(transaction, kv.Key, kv.Value);
+            }
+        }
+
+        /// <summary>
+        /// Updates the columns of the host table that it has (all rows, or the row of the key);
+        /// gives back the table's columns.
+        /// </summary>
+        private static HashSet<string> Update(SqlTransaction transaction, string table, Dictionary<string, object> values, string keyColumn, int key)
+        {
             SqlConnection l_Cn = transaction.Connection;
-            HashSet<string> l_Host = Data.GetColumns(l_Cn, transaction, TBL_HOST);
+            HashSet<string> l_Columns = Data.GetColumns(l_Cn, transaction, table);
             StringBuilder l_Set = new StringBuilder();
             using (SqlCommand l_Cmd = new SqlCommand(string.Empty, l_Cn, transaction))
             {
                 int n = 0;
                 foreach (KeyValuePair<string, object> kv in values)
                 {
-                    if (!l_Host.Contains(kv.Key))
+                    if (!l_Columns.Contains(kv.Key))
                         continue;
                     if (l_Set.Length > 0)
                         l_Set.Append(", ");
@@ -139,16 +165,16 @@ namespace MELDADEX.RMSPOP.DB
                 }
                 if (l_Set.Length > 0)
                 {
-                    l_Cmd.CommandText = "UPDATE Configuration SET " + l_Set.ToString();
+                    l_Cmd.CommandText = "UPDATE [" + table + "] SET " + l_Set.ToString();
+                    if (keyColumn != null)
+                    {
+                        l_Cmd.CommandText += " WHERE [" + keyColumn + "] = @Key";
+                        l_Cmd.Parameters.Add("@Key", SqlDbType.Int).Value = key;
+                    }
                     l_Cmd.ExecuteNonQuery();
                 }
             }
-            foreach (KeyValuePair<string, object> kv in values)
-            {
-                if (l_Host.Contains(kv.Key))
-                    continue;
-                SaveOwn(transaction, kv.Key, kv.Value);
-            }
+            return l_Columns;
         }
 
         private static void SaveOwn(SqlTransaction transaction, string name, object value)
@@ -192,21 +218,21 @@ namespace MELDADEX.RMSPOP.DB
         #endregion
 
         #region Extended configuration
-        /// <summary>The extended configuration (central mode, server ...); defaults when none is saved.</summary>
+        /// <summary>
+        /// The extended configuration (central mode, server ...), kept as XML under the data
+        /// layer's key in RR_Config; defaults when none is saved.
+        /// </summary>
         public ConfigurationModelExt GetConfigurationModelExtData()
         {
-            string l_Xml = null;
-            using (SqlConnection l_Cn = new SqlConnection(ConnectionString))
-            {
-                l_Cn.Open();
-                DataRow l_Row = ReadSettings(l_Cn, null);
-                if (l_Row != null)
-                    l_Xml = Data.Str(l_Row, EXT_KEY);
-            }
-            if (string.IsNullOrEmpty(l_Xml))
+            object l_Xml = null;
+            if (DataAccess.TableExists(ConnectionString, "RR_Config"))
+                l_Xml = SqlHelper.ExecuteScalar(ConnectionString, CommandType.Text,
+                    "SELECT Data FROM RR_Config WHERE AppID = @AppID AND ID = @ID",
+                    new SqlParameter("@AppID", SqlDbType.Int) { Value = EXT_APP }, new SqlParameter("@ID", SqlDbType.Int) { Value = EXT_ID });
+            if (l_Xml == null || l_Xml == DBNull.Value || Convert.ToString(l_Xml).Length == 0)
                 return new ConfigurationModelExt();
             XmlSerializer l_Ser = new XmlSerializer(typeof(ConfigurationModelExt));
-            using (StringReader l_Reader = new StringReader(l_Xml))
+            using (StringReader l_Reader = new StringReader(Convert.ToString(l_Xml)))
                 return (ConfigurationModelExt)l_Ser.Deserialize(l_Reader);
         }
 
@@ -217,7 +243,13 @@ namespace MELDADEX.RMSPOP.DB
             StringBuilder l_Xml = new StringBuilder();
             using (StringWriter l_Writer = new StringWriter(l_Xml))
                 l_Ser.Serialize(l_Writer, model ?? new ConfigurationModelExt());
-            SaveOwn(transaction, EXT_KEY, l_Xml.ToString());
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
+                "IF EXISTS (SELECT * FROM RR_Config WHERE AppID = @AppID AND ID = @ID) "
+                + "UPDATE RR_Config SET Data = @Data, LastUpdated = GETDATE() WHERE AppID = @AppID AND ID = @ID "
+                + "ELSE INSERT INTO RR_Config (AppID, ID, Text, Data, LastUpdated) VALUES (@AppID, @ID, @Text, @Data, GETDATE())",
+                new SqlParameter("@AppID", SqlDbType.Int) { Value = EXT_APP }, new SqlParameter("@ID", SqlDbType.Int) { Value = EXT_ID },
+                new SqlParameter("@Text", SqlDbType.NVarChar, 255) { Value = EXT_KEY },
+                new SqlParameter("@Data", SqlDbType.NVarChar, 4000) { Value = l_Xml.ToString() });
         }
 
         /// <summary>Connection string the commands without a connection use.</summary>

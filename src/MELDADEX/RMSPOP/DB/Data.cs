@@ -53,12 +53,17 @@ namespace MELDADEX.RMSPOP.DB
         public static HashSet<string> GetColumns(SqlConnection connection, SqlTransaction transaction, string table)
         {
             HashSet<string> l_Columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            using (SqlCommand l_Cmd = new SqlCommand("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @Table", connection, transaction))
+            using (SqlCommand l_Check = new SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @Table", connection, transaction))
             {
-                l_Cmd.Parameters.Add("@Table", SqlDbType.NVarChar, 128).Value = table;
-                using (SqlDataReader l_Rd = l_Cmd.ExecuteReader())
-                    while (l_Rd.Read())
-                        l_Columns.Add(l_Rd.GetString(0));
+                l_Check.Parameters.Add("@Table", SqlDbType.NVarChar, 128).Value = table;
+                if (Convert.ToInt32(l_Check.ExecuteScalar()) == 0)
+                    return l_Columns;
+            }
+            using (SqlCommand l_Cmd = new SqlCommand("SELECT TOP 0 * FROM [" + table.Replace("]", "]]") + "]", connection, transaction))
+            using (SqlDataReader l_Rd = l_Cmd.ExecuteReader())
+            {
+                for (int i = 0; i < l_Rd.FieldCount; i++)
+                    l_Columns.Add(l_Rd.GetName(i));
             }
             return l_Columns;
         }
