@@ -48,6 +48,14 @@ namespace MELDADEX.POP.BO
                     throw new ValidationException(boText.MSG_OVER_RECEIVED);
             }
 
+            // With serial numbers enabled, an incoming serialized line needs one serial number per
+            // unit; otherwise the card is told (serialNumCountNotEqualToQnt) and nothing is posted.
+            if (BRule.Configuration.EnableSerialNumber && !IsOutgoing(_current.DocType) && !SerialsComplete(lines))
+            {
+                _current.serialNumCountNotEqualToQnt = true;
+                return false;
+            }
+
             bool outgoing = IsOutgoing(_current.DocType);
             int receiptId;
             using (SqlConnection cn = OpenConnection())
@@ -79,6 +87,24 @@ namespace MELDADEX.POP.BO
                 boReceipt rc = BRule.Activator.CreateReceipt();
                 if (rc.Load(receiptId))
                     h(rc);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// True when every serialized line to post has as many serial numbers entered (not yet
+        /// posted) as it receives.
+        /// </summary>
+        private bool SerialsComplete(List<borOrderItemEntry> lines)
+        {
+            using (SqlConnection cn = OpenConnection())
+            {
+                foreach (borOrderItemEntry e in lines.Where(l => l.QtyToReceive > 0 && Convert.ToInt32(l.Row["SerialNumberCount"]) > 0))
+                {
+                    object n = Scalar(cn, null, "SELECT COUNT(*) FROM POD_SerialNumber WHERE OrderEntryID = @E AND ReceiptID = 0", P("@E", e.ID));
+                    if (Convert.ToInt32(n) < e.QtyToReceive)
+                        return false;
+                }
             }
             return true;
         }
@@ -160,6 +186,8 @@ namespace MELDADEX.POP.BO
                     : cost;
                 Exec(trn, "UPDATE Item SET Quantity = Quantity + @Q, Cost = @Cost, LastCost = @Last, LastReceived = @Now, LastUpdated = @Now WHERE ID = @ID",
                     P("@Q", qty), P("@Cost", avg), P("@Last", cost), P("@Now", DateTime.Now), P("@ID", e.EntryID));
+                if (e.NewPrice.HasValue)
+                    Exec(trn, "UPDATE Item SET Price = @P WHERE ID = @ID", P("@P", (decimal)e.NewPrice.Value), P("@ID", e.EntryID));
             }
             Exec(trn, "INSERT INTO POH_ItemMovement (ItemID, Type, Date, TransactionNumber, PONumber, Quantity, SerialNumber, SerialNumber2, " +
                 "SerialNumber3, CashierName, ReasonCode) VALUES (@ItemID, @Type, @Date, 0, @PONumber, @Quantity, '', '', '', @Cashier, '')",
