@@ -55,6 +55,23 @@ namespace POP.Tests.Data
         }
 
         [Fact]
+        public void TheProgramsOwnTablesComeWithTheFirstStart()
+        {
+            SessionRMS session = NewSession("ProgramTables");
+            AppDb db = MELDADEX.POP.BO.BusinessRule.DbAdm;
+
+            Assert.True(DbManagement.Check(session, true, db));
+            foreach (string table in new[] { "POD_Order", "POD_OrderEntry", "POD_Receipt", "POD_Invoice", "POD_ReceiptEntryVw", "POD_InvoiceEntryVw", "POA_Purchaser", "POH_ReqBatch", "RR1042_PurchaseLimit", "RRBB_Sale", "pop_RRBBLookupVw", "pop_RRBBItemsVw", "pop_RRAlias", "RR_Config" })
+                Assert.True(MELDADEX.RMSPOP.DB.DataAccess.TableExists(session.ConnectionString, table), table);
+            SqlHelper.ExecuteNonQuery(session.ConnectionString, CommandType.Text, "INSERT INTO POA_Purchaser (Code, Name) VALUES (@C, @N)", new SqlParameter("@C", "P1"), new SqlParameter("@N", "Pat"));
+
+            Assert.False(DbManagement.Check(session, true, MELDADEX.POP.BO.BusinessRule.DbAdm));
+            Assert.Equal("Pat", SqlHelper.ExecuteScalar(session.ConnectionString, CommandType.Text, "SELECT Name FROM POA_Purchaser WHERE Code = @C", new SqlParameter("@C", "P1")));
+            // The buy-back list (frmBBItemsList) reads its view: empty until a sale is recorded.
+            Assert.Equal(0, SqlHelper.ExecuteDataset(session.ConnectionString, CommandType.Text, "SELECT A.ID, A.Number, A.Date, A.Accountnumber, A.Cashiername, A.Amount FROM pop_RRBBLookupVw A").Tables[0].Rows.Count);
+        }
+
+        [Fact]
         public void AFailingScriptLeavesNothingBehind()
         {
             SessionRMS session = NewSession("BrokenStart");

@@ -13,13 +13,22 @@ namespace MELDADEX.RMS.AddOn
     public class DataAccess
     {
         #region Constants
-        /// <summary>The data layer's own tables; each statement creates its table only where it is missing.</summary>
+        /// <summary>
+        /// The data layer's own tables and the views over the host's sales the program lists; each
+        /// statement creates its object only where it is missing.
+        /// </summary>
         public static readonly string[] OwnTables =
         {
             "IF OBJECT_ID('RR_Application') IS NULL CREATE TABLE [dbo].[RR_Application] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [AppName] [nvarchar](50) NOT NULL DEFAULT (''), [DbVersion] [int] NOT NULL DEFAULT ((0)))",
             "IF OBJECT_ID('RR_Config') IS NULL CREATE TABLE [dbo].[RR_Config] ([AppID] [int] NOT NULL, [ID] [int] NOT NULL, [Text] [nvarchar](255) NOT NULL DEFAULT (''), [Data] [nvarchar](4000) NULL, [LastUpdated] [datetime] NULL, CONSTRAINT [PK_RR_Config] PRIMARY KEY ([AppID], [ID]))",
             "IF OBJECT_ID('POP_Config') IS NULL CREATE TABLE [dbo].[POP_Config] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] [nvarchar](50) NOT NULL, [Value] [nvarchar](4000) NULL)",
-            "IF OBJECT_ID('POP_ItemCreate') IS NULL CREATE TABLE [dbo].[POP_ItemCreate] ([ID] [nvarchar](20) NOT NULL PRIMARY KEY, [Value] [nvarchar](255) NULL, [Data] [nvarchar](4000) NULL)"
+            "IF OBJECT_ID('POP_ItemCreate') IS NULL CREATE TABLE [dbo].[POP_ItemCreate] ([ID] [nvarchar](20) NOT NULL PRIMARY KEY, [Value] [nvarchar](255) NULL, [Data] [nvarchar](4000) NULL)",
+            "IF OBJECT_ID('RRBB_Sale') IS NULL CREATE TABLE [dbo].[RRBB_Sale] ([ID] [int] IDENTITY(1,1) NOT NULL, [TrNo] [int] NOT NULL DEFAULT ((0)), [TrEntry] [int] NOT NULL DEFAULT ((0)), [SerialID] [int] NOT NULL DEFAULT ((0)), CONSTRAINT [PK_RRBB_Sale] PRIMARY KEY CLUSTERED ([ID] ASC))",
+            "IF OBJECT_ID('pop_RRBBItemsVw') IS NULL EXEC('CREATE VIEW pop_RRBBItemsVw AS SELECT ID, ItemLookupCode, Description FROM Item WHERE SerialNumberCount > 0')",
+            "IF OBJECT_ID('pop_RRBBLookupVw') IS NULL EXEC('CREATE VIEW pop_RRBBLookupVw AS SELECT T.TransactionNumber AS ID, CAST(T.TransactionNumber AS nvarchar(20)) AS Number, T.[Time] AS [Date], "
+                + "ISNULL(C.AccountNumber, '''') AS Accountnumber, ISNULL(CA.Name, '''') AS Cashiername, T.Total AS Amount FROM [Transaction] T "
+                + "LEFT JOIN Customer C ON C.ID = T.CustomerID LEFT JOIN Cashier CA ON CA.ID = T.CashierID WHERE T.TransactionNumber IN (SELECT TrNo FROM RRBB_Sale)')",
+            "IF OBJECT_ID('pop_RRAlias') IS NULL EXEC('CREATE VIEW pop_RRAlias AS SELECT ItemID AS ItemId, ID AS AliasID, Alias FROM Alias')"
         };
         #endregion
 
