@@ -546,6 +546,7 @@ namespace MELDADEX.POP
             this.ultraTB.Office2007UICompatibility = false;
             this.ultraTB.Ribbon.Visible = true;
             this.ultraTB.ShowFullMenusDelay = 500;
+            this.ultraTB.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraTB_ToolClick);
 
             this.ultraTMdM.AllowHorizontalTabGroups = false;
             this.ultraTMdM.MdiParent = this;

@@ -127,7 +127,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// Moves to the row above or below with the arrow keys (and Enter) while a cell is edited,
         /// keeping the same column, and edits it again when <paramref name="editNext"/>.
         /// </summary>
-        public static void ActiveCellKeyDown(UltraGrid grid, KeyEventArgs e, bool editNext)
+        public static void ActiveCellKeyDown(UltraGrid grid, KeyEventArgs e, bool editNext = true)
         {
             if (grid == null || e == null || grid.ActiveCell == null) return;
             UltraGridAction l_Action;

@@ -243,12 +243,24 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Loads the rows (first call) and shows them; false when they cannot be loaded.
+        /// Sets the list on <paramref name="table"/> as a lookup dialog for
+        /// <paramref name="lookup"/>.
+        /// </summary>
+        public bool Initialize(rrTable table, ILookupable lookup)
+        {
+            return Initialize(table, lookup != null);
+        }
+
+        /// <summary>
+        /// Loads the rows (first call) and shows them; false when they cannot be loaded. A list
+        /// that asks for its filter first (ShowFilterFirst) asks before its first load.
         /// </summary>
         public bool Open()
         {
             if (!_initialized)
                 return false;
+            if (!_dataReady && _listView.ShowFilterFirst && !_lookupMode)
+                AskFilter();
             return RefreshData(true);
         }
 
@@ -872,16 +884,22 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         protected void AddFilter()
         {
+            if (AskFilter())
+                RefreshData(false);
+        }
+
+        private bool AskFilter()
+        {
             using (frmFilter l_Dlg = new frmFilter())
             {
                 if (!l_Dlg.Init(_listView.Table, _listView.UserFilters, SearchColumn()))
-                    return;
+                    return false;
                 if (l_Dlg.ShowDialog(this) != DialogResult.OK)
-                    return;
+                    return false;
                 _listView.UserFilters = l_Dlg.Filters;
                 _userflt = _listView.UserFilters;
+                return true;
             }
-            RefreshData(false);
         }
 
         /// <summary>
