@@ -72,6 +72,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected DateTime _lastStamp = DateTime.MinValue;
         /// <summary>Whether exports use the column captions as headers.</summary>
         protected bool useHeaderCaptionForExporting = true;
+        /// <summary>The saved layout and settings of the list's grid.</summary>
+        protected GridViewManager _gvm;
 
         private string _formName = string.Empty;
         private bool _initialized;
@@ -138,9 +140,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
             l_Filter.Tools.AddTool("cmbFilter");
             RibbonGroup l_Refresh = RibbonBuilder.AddGroup(ultraTB, "REFRESH", AppResource.LBL_REFRESH);
             RibbonBuilder.AddButton(ultraTB, l_Refresh, "Refresh", AppResource.LBL_REFRESH);
-            RibbonGroup l_Options = RibbonBuilder.AddGroup(ultraTB, "listOptions", "List");
-            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", "Layout").SharedProps.Visible = false;
-            l_Options.Visible = false;
+            RibbonGroup l_Options = RibbonBuilder.AddGroup(ultraTB, "listOptions", AppResource.LBL_LIST_OPTIONS);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", AppResource.FRM_LISTSET);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridPrint", AppResource.ATN_Print);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport1", AppResource.LBL_EXPORT_TO_EXCEL);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport2", AppResource.LBL_EXPORT_TO_PDF);
             RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
             RibbonBuilder.AddButton(ultraTB, l_Exit, "Close", AppResource.CMD_CLOSE);
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);
@@ -229,6 +233,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 _lookupMode = lookup;
                 _listView = new rrTableView(table);
                 _userflt = _listView.UserFilters;
+                _gvm = new GridViewManager(new rrListDataExt(new FormLayoutSettings()), ultraGrid, null, () => InitSortOrder());
                 InitForm();
                 LayoutForm(lookup);
                 ApplySecurity();
@@ -308,6 +313,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
                         }
                         InitSortOrder();
                         DisplayFindLabel();
+                        _gvm.Data.Load(string.IsNullOrEmpty(FormName) ? GetType().FullName : FormName);
+                        if (_gvm.Data.Layout != null)
+                            _gvm.ApplyListLayout();
                         _dataReady = true;
                     }
                     _lastStamp = DateTime.Now;
@@ -853,6 +861,10 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     break;
                 case "CLOSE":
                     Close();
+                    break;
+                default:
+                    _gvm.useHeaderCaptionForExporting = useHeaderCaptionForExporting;
+                    GridMenuManager.ToolbarClicked(_gvm, e);
                     break;
             }
         }

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.APP.Resources;
+using PerpetuumSoft.Reporting.Export.PDF;
+using PerpetuumSoft.Reporting.Rendering;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// Exports and prints the rows of a grid as the user sees them (visible columns, their
+    /// captions or keys as headers): to an Excel file, to a PDF file, or to the printer.
+    /// </summary>
+    public static class GridExtension
+    {
+        #region Constants
+        // Pages in 1/300 inch, A4 landscape.
+        private const double PAGE_WIDTH = 3508;
+        private const double PAGE_HEIGHT = 2480;
+        private const double MARGIN = 150;
+        private const double ROW_HEIGHT = 55;
+        #endregion
+
+        #region Table
+        private class GridTable
+        {
+            public readonly List<string> Headers = new List<string>();
+            public readonly List<int> Widths = new List<int>();
+            public readonly List<string[]> Rows = new List<string[]>();
+        }
+
+        private static GridTable Read(UltraGrid grid, bool useHeaderCaption)
+        {
+            GridTable l_Table = new GridTable();
+            if (grid == null || grid.DisplayLayout.Bands.Count == 0) return l_Table;
+            List<UltraGridColumn> l_Cols = new List<UltraGridColumn>();
+            foreach (UltraGridColumn l_Col in grid.DisplayLayout.Bands[0].Columns)
+            {
+                if (l_Col.Hidden) continue;
+                l_Cols.Add(l_Col);
+                l_Table.Headers.Add(useHeaderCaption && !string.IsNullOrEmpty(l_Col.Header.Caption) ? l_Col.Header.Caption : l_Col.Key);
+                l_Table.Widths.Add(Math.Max(l_Col.Width, 20));
+            }
+            foreach (UltraGridRow l_Row in grid.Rows)
+            {
+                if (l_Row.Hidden) continue;
+                string[] l_Values = new string[l_Cols.Count];
+                for (int i = 0; i < l_Cols.Count; i++)
+                    l_Values[i] = l_Row.Cells[l_Cols[i].Key].Text;
+                l_Table.Rows.Add(l_Values);
+            }
+            return l_Table;
+        }
+
+        private static string AskFile(string filter, string extension)
+        {
+            using (SaveFileDialog l_Dlg = new SaveFileDialog())
+            {
+                l_Dlg.Filter = filter;
+                l_Dlg.DefaultExt = extension;
+                l_Dlg.AddExtension = true;
+                return l_Dlg.ShowDialog() == DialogResult.OK ? l_Dlg.FileName : null;
+            }
+        }
+        #endregion
+
+        #region Excel
+        /// <summary>
+        /// Asks for a file and writes the grid's rows to it as an Excel workbook (XML
+        /// spreadsheet).
+        /// </summary>
+        public static void ExportExcel(UltraGrid grid, bool useHeaderCaption)
+        {
+            string l_File = AskFile("Excel (*.xls)|*.xls", "xls");
+            if (l_File != null)
+                WriteExcel(grid, useHeaderCaption, l_File);
+        }
+
+        /// <summary>
+        /// Writes the grid's rows to <paramref name="fileName"/> as an XML spreadsheet.
+        /// </summary>
+        public static void WriteExcel(UltraGrid grid, bool useHeaderCaption, string fileName)
+        {
+            GridTable l_Table = Read(grid, useHeaderCaption);
+            StringBuilder l_Xml = new StringBuilder();
+            l_Xml.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
+            l_Xml.AppendLine("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">");
+            l_Xml.AppendLine("<Worksheet ss:Name=\"Sheet1\"><Table>");
+            AppendRow(l_Xml, l_Table.Headers.ToArray());
+            foreach (string[] l_Row in l_Table.Rows)
+                AppendRow(l_Xml, l_Row);
+            l_Xml.AppendLine("</Table></Worksheet></Workbook>");
+            File.WriteAllText(fileName, l_Xml.ToString(), Encoding.UTF8);
+        }
+
+        private static void AppendRow(StringBuilder xml, string[] values)
+        {
+            xml.Append("<Row>");
+            foreach (string l_Value in values)
+                xml.Append("<Cell><Data ss:Type=\"String\">").Append(SecurityElement.Escape(l_Value ?? string.Empty)).Append("</Data></Cell>");
+            xml.AppendLine("</Row>");
+        }
+        #endregion
+
+        #region PDF
+        /// <summary>
+        /// Asks for a file and writes the grid's rows to it as a PDF table.
+        /// </summary>
+        public static void ExportPDF(UltraGrid grid, bool useHeaderCaption)
+        {
+            string l_File = AskFile("PDF (*.pdf)|*.pdf", "pdf");
+            if (l_File != null)
+                WritePdf(grid, useHeaderCaption, l_File);
+        }
+
+        /// <summary>
+        /// Writes the grid's rows to <paramref name="fileName"/> as a PDF table, pages in A4
+        /// landscape.
+        /// </summary>
+        public static void WritePdf(UltraGrid grid, bool useHeaderCaption, string fileName)
+        {
+            GridTable l_Table = Read(grid, useHeaderCaption);
+            RenderedDocument l_Doc = new RenderedDocument { Title = grid == null ? string.Empty : grid.Text };
+            int l_Total = 0;
+            foreach (int w in l_Table.Widths) l_Total += w;
+            double l_Scale = l_Total == 0 ? 1 : (PAGE_WIDTH - 2 * MARGIN) / l_Total;
+            // The fonts stay with the rendered text until the export has drawn it.
+            Font l_Font = new Font(FontFamily.GenericSansSerif, 8f);
+            Font l_Bold = new Font(FontFamily.GenericSansSerif, 8f, FontStyle.Bold);
+            int l_Index = 0;
+            do
+            {
+                RenderedPage l_Page = new RenderedPage { Width = PAGE_WIDTH, Height = PAGE_HEIGHT };
+                l_Doc.Pages.Add(l_Page);
+                double l_Y = MARGIN;
+                AddRow(l_Page, l_Table.Headers.ToArray(), l_Table.Widths, l_Scale, l_Y, l_Bold);
+                l_Y += ROW_HEIGHT;
+                while (l_Index < l_Table.Rows.Count && l_Y + ROW_HEIGHT <= PAGE_HEIGHT - MARGIN)
+                {
+                    AddRow(l_Page, l_Table.Rows[l_Index], l_Table.Widths, l_Scale, l_Y, l_Font);
+                    l_Y += ROW_HEIGHT;
+                    l_Index++;
+                }
+            }
+            while (l_Index < l_Table.Rows.Count);
+            new PdfExportFilter().Export(l_Doc, fileName);
+        }
+
+        private static void AddRow(RenderedPage page, string[] values, List<int> widths, double scale, double y, Font font)
+        {
+            double l_X = MARGIN;
+            for (int i = 0; i < values.Length; i++)
+            {
+                double l_Width = widths[i] * scale;
+                page.Items.Add(new RenderedText { X = l_X, Y = y, Width = l_Width, Height = ROW_HEIGHT, Text = values[i], Font = font, Color = Color.Black, Align = ContentAlignment.MiddleLeft, Border = true });
+                l_X += l_Width;
+            }
+        }
+        #endregion
+
+        #region Print
+        /// <summary>
+        /// Prints the grid's rows (through the print preview).
+        /// </summary>
+        public static void Print(UltraGrid grid, bool useHeaderCaption)
+        {
+            GridTable l_Table = Read(grid, useHeaderCaption);
+            int l_Next = 0;
+            using (PrintDocument l_Print = new PrintDocument())
+            using (PrintPreviewDialog l_Preview = new PrintPreviewDialog())
+            using (Font l_Font = new Font(FontFamily.GenericSansSerif, 8f))
+            {
+                l_Print.DefaultPageSettings.Landscape = true;
+                l_Print.BeginPrint += (s, e) => l_Next = 0;
+                l_Print.PrintPage += (s, e) => l_Next = PrintPage(e, l_Table, l_Next, l_Font);
+                l_Preview.Document = l_Print;
+                l_Preview.Text = AppResource.ATN_Print;
+                l_Preview.ShowDialog(grid == null ? null : grid.FindForm());
+            }
+        }
+
+        private static int PrintPage(PrintPageEventArgs e, GridTable table, int first, Font font)
+        {
+            Rectangle l_Area = e.MarginBounds;
+            int l_Total = 0;
+            foreach (int w in table.Widths) l_Total += w;
+            float l_Scale = l_Total == 0 ? 1f : (float)l_Area.Width / l_Total;
+            float l_Height = font.GetHeight(e.Graphics) + 4;
+            float l_Y = l_Area.Top;
+            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, l_Scale, l_Area.Left, l_Y, l_Height, font);
+            l_Y += l_Height;
+            int l_Row = first;
+            while (l_Row < table.Rows.Count && l_Y + l_Height <= l_Area.Bottom)
+            {
+                DrawRow(e.Graphics, table.Rows[l_Row], table.Widths, l_Scale, l_Area.Left, l_Y, l_Height, font);
+                l_Y += l_Height;
+                l_Row++;
+            }
+            e.HasMorePages = l_Row < table.Rows.Count;
+            return l_Row;
+        }
+
+        private static void DrawRow(Graphics g, string[] values, List<int> widths, float scale, float x, float y, float height, Font font)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                RectangleF l_Cell = new RectangleF(x, y, widths[i] * scale, height);
+                g.DrawString(values[i] ?? string.Empty, font, Brushes.Black, l_Cell);
+                x += l_Cell.Width;
+            }
+        }
+        #endregion
+    }
+}
