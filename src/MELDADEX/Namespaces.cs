@@ -88,6 +88,7 @@ namespace MELDADEX.POP.Forms.SystemUI { }
 namespace MELDADEX.POP.Forms.SystemUI.RadioButton { }
 namespace MELDADEX.POP.Merchandise { }
 namespace MELDADEX.POP.RP.Objects { }
+namespace MELDADEX.POP.RP.Report.PO { }
 namespace MELDADEX.POP.ServiceClients { }
 namespace MELDADEX.POP.Shared { }
 namespace MELDADEX.RMS.AddOn.AddOnData { }
@@ -103,6 +104,7 @@ namespace MELDADEX.RMS.DB.Shared { }
 namespace MELDADEX.RMS.DB.Util { }
 namespace MELDADEX.RMS.RV { }
 namespace MELDADEX.RMSPOP.BO { }
+namespace MELDADEX.RMSPOP.Common.BusinessObjects { }
 namespace MELDADEX.RMSPOP.Common.Constants { }
 namespace MELDADEX.RMSPOP.Common.Objects { }
 namespace MELDADEX.RMSPOP.Common.Preloader { }
