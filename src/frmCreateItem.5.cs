@@ -38,7 +38,7 @@ using MELDADEX.RMSPOP.DB.Extensions;
 using Object = System.Object;
 using MELDADEX.Framework.License.LicenseSpring;
 using MELDADEX.APP.Core.Shared;
-using Global = MELDADEX.POP.FormData.Global;
+using Global = MELDADEX.POP.Global;
 using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 
