@@ -2,6 +2,23 @@ namespace MELDADEX.RMSPOP.DB
 {
     public partial class TableSchema
     {
+        #region Options
+        /// <summary>Item types, by value.</summary>
+        public const string OPT_ITEM_TYPE = "0;Standard|1;Serialized|2;Matrix|3;Kit|4;Lot Matrix|5;Gasoline|6;Weighed|7;Non-inventory|8;Assembly|9;Voucher|10;Lot|11;Class|12;Combo|13;Movie|14;Open Tare|15;Preset Tare|16;Percent of Sales";
+        /// <summary>Order types, by value.</summary>
+        public const string OPT_ORDER_TYPE = "0;Purchase Order|1;Transfer In|2;Transfer Out|3;Return|4;Lot Matrix|5;Stock Transfer|6;Transfer at Regular Price|7;Request|8;Invoice|9;Ticket|10;Write-off Ticket|11;Buy Back|12;Credit Memo|13;Warehouse|14;Recurring Order|15;At Recurring Order";
+        /// <summary>Order statuses, by value; the last entry captions the history.</summary>
+        public const string OPT_ORDER_STATUS = "0;Open|1;Released|2;Complete|3;Shipped|4;Void|5;History";
+        /// <summary>Receipt types, by value.</summary>
+        public const string OPT_RECEIPT_TYPE = "0;Receipt|1;Shipment";
+        /// <summary>Invoice types, by value.</summary>
+        public const string OPT_INVOICE_TYPE = "0;Invoice|1;Credit Note";
+        /// <summary>Invoice statuses, by value.</summary>
+        public const string OPT_INVOICE_STATUS = "0;New|1;Posted";
+        /// <summary>Matrix class types, by value.</summary>
+        public const string OPT_CLASS_TYPE = "0;Matrix|1;Assembly|2;Lot Matrix";
+        #endregion
+
         /// <summary>
         /// The definitions: each list's source table, key and filter columns. Columns of the main
         /// table are read on its alias A; the others name the joined table they come from.
@@ -130,7 +147,6 @@ namespace MELDADEX.RMSPOP.DB
             rrTable treceiptentry = Table("receiptentry", "POD_ReceiptEntryVw", "ID");
             treceiptentry.AddColumn(new rrTableColumn("ID", "ID", rrTableColumnType.Integer));
             treceiptentry.AddColumn(new rrTableColumn("ReceiptID", "Receipt", rrTableColumnType.Integer));
-            treceiptentry.AddColumn(new rrTableColumn("ReceiptEntryID", "Receipt Entry", rrTableColumnType.Integer, "A", "ID", 0, null));
             treceiptentry.AddColumn(new rrTableColumn("OrderID", "Order", rrTableColumnType.Integer));
             treceiptentry.AddColumn(new rrTableColumn("Number", "Number", rrTableColumnType.rrStringType));
             treceiptentry.AddColumn(new rrTableColumn("OrderDate", "Order Date", rrTableColumnType.rrDateType));
@@ -145,7 +161,7 @@ namespace MELDADEX.RMSPOP.DB
             treceiptentry.AddColumn(new rrTableColumn("Quantity", "Quantity", rrTableColumnType.ptNegative));
             treceiptentry.AddColumn(new rrTableColumn("QtyInvoiced", "Quantity Invoiced", rrTableColumnType.ptNegative));
             treceiptentry.AddColumn(new rrTableColumn("UnitCost", "Unit Cost", rrTableColumnType.ptNegative));
-            treceiptentry.AddColumn(new rrTableColumn("SupplierID", "Supplier", rrTableColumnType.Integer));
+            treceiptentry.AddColumn(new rrTableColumn("SupplierID", "Supplier", rrTableColumnType.Integer, string.Empty, "(SELECT R.SupplierID FROM POD_Receipt R WHERE R.ID = A.ReceiptID)", 0, null));
             treceiptentry.AddColumn(new rrTableColumn("DocType", "Type", rrTableColumnType.Integer));
             treceiptentry.AddColumn(new rrTableColumn("Status", "Status", rrTableColumnType.Integer));
             treceiptentry.AddColumn(new rrTableColumn("EntryType", "Entry Type", rrTableColumnType.Integer));
@@ -179,7 +195,8 @@ namespace MELDADEX.RMSPOP.DB
             tinvoiceentry.AddColumn(new rrTableColumn("Description", "Description", rrTableColumnType.rrStringType));
             tinvoiceentry.AddColumn(new rrTableColumn("Quantity", "Quantity", rrTableColumnType.ptNegative));
             tinvoiceentry.AddColumn(new rrTableColumn("UnitCost", "Unit Cost", rrTableColumnType.ptNegative));
-            tinvoiceentry.AddColumn(new rrTableColumn("SupplierID", "Supplier", rrTableColumnType.Integer));
+            tinvoiceentry.AddColumn(new rrTableColumn("SupplierID", "Supplier", rrTableColumnType.Integer, string.Empty, "(SELECT I.SupplierID FROM POD_Invoice I WHERE I.ID = A.InvoiceID)", 0, null));
+            tinvoiceentry.AddColumn(new rrTableColumn("ReceiptEntryID", "Receipt Entry", rrTableColumnType.Integer, string.Empty, "(SELECT E.ReceiptEntryID FROM POD_InvoiceEntry E WHERE E.ID = A.ID)", 0, null));
             tinvoiceentry.AddColumn(new rrTableColumn("EntryType", "Entry Type", rrTableColumnType.Integer));
 
             rrTable tPurchaser = Table("Purchaser", "POA_Purchaser", "ID");
@@ -498,6 +515,19 @@ namespace MELDADEX.RMSPOP.DB
             tPSAUTHTRANSACTION.AddColumn(new rrTableColumn("ID", "ID", rrTableColumnType.Integer));
             tPSAUTHTRANSACTION.AddColumn(new rrTableColumn("Code", "Code", rrTableColumnType.rrStringType));
             tPSAUTHTRANSACTION.AddColumn(new rrTableColumn("Description", "Description", rrTableColumnType.rrStringType));
+
+            // Coded columns carry their option lists ("value;text" pairs, one per value from 0),
+            // which the lists show and use as the captions of their filters.
+            foreach (rrTable l_Items in new[] { tItem, tItemList, tItemForLabelWizard, tadvitemupdwzd })
+                l_Items["ItemType"].Param = OPT_ITEM_TYPE;
+            tOrder["DocType"].Param = OPT_ORDER_TYPE;
+            tOrder["Status"].Param = OPT_ORDER_STATUS;
+            tReceipt["DocType"].Param = OPT_RECEIPT_TYPE;
+            treceiptentry["DocType"].Param = OPT_RECEIPT_TYPE;
+            tInvoice["DocType"].Param = OPT_INVOICE_TYPE;
+            tInvoice["Status"].Param = OPT_INVOICE_STATUS;
+            tinvoiceentry["DocType"].Param = OPT_INVOICE_TYPE;
+            tMatrix["ClassType"].Param = OPT_CLASS_TYPE;
         }
     }
 }
