@@ -10,6 +10,7 @@ using MELDADEX.APP.DB;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
 using MELDADEX.POP.Properties;
+using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms;
 
 namespace MELDADEX.POP.FormOther
