@@ -262,8 +262,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
             object l_Value = ConvertTo(p_Value, p_Column.Property.PropertyType, ListObject is DataRowView);
             DataRowView l_View = ListObject as DataRowView;
-            if (l_View != null && !l_View.IsNew && !l_View.IsEdit && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
+            if (l_View != null && !l_View.IsNew && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
             {
+                if (l_View.IsEdit)
+                {
+                    // a pending edit (the currency manager begins one on its current row) is
+                    // committed first, so the table sees this value too
+                    l_View.EndEdit();
+                }
                 // written to the row at once (not as a pending edit), so the table and its views see it
                 l_View.Row[p_Column.Property.Name] = l_Value;
             }
