@@ -18,8 +18,9 @@ namespace MELDADEX.POP.RP
             AddColumn("Reference", "O.Reference", "Reference", typeof(string));
             AddColumn("Amount", "(SELECT SUM(E.Quantity * E.Price) FROM POD_OrderEntry E WHERE E.OrderID = O.ID)", "Amount", typeof(decimal));
             AddColumn("ID", "O.ID", "ID", typeof(int)).Printed = false;
+            SetLink("ORDER", "Number", "ID");
             AddParameter("@DateFrom", "Order date from", typeof(DateTime), "O.OrderDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate <= @DateTo", null);
+            AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -89,8 +90,10 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierCode", "S.Code", "Supplier", typeof(string));
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "R.Reference", "Reference", typeof(string));
+            AddColumn("ID", "R.ID", "ID", typeof(int)).Printed = false;
+            SetLink("RECEIPT", "Number", "ID");
             AddParameter("@DateFrom", "Posted from", typeof(DateTime), "R.DatePosted >= @DateFrom", null);
-            AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted <= @DateTo", null);
+            AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -122,7 +125,7 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "N.Reference", "Reference", typeof(string));
             AddParameter("@DateFrom", "Invoice date from", typeof(DateTime), "N.SupplierInvDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Invoice date to", typeof(DateTime), "N.SupplierInvDate <= @DateTo", null);
+            AddParameter("@DateTo", "Invoice date to", typeof(DateTime), "N.SupplierInvDate < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
         }
 
@@ -154,6 +157,8 @@ namespace MELDADEX.POP.RP
             AddColumn("City", "S.City", "City", typeof(string));
             AddColumn("PhoneNumber", "S.PhoneNumber", "Phone", typeof(string));
             AddColumn("EmailAddress", "S.EmailAddress", "E-mail", typeof(string));
+            AddColumn("ID", "S.ID", "ID", typeof(int)).Printed = false;
+            SetLink("SUPPLIER", "Code", "ID");
             AddParameter("@Code", "Code starts with", typeof(string), "S.Code LIKE @Code + '%'", null);
         }
 
@@ -220,7 +225,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Quantity", "A.Quantity", "Quantity", typeof(double));
             AddColumn("CashierName", "A.CashierName", "Cashier", typeof(string));
             AddParameter("@DateFrom", "Date from", typeof(DateTime), "A.[Date] >= @DateFrom", null);
-            AddParameter("@DateTo", "Date to", typeof(DateTime), "A.[Date] <= @DateTo", null);
+            AddParameter("@DateTo", "Date to", typeof(DateTime), "A.[Date] < DATEADD(dd, 1, @DateTo)", null);
             AddParameter("@Item", "Item lookup code", typeof(string), "I.ItemLookupCode = @Item", null);
         }
 
@@ -255,7 +260,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Tax", "B.Tax", "Tax", typeof(decimal));
             AddColumn("ClosingTotal", "B.ClosingTotal", "Closing total", typeof(decimal));
             AddParameter("@DateFrom", "Opened from", typeof(DateTime), "B.OpeningTime >= @DateFrom", null);
-            AddParameter("@DateTo", "Opened to", typeof(DateTime), "B.OpeningTime <= @DateTo", null);
+            AddParameter("@DateTo", "Opened to", typeof(DateTime), "B.OpeningTime < DATEADD(dd, 1, @DateTo)", null);
         }
 
         /// <inheritdoc/>
