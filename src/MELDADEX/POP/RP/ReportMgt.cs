@@ -152,7 +152,7 @@ namespace MELDADEX.POP.RP
         public void PrintOut(string templateName, DataSet storage, object param, BusinessRule brule)
         {
             FileReportSlot l_Slot = PrepareDocument(templateName, storage);
-            Send(l_Slot, templateName, null);
+            Send(l_Slot, templateName);
         }
 
         /// <summary>
@@ -229,8 +229,18 @@ namespace MELDADEX.POP.RP
                 l_Sources["DataSource1"] = l_Report.Data;
             }
             l_Sources["StoreInfo"] = StoreInfo();
-            FileReportSlot l_Run = CreateSlot(fileName, l_Sources);
-            Send(l_Run, Path.GetFileNameWithoutExtension(fileName), l_Doc);
+            // The connection settings go into a copy of the template, never into the user's file.
+            string l_Copy = Path.Combine(Path.GetTempPath(), "POP_" + Guid.NewGuid().ToString("N") + ".rst");
+            l_Slot.FilePath = l_Copy;
+            l_Slot.SaveReport(l_Doc);
+            try
+            {
+                Send(CreateSlot(l_Copy, l_Sources), Path.GetFileNameWithoutExtension(fileName));
+            }
+            finally
+            {
+                File.Delete(l_Copy);
+            }
         }
 
         /// <summary>
@@ -272,19 +282,29 @@ namespace MELDADEX.POP.RP
 
         /// <summary>
         /// Renders a slot and sends it to the output: the preview window, a PDF opened in the
-        /// viewer, or a PDF file in OutputFolder.
+        /// viewer, or a file (in the main window the user names it; else a PDF in OutputFolder).
         /// </summary>
         /// <param name="slot">The slot to render.</param>
         /// <param name="title">Title; it names the PDF file.</param>
-        /// <param name="document">The template already loaded and adjusted, or null to read the file.</param>
-        public void Send(FileReportSlot slot, string title, Document document)
+        /// <param name="linkOf">Turns a text of the report into a link to a record ("ORDER:12"), or null.</param>
+        public void Send(FileReportSlot slot, string title, Func<string, string> linkOf = null)
         {
-            if (document != null) slot.SaveReport(document);
             LastOutputFile = null;
             switch (Output)
             {
                 case ReportEngineOutput.Preview:
-                    slot.ShowPreview();
+                    if (linkOf == null)
+                        slot.ShowPreview();
+                    else
+                    {
+                        // The program's own viewer: a double-click on a linked text opens its record.
+                        using (MELDADEX.RMSPOP.Forms.frmReport l_View = new MELDADEX.RMSPOP.Forms.frmReport(slot, linkOf, l => FollowHyperLink(l)))
+                        {
+                            l_View.Text = title;
+                            l_View.RRRefresh();
+                            l_View.ShowDialog(_mdi == null ? null : _mdi.Form);
+                        }
+                    }
                     break;
                 case ReportEngineOutput.PdfViewer:
                     string l_Temp = Path.Combine(Path.GetTempPath(), FileName(title) + ".pdf");
@@ -302,6 +322,18 @@ namespace MELDADEX.POP.RP
                 default:
                     if (!Directory.Exists(OutputFolder)) Directory.CreateDirectory(OutputFolder);
                     string l_File = Path.Combine(OutputFolder, FileName(title) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf");
+                    if (_mdi != null)
+                    {
+                        // In the main window the user names the file (PDF, or CSV for the rows).
+                        using (System.Windows.Forms.SaveFileDialog l_Dialog = new System.Windows.Forms.SaveFileDialog())
+                        {
+                            l_Dialog.Filter = "PDF files (*.pdf)|*.pdf|CSV files (*.csv)|*.csv";
+                            l_Dialog.InitialDirectory = OutputFolder;
+                            l_Dialog.FileName = Path.GetFileName(l_File);
+                            if (l_Dialog.ShowDialog(_mdi.Form) != System.Windows.Forms.DialogResult.OK) return;
+                            l_File = l_Dialog.FileName;
+                        }
+                    }
                     slot.Export(l_File);
                     LastOutputFile = l_File;
                     break;
