@@ -30,7 +30,7 @@ namespace MELDADEX.Reports.Core
             get
             {
                 if (string.IsNullOrEmpty(_fieldNameAlias))
-                    return Regex.Replace(Title ?? FieldName ?? string.Empty, "[^A-Za-z0-9_]", "_");
+                    return (Title ?? FieldName).ToFormattedSqlColumnTitle();
                 return _fieldNameAlias;
             }
             set { _fieldNameAlias = value; }
