@@ -76,15 +76,16 @@ namespace MELDADEX.RMSPOP.Forms
         /// Creates one of the program's tables that the record objects add (item profiles, matrix
         /// dimensions) where the database does not have it yet.
         /// </summary>
-        internal static void Ensure(string table, string columns)
+        internal static void Ensure(string table, string columns, SqlTransaction trn = null)
         {
             string l_Key = ConnectionString + "|" + table;
             lock (_ensured)
             {
                 if (_ensured.Contains(l_Key))
                     return;
-                Execute(null, "IF OBJECT_ID('" + table + "') IS NULL CREATE TABLE [dbo].[" + table + "] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, " + columns + ")");
-                _ensured.Add(l_Key);
+                Execute(trn, "IF OBJECT_ID('" + table + "') IS NULL CREATE TABLE [dbo].[" + table + "] ([ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, " + columns + ")");
+                if (trn == null)
+                    _ensured.Add(l_Key);
             }
         }
 
