@@ -195,7 +195,7 @@ namespace MELDADEX.POP
             if (ActivateForm(parent, "ITEM12")) return;
 
             // Item drill-downs from this list are handled by DrillDownHelper.ShowItemDrillDown.
-            frmItemList fList = new frmItemList(new Action<object, ActionType, Dictionary<string, string>>(FormData.DrillDownHelper.ShowItemDrillDown), false, false);
+            frmItemList fList = new frmItemList(new Action<object, ActionType, Dictionary<string, string>>(FormDlg.DrillDownHelper.ShowItemDrillDown), false, false);
 
             if (fList.Initialize(GlobalRMS.TableSchema["Item"], false))
                 if (fList.Open())
@@ -553,8 +553,8 @@ namespace MELDADEX.POP
         {
             // The report type is set from the key before the same key is triggered with the
             // filter.
-            MELDADEX.POP.FormData.DrillDownHelper.SRSession.ReportTrigger.SetReportType(ReportKey);
-            MELDADEX.POP.FormData.DrillDownHelper.SRSession.ReportTrigger.TriggerReport(ReportKey, filterExpression);
+            MELDADEX.POP.FormDlg.DrillDownHelper.SRSession.ReportTrigger.SetReportType(ReportKey);
+            MELDADEX.POP.FormDlg.DrillDownHelper.SRSession.ReportTrigger.TriggerReport(ReportKey, filterExpression);
         }
 
         #region Configuration

@@ -30,7 +30,7 @@ using MELDADEX.POP.BO;
 using MELDADEX.APP.Resources;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Forms.Helper;
-using MELDADEX.POP.FormData;
+using MELDADEX.POP.FormDlg;
 using MELDADEX.RMSPOP.Forms.Common;
 using MELDADEX.APP.Admin.BR;
 using MELDADEX.POP.Common;
@@ -38,7 +38,7 @@ using MELDADEX.RMSPOP.DB.Extensions;
 using Object = System.Object;
 using MELDADEX.Framework.License.LicenseSpring;
 using MELDADEX.APP.Core.Shared;
-using Global = MELDADEX.POP.FormData.Global;
+using Global = MELDADEX.POP.Global;
 using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;
 

@@ -531,7 +531,7 @@ namespace MELDADEX.POP
                     filterDic.Add("Discription;Discription", strDescription);
                     filterDic.Add("Qty;Quantity", "1");
 
-                    FormData.DrillDownHelper.ShowItemDrillDown(new object[] { itemModel.Current, false }, ActionType.OpenLabelWizard, filterDic);
+                    FormDlg.DrillDownHelper.ShowItemDrillDown(new object[] { itemModel.Current, false }, ActionType.OpenLabelWizard, filterDic);
                     break;
                 default:
                     base.ToolbarClicked(e);

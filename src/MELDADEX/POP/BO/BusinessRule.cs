@@ -75,6 +75,7 @@ namespace MELDADEX.POP.BO
             _docMngt = new boDocMngt(this);
             _jobMngt = new boJobMngt(this);
             _dbRms = new DbRms(session);
+            Current = this;
         }
 
         #region Properties

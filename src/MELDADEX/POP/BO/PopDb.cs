@@ -16,7 +16,7 @@ namespace MELDADEX.POP.BO
         {
             AppDb db = new AppDb(BusinessRule.Const.REG_APP_NAME, APP_VERSION);
             int n = 0;
-            foreach (string script in InstallScripts)
+            foreach (string script in InstallScripts.Concat(WorksheetScripts))
                 db.AddInstall("POP install " + (++n), script);
             return db;
         }
