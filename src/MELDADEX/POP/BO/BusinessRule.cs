@@ -77,6 +77,7 @@ namespace MELDADEX.POP.BO
             _jobMngt = new boJobMngt(this);
             _dbRms = new DbRms(session);
             _dbRul = new DbRul(session);
+            Current = this;
         }
 
         #region Properties
