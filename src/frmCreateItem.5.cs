@@ -30,7 +30,7 @@ using MELDADEX.POP.BO;
 using MELDADEX.APP.Resources;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Forms.Helper;
-using MELDADEX.POP.FormData;
+using MELDADEX.POP.FormDlg;
 using MELDADEX.RMSPOP.Forms.Common;
 using MELDADEX.APP.Admin.BR;
 using MELDADEX.POP.Common;
