@@ -23,6 +23,7 @@ using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.CommonEvents;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using MELDADEX.RMSPOP.Forms.Base;

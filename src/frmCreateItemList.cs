@@ -13,6 +13,7 @@ using System.Linq;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinMaskedEdit;
 

@@ -11,6 +11,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;

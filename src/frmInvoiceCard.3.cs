@@ -13,6 +13,7 @@ using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
 using MELDADEX.POP.BO;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using FormHelper = MELDADEX.RMSPOP.Forms.FormHelper;
 using ValidationException = MELDADEX.RMSPOP.Common.ValidationException;

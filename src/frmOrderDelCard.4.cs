@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using MELDADEX.RMSPOP.Forms.Base;

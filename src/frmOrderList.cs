@@ -6,6 +6,7 @@ using PerpetuumSoft.Reporting.Components;
 using PerpetuumSoft.Reporting.DOM;
 using SelneRia.POS.Receipt;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 
 using MELDADEX.APP.Admin.Core;

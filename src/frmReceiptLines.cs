@@ -13,6 +13,7 @@ namespace MELDADEX.POP
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using Infragistics.Win.UltraWinMaskedEdit;
     using Infragistics.Win.UltraWinToolbars;
 

@@ -2,6 +2,7 @@ namespace MELDADEX.POP
 {
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using Infragistics.Win.UltraWinToolbars;
     using MELDADEX.APP.Core.Shared.Contracts;
     using MELDADEX.APP.Forms;

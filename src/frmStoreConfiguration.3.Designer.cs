@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win;
+using Appearance = Infragistics.Win.Appearance;
 using Infragistics.Win.UltraWinEditors;
 
 namespace MELDADEX.POP

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms.Base;

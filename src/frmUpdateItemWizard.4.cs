@@ -7,6 +7,7 @@ using MELDADEX.POP.RP;
 using MELDADEX.POP.DB;
 using MELDADEX.POP.BO;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;
 using MELDADEX.APP.Resources;
