@@ -64,9 +64,6 @@ namespace MELDADEX.POP
         {
             get { return _userSet; }
         }
-
-        /// <summary>Whether the database can show the stock GM % and GM $ (GMROI).</summary>
-        public bool GMROIViewable { get; set; }
         #endregion
 
         #region Methods

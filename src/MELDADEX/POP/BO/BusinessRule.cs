@@ -187,6 +187,7 @@ namespace MELDADEX.POP.BO
         private void SetUser(CashierModel c)
         {
             _login.SetUser(c);
+            ((SessionRMS)_session).UserID = c.ID;
             AccessManager = new ContextAccessManagerRms(c);
         }
 

@@ -105,7 +105,7 @@ namespace MELDADEX.POP.BO
         {
             ColumnChangeEventHandler h = ColumnChanged;
             if (h != null && column != null)
-                h(this, new boColumnChangeEventArgs(column.Table, column, row));
+                h(this, new boColumnChangeEventArgs(column.Table.TableName, column.ColumnName, row));
         }
 
         /// <summary>

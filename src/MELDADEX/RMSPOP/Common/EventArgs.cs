@@ -77,26 +77,26 @@ namespace MELDADEX.RMSPOP.Common
     /// <summary>A column of a business object's table changed.</summary>
     public class boColumnChangeEventArgs : EventArgs
     {
-        private readonly DataTable _table;
-        private readonly DataColumn _column;
+        private readonly string _table;
+        private readonly string _column;
         private readonly DataRow _row;
 
-        /// <summary>The change of a column in a row of a table.</summary>
-        public boColumnChangeEventArgs(DataTable table, DataColumn column, DataRow row)
+        /// <summary>The change of a column (by name) in a row of a table (by name).</summary>
+        public boColumnChangeEventArgs(string table, string column, DataRow row)
         {
             _table = table;
             _column = column;
             _row = row;
         }
 
-        /// <summary>The table the change happened in.</summary>
-        public DataTable Table
+        /// <summary>The name of the table the change happened in.</summary>
+        public string Table
         {
             get { return _table; }
         }
 
-        /// <summary>The column that changed.</summary>
-        public DataColumn Column
+        /// <summary>The name of the column that changed.</summary>
+        public string Column
         {
             get { return _column; }
         }

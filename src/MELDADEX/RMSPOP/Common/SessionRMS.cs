@@ -63,6 +63,12 @@ namespace MELDADEX.RMSPOP.Common
         {
             get { return _translate; }
         }
+
+        /// <summary>The ID of the cashier signed on (0 before the logon, or for a utility run).</summary>
+        public int UserID { get; set; }
+
+        /// <summary>Whether the database can show the stock GM % and GM $ (GMROI).</summary>
+        public bool GMROIViewable { get; set; }
         #endregion
 
         #region Methods

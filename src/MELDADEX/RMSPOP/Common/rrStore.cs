@@ -14,8 +14,10 @@ namespace MELDADEX.RMSPOP.Common
     /// <summary>Postal address, phone and e-mail of the store.</summary>
     public class rrAddress
     {
-        /// <summary>Street lines of the address.</summary>
-        public string Address { get; set; } = string.Empty;
+        /// <summary>First street line of the address.</summary>
+        public string Address1 { get; set; } = string.Empty;
+        /// <summary>Second street line of the address.</summary>
+        public string Address2 { get; set; } = string.Empty;
         /// <summary>City.</summary>
         public string City { get; set; } = string.Empty;
         /// <summary>State or county.</summary>

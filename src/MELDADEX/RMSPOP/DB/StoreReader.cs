@@ -16,7 +16,8 @@ namespace MELDADEX.RMSPOP.DB
             store.StoreID = Int(row, "StoreID");
             store.ID = store.StoreID;
             store.Name = Str(row, "StoreName");
-            store.Address.Address = (Str(row, "StoreAddress1") + Environment.NewLine + Str(row, "StoreAddress2")).Trim();
+            store.Address.Address1 = Str(row, "StoreAddress1");
+            store.Address.Address2 = Str(row, "StoreAddress2");
             store.Address.City = Str(row, "StoreCity");
             store.Address.State = Str(row, "StoreState");
             store.Address.Zip = Str(row, "StoreZip");
@@ -77,7 +78,10 @@ namespace MELDADEX.RMSPOP.DB
             if (Has(row, "Name") && Str(row, "Name").Length > 0)
                 store.Name = Str(row, "Name");
             if (Has(row, "Address1"))
-                store.Address.Address = (Str(row, "Address1") + Environment.NewLine + Str(row, "Address2")).Trim();
+            {
+                store.Address.Address1 = Str(row, "Address1");
+                store.Address.Address2 = Str(row, "Address2");
+            }
             if (Has(row, "City")) store.Address.City = Str(row, "City");
             if (Has(row, "State")) store.Address.State = Str(row, "State");
             if (Has(row, "Zip")) store.Address.Zip = Str(row, "Zip");

@@ -67,6 +67,17 @@ namespace MELDADEX.RMSPOP.DB
                 table.AddColumn(l_Col.Clone());
         }
 
+        /// <summary>
+        /// A definition over the table with its caption and key and no column list, so that a list
+        /// shows every column of the table. It is not kept among the definitions.
+        /// </summary>
+        public rrTable Blank(string name, string caption, string key)
+        {
+            rrTable l_Table = new rrTable(name, name, key);
+            l_Table.Caption = caption;
+            return l_Table;
+        }
+
         private rrTable Table(string name, string source, string key)
         {
             rrTable l_Table = new rrTable(name, source, key);

@@ -431,11 +431,20 @@ namespace MELDADEX.RMSPOP.DB
         /// <summary>Readable text of the conditions, joined with AND / OR.</summary>
         public override string ToString()
         {
+            return ToStringExt(false);
+        }
+
+        /// <summary>
+        /// Readable text of the conditions, joined with AND / OR; with <paramref name="perLine"/>
+        /// each condition stands on a line of its own (as a report prints the filter).
+        /// </summary>
+        public string ToStringExt(bool perLine)
+        {
             StringBuilder l_Text = new StringBuilder();
             foreach (rrFilterCondition c in _list)
             {
                 if (l_Text.Length > 0)
-                    l_Text.Append(c.LogicalOr ? " OR " : " AND ");
+                    l_Text.Append(perLine ? Environment.NewLine : " ").Append(c.LogicalOr ? "OR " : "AND ");
                 l_Text.Append(c.ToString());
             }
             return l_Text.ToString();

@@ -28,8 +28,8 @@ namespace MELDADEX.APP.DB.SqlDB
             if (address == null) return null;
             return new recAddress
             {
-                Address1 = address.Address,
-                Address2 = string.Empty,
+                Address1 = address.Address1,
+                Address2 = address.Address2,
                 City = address.City,
                 State = address.State,
                 Zip = address.Zip,
