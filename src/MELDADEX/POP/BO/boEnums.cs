@@ -49,24 +49,25 @@ namespace MELDADEX.POP.BO
     }
 
     /// <summary>
-    /// The tax system of the store.
+    /// The tax systems of the store, as the store's TaxSystem value holds them.
     /// </summary>
-    public enum TaxSystemEnum
+    public static class TaxSystemEnum
     {
-        SalesTax = 0,
-        Vat = 1,
-        Gst = 2
+        public const short SalesTax = 0;
+        public const short Vat = 1;
+        public const short Gst = 2;
     }
 
     /// <summary>
-    /// The configuration fields that hold the supplier tax codes.
+    /// The configuration fields that hold the supplier tax codes, as the store's TaxField value
+    /// holds them.
     /// </summary>
-    public enum TaxFieldEnum
+    public static class TaxFieldEnum
     {
-        TaxCodeSupplier1 = 1,
-        TaxCodeSupplier2 = 2,
-        TaxCodeSupplier3 = 3,
-        TaxCodeSupplier4 = 4
+        public const int TaxCodeSupplier1 = 1;
+        public const int TaxCodeSupplier2 = 2;
+        public const int TaxCodeSupplier3 = 3;
+        public const int TaxCodeSupplier4 = 4;
     }
 
     /// <summary>

@@ -2,11 +2,11 @@ using System;
 
 namespace MELDADEX.POP.PhoneCharge
 {
-    /// <summary>Kinds of roles of the program's users.</summary>
-    public enum RolesType
+    /// <summary>Kinds of roles of the program's users, as the role lists take them.</summary>
+    public static class RolesType
     {
-        Manager = 0,
-        POS = 1
+        public const int Manager = 0;
+        public const int POS = 1;
     }
 
     /// <summary>

@@ -252,6 +252,7 @@ namespace MELDADEX.POP.RP
                 case rrFilterComparisionOperator.Between: return expression + " BETWEEN " + p1 + " AND " + p2;
                 case rrFilterComparisionOperator.Contains: return expression + " LIKE '%' + " + p1 + " + '%'";
                 case rrFilterComparisionOperator.NotContains: return expression + " NOT LIKE '%' + " + p1 + " + '%'";
+                case rrFilterComparisionOperator.StartsWithAlso:
                 case rrFilterComparisionOperator.StartsWith: return expression + " LIKE " + p1 + " + '%'";
                 case rrFilterComparisionOperator.EndsWith: return expression + " LIKE '%' + " + p1;
                 case rrFilterComparisionOperator.IsNotNull: return expression + " IS NOT NULL";

@@ -18,9 +18,9 @@ namespace MELDADEX.RMSPOP.Common
         /// for a quote inside; the separator is a comma, or a semicolon when the first line holds
         /// more semicolons than commas.
         /// </summary>
-        public static List<string[]> ReadCsvContent(string filePath)
+        public static List<List<string>> ReadCsvContent(string filePath)
         {
-            List<string[]> l_Rows = new List<string[]>();
+            List<List<string>> l_Rows = new List<List<string>>();
             string l_Text = File.ReadAllText(filePath, Encoding.UTF8);
             if (l_Text.Length == 0)
                 return l_Rows;
@@ -62,7 +62,7 @@ namespace MELDADEX.RMSPOP.Common
                         i++;
                     l_Cells.Add(l_Cell.ToString());
                     l_Cell.Clear();
-                    l_Rows.Add(l_Cells.ToArray());
+                    l_Rows.Add(new List<string>(l_Cells));
                     l_Cells.Clear();
                 }
                 else
@@ -71,7 +71,7 @@ namespace MELDADEX.RMSPOP.Common
             if (l_Cell.Length > 0 || l_Cells.Count > 0)
             {
                 l_Cells.Add(l_Cell.ToString());
-                l_Rows.Add(l_Cells.ToArray());
+                l_Rows.Add(new List<string>(l_Cells));
             }
             return l_Rows;
         }
@@ -89,7 +89,7 @@ namespace MELDADEX.RMSPOP.Common
         /// <summary>
         /// The rows of the first worksheet of an Excel workbook (.xlsx), each as its cells' text.
         /// </summary>
-        public static List<string[]> ReadExcelContent(string filePath)
+        public static List<List<string>> ReadExcelContent(string filePath)
         {
             return XlsxReader.ReadFirstSheet(filePath);
         }

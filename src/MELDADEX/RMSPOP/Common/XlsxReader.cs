@@ -17,7 +17,7 @@ namespace MELDADEX.RMSPOP.Common
         private static readonly XNamespace NS_PKG = "http://schemas.openxmlformats.org/package/2006/relationships";
 
         /// <summary>The rows of the first worksheet, each as its cells' text (missing cells are empty).</summary>
-        public static List<string[]> ReadFirstSheet(string filePath)
+        public static List<List<string>> ReadFirstSheet(string filePath)
         {
             using (FileStream l_File = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (ZipArchive l_Zip = new ZipArchive(l_File, ZipArchiveMode.Read))
@@ -29,7 +29,7 @@ namespace MELDADEX.RMSPOP.Common
                         l_Shared.Add(string.Concat(si.Descendants(NS + "t").Select(t => t.Value)));
 
                 XDocument l_Sheet = Load(l_Zip, FirstSheetPath(l_Zip));
-                List<string[]> l_Rows = new List<string[]>();
+                List<List<string>> l_Rows = new List<List<string>>();
                 if (l_Sheet == null)
                     return l_Rows;
                 foreach (XElement row in l_Sheet.Descendants(NS + "row"))
@@ -53,7 +53,7 @@ namespace MELDADEX.RMSPOP.Common
                         }
                         l_Cells.Add(l_Value);
                     }
-                    l_Rows.Add(l_Cells.ToArray());
+                    l_Rows.Add(new List<string>(l_Cells));
                 }
                 return l_Rows;
             }

@@ -56,7 +56,7 @@ namespace MELDADEX.RMSPOP.DB
         /// <summary>Starts with the text.</summary>
         StartsWith = 10,
         /// <summary>Starts with the text.</summary>
-        StartsWithAlso = StartsWith,
+        StartsWithAlso = 14,
         /// <summary>Ends with the text.</summary>
         EndsWith = 11,
         /// <summary>Has a value.</summary>
@@ -155,6 +155,7 @@ namespace MELDADEX.RMSPOP.DB
                     case rrFilterComparisionOperator.NotContains: return "NOT LIKE";
                     case rrFilterComparisionOperator.Contains:
                     case rrFilterComparisionOperator.txtLike:
+                    case rrFilterComparisionOperator.StartsWithAlso:
                     case rrFilterComparisionOperator.StartsWith:
                     case rrFilterComparisionOperator.EndsWith: return "LIKE";
                     case rrFilterComparisionOperator.IsNotNull: return "IS NOT NULL";
@@ -195,6 +196,7 @@ namespace MELDADEX.RMSPOP.DB
                 case rrFilterComparisionOperator.NotContains:
                     l_Sql = expression + " " + OperatorSql + " " + AddParameter(cmd, "%" + EscapeLike(Convert.ToString(Value)) + "%");
                     break;
+                case rrFilterComparisionOperator.StartsWithAlso:
                 case rrFilterComparisionOperator.StartsWith:
                     l_Sql = expression + " LIKE " + AddParameter(cmd, EscapeLike(Convert.ToString(Value)) + "%");
                     break;
@@ -286,6 +288,7 @@ namespace MELDADEX.RMSPOP.DB
                 case rrFilterComparisionOperator.NotContains:
                     l_Text = l_Col + " NOT CONTAINS " + Format(Value);
                     break;
+                case rrFilterComparisionOperator.StartsWithAlso:
                 case rrFilterComparisionOperator.StartsWith:
                     l_Text = l_Col + " STARTS WITH " + Format(Value);
                     break;
