@@ -45,6 +45,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The band.</summary>
         public UltraGridBand Band { get; internal set; }
 
+        /// <summary>True for the column of a child list (its rows are a child band's).</summary>
+        public bool IsChaptered { get; internal set; }
+
         /// <summary>True when the column shows a property of the list items.</summary>
         public bool IsBound { get { return Property != null; } }
 
