@@ -87,7 +87,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden
         {
             get { return _hidden; }
-            set { _hidden = value; Layout?.Grid.OnLayoutChanged(); }
+            set { _hidden = value; Layout?.Grid.OnColumnsChanged(); }
         }
 
         /// <summary>Card view (kept).</summary>

@@ -69,8 +69,13 @@ namespace Infragistics.Win.UltraWinGrid
             set { _autoFitStyle = value; Grid.OnLayoutChanged(); }
         }
 
-        /// <summary>One band or several.</summary>
-        public ViewStyle ViewStyle { get; set; }
+        /// <summary>One band or several (band 1's rows are then shown under their parent rows).</summary>
+        public ViewStyle ViewStyle
+        {
+            get { return _viewStyle; }
+            set { _viewStyle = value; Grid.OnColumnsChanged(); }
+        }
+        private ViewStyle _viewStyle;
 
         /// <summary>The band view style (kept).</summary>
         public ViewStyleBand ViewStyleBand { get; set; }
@@ -474,7 +479,7 @@ namespace Infragistics.Win.UltraWinGrid
                 l_Rect = _grid.GetCellDisplayRectangle(l_Hit.ColumnIndex, -1, false);
                 return new UIElement(this, l_Rect, l_Column, l_Column.Header);
             }
-            UltraGridRow l_Row = l_Hit.RowIndex >= 0 && l_Hit.RowIndex < _grid.Rows.Count ? _grid.Rows[l_Hit.RowIndex] : null;
+            UltraGridRow l_Row = _grid.DisplayRowAt(l_Hit.RowIndex);
             if (l_Row == null)
             {
                 return this;
@@ -484,7 +489,12 @@ namespace Infragistics.Win.UltraWinGrid
                 l_Rect = _grid.GetRowDisplayRectangle(l_Hit.RowIndex, false);
                 return new UIElement(this, l_Rect, l_Row);
             }
-            UltraGridCell l_Cell = l_Row.Cells[l_Column];
+            UltraGridCell l_Cell = _grid.CellAtDisplay(l_Hit.ColumnIndex, l_Hit.RowIndex);
+            if (l_Cell == null)
+            {
+                return new UIElement(this, _grid.GetRowDisplayRectangle(l_Hit.RowIndex, false), l_Row);
+            }
+            l_Column = l_Cell.Column;
             l_Rect = _grid.GetCellDisplayRectangle(l_Hit.ColumnIndex, l_Hit.RowIndex, false);
             UIElement l_RowElement = new UIElement(this, _grid.GetRowDisplayRectangle(l_Hit.RowIndex, false), l_Row);
             UIElement l_CellElement = new UIElement(l_RowElement, l_Rect, l_Cell, l_Column);

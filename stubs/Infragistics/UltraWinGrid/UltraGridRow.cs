@@ -32,6 +32,12 @@ namespace Infragistics.Win.UltraWinGrid
             _cells = new CellsCollection(this);
         }
 
+        /// <summary>The row of band 0 this child row belongs to; null for a row of band 0.</summary>
+        public UltraGridRow ParentRow { get; internal set; }
+
+        /// <summary>The child rows last listed under this row.</summary>
+        internal List<UltraGridRow> ChildRows { get; set; }
+
         /// <summary>The band of the row.</summary>
         public UltraGridBand Band { get; private set; }
 
