@@ -13,6 +13,7 @@ using System.Linq;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinMaskedEdit;
 
@@ -531,7 +532,7 @@ namespace MELDADEX.POP
                     filterDic.Add("Discription;Discription", strDescription);
                     filterDic.Add("Qty;Quantity", "1");
 
-                    FormData.DrillDownHelper.ShowItemDrillDown(new object[] { itemModel.Current, false }, ActionType.OpenLabelWizard, filterDic);
+                    FormDlg.DrillDownHelper.ShowItemDrillDown(new object[] { itemModel.Current, false }, ActionType.OpenLabelWizard, filterDic);
                     break;
                 default:
                     base.ToolbarClicked(e);

@@ -77,6 +77,7 @@ namespace MELDADEX.POP.BO
             _jobMngt = new boJobMngt(this);
             _dbRms = new DbRms(session);
             _dbRul = new DbRul(session);
+            Current = this;
         }
 
         #region Properties
@@ -186,6 +187,7 @@ namespace MELDADEX.POP.BO
         private void SetUser(CashierModel c)
         {
             _login.SetUser(c);
+            ((SessionRMS)_session).UserID = c.ID;
             AccessManager = new ContextAccessManagerRms(c);
         }
 
