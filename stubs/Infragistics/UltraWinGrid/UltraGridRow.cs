@@ -118,7 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A sibling of the row among the rows shown.</summary>
         public UltraGridRow GetSibling(SiblingRow p_Sibling, bool p_SpanBands)
         {
-            RowsCollection l_Rows = Grid?.Rows;
+            IList<UltraGridRow> l_Rows = ParentRow != null ? (IList<UltraGridRow>)ParentRow.ChildRows : Grid?.Rows.All;
             if (l_Rows == null || l_Rows.Count == 0)
             {
                 return null;
