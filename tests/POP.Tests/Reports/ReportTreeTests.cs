@@ -4,6 +4,7 @@ using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP.RP;
 using MELDADEX.POP.RP.Object.Custom;
 using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.Forms;
 using PerpetuumSoft.Reporting.Rendering;
 using Xunit;
 
@@ -82,6 +83,48 @@ namespace POP.Tests.Reports
         }
 
         [Fact]
+        public void OrderListTakesTheOrdersOfTheWholeLastDay()
+        {
+            using (var cn = new System.Data.SqlClient.SqlConnection(_db.Session.ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO POD_Order (Number, SupplierID, OrderDate) VALUES ('R-1', 1, @d1), ('R-2', 2, @d2), ('R-3', 1, @d3)", cn))
+            {
+                cmd.Parameters.AddWithValue("@d1", new System.DateTime(2026, 3, 1));
+                cmd.Parameters.AddWithValue("@d2", new System.DateTime(2026, 3, 31, 16, 30, 0));
+                cmd.Parameters.AddWithValue("@d3", new System.DateTime(2026, 4, 1));
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            roBase rep = _db.Report.Broker.Create("PO_LIST");
+            rep.Parameters.Single(p => p.Name == "@DateFrom").Value = new System.DateTime(2026, 3, 1);
+            rep.Parameters.Single(p => p.Name == "@DateTo").Value = new System.DateTime(2026, 3, 31);
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "R-1", "R-2" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Number"]).ToArray());
+        }
+
+        [Fact]
+        public void SupplierCodeInTheReportLeadsToTheSuppliersCard()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            Assert.True(rep.GetData());
+            string followed = null;
+            MELDADEX.RMSPOP.Common.HyperLinkEventHandler handler = (s, e) => { followed = e.HyperLink; e.Handled = true; };
+            _db.Report.HyperLink += handler;
+            try
+            {
+                Assert.True(_db.Report.FollowHyperLink(rep.LinkOf("ACORN")));
+            }
+            finally
+            {
+                _db.Report.HyperLink -= handler;
+            }
+
+            Assert.Equal("SUPPLIER:2", followed);
+            Assert.Null(rep.LinkOf("Lyon"));
+        }
+
+        [Fact]
         public void ItemsToReorderAreThoseAtOrBelowTheirReorderPoint()
         {
             roBase rep = _db.Report.Broker.Create("ITEM_REORDER");
@@ -102,6 +145,34 @@ namespace POP.Tests.Reports
 
             Assert.Equal("ACORN", rep.Data.Rows[0]["Code"]);
             Assert.Equal(1, rep.Data.Rows.Count);
+        }
+            [Fact]
+        public void OptionsAndFiltersChosenInTheReportDialogSelectTheRows()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            using (var dialog = new frmReport())
+            {
+                Assert.True(dialog.Init(rep));
+                var controls = All(dialog).ToList();
+                controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "AC";
+                var grid = controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                grid.Rows.Add("City", "equal to", "Lyon", null);
+                dialog.Save(rep);
+            }
+
+            Assert.True(rep.GetData());
+
+            Assert.Equal(new[] { "ACME" }, rep.Data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Code"]).ToArray());
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var inner in All(child))
+                    yield return inner;
+            }
         }
     }
 }
