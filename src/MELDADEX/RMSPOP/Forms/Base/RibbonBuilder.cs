@@ -11,6 +11,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// <summary>Key of the ribbon tab every base form has.</summary>
         public const string TAB_HOME = "HOME";
 
+        /// <summary>Name of the dock area above the form that shows the ribbon (the cards find it by it).</summary>
+        public const string DOCK_AREA_TOP = "_frmBase_Toolbars_Dock_Area_Top";
+
         /// <summary>
         /// Docks a new ribbon on <paramref name="form"/> and adds its HOME tab.
         /// </summary>
@@ -19,6 +22,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
             UltraToolbarsManager l_Manager = new UltraToolbarsManager(components);
             ((System.ComponentModel.ISupportInitialize)l_Manager).BeginInit();
             l_Manager.DockWithinContainer = form;
+            UltraToolbarsDockArea l_Top = new UltraToolbarsDockArea { DockedPosition = DockedPosition.Top, Name = DOCK_AREA_TOP };
+            l_Top.ToolbarsManager = l_Manager;
+            form.Controls.Add(l_Top);
             l_Manager.Ribbon.Visible = true;
             RibbonTab l_Home = new RibbonTab(TAB_HOME);
             l_Home.Caption = "Home";

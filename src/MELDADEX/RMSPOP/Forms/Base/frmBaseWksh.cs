@@ -13,9 +13,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
     /// <summary>
     /// Base of the worksheets (inventory, supplier, invoice worksheets): a grid the derived form
     /// binds to its worksheet data, a header and a bottom panel, and a ribbon whose tools call
-    /// the worksheet's overrides: INIT opens the wizard (<see cref="OpenWiz"/>), COMMIT commits
+    /// the worksheet's overrides: INIT and Wizard open the wizard (<see cref="OpenWiz"/>), COMMIT commits
     /// (<see cref="Commit"/>), Refresh shows the data again, RecAdd/RecEdit/RecDel change rows.
-    /// Groups: TASK (INIT, COMMIT, Refresh), DATAOPT (RecAdd, RecEdit, RecDel, RecCopy), Filter
+    /// Groups: TASK (INIT, COMMIT, Refresh, Wizard), DATAOPT (RecAdd, RecEdit, RecDel, RecCopy), Filter
     /// (FltAdd, FltDel), listOptions, EXIT (Close).
     /// </summary>
     public class frmBaseWksh : Form, IMDIChild
@@ -62,6 +62,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Task, "INIT", AppResource.BTN_WIZARD);
             RibbonBuilder.AddButton(ultraTB, l_Task, "COMMIT", AppResource.LBL_COMMIT);
             RibbonBuilder.AddButton(ultraTB, l_Task, "Refresh", AppResource.LBL_REFRESH);
+            RibbonBuilder.AddButton(ultraTB, l_Task, "Wizard", AppResource.BTN_WIZARD).SharedProps.Visible = false;
             RibbonGroup l_Data = RibbonBuilder.AddGroup(ultraTB, "DATAOPT", AppResource.LBL_DATA_OPT);
             RibbonBuilder.AddButton(ultraTB, l_Data, "RecAdd", AppResource.CMD_ADD);
             RibbonBuilder.AddButton(ultraTB, l_Data, "RecEdit", AppResource.ATN_Edit);
@@ -258,6 +259,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             switch (e.Tool.Key.ToUpperInvariant())
             {
                 case "INIT":
+                case "WIZARD":
                     OpenWiz();
                     break;
                 case "COMMIT":
