@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using MELDADEX.APP.Resources;
 using MELDADEX.POP.RP;
 using MELDADEX.RMSPOP.DB;
 using PerpetuumSoft.Reporting.Components;
@@ -51,11 +52,11 @@ namespace MELDADEX.RMSPOP.Forms
 
             _buttons.Dock = DockStyle.Bottom;
             _buttons.Height = 40;
-            _ok.Text = "OK";
+            _ok.Text = AppResource.BTN_OK ?? "OK";
             _ok.DialogResult = DialogResult.OK;
             _ok.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             _ok.Location = new Point(_buttons.Width - 180, 8);
-            _cancel.Text = "Cancel";
+            _cancel.Text = AppResource.BTN_CANCEL ?? "Cancel";
             _cancel.DialogResult = DialogResult.Cancel;
             _cancel.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             _cancel.Location = new Point(_buttons.Width - 90, 8);
@@ -74,7 +75,7 @@ namespace MELDADEX.RMSPOP.Forms
             : this()
         {
             _slot = slot;
-            Text = "Preview";
+            Text = AppResource.LBL_PREVIEW ?? "Preview";
             Size = new Size(900, 700);
             _preview = new ReportPreviewControl();
             _preview.Location = new Point(0, 0);
@@ -88,7 +89,7 @@ namespace MELDADEX.RMSPOP.Forms
             l_Tools.Items.Add(new ToolStripButton("Print", null, (o, e) => PrintReport()));
             Controls.Add(l_Tools);
             _ok.Visible = false;
-            _cancel.Text = "Close";
+            _cancel.Text = AppResource.CMD_CLOSE ?? "Close";
         }
 
         /// <summary>
