@@ -186,7 +186,6 @@ namespace MELDADEX.POP.RP
                 SaveTemplate(ReportTemplate.Print(templateName, storage), l_File);
             Dictionary<string, object> l_Sources = new Dictionary<string, object>();
             l_Sources[ReportTemplate.PRINT_SOURCE] = storage;
-            l_Sources["StoreInfo"] = StoreInfo();
             return CreateSlot(l_File, l_Sources);
         }
         #endregion
@@ -228,7 +227,6 @@ namespace MELDADEX.POP.RP
                 l_Report.GetData();
                 l_Sources["DataSource1"] = l_Report.Data;
             }
-            l_Sources["StoreInfo"] = StoreInfo();
             // The connection settings go into a copy of the template, never into the user's file.
             string l_Copy = Path.Combine(Path.GetTempPath(), "POP_" + Guid.NewGuid().ToString("N") + ".rst");
             l_Slot.FilePath = l_Copy;
@@ -268,12 +266,16 @@ namespace MELDADEX.POP.RP
             new FileReportSlot { FilePath = fileName }.SaveReport(document);
         }
 
-        /// <summary>A report slot over a template file, with a manager holding the data sources given.</summary>
+        /// <summary>
+        /// A report slot over a template file, with a manager holding the data sources given and
+        /// the store's configuration row as "StoreInfo".
+        /// </summary>
         public FileReportSlot CreateSlot(string fileName, IDictionary<string, object> sources)
         {
             ReportManager l_Manager = new ReportManager();
             foreach (KeyValuePair<string, object> l_Source in sources)
                 l_Manager.DataSources.Add(l_Source.Key, l_Source.Value);
+            if (!l_Manager.DataSources.Contains("StoreInfo")) l_Manager.DataSources.Add("StoreInfo", StoreInfo());
             if (_mdi != null) l_Manager.OwnerForm = _mdi.Form;
             FileReportSlot l_Slot = new FileReportSlot { FilePath = fileName, ReportName = Path.GetFileNameWithoutExtension(fileName) };
             l_Manager.Reports.Add(l_Slot);
