@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.POP.BO;
+using MELDADEX.POP.DB;
+using MELDADEX.RMSPOP.Common;
+using POP.Tests.BO;
+using Xunit;
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The purchase worksheet: lines proposed from restock levels, and orders created from the
+    /// accepted ones.
+    /// </summary>
+    public class ReqWkshTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public ReqWkshTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void WorksheetProposesRestockQuantitiesAndCreatesOrders()
+        {
+            _db.Scalar("UPDATE Item SET ReorderPoint = 12, RestockLevel = 30, SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1') WHERE ItemLookupCode = 'A1'");
+            _db.Scalar("UPDATE Item SET ReorderPoint = 0, RestockLevel = 0 WHERE ItemLookupCode = 'B1'");
+            BusinessRule rule = _db.NewRule();
+            boReqWksh wksh = rule.Activator.CreateReqWksh();
+            wksh.Init();
+
+            joReqWksh calc = rule.JobMngt.CreateReqWksh(null);
+            int steps = 0;
+            calc.OnProgressStep += (s, e) => steps++;
+            calc.Calulate(new bohReqBatch(DateTime.Today, ReqWkshItemSelect.FilterItem, ReqWkshSupplierSelect.SelectedAllSuppliers, null), false, 0, false);
+            calc.CopyTo(wksh);
+
+            DataRow line = wksh.Storage.Tables["ReqEntry"].Rows.Cast<DataRow>().Single();
+            Assert.Equal("A1", line["ItemCode"]);
+            Assert.Equal(20d, Convert.ToDouble(line["Quantity"]));   // restock 30 - 10 on hand
+            Assert.Equal(1, wksh.Storage.Tables["ReqHeader"].Rows.Count);
+            Assert.True(steps > 0);
+
+            Assert.True(wksh.Entries.Load(Convert.ToInt32(line["ID"])));
+            wksh.Entries.Current.SetQuantity(24);
+            wksh.Entries.Current.SetUnitCost(2.5m);
+            Assert.Equal(60m, Convert.ToDecimal(wksh.Storage.Tables["ReqHeader"].Rows[0]["TotalAmount"]));
+
+            int orders = rule.JobMngt.CreateReqWksh(wksh).Run();
+            Assert.Equal(1, orders);
+            Assert.Equal(0, wksh.Storage.Tables["ReqEntry"].Rows.Count);
+            int orderId = Convert.ToInt32(_db.Scalar("SELECT MAX(ID) FROM POD_Order"));
+            boOrder order = rule.Activator.CreateOrder();
+            Assert.True(order.Load(orderId));
+            Assert.Equal("S1", order.Current.SupplierCode);
+            var entry = order.Current.Items.Single();
+            Assert.Equal(24d, entry.Quantity);
+            Assert.Equal(2.5m, entry.UnitCost);
+        }
+
+        [Fact]
+        public void RefusedOrderIsNotCreated()
+        {
+            _db.Scalar("UPDATE Item SET ReorderPoint = 12, RestockLevel = 30, SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1') WHERE ItemLookupCode = 'A1'");
+            BusinessRule rule = _db.NewRule();
+            boReqWksh wksh = rule.Activator.CreateReqWksh();
+            joReqWksh calc = rule.JobMngt.CreateReqWksh(null);
+            calc.Calulate(new bohReqBatch(DateTime.Today, ReqWkshItemSelect.FilterItem, ReqWkshSupplierSelect.SelectedAllSuppliers, null), false, 0, false);
+            calc.CopyTo(wksh);
+            int before = Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_Order"));
+
+            Assert.True(wksh.Headers.Load(Convert.ToInt32(wksh.Storage.Tables["ReqHeader"].Rows[0]["ID"])));
+            wksh.Headers.Current.ToggleAccepted();
+            Assert.Equal(0, rule.JobMngt.CreateReqWksh(wksh).Run());
+            Assert.Equal(before, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_Order")));
+        }
+    }
+
+    /// <summary>
+    /// The supplier and inventory worksheets: the batch's new values reach the lines and the
+    /// commit writes them; a cancel at a progress step stops the job.
+    /// </summary>
+    public class BulkWkshTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public BulkWkshTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void SupplierWorksheetCommitsNewMinimumOrderValue()
+        {
+            BusinessRule rule = _db.NewRule();
+            boSupplierWksh wksh = rule.Activator.CreateSupplierWksh();
+            joSupplierWksh read = rule.JobMngt.CreateSupplierWksh(null);
+            Assert.Equal(1, read.Run(new bohSupplierBatch(boSupplierWkshTask.MinOrderAmt, null) { MinOrderValue = 75m }));
+            read.CopyTo(wksh);
+            Assert.Equal(boSupplierWkshTask.stwtMinOrderAmt, wksh.Task);
+
+            Assert.Equal(1, rule.JobMngt.CreateSupplierWksh(wksh).Run());
+            Assert.Equal(75m, Convert.ToDecimal(_db.Scalar("SELECT MinOrderValue FROM POA_Supplier")));
+            Assert.Equal(0, rule.JobMngt.CreateSupplierWksh(wksh).Run());
+        }
+
+        [Fact]
+        public void InventoryWorksheetCommitsDoNotOrderOfEditedLine()
+        {
+            BusinessRule rule = _db.NewRule();
+            boInvtWksh wksh = rule.Activator.CreateInvtWksh();
+            joInvtWksh read = rule.JobMngt.CreateInvtWksh(null);
+            read.Run(new bohInvtBatch(boInvtWkshTask.Inactive, null) { ManualUpdate = true });
+            read.CopyTo(wksh);
+            DataRow b1 = wksh.Storage.Tables["Item"].Rows.Cast<DataRow>().Single(r => (string)r["ItemLookupCode"] == "B1");
+            Assert.True(wksh.Items.Load(Convert.ToInt32(b1["ID"])));
+            wksh.Items.Current.DoNotOrderNew = true;
+
+            Assert.Equal(1, rule.JobMngt.CreateInvtWksh(wksh).Run());
+            Assert.True(Convert.ToBoolean(_db.Scalar("SELECT DoNotOrder FROM Item WHERE ItemLookupCode = 'B1'")));
+            Assert.False(Convert.ToBoolean(_db.Scalar("SELECT DoNotOrder FROM Item WHERE ItemLookupCode = 'A1'")));
+        }
+
+        [Fact]
+        public void CancelAtAProgressStepStopsTheJob()
+        {
+            BusinessRule rule = _db.NewRule();
+            joInvtWksh read = rule.JobMngt.CreateInvtWksh(null);
+            read.OnProgressStep += (s, e) => e.Cancelled = true;
+            Assert.Throws<CancellException>(() => read.Run(new bohInvtBatch(boInvtWkshTask.ChangeTax, null)));
+        }
+    }
+}
