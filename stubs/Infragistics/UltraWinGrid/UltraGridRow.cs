@@ -262,8 +262,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
             object l_Value = ConvertTo(p_Value, p_Column.Property.PropertyType, ListObject is DataRowView);
             DataRowView l_View = ListObject as DataRowView;
-            if (l_View != null && !l_View.IsNew && !l_View.IsEdit && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
+            if (l_View != null && !l_View.IsNew && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
             {
+                if (l_View.IsEdit)
+                {
+                    // a pending edit (the currency manager begins one on its current row) is
+                    // committed first, so the table sees this value too
+                    l_View.EndEdit();
+                }
                 // written to the row at once (not as a pending edit), so the table and its views see it
                 l_View.Row[p_Column.Property.Name] = l_Value;
             }
@@ -371,7 +377,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The value when the cell entered edit mode (or its value when not editing).</summary>
         public object OriginalValue
         {
-            get { return IsInEditMode || EditOriginalSet ? EditOriginal : Value; }
+            get { return EditOriginalSet ? EditOriginal : Value; }
         }
 
         /// <summary>Whether the user can edit the cell; unset takes the row's and column's.</summary>
@@ -519,6 +525,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool HasAppearance { get { return _appearance != null; } }
 
         internal object EditOriginal { get; set; }
+
+        /// <summary>The text of a check box's new state while CellChange runs for a click.</summary>
+        internal string PendingText { get; set; }
 
         internal bool EditOriginalSet { get; set; }
 

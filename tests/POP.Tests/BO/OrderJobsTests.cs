@@ -35,6 +35,8 @@ namespace POP.Tests.BO
                 new SqlCommand("INSERT INTO Supplier (Code, SupplierName) VALUES ('S1', 'Supplier One')", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('A1', 'Apple', 10, 2)", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('B1', 'Banana', 0, 0)", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SerialNumberCount) VALUES ('P1', 'Phone', 0, 0, 1)", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO POP_Config (Name, Value) VALUES ('EnableSerialNumber', '1')", cn).ExecuteNonQuery();
             }
         }
 
@@ -129,6 +131,39 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void PrintObjectCopiesTheOrderAndItsLines()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
+            soOrder print = rule.DocMngt.CreateOrder(bo.Current.DocType);
+            Assert.True(print.IsEmpty);
+            print.Copy(bo);
+            Assert.False(print.IsEmpty);
+            Assert.Equal(bo.Current.Number, print.Storage.Tables["Order"].Rows[0]["Number"]);
+            Assert.Equal(2, print.Storage.Tables["OrderEntry"].Rows.Count);
+        }
+
+        [Fact]
+        public void OrderOptionsWrittenByTheStoreConfigurationReadBack()
+        {
+            BusinessRule rule = _db.NewRule();
+            var options = new MELDADEX.APP.Forms.ConfigApp { SortEntries = 2, Ascending = false, PathPurchaseOrder = "po.rst" };
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                using (SqlTransaction trn = cn.BeginTransaction())
+                {
+                    rule.DbApp.Config.WriteConfig(options, trn);
+                    trn.Commit();
+                }
+            }
+            rule.ReadConfig();
+            Assert.Equal(2, rule.Session.Config.SortEntries);
+            Assert.False(rule.Session.Config.Ascending);
+            Assert.Equal("po.rst", rule.Session.Config.PathPurchaseOrder);
+        }
+
+        [Fact]
         public void PurchaseOrderWithoutSupplierIsRefused()
         {
             boOrder bo = _db.NewRule().Activator.CreateOrder();
@@ -201,6 +236,35 @@ namespace POP.Tests.BO
         }
 
         [Fact]
+        public void SerializedLineIsReceivedOnlyWithItsSerialNumbers()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = rule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.PurchaseOrder, false, false);
+            bo.Current.SetSupplierCode("S1");
+            AddLine(bo, "P1", 2, 100m);
+            bo.Save(true);
+            bo.Release(false);
+            bo.Load(bo.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+            bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
+
+            Assert.False(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            Assert.True(bo.Current.serialNumCountNotEqualToQnt);
+
+            boSerialNumber serials = rule.Activator.CreateSerialNumber();
+            Assert.True(serials.Load(bo.Current.Items.First().Serials, 2));
+            serials.Add("SN-1", "", "");
+            Assert.Throws<ValidationException>(() => serials.Add("sn-1", "", ""));
+            serials.Add("SN-2", "", "");
+            Assert.Equal(2d, serials.QtyBooked);
+            Assert.True(serials.Save());
+
+            bo.Current.serialNumCountNotEqualToQnt = false;
+            Assert.True(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_SerialNumber WHERE OrderID = " + bo.Current.ID + " AND ReceiptID <> 0")));
+        }
+
+        [Fact]
         public void InvoiceMatchedToReceiptPosts()
         {
             BusinessRule rule = _db.NewRule();
@@ -212,6 +276,9 @@ namespace POP.Tests.BO
             bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
             bo.Post(boOrderPostMode.boTransferPost_Normal);
 
+            // The receipt lines list (frmReceiptLines) reads the open lines through the view.
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_ReceiptEntryVw WHERE ReceiptID = " + receipt.Current.ID +
+                " AND DocType = 0 AND Status = 0 AND EntryType = 2 AND Quantity <> QtyInvoiced AND Correction = 0")));
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
             Assert.Equal(2, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
@@ -223,6 +290,27 @@ namespace POP.Tests.BO
             Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM POD_ReceiptEntry WHERE ReceiptID = " + receipt.Current.ID + " AND QtyInvoiced < Quantity")));
             Assert.Equal(boOrder.RECEIPT_CLOSED, Convert.ToInt32(_db.Scalar("SELECT Status FROM POD_Receipt WHERE ID = " + receipt.Current.ID)));
             Assert.Throws<ValidationException>(() => inv.Post(false));
+        }
+
+        [Fact]
+        public void CompletedReceiptIsNoLongerOfferedForInvoicing()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
+            bo.Release(false);
+            bo.Load(bo.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+            boReceipt receipt = null;
+            bo.onOrderReceived += r => receipt = r;
+            bo.Current.Items.First().SetQtyToReceive(1);
+            bo.Post(boOrderPostMode.boTransferPost_Normal);
+
+            boReceipt card = rule.Activator.CreateReceipt();
+            Assert.True(card.Load(receipt.Current.ID));
+            card.Complete();
+            Assert.True(card.Current.IsClosed);
+            boInvoice inv = rule.Activator.CreateInvoice();
+            inv.Init(InvoiceType.Invoice);
+            Assert.Equal(0, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
         }
 
         [Fact]
@@ -261,6 +349,21 @@ namespace POP.Tests.BO
             Assert.Equal(ReceiptType.Shipment, shipment.Current.DocType);
             Assert.Equal(POAndTransferOrderStatus.Complete, to.Current.OrderStatus);
             Assert.Equal(apples - 5, Stock("A1"));
+        }
+    
+        [Fact]
+        public void AutomaticItemLookupCodesSkipCodesInUse()
+        {
+            BusinessRule rule = _db.NewRule();
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description) VALUES ('1000', 'Numbered')", cn).ExecuteNonQuery();
+                new SqlCommand("UPDATE Configuration SET NextItemLookupCode = 1000", cn).ExecuteNonQuery();
+                Assert.Equal(Tuple.Create("OK", "1001"), rule.DbRms.DO.CommandItem.GetNewAutoItemLookupCode(cn));
+                Assert.Equal("1002", rule.DbRms.DO.CommandItem.GetNewAutoItemLookupCode(cn).Item2);
+                Assert.True(rule.DbRms.DO.CommandItem.IsDuplicateAlias(cn, "B1", 0));
+            }
         }
     }
 }
