@@ -191,15 +191,15 @@ namespace MELDADEX.RMSPOP.Forms
         public double BuydownQuantity { get; set; }
     }
 
-    /// <summary>An item chosen in a list: ID, lookup code and kind.</summary>
-    public class recItem
+    /// <summary>An item chosen in a list (an item lookup record): ID, lookup code and kind.</summary>
+    public class recItem : MELDADEX.RMSPOP.DB.recItemLookup
     {
-        /// <summary>ID of the item.</summary>
-        public int ID { get; set; }
-        /// <summary>The item lookup code.</summary>
-        public string ItemLookupCode { get; set; } = string.Empty;
-        /// <summary>The kind of item.</summary>
-        public ItemType ItemType { get; set; }
+        /// <summary>The item lookup code (the lookup's code).</summary>
+        public string ItemLookupCode
+        {
+            get { return Code; }
+            set { Code = value; }
+        }
     }
 
     /// <summary>The POS profile settings the item and order cards read (host table MELDADEX_POSProfile).</summary>
