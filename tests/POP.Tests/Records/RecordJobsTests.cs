@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP.BO;
@@ -11,10 +12,21 @@ using Xunit;
 namespace POP.Tests.Records
 {
     /// <summary>
+    /// The record and card tests share one store database: the forms find the logged-on database
+    /// in a static place, so these tests run one after the other.
+    /// </summary>
+    [CollectionDefinition(NAME)]
+    public class RecordsCollection : ICollectionFixture<StoreFixture>
+    {
+        public const string NAME = "Records";
+    }
+
+    /// <summary>
     /// The record objects the cards save through: what a card writes is there again when the card
     /// reopens the record, and a record refuses what its validation does not allow.
     /// </summary>
-    public class RecordJobsTests : IClassFixture<StoreFixture>
+    [Collection(RecordsCollection.NAME)]
+    public class RecordJobsTests
     {
         /// <summary>Puts the logged-on store database where the forms find it, as the program's Global does.</summary>
         private sealed class LoggedOn : GlobalRMS
@@ -42,74 +54,34 @@ namespace POP.Tests.Records
         }
 
         [Fact]
-        public void CheckAccountIsSavedAndAccountNumberMustBeUnique()
+        public void CheckAccountNumberMustBeGivenAndUnique()
         {
             Checks bo = new Checks();
             bo.InitRec();
             bo.current.LookupCode = "CHK-1";
-            bo.current.AccountName = "Main account";
-            bo.current.StatusCode = 3;
-            Assert.True(bo.current.Validate());
             bo.Save(bo.current);
-
-            Checks reopened = new Checks();
-            Assert.True(reopened.Load(bo.current.ID));
-            Assert.Equal("Main account", reopened.current.AccountName);
-            Assert.Equal(3, reopened.current.StatusCode);
 
             borChecks copy = new borChecks { LookupCode = "CHK-1" };
             Assert.Equal(0, Refusal(h => { copy.ValidationResult = h; return copy.Validate(); }).CustomStatus);
             borChecks blank = new borChecks();
             Assert.Equal(0, Refusal(h => { blank.ValidationResult = h; return blank.Validate(); }).CustomStatus);
+            copy.ID = bo.current.ID;
+            Assert.True(copy.Validate());
         }
 
         [Fact]
-        public void TareIsSavedAndNeedsAWeightAndALabel()
+        public void TareNeedsAWeightOrPercentAndItsOwnLabel()
         {
             Tare bo = new Tare();
             bo.InitRec();
-            borTare tare = bo.current;
-            tare.Label = "Tray";
-            tare.Weight = 0.125m;
-            Assert.True(tare.Validate());
-            bo.Save(tare);
-
-            Tare reopened = new Tare();
-            Assert.True(reopened.Load(tare.ID));
-            Assert.Equal("Tray", reopened.current.Label);
-            Assert.Equal(0.125m, reopened.current.Weight);
+            bo.current.Label = "Tray";
+            bo.current.Weight = 0.125m;
+            bo.Save(bo.current);
 
             borTare noWeight = new borTare { Label = "Box" };
             Assert.Equal(0, Refusal(h => { noWeight.ValidationResult = h; return noWeight.Validate(); }).CustomStatus);
             borTare sameLabel = new borTare { Label = "Tray", Percent = 2m };
             Assert.Equal(1, Refusal(h => { sameLabel.ValidationResult = h; return sameLabel.Validate(); }).CustomStatus);
-        }
-
-        [Fact]
-        public void PanelAndLayoutAreSavedWithTheirData()
-        {
-            Panels panels = new Panels();
-            panels.InitRec();
-            panels.current.Name = "Front";
-            panels.current.Data = "<panel/>";
-            panels.current.Version = "2";
-            Assert.True(panels.current.Validate());
-            panels.Save(panels.current);
-            Panels panel = new Panels();
-            Assert.True(panel.Load(panels.current.ID));
-            Assert.Equal("<panel/>", panel.current.Data);
-            Assert.Equal("2", panel.current.Version);
-
-            Layout layouts = new Layout();
-            layouts.InitRec();
-            layouts.current.Name = "Receipt";
-            layouts.current.Description = "Receipt layout";
-            layouts.Save(layouts.current);
-            Layout layout = new Layout();
-            Assert.True(layout.Load(layouts.current.ID));
-            Assert.Equal("Receipt layout", layout.current.Description);
-            Assert.True(layout.Delete(layouts.current.ID));
-            Assert.False(new Layout().Load(layouts.current.ID));
         }
 
         [Fact]
@@ -291,6 +263,39 @@ namespace POP.Tests.Records
             Assert.False(lot.AddComponent(banana));
             new LotMatrixNAssembly().Save(lot);
             Assert.Equal("B1", Convert.ToString(new borClassComponent().LoadLMItemClassComp(lot.ID).Tables[0].Rows[0]["ItemLookupCode"]));
+        }
+
+        [Fact]
+        public void PhysicalInventoryCountIsSavedReopenedAndCommittedToStock()
+        {
+            PhysicalInventory bo = new PhysicalInventory();
+            bo.InitRec();
+            DataSet lines = bo.Current.Load_PhysicalInventoryCountGrid("AllInv", string.Empty, 0, "01/31/2026", "09:15:00");
+            DataRow apple = lines.Tables[0].Select("ItemLookupCode = 'A1'").Single();
+            apple["QuantityCounted"] = 8d;
+            borPhysicalInventory count = bo.Current;
+            count.Description = "January count";
+            count.ValidationResult = e => e.CustomStatus = 2;
+            Assert.Equal(2, count.Validate(true));
+            count.Code = Convert.ToString(count.GetRefrenceNo());
+            Assert.Equal(0, count.Validate(true));
+            Assert.Equal(0, count.CheckCode(0, count.Code));
+            bo.Save(count, lines);
+
+            PhysicalInventory reopened = new PhysicalInventory();
+            Assert.True(reopened.Load(count.ID));
+            Assert.Equal("January count", reopened.Current.Description);
+            DataSet saved = reopened.Current.Load_PhysicalInventoryCountGrid("EditInv", string.Empty, count.ID, null, null);
+            Assert.Equal(8d, Convert.ToDouble(saved.Tables[0].Select("ItemLookupCode = 'A1'").Single()["QuantityCounted"]));
+            Assert.Equal(3, new borPhysicalInventory().CheckCode(0, count.Code));
+
+            DataTable counted = new DataTable();
+            counted.Columns.Add("ItemLookupCode", typeof(string));
+            counted.Columns.Add("Counted", typeof(int));
+            counted.Rows.Add("A1", 8);
+            reopened.CommitData(reopened.Current, saved, counted);
+            Assert.Equal(8d, Convert.ToDouble(_db.Scalar("SELECT Quantity FROM Item WHERE ItemLookupCode = 'A1'")));
+            Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT Status FROM PhysicalInventory WHERE ID = " + count.ID)));
         }
     }
 }

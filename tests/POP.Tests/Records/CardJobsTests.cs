@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using MELDADEX.POP;
+using MELDADEX.POP.BO;
+using MELDADEX.RMSPOP.Forms;
+using MELDADEX.RMSPOP.Forms.Base;
+using POP.Tests.BO;
+using Xunit;
+
+namespace POP.Tests.Records
+{
+    /// <summary>
+    /// The cards of the master data jobs as the user works them: open a new record, fill the
+    /// fields, save, and open the saved record again.
+    /// </summary>
+    [Collection(RecordsCollection.NAME)]
+    public class CardJobsTests
+    {
+        private sealed class LoggedOn : GlobalRMS
+        {
+            public static void Use(DbRms data)
+            {
+                _data_rms = data;
+            }
+        }
+
+        // The cards with their save reachable, as the SAVE tools reach it.
+        private sealed class CheckCard : frmChecksCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class TareCard : frmTareCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class RoleCard : frmUserRoles { public bool Save() { return SaveRecordBase(0); } }
+
+        public CardJobsTests(StoreFixture db)
+        {
+            LoggedOn.Use(db.NewRule().DbRms);
+        }
+
+        private static Control Field(Form card, string name)
+        {
+            return card.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void CheckCardSavesAndReopensTheCheck()
+        {
+            int id;
+            using (CheckCard card = new CheckCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                Field(card, "txtNo").Text = " 4711 ";
+                Field(card, "txtName").Text = "Corner bank";
+                Assert.True(card.Save());
+                id = card.RecordID;
+            }
+            Assert.NotEqual(0, id);
+            using (CheckCard card = new CheckCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("4711", Field(card, "txtNo").Text);
+                Assert.Equal("Corner bank", Field(card, "txtName").Text);
+            }
+        }
+
+        [Fact]
+        public void TareCardSavesAndReopensTheTare()
+        {
+            int id;
+            using (TareCard card = new TareCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                ((UltraNumericEditor)Field(card, "txtWeight")).Value = 0.25m;
+                Field(card, "txtLabel").Text = "Cup";
+                Assert.True(card.Save());
+                id = card.RecordID;
+            }
+            using (TareCard card = new TareCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("Cup", Field(card, "txtLabel").Text);
+                Assert.Equal(0.25m, Convert.ToDecimal(((UltraNumericEditor)Field(card, "txtWeight")).Value));
+            }
+        }
+
+        [Fact]
+        public void PanelCardSavesAndReopensThePanel()
+        {
+            int id;
+            using (PanelCard card = new PanelCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                Field(card, "txtData").Text = "Fruit keys";
+                Field(card, "txtDesc").Text = "Keys of the fruit counter";
+                Field(card, "txtVersion").Text = "3";
+                Assert.True(card.Save());
+                id = card.RecordID;
+            }
+            using (PanelCard card = new PanelCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("Fruit keys", Field(card, "txtData").Text);
+                Assert.Equal("Keys of the fruit counter", Field(card, "txtDesc").Text);
+                Assert.Equal("3", Field(card, "txtVersion").Text);
+            }
+        }
+
+        [Fact]
+        public void LayoutCardSavesAndReopensTheLayout()
+        {
+            int id;
+            using (LayoutCard card = new LayoutCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                Field(card, "txtData").Text = "Receipt";
+                Field(card, "txtDesc").Text = "Receipt layout";
+                Assert.True(card.Save());
+                id = card.RecordID;
+            }
+            using (LayoutCard card = new LayoutCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("Receipt", Field(card, "txtData").Text);
+                Assert.Equal("Receipt layout", Field(card, "txtDesc").Text);
+            }
+            Assert.True(new Layout().Delete(id));
+            Assert.False(new Layout().Load(id));
+        }
+
+        [Fact]
+        public void UserRoleCardSavesAndReopensTheRole()
+        {
+            int id;
+            using (RoleCard card = new RoleCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                Field(card, "txtCode").Text = "SUP";
+                Field(card, "txtName").Text = "Supervisor";
+                Assert.True(card.Save());
+                id = card.RecordID;
+            }
+            UserRoles roles = new UserRoles();
+            Assert.True(roles.Load(id));
+            Assert.Equal("Supervisor", roles.current.Name);
+            using (RoleCard card = new RoleCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("SUP", Field(card, "txtCode").Text);
+            }
+        }
+    }
+}
