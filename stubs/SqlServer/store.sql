@@ -350,11 +350,13 @@ CREATE TABLE [Customer] (
     [Address] nvarchar(50) NOT NULL DEFAULT (''),
     [City] nvarchar(50) NOT NULL DEFAULT (''),
     [PhoneNumber] nvarchar(30) NOT NULL DEFAULT (''),
-    [EmailAddress] nvarchar(255) NOT NULL DEFAULT ('')
+    [EmailAddress] nvarchar(255) NOT NULL DEFAULT (''),
+    [Employee] bit NOT NULL DEFAULT ((0))
 )
 GO
 CREATE TABLE [AccountType] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
     [Description] nvarchar(30) NOT NULL DEFAULT (''),
     [AnnualInterestRate] float NOT NULL DEFAULT ((0))
 )
@@ -506,7 +508,9 @@ CREATE TABLE [PhysicalInventoryEntry] (
 GO
 CREATE TABLE [Tender] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
     [Description] nvarchar(25) NOT NULL DEFAULT (''),
+    [AdditionalDetailType] int NOT NULL DEFAULT ((0)),
     [CurrencyID] int NOT NULL DEFAULT ((0)),
     [DisplayOrder] int NOT NULL DEFAULT ((0))
 )
@@ -519,6 +523,35 @@ CREATE TABLE [TenderTotals] (
     [Tendered] money NOT NULL DEFAULT ((0)),
     [Counted] money NOT NULL DEFAULT ((0)),
     [DBTIMESTAMP] timestamp NULL
+)
+GO
+CREATE TABLE [ShippingCarrier] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [SalesRep] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Number] nvarchar(20) NOT NULL DEFAULT (''),
+    [Name] nvarchar(50) NOT NULL DEFAULT (''),
+    [Telephone] nvarchar(30) NOT NULL DEFAULT (''),
+    [EmailAddress] nvarchar(255) NOT NULL DEFAULT (''),
+    [PercentOfSale] float NOT NULL DEFAULT ((0))
+)
+GO
+CREATE TABLE [ReceiptFormat] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Title] nvarchar(30) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [PoleDisplayMessage] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT (''),
+    [Line1] nvarchar(20) NOT NULL DEFAULT (''),
+    [Line2] nvarchar(20) NOT NULL DEFAULT ('')
 )
 GO
 -- One store, its configuration row, a local currency, a tax and one cashier (number 1, password 1).
