@@ -403,6 +403,11 @@ CREATE TABLE [ReasonCode] (
     [Description] nvarchar(30) NOT NULL DEFAULT ('')
 )
 GO
+CREATE TABLE [Schedule] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Description] nvarchar(30) NOT NULL DEFAULT ('')
+)
+GO
 CREATE TABLE [MELDADEX_WAM_TareConfig] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Code] nvarchar(20) NOT NULL DEFAULT (''),

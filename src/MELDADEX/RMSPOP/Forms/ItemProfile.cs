@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Forms.CommonEvents;
 
@@ -85,10 +86,19 @@ namespace MELDADEX.RMSPOP.Forms
             return true;
         }
 
-        /// <summary>The item taxes (ID, Code, Description) the profile chooses from.</summary>
+        /// <summary>The matrix dimensions (ID, Title) with the IDs of the profile's matrix titles.</summary>
+        public DataSet Title(int[] titleIds)
+        {
+            MatrixDimension.EnsureTables();
+            int[] l_Ids = (titleIds ?? new int[0]).Where(i => i != 0).Distinct().ToArray();
+            return RecordDb.SelectSet("SELECT ID, Title FROM " + MatrixDimension.TABLE + " WHERE ID IN (" +
+                (l_Ids.Length == 0 ? "0" : string.Join(", ", l_Ids)) + ")");
+        }
+
+        /// <summary>The item taxes (ID, Code, Description) the profile chooses from, after none (ID 0).</summary>
         public DataTable LoadItemTax()
         {
-            return RecordDb.Select("SELECT ID, Code, Description FROM ItemTax ORDER BY ID");
+            return PreviewData.ItemTaxWithNone();
         }
     }
 

@@ -95,10 +95,10 @@ namespace MELDADEX.RMSPOP.Forms
             return RecordDb.SelectSet("SELECT ID, Code, Name FROM Category WHERE DepartmentID = @D ORDER BY Code", new SqlParameter("@D", departmentId));
         }
 
-        /// <summary>The item taxes (ID, Code, Description).</summary>
+        /// <summary>The item taxes (ID, Code, Description), after none (ID 0).</summary>
         public DataTable LoadItemTax()
         {
-            return RecordDb.Select("SELECT ID, Code, Description FROM ItemTax ORDER BY ID");
+            return PreviewData.ItemTaxWithNone();
         }
 
         /// <summary>The quantities of a component item (Quantity, QuantityCommitted).</summary>

@@ -34,4 +34,16 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>New items made by the wizard.</summary>
         Wizard = 3
     }
+
+    /// <summary>
+    /// Kinds of matrix the matrix lookup lists (ItemClass.ClassType): the basic matrices every
+    /// supplier uses and those of one supplier.
+    /// </summary>
+    public enum rrMatrixType
+    {
+        /// <summary>A matrix of every supplier.</summary>
+        Basic = 0,
+        /// <summary>A matrix of one supplier.</summary>
+        PerSupplier = 3
+    }
 }
