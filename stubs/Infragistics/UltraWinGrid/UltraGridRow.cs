@@ -32,6 +32,12 @@ namespace Infragistics.Win.UltraWinGrid
             _cells = new CellsCollection(this);
         }
 
+        /// <summary>The row of band 0 this child row belongs to; null for a row of band 0.</summary>
+        public UltraGridRow ParentRow { get; internal set; }
+
+        /// <summary>The child rows last listed under this row.</summary>
+        internal List<UltraGridRow> ChildRows { get; set; }
+
         /// <summary>The band of the row.</summary>
         public UltraGridBand Band { get; private set; }
 
@@ -112,7 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A sibling of the row among the rows shown.</summary>
         public UltraGridRow GetSibling(SiblingRow p_Sibling, bool p_SpanBands)
         {
-            RowsCollection l_Rows = Grid?.Rows;
+            IList<UltraGridRow> l_Rows = ParentRow != null ? (IList<UltraGridRow>)ParentRow.ChildRows : Grid?.Rows.All;
             if (l_Rows == null || l_Rows.Count == 0)
             {
                 return null;
@@ -262,8 +268,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
             object l_Value = ConvertTo(p_Value, p_Column.Property.PropertyType, ListObject is DataRowView);
             DataRowView l_View = ListObject as DataRowView;
-            if (l_View != null && !l_View.IsNew && !l_View.IsEdit && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
+            if (l_View != null && !l_View.IsNew && l_View.Row.Table.Columns.Contains(p_Column.Property.Name))
             {
+                if (l_View.IsEdit)
+                {
+                    // a pending edit (the currency manager begins one on its current row) is
+                    // committed first, so the table sees this value too
+                    l_View.EndEdit();
+                }
                 // written to the row at once (not as a pending edit), so the table and its views see it
                 l_View.Row[p_Column.Property.Name] = l_Value;
             }
