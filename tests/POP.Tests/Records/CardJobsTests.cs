@@ -31,10 +31,14 @@ namespace POP.Tests.Records
         private sealed class TareCard : frmTareCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class ProfileCard : frmItemProfile { public bool Save() { return SaveRecordBase(0); } }
         private sealed class RoleCard : frmUserRoles { public bool Save() { return SaveRecordBase(0); } }
+
+        private readonly StoreFixture _db;
 
         public CardJobsTests(StoreFixture db)
         {
+            _db = db;
             LoggedOn.Use(db.NewRule().DbRms);
         }
 
@@ -147,6 +151,26 @@ namespace POP.Tests.Records
             {
                 Assert.True(card.OpenRecord(CardFormAction.Edit, id));
                 Assert.Equal("SUP", Field(card, "txtCode").Text);
+            }
+        }
+
+        [Fact]
+        public void ItemProfileCardSavesAndReopensTheProfile()
+        {
+            using (ProfileCard card = new ProfileCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                Field(card, "txtCode").Text = "KIDS";
+                Field(card, "txtDesc").Text = "Kids shoes";
+                Field(card, "txtLookupCodeMask").Text = "K-[SEQ]";
+                Assert.True(card.Save());
+            }
+            int id = Convert.ToInt32(_db.Scalar("SELECT ID FROM MELDADEX_ItemProfile WHERE Code = 'KIDS'"));
+            using (ProfileCard card = new ProfileCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                Assert.Equal("Kids shoes", Field(card, "txtDesc").Text);
+                Assert.Equal("K-[SEQ]", Field(card, "txtLookupCodeMask").Text);
             }
         }
     }

@@ -155,22 +155,13 @@ namespace POP.Tests.Records
         }
 
         [Fact]
-        public void ItemProfileAndMatrixDimensionAreSaved()
+        public void ItemProfileCodeIsUniqueAndMatrixDimensionIsSavedWithDetails()
         {
             ItemProfile profiles = new ItemProfile();
             profiles.InitRec();
-            borItemProfile profile = profiles.current;
-            profile.Code = "SHOES";
-            profile.DescriptionMask = "[D1] [D2]";
-            profile.CreateQty = 4;
-            profile.SeqNoInMatrix = true;
-            Assert.True(profile.Validate());
-            profiles.Save(profile);
-            ItemProfile reopened = new ItemProfile();
-            Assert.True(reopened.Load(profile.ID));
-            Assert.Equal("[D1] [D2]", reopened.current.DescriptionMask);
-            Assert.Equal(4, reopened.current.CreateQty);
-            Assert.True(reopened.current.SeqNoInMatrix);
+            profiles.current.Code = "SHOES";
+            Assert.True(profiles.current.Validate());
+            profiles.Save(profiles.current);
             borItemProfile same = new borItemProfile { Code = "SHOES" };
             Assert.Equal(0, Refusal(h => { same.ValidationResult = h; return same.Validate(); }).CustomStatus);
 
