@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.POP;
 using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Forms;
@@ -32,6 +34,8 @@ namespace POP.Tests.Records
         private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class ProfileCard : frmItemProfile { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class MatrixTypeCard : frmMatrixType { public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
+        private sealed class MatrixDetailCard : frmMatrixDetail { public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
         private sealed class RoleCard : frmUserRoles { public bool Save() { return SaveRecordBase(0); } }
 
         private readonly StoreFixture _db;
@@ -171,6 +175,34 @@ namespace POP.Tests.Records
                 Assert.True(card.OpenRecord(CardFormAction.Edit, id));
                 Assert.Equal("Kids shoes", Field(card, "txtDesc").Text);
                 Assert.Equal("K-[SEQ]", Field(card, "txtLookupCodeMask").Text);
+            }
+        }
+
+        [Fact]
+        public void MatrixTypeAndDetailCardsSaveTheDimensionAndItsValue()
+        {
+            using (MatrixTypeCard card = new MatrixTypeCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                ((UltraTextEditor)Field(card, "txtTitle")).Value = "Colour";
+                ((UltraComboEditor)Field(card, "cmbType")).SelectedIndex = 0;
+                card.Click("save1");
+            }
+            int dimId = Convert.ToInt32(_db.Scalar("SELECT ID FROM MELDADEX_MatrixDimension WHERE Title = 'Colour'"));
+            using (MatrixDetailCard card = new MatrixDetailCard { strTitle = "Colour", intDimID = dimId })
+            {
+                Assert.True(card.OpenRecord(CardFormAction.New, 0));
+                ((UltraTextEditor)Field(card, "txtCode")).Value = "RED";
+                ((UltraTextEditor)Field(card, "txtDetail")).Value = "Red";
+                ((UltraNumericEditor)Field(card, "txtSequence")).Value = 1;
+                card.Click("save1");
+            }
+            DataRow value = new borMatrixDimension().LoadDimDetail(dimId).Tables[0].Rows.Cast<DataRow>().Single();
+            using (MatrixDetailCard card = new MatrixDetailCard { strTitle = "Colour", intDimID = dimId })
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, Convert.ToInt32(value["ID"])));
+                Assert.Equal("Red", Convert.ToString(((UltraTextEditor)Field(card, "txtDetail")).Value));
+                Assert.Equal("RED", Convert.ToString(((UltraTextEditor)Field(card, "txtCode")).Value));
             }
         }
     }
