@@ -288,5 +288,62 @@ namespace POP.Tests.Records
             Assert.Equal(8d, Convert.ToDouble(_db.Scalar("SELECT Quantity FROM Item WHERE ItemLookupCode = 'A1'")));
             Assert.Equal(2, Convert.ToInt32(_db.Scalar("SELECT Status FROM PhysicalInventory WHERE ID = " + count.ID)));
         }
+
+        [Fact]
+        public void GlAccountAssignmentIsSavedInTheConfigurationTransaction()
+        {
+            AssignGLAccount bo = new AssignGLAccount();
+            bo.InitRec();
+            bo.FillEmptyAccountingTable();
+            bo.Load();
+            DataTable accounts = bo.current.dsAccounting.Tables[0];
+            accounts.Rows[0]["DebitAccount"] = "1400";
+            accounts.Rows[0]["CreditAccount"] = "2100";
+            using (var cn = new System.Data.SqlClient.SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                using (var trn = cn.BeginTransaction())
+                {
+                    bo.Save(trn, bo.current.dsAccounting);
+                    trn.Commit();
+                }
+            }
+
+            AssignGLAccount reopened = new AssignGLAccount();
+            reopened.InitRec();
+            reopened.FillEmptyAccountingTable();
+            reopened.Load();
+            Assert.Equal("1400", reopened.current.dsAccounting.Tables[0].Rows[0]["DebitAccount"]);
+            Assert.Equal("2100", reopened.current.dsAccounting.Tables[0].Rows[0]["CreditAccount"]);
+            Assert.Equal("", reopened.current.dsAccounting.Tables[0].Rows[1]["DebitAccount"]);
+        }
+
+        [Fact]
+        public void UserFieldsOfAProfileNeedANameWhenUsed()
+        {
+            UserField fields = new UserField();
+            fields.Load(77);
+            Assert.Equal(5, fields.DataSource.Rows.Count);
+            fields.DataSource.Rows[1]["FieldType"] = (short)enumFieldType.enumText;
+            Assert.Throws<MELDADEX.RMSPOP.Common.ValidationException>(() => fields.Validate());
+            fields.DataSource.Rows[1]["FieldName"] = "Colour";
+            fields.DataSource.Rows[1]["MaxLength"] = 12;
+            Assert.True(fields.Validate());
+            using (var cn = new System.Data.SqlClient.SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                using (var trn = cn.BeginTransaction())
+                {
+                    fields.Save(trn);
+                    trn.Commit();
+                }
+            }
+
+            UserField reopened = new UserField();
+            reopened.Load(77);
+            Assert.Equal("Colour", reopened.DataSource.Rows[1]["FieldName"]);
+            Assert.Equal((short)enumFieldType.enumText, reopened.DataSource.Rows[1]["FieldType"]);
+            Assert.Equal(12, reopened.DataSource.Rows[1]["MaxLength"]);
+        }
     }
 }
