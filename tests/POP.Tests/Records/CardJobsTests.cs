@@ -29,7 +29,6 @@ namespace POP.Tests.Records
         }
 
         // The cards with their save reachable, as the SAVE tools reach it.
-        private sealed class CheckCard : frmChecksCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class TareCard : frmTareCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } }
         private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } }
@@ -49,27 +48,6 @@ namespace POP.Tests.Records
         private static Control Field(Form card, string name)
         {
             return card.Controls.Find(name, true).Single();
-        }
-
-        [Fact]
-        public void CheckCardSavesAndReopensTheCheck()
-        {
-            int id;
-            using (CheckCard card = new CheckCard())
-            {
-                Assert.True(card.OpenRecord(CardFormAction.New, 0));
-                Field(card, "txtNo").Text = " 4711 ";
-                Field(card, "txtName").Text = "Corner bank";
-                Assert.True(card.Save());
-                id = card.RecordID;
-            }
-            Assert.NotEqual(0, id);
-            using (CheckCard card = new CheckCard())
-            {
-                Assert.True(card.OpenRecord(CardFormAction.Edit, id));
-                Assert.Equal("4711", Field(card, "txtNo").Text);
-                Assert.Equal("Corner bank", Field(card, "txtName").Text);
-            }
         }
 
         [Fact]

@@ -9,6 +9,10 @@ using MELDADEX.RMSPOP.Forms;
 using POP.Tests.BO;
 using Xunit;
 
+// The forms find the logged-on store database and session in static places (GlobalRMS,
+// DataAccess), so test classes that log on must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace POP.Tests.Records
 {
     /// <summary>

@@ -202,7 +202,10 @@ namespace MELDADEX.RMSPOP.Forms
         }
     }
 
-    /// <summary>The POS profile settings the item and order cards read (host table MELDADEX_POSProfile).</summary>
+    /// <summary>
+    /// The POS profile settings the item and order cards read: parsed from the decrypted text of a
+    /// register's profile (host table MELDADEX_POSProfile).
+    /// </summary>
     public class borPOSProfile
     {
         /// <summary>Decimals of quantities.</summary>
