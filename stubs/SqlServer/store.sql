@@ -405,6 +405,19 @@ CREATE TABLE [ReasonCode] (
     [Description] nvarchar(30) NOT NULL DEFAULT ('')
 )
 GO
+CREATE TABLE [Kit] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ItemID] int NOT NULL DEFAULT ((0)),
+    [ComponentItemID] int NOT NULL DEFAULT ((0)),
+    [Quantity] float NOT NULL DEFAULT ((0))
+)
+GO
+CREATE TABLE [Substitute] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ItemID] int NOT NULL DEFAULT ((0)),
+    [SubstituteItemID] int NOT NULL DEFAULT ((0))
+)
+GO
 CREATE TABLE [Schedule] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Description] nvarchar(30) NOT NULL DEFAULT ('')

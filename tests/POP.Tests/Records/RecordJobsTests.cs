@@ -202,6 +202,9 @@ namespace POP.Tests.Records
             item.DoNotOrder = true;
             item.SaleStartDate = new DateTime(2026, 1, 1);
             item.Aliases.Add(new borAlias { Alias = "PEAR-ALIAS" });
+            int supplier = Convert.ToInt32(_db.Scalar("SELECT ID FROM Supplier WHERE Code = 'S1'"));
+            item.Suppliers.Add(new MELDADEX.APP.Forms.Common.Supplier { SupplierID = supplier, Cost = 1.25, ReorderNumber = "R-1", Primary = true });
+            item.Substitutes.Add(new MELDADEX.RMSPOP.CrossDB.Substitute { SubstituteItemID = Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'B1'")) });
             Assert.True(item.Validate());
             bo.Save(item, false);
 
@@ -214,6 +217,15 @@ namespace POP.Tests.Records
             Assert.Equal(new DateTime(2026, 1, 1), reopened.Current.SaleStartDate);
             Assert.Null(reopened.Current.SaleEndDate);
             Assert.Equal("PEAR-ALIAS", reopened.Current.Aliases.Single().Alias);
+            Assert.Equal(supplier, reopened.Current.SupplierID);
+            Assert.Equal("R-1", reopened.Current.Suppliers.Single().ReorderNumber);
+            Assert.True(reopened.Current.Suppliers.Single().Primary);
+            Assert.Equal("B1", reopened.Current.Substitutes.Single().ItemLookupCode);
+
+            reopened.Current.Suppliers.Remove(Convert.ToString(supplier));
+            Assert.Empty(reopened.Current.Suppliers.DataSource);
+            reopened.Save(reopened.Current, false);
+            Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM SupplierList WHERE ItemID = " + item.ID)));
 
             borRmsItem copy = new borRmsItem { ItemLookupCode = "P100", Description = "Copy" };
             Assert.Equal(0, Refusal(h => { copy.ValidationResult = h; return copy.Validate(); }).CustomStatus);

@@ -54,6 +54,11 @@ namespace MELDADEX.RMSPOP.Forms
                 RecordDb.Fill(l_Alias, l_Row);
                 l_Rec.Aliases.Add(l_Alias);
             }
+            l_Rec.Suppliers.Load(id, l_Rec.SupplierID);
+            l_Rec.Kit.Load(id);
+            l_Rec.Substitutes.Load(id);
+            l_Rec.QuantityDiscounts.Load(l_Rec.QuantityDiscountID);
+            l_Rec.PresetTare.Load(id);
             l_Rec.IsDirty = false;
             _current = l_Rec;
             return true;
@@ -113,12 +118,19 @@ namespace MELDADEX.RMSPOP.Forms
                 l_Alias.ItemID = rec.ID;
                 l_Alias.ID = RecordDb.Save(l_Alias, "Alias", 0, trn);
             }
+            rec.Suppliers.Save(trn, rec);
+            rec.Kit.Save(trn, rec.ID);
+            rec.Substitutes.Save(trn, rec.ID);
+            if (rec.ItemType == ItemType.PresetTare)
+                rec.PresetTare.Save(trn, rec.ID);
         }
 
-        /// <summary>Deletes the item with the ID, its aliases and supplier lines.</summary>
+        /// <summary>Deletes the item with the ID, its aliases, supplier lines, kit components and substitutes.</summary>
         public bool Delete(int id)
         {
             RecordDb.Execute(null, "DELETE FROM Alias WHERE ItemID = @ID", new SqlParameter("@ID", id));
+            RecordDb.Execute(null, "DELETE FROM Kit WHERE ItemID = @ID", new SqlParameter("@ID", id));
+            RecordDb.Execute(null, "DELETE FROM Substitute WHERE ItemID = @ID", new SqlParameter("@ID", id));
             RecordDb.Execute(null, "DELETE FROM SupplierList WHERE ItemID = @ID", new SqlParameter("@ID", id));
             return RecordDb.Delete(TABLE, id);
         }

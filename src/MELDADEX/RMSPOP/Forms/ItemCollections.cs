@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.APP.Forms.Common;
+using MELDADEX.POP.BO.Settings;
+using MELDADEX.RMS.BO;
+using MELDADEX.RMSPOP.CrossDB;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// The suppliers of an item (host table SupplierList); the primary one is the item's
+    /// SupplierID. A supplier removed from the card is marked deleted until the item is saved.
+    /// </summary>
+    public class ItemSupplierList : List<Supplier>
+    {
+        /// <summary>The supplier with the key (its supplier ID), or null.</summary>
+        public Supplier Search(string key)
+        {
+            return this.FirstOrDefault(s => s.Deleted == 0 && Convert.ToString(s.SupplierID) == key);
+        }
+
+        /// <summary>Marks the supplier with the key deleted (a supplier not saved yet is dropped).</summary>
+        public void Remove(string key)
+        {
+            Supplier l_S = Search(key);
+            if (l_S == null)
+                return;
+            if (l_S.ID == 0)
+                base.Remove(l_S);
+            else
+                l_S.Deleted = 1;
+        }
+
+        /// <summary>The suppliers not deleted, as the card's grid binds them.</summary>
+        public List<Supplier> DataSource
+        {
+            get { return this.Where(s => s.Deleted == 0).ToList(); }
+        }
+
+        internal void Load(int itemId, int primarySupplierId)
+        {
+            Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT L.ID, L.ItemID, L.SupplierID, ISNULL(S.SupplierName, '') AS SupplierName, L.Cost, " +
+                "L.MasterPackQuantity, L.MinimumOrder, L.ReorderNumber FROM SupplierList L LEFT JOIN Supplier S ON S.ID = L.SupplierID " +
+                "WHERE L.ItemID = @ID ORDER BY L.ID", new SqlParameter("@ID", itemId)).Rows)
+            {
+                Supplier l_S = new Supplier();
+                RecordDb.Fill(l_S, l_Row);
+                l_S.Primary = l_S.SupplierID == primarySupplierId;
+                Add(l_S);
+            }
+        }
+
+        internal void Save(SqlTransaction trn, borRmsItem item)
+        {
+            foreach (Supplier l_S in this.ToList())
+            {
+                if (l_S.Deleted != 0)
+                {
+                    if (l_S.ID != 0)
+                        RecordDb.Delete("SupplierList", l_S.ID, trn);
+                    base.Remove(l_S);
+                    continue;
+                }
+                l_S.ItemID = item.ID;
+                l_S.ID = RecordDb.Save(l_S, "SupplierList", l_S.ID, trn);
+            }
+            Supplier l_Primary = this.FirstOrDefault(s => s.Primary);
+            if (l_Primary != null && item.SupplierID != l_Primary.SupplierID)
+            {
+                item.SupplierID = l_Primary.SupplierID;
+                RecordDb.Execute(trn, "UPDATE Item SET SupplierID = @S WHERE ID = @ID", new SqlParameter("@S", item.SupplierID), new SqlParameter("@ID", item.ID));
+            }
+        }
+    }
+
+    /// <summary>The components of a kit item (host table Kit), found by their lookup code.</summary>
+    public class KitList : List<KitComponent>
+    {
+        /// <summary>The component with the key (its lookup code), or null.</summary>
+        public KitComponent Search(string key)
+        {
+            return this.FirstOrDefault(k => string.Equals(k.ItemLookupCode, key, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Removes the component with the key.</summary>
+        public void Remove(string key)
+        {
+            KitComponent l_K = Search(key);
+            if (l_K != null)
+                base.Remove(l_K);
+        }
+
+        /// <summary>The components as the card's grid binds them.</summary>
+        public List<KitComponent> DataSource
+        {
+            get { return this; }
+        }
+
+        internal void Load(int itemId)
+        {
+            Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT K.ComponentItemID, I.ItemLookupCode, I.Description, K.Quantity, I.Quantity AS ActualQuantity, " +
+                "I.QuantityCommitted, I.Cost, I.Price FROM Kit K INNER JOIN Item I ON I.ID = K.ComponentItemID WHERE K.ItemID = @ID ORDER BY K.ID",
+                new SqlParameter("@ID", itemId)).Rows)
+            {
+                KitComponent l_K = new KitComponent();
+                RecordDb.Fill(l_K, l_Row);
+                Add(l_K);
+            }
+        }
+
+        internal void Save(SqlTransaction trn, int itemId)
+        {
+            RecordDb.Execute(trn, "DELETE FROM Kit WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
+            foreach (KitComponent l_K in this)
+                RecordDb.Execute(trn, "INSERT INTO Kit (ItemID, ComponentItemID, Quantity) VALUES (@I, @C, @Q)", new SqlParameter("@I", itemId),
+                    new SqlParameter("@C", l_K.ComponentItemID), new SqlParameter("@Q", l_K.Quantity));
+        }
+    }
+
+    /// <summary>The substitutes of an item (host table Substitute), found by their lookup code.</summary>
+    public class SubstituteList : List<Substitute>
+    {
+        /// <summary>Removes the substitute with the lookup code.</summary>
+        public void Remove(string itemLookupCode)
+        {
+            RemoveAll(s => string.Equals(s.ItemLookupCode, itemLookupCode, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The substitutes as the card's grid binds them.</summary>
+        public List<Substitute> DataSource
+        {
+            get { return this; }
+        }
+
+        internal void Load(int itemId)
+        {
+            Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT S.ID, S.ItemID, S.SubstituteItemID, I.ItemLookupCode, I.Description, I.Price FROM Substitute S " +
+                "INNER JOIN Item I ON I.ID = S.SubstituteItemID WHERE S.ItemID = @ID ORDER BY S.ID", new SqlParameter("@ID", itemId)).Rows)
+            {
+                Substitute l_S = new Substitute();
+                RecordDb.Fill(l_S, l_Row);
+                Add(l_S);
+            }
+        }
+
+        internal void Save(SqlTransaction trn, int itemId)
+        {
+            RecordDb.Execute(trn, "DELETE FROM Substitute WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
+            foreach (Substitute l_S in this)
+            {
+                l_S.ItemID = itemId;
+                l_S.ID = RecordDb.Save(l_S, "Substitute", 0, trn);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The four price levels of an item's quantity discount (host table QuantityDiscount, the row
+    /// the item's QuantityDiscountID names), as the price table of the card edits them.
+    /// </summary>
+    public class QuantityDiscountList : List<QuantityDiscount>
+    {
+        /// <summary>Whether odd items get the discount too.</summary>
+        public bool DiscountOddItems { get; set; }
+
+        /// <summary>Whether the discount lets the odd items choice be changed (a price table discount).</summary>
+        public bool DiscountOddItemsCheckCheckBox { get; set; }
+
+        /// <summary>The level in the row of the price table, or null.</summary>
+        public QuantityDiscount Search(int rowIndex)
+        {
+            return rowIndex >= 0 && rowIndex < Count ? this[rowIndex] : null;
+        }
+
+        /// <summary>The levels as the price table binds them.</summary>
+        public List<QuantityDiscount> DataSouce
+        {
+            get { return this; }
+        }
+
+        internal void Load(int discountId)
+        {
+            Clear();
+            DiscountOddItems = false;
+            DiscountOddItemsCheckCheckBox = false;
+            if (discountId == 0)
+                return;
+            DataTable l_Tbl = RecordDb.Select("SELECT * FROM QuantityDiscount WHERE ID = @ID", new SqlParameter("@ID", discountId));
+            if (l_Tbl.Rows.Count == 0)
+                return;
+            DataRow l_Row = l_Tbl.Rows[0];
+            DiscountOddItems = Convert.ToBoolean(l_Row["DiscountOddItems"]);
+            DiscountOddItemsCheckCheckBox = Convert.ToInt32(l_Row["Type"]) == (int)enumDiscountMode.Quantity;
+            for (int l_N = 1; l_N <= 4; l_N++)
+                Add(new QuantityDiscount
+                {
+                    Quantity = Convert.ToDecimal(l_Row["Quantity" + l_N]),
+                    Price = Convert.ToDecimal(l_Row["Price" + l_N]),
+                    PriceA = Convert.ToDecimal(l_Row["Price" + l_N + "A"]),
+                    PriceB = Convert.ToDecimal(l_Row["Price" + l_N + "B"]),
+                    PriceC = Convert.ToDecimal(l_Row["Price" + l_N + "C"]),
+                });
+        }
+    }
+
+    /// <summary>
+    /// The preset tares of a preset-tare item: every tare of the scales with the ones the item
+    /// uses checked (program table MELDADEX_WAM_ItemTare), and the item's open-tare settings
+    /// (MELDADEX_WAM_ItemOpenTare).
+    /// </summary>
+    public class ItemPresetTare
+    {
+        private const string LINKS = "MELDADEX_WAM_ItemTare";
+        private const string SETTINGS = "MELDADEX_WAM_ItemOpenTare";
+        private readonly List<borPresetTareDetails> _tares = new List<borPresetTareDetails>();
+        private int _itemID;
+
+        /// <summary>The open-tare settings of the item.</summary>
+        public OpenTareSettings ItemTares { get; } = new OpenTareSettings();
+
+        /// <summary>The tares as the card's grid binds them.</summary>
+        public List<borPresetTareDetails> DataSource
+        {
+            get { return _tares; }
+        }
+
+        /// <summary>Reads every tare again, keeping which ones the item uses.</summary>
+        public void Init()
+        {
+            HashSet<int> l_Used = new HashSet<int>(_tares.Where(t => t.Select).Select(t => t.TareConfigID));
+            if (_tares.Count == 0 && _itemID != 0)
+            {
+                EnsureTables(null);
+                foreach (DataRow l_Row in RecordDb.Select("SELECT TareConfigID FROM " + LINKS + " WHERE ItemID = @ID", new SqlParameter("@ID", _itemID)).Rows)
+                    l_Used.Add(Convert.ToInt32(l_Row[0]));
+            }
+            _tares.Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT ID, Code, Description, Weight FROM " + Tare.TABLE + " ORDER BY Code").Rows)
+            {
+                int l_Id = Convert.ToInt32(l_Row["ID"]);
+                _tares.Add(new borPresetTareDetails { TareConfigID = l_Id, Code = Convert.ToString(l_Row["Code"]),
+                    Description = Convert.ToString(l_Row["Description"]), Weight = Convert.ToDouble(l_Row["Weight"]), Select = l_Used.Contains(l_Id) });
+            }
+        }
+
+        /// <summary>Marks the tare used by the item.</summary>
+        public void LinkNewTare(borPresetTareDetails tare)
+        {
+            tare.Select = true;
+        }
+
+        /// <summary>Marks the tare not used by the item.</summary>
+        public void UnlinkTare(borPresetTareDetails tare)
+        {
+            tare.Select = false;
+        }
+
+        internal void Load(int itemId)
+        {
+            _itemID = itemId;
+            _tares.Clear();
+            EnsureTables(null);
+            DataTable l_Tbl = RecordDb.Select("SELECT AllowOpenTare, Rounding FROM " + SETTINGS + " WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
+            ItemTares.AllowOpenTare = l_Tbl.Rows.Count == 0 ? (short)0 : Convert.ToInt16(l_Tbl.Rows[0][0]);
+            ItemTares.Rounding = l_Tbl.Rows.Count == 0 ? (short)0 : Convert.ToInt16(l_Tbl.Rows[0][1]);
+            Init();
+        }
+
+        internal void Save(SqlTransaction trn, int itemId)
+        {
+            EnsureTables(trn);
+            RecordDb.Execute(trn, "DELETE FROM " + LINKS + " WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
+            foreach (borPresetTareDetails l_T in _tares.Where(t => t.Select))
+                RecordDb.Execute(trn, "INSERT INTO " + LINKS + " (ItemID, TareConfigID) VALUES (@I, @T)", new SqlParameter("@I", itemId), new SqlParameter("@T", l_T.TareConfigID));
+            RecordDb.Execute(trn, "DELETE FROM " + SETTINGS + " WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
+            RecordDb.Execute(trn, "INSERT INTO " + SETTINGS + " (ItemID, AllowOpenTare, Rounding) VALUES (@I, @A, @R)", new SqlParameter("@I", itemId),
+                new SqlParameter("@A", (int)ItemTares.AllowOpenTare), new SqlParameter("@R", (int)ItemTares.Rounding));
+            _itemID = itemId;
+        }
+
+        private static void EnsureTables(SqlTransaction trn)
+        {
+            RecordDb.Ensure(LINKS, "[ItemID] [int] NOT NULL DEFAULT ((0)), [TareConfigID] [int] NOT NULL DEFAULT ((0))", trn);
+            RecordDb.Ensure(SETTINGS, "[ItemID] [int] NOT NULL DEFAULT ((0)), [AllowOpenTare] [smallint] NOT NULL DEFAULT ((0)), [Rounding] [smallint] NOT NULL DEFAULT ((0))", trn);
+        }
+
+        /// <summary>Whether an open tare may be entered at the scale and how it is rounded.</summary>
+        public class OpenTareSettings
+        {
+            /// <summary>1 when an open tare may be entered.</summary>
+            public short AllowOpenTare { get; set; }
+
+            /// <summary>Rounding of an open tare.</summary>
+            public short Rounding { get; set; }
+        }
+    }
+}
