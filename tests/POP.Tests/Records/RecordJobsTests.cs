@@ -361,5 +361,31 @@ namespace POP.Tests.Records
             Assert.Equal((short)enumFieldType.enumText, reopened.DataSource.Rows[1]["FieldType"]);
             Assert.Equal(12, reopened.DataSource.Rows[1]["MaxLength"]);
         }
+
+        [Fact]
+        public void PresetTareItemKeepsTheTaresItUses()
+        {
+            Tare tares = new Tare();
+            tares.InitRec();
+            tares.current.Label = "Lid";
+            tares.current.Weight = 0.02m;
+            tares.Save(tares.current);
+
+            Item bo = new Item();
+            bo.InitRec();
+            borRmsItem item = bo.Current;
+            item.ItemLookupCode = "SALAD";
+            item.Description = "Salad bar";
+            item.ItemType = ItemType.PresetTare;
+            item.PresetTare.Init();
+            item.PresetTare.LinkNewTare(item.PresetTare.DataSource.Single(t => t.Code == "Lid"));
+            item.PresetTare.ItemTares.AllowOpenTare = 1;
+            bo.Save(item, false);
+
+            Item reopened = new Item();
+            Assert.True(reopened.Load(item.ID));
+            Assert.True(reopened.Current.PresetTare.DataSource.Single(t => t.Code == "Lid").Select);
+            Assert.Equal((short)1, reopened.Current.PresetTare.ItemTares.AllowOpenTare);
+        }
     }
 }
