@@ -209,9 +209,8 @@ namespace MELDADEX.POP.BO
             DateTime endDate, int uomId, double minQuantity, double discount)
         {
             object id = SqlHelper.ExecuteScalar(connectionString, CommandType.Text,
-                "INSERT INTO POA_SupplierDiscount (SupplierID, PromoType, EntryType, EntryID, EntryCode, EntryName, UOMID, StartingDate, EndingDate, MinQuantity, Discount) " +
-                "SELECT @S, @P, @T, @E, ISNULL(MAX(I.ItemLookupCode), ''), ISNULL(MAX(I.Description), ''), @U, @From, @To, @Q, @D FROM Item I WHERE I.ID = @E; " +
-                "SELECT CAST(SCOPE_IDENTITY() AS int)",
+                "INSERT INTO POA_SupplierDiscount (SupplierID, PromoType, EntryType, EntryID, UOMID, StartDate, EndDate, MinQuantity, Discount) " +
+                "VALUES (@S, @P, @T, @E, @U, @From, @To, @Q, @D); SELECT CAST(SCOPE_IDENTITY() AS int)",
                 new SqlParameter("@S", supplierId), new SqlParameter("@P", promoType), new SqlParameter("@T", (object)SUPPLIER_DISCOUNT_ITEM),
                 new SqlParameter("@E", itemId), new SqlParameter("@U", uomId), new SqlParameter("@From", startDate), new SqlParameter("@To", endDate),
                 new SqlParameter("@Q", minQuantity), new SqlParameter("@D", discount));

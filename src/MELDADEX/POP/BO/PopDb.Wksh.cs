@@ -21,7 +21,7 @@ namespace MELDADEX.POP.BO
                 yield return Table("POA_ItemSupplCost", ID + "[ItemID] [int] NOT NULL DEFAULT ((0)), [SupplierID] [int] NOT NULL DEFAULT ((0)), [UOMID] [int] NOT NULL DEFAULT ((0)), " +
                     "[CurrencyID] [int] NOT NULL DEFAULT ((0)), [MinQuantity] [float] NOT NULL DEFAULT ((0)), [UnitCost] [money] NOT NULL DEFAULT ((0)), " +
                     "[StartingDate] [datetime] NULL, [EndingDate] [datetime] NULL");
-                yield return Table("POA_SupplierDiscount", ID + "[SupplierID] [int] NOT NULL DEFAULT ((0)), [PromoType] [int] NOT NULL DEFAULT ((0)), [EntryType] [int] NOT NULL DEFAULT ((0)), [EntryID] [int] NOT NULL DEFAULT ((0)), " +
+                yield return Table("POA_SupplierDiscount", ID + "[SupplierID] [int] NOT NULL DEFAULT ((0)), [EntryType] [int] NOT NULL DEFAULT ((0)), [EntryID] [int] NOT NULL DEFAULT ((0)), " +
                     "[EntryCode] [nvarchar](25) NOT NULL DEFAULT (''), [EntryName] [nvarchar](50) NOT NULL DEFAULT (''), [UOMID] [int] NOT NULL DEFAULT ((0)), " +
                     "[MinQuantity] [float] NOT NULL DEFAULT ((0)), [Discount] [float] NOT NULL DEFAULT ((0)), [StartingDate] [datetime] NULL, [EndingDate] [datetime] NULL");
                 yield return Table("POP_ItemUpdateFilter", ID + "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [Filter] [ntext] NULL");

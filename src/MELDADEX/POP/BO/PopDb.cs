@@ -50,6 +50,9 @@ namespace MELDADEX.POP.BO
                 yield return Table("POA_Charge", ID + "[Code] [nvarchar](17) NOT NULL, [Description] [nvarchar](50) NOT NULL DEFAULT (''), [ExtendedDescription] [nvarchar](255) NOT NULL DEFAULT (''), " +
                     "[ItemTaxID] [int] NOT NULL DEFAULT ((0)), [Inactive] [bit] NOT NULL DEFAULT ((0))");
                 yield return Table("POA_Supplier", "[ID] [int] NOT NULL PRIMARY KEY, [MinOrderValue] [money] NOT NULL DEFAULT ((0)), [Inactive] [bit] NOT NULL DEFAULT ((0)), [TaxExempt] [bit] NOT NULL DEFAULT ((0))");
+                yield return Table("POA_SupplierDiscount", ID + "[SupplierID] [int] NOT NULL DEFAULT ((0)), [PromoType] [int] NOT NULL DEFAULT ((0)), [EntryType] [int] NOT NULL DEFAULT ((0)), " +
+                    "[EntryID] [int] NOT NULL DEFAULT ((0)), [UOMID] [int] NOT NULL DEFAULT ((0)), [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, " +
+                    "[MinQuantity] [float] NOT NULL DEFAULT ((0)), [Discount] [float] NOT NULL DEFAULT ((0))");
                 yield return Table("POE_Accounting", ID + "[AccountType] [smallint] NOT NULL DEFAULT ((0)), [AccountNo] [nvarchar](30) NOT NULL DEFAULT (''), [Description] [nvarchar](50) NOT NULL DEFAULT ('')");
                 yield return Table("POD_Order", ID + "[Number] [nvarchar](20) NOT NULL DEFAULT (''), [DocType] [int] NOT NULL DEFAULT ((0)), [DocSource] [int] NOT NULL DEFAULT ((0)), " +
                     "[DocOption] [int] NOT NULL DEFAULT ((0)), [Status] [int] NOT NULL DEFAULT ((0)), [DelStatus] [int] NOT NULL DEFAULT ((0)), [InvStatus] [int] NOT NULL DEFAULT ((0)), " +
