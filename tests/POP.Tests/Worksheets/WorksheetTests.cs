@@ -134,3 +134,76 @@ namespace POP.Tests.Worksheets
         }
     }
 }
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The cost-adjustment worksheet and the import of the host's purchase orders.
+    /// </summary>
+    public class CostAndImportTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public CostAndImportTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void CostWorksheetGivesOpenOrderLinesTheItemCost()
+        {
+            BusinessRule rule = _db.NewRule();
+            boOrder order = rule.Activator.CreateOrder();
+            order.Init(PurchaseOrderType.PurchaseOrder, false, false);
+            order.Current.SetSupplierCode("S1");
+            order.Current.Items.Init(0);
+            order.Current.Items.Current.SetItemID(Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'")), null, true, false, false);
+            order.Current.Items.Current.SetQuantity(4);
+            order.Current.Items.Current.SetUnitCost(3m);
+            order.Current.Items.Save(true);
+            order.Save(true);
+
+            boInvoiceWksh wksh = rule.Activator.CreateInvoiceWksh();
+            joInvWksh calc = rule.JobMngt.CreateInvWksh(null);
+            Assert.True(calc.Calulate(new bohInvWkshBatch(boInvoiceWkshTask.Order, null, null)) >= 1);
+            calc.CopyTo(wksh);
+            Assert.Equal(boInvoiceWkshTask.MovementCost, wksh.Task);
+            DataRow item = wksh.Storage.Tables["Item"].Rows.Cast<DataRow>().Single(r => (string)r["ItemLookupCode"] == "A1");
+            foreach (DataRow other in wksh.Storage.Tables["Item"].Rows.Cast<DataRow>().Where(r => r != item).ToList())
+            {
+                Assert.True(wksh.Items.Load(Convert.ToInt32(other["ID"])));
+                wksh.Items.Current.ToggleAccepted();
+            }
+            Assert.Equal(2m, Convert.ToDecimal(item["AdjCost"]));
+            Assert.Equal(3m, Convert.ToDecimal(item["AvgCost"]));
+
+            Assert.Equal(1, rule.JobMngt.CreateInvWksh(wksh).Run());
+            boOrder loaded = rule.Activator.CreateOrder();
+            Assert.True(loaded.Load(order.Current.ID));
+            Assert.Equal(2m, loaded.Current.Items.Single().UnitCost);
+        }
+
+        [Fact]
+        public void HostPurchaseOrdersAreImportedOnce()
+        {
+            _db.Scalar("INSERT INTO PurchaseOrder (PONumber, POType, Status, SupplierID) VALUES ('HQ-77', 0, 0, (SELECT ID FROM Supplier WHERE Code = 'S1'))");
+            _db.Scalar("INSERT INTO PurchaseOrder (PONumber, POType, Status, SupplierID) VALUES ('HQ-78', 0, 2, (SELECT ID FROM Supplier WHERE Code = 'S1'))");
+            _db.Scalar("INSERT INTO PurchaseOrderEntry (PurchaseOrderID, ItemID, ItemDescription, QuantityOrdered, QuantityReceivedToDate, Price) " +
+                "SELECT P.ID, I.ID, I.Description, 12, 2, 1.75 FROM PurchaseOrder P, Item I WHERE P.PONumber = 'HQ-77' AND I.ItemLookupCode = 'B1'");
+            BusinessRule rule = _db.NewRule();
+
+            Assert.Equal(1, rule.JobMngt.CreateRmsOrder().Import(false));
+            int id = Convert.ToInt32(_db.Scalar("SELECT ID FROM POD_Order WHERE Number = 'HQ-77'"));
+            boOrder order = rule.Activator.CreateOrder();
+            Assert.True(order.Load(id));
+            Assert.Equal("S1", order.Current.SupplierCode);
+            var line = order.Current.Items.Single();
+            Assert.Equal(12d, line.Quantity);
+            Assert.Equal(2d, line.QtyReceived);
+            Assert.Equal(1.75m, line.UnitCost);
+
+            Assert.Equal(1, rule.JobMngt.CreateRmsOrder().Import(true));
+            Assert.Equal(0, rule.JobMngt.CreateRmsOrder().Import(true));
+        }
+    }
+}

@@ -106,8 +106,11 @@ namespace MELDADEX.POP.BO
                     "SELECT ID, MinOrderValue, Inactive, TaxExempt FROM POA_Supplier WHERE ID = @ID", P("@ID", id)).Tables[0];
                 pur.TableName = TBL_PURCH;
                 DataTable dis = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                    "SELECT D.ID, D.SupplierID, D.EntryType, D.EntryID, D.EntryCode, D.EntryName, D.UOMID, ISNULL(U.Code, '') AS UOMCode, D.MinQuantity, D.Discount, " +
-                    "D.StartingDate, D.EndingDate FROM POA_SupplierDiscount D LEFT JOIN POA_UOM U ON U.ID = D.UOMID WHERE D.SupplierID = @ID ORDER BY D.EntryType, D.EntryCode",
+                    "SELECT D.ID, D.SupplierID, D.EntryType, D.EntryID, ISNULL(I.ItemLookupCode, ISNULL(DP.Code, ISNULL(C.Code, ''))) AS EntryCode, " +
+                    "ISNULL(I.Description, ISNULL(DP.Name, ISNULL(C.Name, ''))) AS EntryName, D.UOMID, ISNULL(U.Code, '') AS UOMCode, D.MinQuantity, D.Discount, " +
+                    "D.StartDate AS StartingDate, D.EndDate AS EndingDate FROM POA_SupplierDiscount D LEFT JOIN POA_UOM U ON U.ID = D.UOMID " +
+                    "LEFT JOIN Item I ON D.EntryType = 1 AND I.ID = D.EntryID LEFT JOIN Department DP ON D.EntryType = 2 AND DP.ID = D.EntryID " +
+                    "LEFT JOIN Category C ON D.EntryType = 3 AND C.ID = D.EntryID WHERE D.SupplierID = @ID ORDER BY D.EntryType, D.ID",
                     P("@ID", id)).Tables[0];
                 dis.TableName = TBL_DISCOUNT;
                 foreach (DataTable t in new[] { sup, pur, dis })
@@ -199,15 +202,15 @@ namespace MELDADEX.POP.BO
                 d["SupplierID"] = supplierId;
                 SqlParameter[] prms =
                 {
-                    P("@S", supplierId), P("@T", d["EntryType"]), P("@E", d["EntryID"]), P("@C", d["EntryCode"]), P("@N", d["EntryName"]),
+                    P("@S", supplierId), P("@T", d["EntryType"]), P("@E", d["EntryID"]),
                     P("@U", d["UOMID"]), P("@Q", d["MinQuantity"]), P("@D", d["Discount"]), P("@SD", d["StartingDate"]), P("@ED", d["EndingDate"]), P("@ID", d["ID"])
                 };
                 if (Convert.ToInt32(d["ID"]) <= 0)
-                    d["ID"] = Insert(trn, "INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, EntryCode, EntryName, UOMID, MinQuantity, Discount, StartingDate, EndingDate) " +
-                        "VALUES (@S, @T, @E, @C, @N, @U, @Q, @D, @SD, @ED)", prms.Take(10).ToArray());
+                    d["ID"] = Insert(trn, "INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, UOMID, MinQuantity, Discount, StartDate, EndDate) " +
+                        "VALUES (@S, @T, @E, @U, @Q, @D, @SD, @ED)", prms.Take(8).ToArray());
                 else
-                    Exec(trn, "UPDATE POA_SupplierDiscount SET SupplierID = @S, EntryType = @T, EntryID = @E, EntryCode = @C, EntryName = @N, UOMID = @U, " +
-                        "MinQuantity = @Q, Discount = @D, StartingDate = @SD, EndingDate = @ED WHERE ID = @ID", prms);
+                    Exec(trn, "UPDATE POA_SupplierDiscount SET SupplierID = @S, EntryType = @T, EntryID = @E, UOMID = @U, " +
+                        "MinQuantity = @Q, Discount = @D, StartDate = @SD, EndDate = @ED WHERE ID = @ID", prms);
             }
         }
 
