@@ -127,18 +127,18 @@ namespace MELDADEX.POP
             String strReportName = this.txtLableNamePC.Text;
 
             // The formats folder is created on demand so SaveReport has a target directory.
-            if (!Directory.Exists(Common.ConfigFile.AppPath + "\\PriceChkImageFormats"))
+            if (!Directory.Exists(MELDADEX.APP.Common.ConfigFile.AppPath + "\\PriceChkImageFormats"))
             {
-                Directory.CreateDirectory(Common.ConfigFile.AppPath + "\\PriceChkImageFormats");                
+                Directory.CreateDirectory(MELDADEX.APP.Common.ConfigFile.AppPath + "\\PriceChkImageFormats");                
             }
 
             // An existing file of that name is never overwritten. Instead a 12-digit ddMMyyHHmmss
             // timestamp is appended, e.g. "Promo" becomes "Promo" plus 12 digits, then ".rst".
-            if (File.Exists(Path.Combine(Common.ConfigFile.AppPath, Path.Combine("PriceChkImageFormats", strReportName + ".rst"))))
+            if (File.Exists(Path.Combine(MELDADEX.APP.Common.ConfigFile.AppPath, Path.Combine("PriceChkImageFormats", strReportName + ".rst"))))
             {
                 strReportName = strReportName + DateTime.Now.ToString("ddMMyyHHmmss");
             }
-            strReportName = Path.Combine(Common.ConfigFile.AppPath, Path.Combine("PriceChkImageFormats", strReportName + ".rst"));
+            strReportName = Path.Combine(MELDADEX.APP.Common.ConfigFile.AppPath, Path.Combine("PriceChkImageFormats", strReportName + ".rst"));
             
 
             // The template must be saved first, because the designer opens it through the slot's
@@ -151,7 +151,7 @@ namespace MELDADEX.POP
         }
         private void frmPriceCheckerLabelDesigner_Load(object sender, EventArgs e)
         {
-            cn = new System.Data.SqlClient.SqlConnection(((Common.SessionRMS)Global.Session).ConnectionString);
+            cn = new System.Data.SqlClient.SqlConnection(((MELDADEX.RMSPOP.Common.SessionRMS)Global.Session).ConnectionString);
             cn.Open();
             // Checking this radio button fires CheckedChanged on both option buttons. That
             // disables the new-image group and enables the existing-file group, so the dialog
@@ -165,7 +165,7 @@ namespace MELDADEX.POP
 
            System.Data.DataSet objDsConfig = (System.Data.DataSet)SqlHelper.ExecuteDataset(cn, CommandType.Text,
                   "select * from configuration");
-            ((Common.SessionRMS)Global.Session).Translate.TranslateForm(this);
+            ((MELDADEX.RMSPOP.Common.SessionRMS)Global.Session).Translate.TranslateForm(this);
             // The connection is used only while loading; the data set stays available after
             // closing.
             cn.Close();   

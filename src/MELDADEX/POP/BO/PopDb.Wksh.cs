@@ -4,8 +4,8 @@ namespace MELDADEX.POP.BO
 {
     /// <summary>
     /// Install scripts of the tables the master data and the worksheets keep: the program's
-    /// purchase settings of an item, the supplier costs of an item, the saved filters of the
-    /// advanced item update and the columns of its layouts.
+    /// purchase settings of an item, the supplier costs of an item and the saved filters of the
+    /// advanced item update.
     /// </summary>
     public static partial class PopDb
     {
@@ -17,13 +17,12 @@ namespace MELDADEX.POP.BO
                 yield return Table("POA_Item", "[ID] [int] NOT NULL PRIMARY KEY, [UnitOfMeasureID] [int] NOT NULL DEFAULT ((0)), [PurchaseUOM] [int] NOT NULL DEFAULT ((0)), " +
                     "[PurchUOMID1] [int] NOT NULL DEFAULT ((0)), [PurchQtyUOM1] [float] NOT NULL DEFAULT ((0)), [PurchUOMID2] [int] NOT NULL DEFAULT ((0)), " +
                     "[PurchQtyUOM2] [float] NOT NULL DEFAULT ((0)), [PurchUOMID3] [int] NOT NULL DEFAULT ((0)), [PurchQtyUOM3] [float] NOT NULL DEFAULT ((0)), " +
-                    "[PurchTaxID] [int] NOT NULL DEFAULT ((0)), [ChildReorder] [bit] NOT NULL DEFAULT ((0))");
+                    "[PurchTaxID] [int] NOT NULL DEFAULT ((0)), [ChildReorder] [int] NOT NULL DEFAULT ((0))");
                 yield return Table("POA_ItemSupplCost", ID + "[ItemID] [int] NOT NULL DEFAULT ((0)), [SupplierID] [int] NOT NULL DEFAULT ((0)), [UOMID] [int] NOT NULL DEFAULT ((0)), " +
                     "[CurrencyID] [int] NOT NULL DEFAULT ((0)), [MinQuantity] [float] NOT NULL DEFAULT ((0)), [UnitCost] [money] NOT NULL DEFAULT ((0)), " +
                     "[StartingDate] [datetime] NULL, [EndingDate] [datetime] NULL");
-                yield return Table("POP_ItemUpdateFilter", ID + "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [Filter] [ntext] NULL");
-                yield return Table("POP_LayoutField", ID + "[Layout] [nvarchar](50) NOT NULL DEFAULT (''), [ColName] [nvarchar](50) NOT NULL DEFAULT (''), [Caption] [nvarchar](50) NOT NULL DEFAULT (''), " +
-                    "[Visible] [bit] NOT NULL DEFAULT ((1)), [ReadOnly] [bit] NOT NULL DEFAULT ((0)), [FormulaBase] [bit] NOT NULL DEFAULT ((0)), [Width] [int] NOT NULL DEFAULT ((100)), [Position] [int] NOT NULL DEFAULT ((0))");
+                yield return Table("POP_ItemUpdateFilter", ID + "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [FilterType] [int] NOT NULL DEFAULT ((0)), " +
+                    "[SelectedFilter] [ntext] NULL, [SelectedAdvFilter] [ntext] NULL");
             }
         }
     }

@@ -369,7 +369,8 @@ namespace MELDADEX.POP.BO
             public double PurchaseQtyUOM1 { get { return GetDbl("PurchQtyUOM1"); } }
             public double PurchaseQtyUOM2 { get { return GetDbl("PurchQtyUOM2"); } }
             public double PurchaseQtyUOM3 { get { return GetDbl("PurchQtyUOM3"); } }
-            public bool ChildReorder { get { return GetBool("ChildReorder"); } }
+            /// <summary>How a child item is reordered (through its parent or by itself).</summary>
+            public int ChildReorder { get { return GetInt("ChildReorder"); } set { Set("ChildReorder", value); } }
             /// <summary>Tax of orders (-1: the item's own tax, 0: none).</summary>
             public int TaxGroupID { get { return GetInt("PurchTaxID"); } }
 
@@ -424,7 +425,7 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>The suppliers of an item.</summary>
-        public class borSupplierList
+        public class borSupplierList : IEnumerable<borSupplierItem>
         {
             private readonly borItem _item;
             private borSupplierItem _current;
@@ -475,6 +476,13 @@ namespace MELDADEX.POP.BO
                 if (_item.SupplierID == 0) _current.SetPrimary();
                 return true;
             }
+
+            public IEnumerator<borSupplierItem> GetEnumerator()
+            {
+                return Rows.Select(r => new borSupplierItem(r, _item)).ToList().GetEnumerator();
+            }
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
             /// <summary>Removes the current supplier and its costs.</summary>
             public bool Delete()

@@ -181,6 +181,12 @@ namespace MELDADEX.POP.BO
 
         /// <summary>The register of this workstation (no printer until one is set up).</summary>
         public static borRegisterPrinters ActiveRegister { get { return _active; } set { _active = value ?? new borRegisterPrinters(); } }
+
+        /// <summary>Name of the workstation's default Windows printer ("" when there is none).</summary>
+        public static string GetDefaultWindowPrinterName()
+        {
+            return new System.Drawing.Printing.PrinterSettings().PrinterName ?? string.Empty;
+        }
     }
 
     /// <summary>
@@ -344,6 +350,8 @@ namespace MELDADEX.POP.BO
         public int ID { get; set; }
         public int ItemID { get; set; }
         public string SerialNumber { get; set; } = string.Empty;
+        public string SerialNumber2 { get; set; } = string.Empty;
+        public string SerialNumber3 { get; set; } = string.Empty;
     }
 
     /// <summary>Extra print parameters of a report (none are used by the shipped templates).</summary>

@@ -138,6 +138,18 @@ namespace MELDADEX.POP.BO
             return true;
         }
 
+        /// <summary>Makes a row of the list current.</summary>
+        public bool Load(DataRow row)
+        {
+            if (row == null || row.Table != _table() || row.RowState == DataRowState.Deleted)
+            {
+                _current = null;
+                return false;
+            }
+            _current = _create(row);
+            return true;
+        }
+
         /// <summary>Removes the current row.</summary>
         public bool Delete()
         {

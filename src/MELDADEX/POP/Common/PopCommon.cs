@@ -3,6 +3,13 @@ using System;
 namespace MELDADEX.POP.Common
 {
     /// <summary>
+    /// The program's shared helpers (the serial number form names it; it holds none of its own).
+    /// </summary>
+    public static class Common
+    {
+    }
+
+    /// <summary>
     /// An open order whose cost of an item is revalued when the item's supplier cost changes.
     /// </summary>
     public class clsSuppUp

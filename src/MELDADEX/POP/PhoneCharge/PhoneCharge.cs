@@ -2,11 +2,13 @@ using System;
 
 namespace MELDADEX.POP.PhoneCharge
 {
-    /// <summary>Kinds of roles of the program's users.</summary>
-    public enum RolesType
+    /// <summary>Kinds of roles of the program's users (the privilege type the role list takes).</summary>
+    public static class RolesType
     {
-        Manager = 0,
-        POS = 1
+        /// <summary>Roles of the back-office managers.</summary>
+        public const int Manager = 0;
+        /// <summary>Roles of the cashiers at the registers.</summary>
+        public const int POS = 1;
     }
 
     /// <summary>

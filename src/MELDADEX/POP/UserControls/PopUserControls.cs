@@ -17,9 +17,21 @@ namespace MELDADEX.POP.UserControls
     {
         private readonly Label _caption = new Label();
         private readonly TextBox _text = new TextBox();
+        private readonly Button _button = new Button();
+        private Func<string, string> _maskEditor;
 
         public ctlMaskButton()
         {
+            _button.Text = "...";
+            _button.Width = 24;
+            _button.Dock = DockStyle.Right;
+            _button.Enabled = false;
+            _button.Click += (s, e) =>
+            {
+                if (_maskEditor != null)
+                    _text.Text = _maskEditor(_text.Text) ?? _text.Text;
+            };
+            Controls.Add(_button);
             _caption.AutoSize = false;
             _caption.Dock = DockStyle.Left;
             _caption.Width = 140;
@@ -43,8 +55,21 @@ namespace MELDADEX.POP.UserControls
         /// <summary>Mask of the value (kept; "" or null for none).</summary>
         public string Mask { get; set; }
 
-        /// <summary>True when the button stands right of the text.</summary>
-        public bool ButtonRight { get; set; }
+        /// <summary>True when the button stands right of the text (else left of it).</summary>
+        public bool ButtonRight
+        {
+            get { return _button.Dock == DockStyle.Right; }
+            set { _button.Dock = value ? DockStyle.Right : DockStyle.Left; }
+        }
+
+        /// <summary>
+        /// Gives the editor the button opens: it takes the current value and returns the new one.
+        /// </summary>
+        public void SetMaskEditor(Func<string, string> maskEditor)
+        {
+            _maskEditor = maskEditor;
+            _button.Enabled = maskEditor != null;
+        }
 
         /// <summary>What the line accepts.</summary>
         public ControlLine.EnumOnt type { get; set; }
