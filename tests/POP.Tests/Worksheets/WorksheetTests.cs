@@ -207,3 +207,48 @@ namespace POP.Tests.Worksheets
         }
     }
 }
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The purchase worksheet counting what is already on order.
+    /// </summary>
+    public class ReqWkshOpenOrderTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public ReqWkshOpenOrderTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void QuantityOnOpenOrdersIsOrderedOnlyOnce()
+        {
+            _db.Scalar("UPDATE Item SET ReorderPoint = 12, RestockLevel = 30, SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1') WHERE ItemLookupCode = 'A1'");
+            BusinessRule rule = _db.NewRule();
+            boOrder open = rule.Activator.CreateOrder();
+            open.Init(PurchaseOrderType.PurchaseOrder, false, false);
+            open.Current.SetSupplierCode("S1");
+            open.Current.Items.Init(0);
+            open.Current.Items.Current.SetItemID(Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'")), null, true, false, false);
+            open.Current.Items.Current.SetQuantity(2);
+            open.Current.Items.Save(true);
+            open.Save(true);
+
+            joReqWksh calc = rule.JobMngt.CreateReqWksh(null);
+            var batch = new bohReqBatch(DateTime.Today, ReqWkshItemSelect.FilterItem, ReqWkshSupplierSelect.SelectedAllSuppliers, null) { IncludeOpenOrders = true };
+            calc.Calulate(batch, false, 0, false);
+            boReqWksh wksh = rule.Activator.CreateReqWksh();
+            calc.CopyTo(wksh);
+            DataRow line = wksh.Storage.Tables["ReqEntry"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(18d, Convert.ToDouble(line["Quantity"]));      // restock 30 - (10 on hand + 2 on order)
+            Assert.Equal(2d, Convert.ToDouble(line["QtyPurchOpen"]));
+
+            batch.IncludeOpenOrders = false;
+            calc.Calulate(batch, false, 0, false);
+            calc.CopyTo(wksh);
+            Assert.Equal(20d, Convert.ToDouble(wksh.Storage.Tables["ReqEntry"].Rows[0]["Quantity"]));
+        }
+    }
+}

@@ -136,6 +136,8 @@ namespace MELDADEX.POP.BO
             Col(i, "ReorderPoint", typeof(double), 0d);
             Col(i, "RestockLevel", typeof(double), 0d);
             Col(i, "QtyNeeded", typeof(double), 0d);
+            foreach (string q in new[] { "QtyStock", "QtySales", "QtyPurchOpen", "QtyPurchReleased", "QtyPurchStanding", "QtyTransferIn", "QtyTransferOut", "QtyReturn" })
+                Col(i, q, typeof(double), 0d);
             Col(i, "SupplierID", typeof(int), 0);
             Col(i, "ReferenceID", typeof(int), 0);
             Col(i, "Accepted", typeof(bool), true);
@@ -314,8 +316,8 @@ namespace MELDADEX.POP.BO
                 suppl = Query(cn, "SELECT ItemID, SupplierID, Cost, MasterPackQuantity FROM SupplierList");
                 suppliers = Query(cn, "SELECT S.ID, S.Code, S.SupplierName, S.CurrencyID, ISNULL(P.MinOrderValue, 0) AS MinOrderValue, ISNULL(P.Inactive, 0) AS Inactive " +
                     "FROM Supplier S LEFT JOIN POA_Supplier P ON P.ID = S.ID");
-                open = Query(cn, "SELECT E.EntryID, SUM(E.Quantity - E.QtyReceived) AS Qty FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID " +
-                    "WHERE E.EntryType = @T AND O.Status <> @C AND O.Status <> @V GROUP BY E.EntryID",
+                open = Query(cn, "SELECT E.EntryID, O.DocType, O.Status, SUM(E.Quantity - E.QtyReceived) AS Qty FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID " +
+                    "WHERE E.EntryType = @T AND O.Status <> @C AND O.Status <> @V GROUP BY E.EntryID, O.DocType, O.Status",
                     new SqlParameter("@T", (int)OrderEntryType.Item), new SqlParameter("@C", (int)POAndTransferOrderStatus.Complete), new SqlParameter("@V", (int)POAndTransferOrderStatus.Void));
                 sold = Query(cn, "SELECT E.ItemID, SUM(E.Quantity) AS Qty FROM TransactionEntry E INNER JOIN [Transaction] T ON T.TransactionNumber = E.TransactionNumber " +
                     "WHERE T.Time >= @S AND T.Time <= @E GROUP BY E.ItemID", new SqlParameter("@S", batch.StartDate), new SqlParameter("@E", batch.EndDate));
@@ -326,7 +328,9 @@ namespace MELDADEX.POP.BO
                 int itemId = Convert.ToInt32(it["ID"]);
                 Step(n++, total, Convert.ToString(it["ItemLookupCode"]));
                 double onHand = Convert.ToDouble(it["Quantity"]), committed = Convert.ToDouble(it["QuantityCommitted"]);
-                double onOrder = Sum(open, "EntryID", itemId), qtySold = Sum(sold, "ItemID", itemId);
+                double purchOpen = Sum(open, itemId, PurchaseOrderType.PurchaseOrder, true), purchReleased = Sum(open, itemId, PurchaseOrderType.PurchaseOrder, false);
+                double transferIn = Sum(open, itemId, PurchaseOrderType.TransferIn, null), transferOut = Sum(open, itemId, PurchaseOrderType.TransferOut, null);
+                double onOrder = purchOpen + purchReleased + transferIn, qtySold = Sum(sold, "ItemID", itemId);
                 double needed;
                 if (quantity.HasValue)
                     needed = quantity.Value;
@@ -354,6 +358,8 @@ namespace MELDADEX.POP.BO
                 decimal cost = sl != null && Convert.ToDecimal(sl["Cost"]) != 0m ? Convert.ToDecimal(sl["Cost"]) : Convert.ToDecimal(it["Cost"]);
                 DataRow h = Header(sup, supplierId, batch.OrderDate);
                 DataRow item = ItemRow(it, needed);
+                item["QtyStock"] = onHand; item["QtySales"] = qtySold; item["QtyPurchOpen"] = purchOpen; item["QtyPurchReleased"] = purchReleased;
+                item["QtyTransferIn"] = transferIn; item["QtyTransferOut"] = transferOut;
                 DataTable et = _result.Tables[boReqWksh.TBL_ENTRY];
                 DataRow e = et.NewRow();
                 e["ID"] = et.Rows.Count + 1;
@@ -364,18 +370,29 @@ namespace MELDADEX.POP.BO
                 e["SupplierMinAmt"] = h["SupplierMinAmt"]; e["CurrencyID"] = h["CurrencyID"]; e["CurrencyCode"] = h["CurrencyCode"];
                 e["OrderDate"] = batch.OrderDate; e["RequiredDate"] = batch.OrderDate;
                 e["QtyStock"] = onHand; e["QuantityonHand"] = onHand; e["QuantityCommitted"] = committed; e["QtyAvail"] = onHand - committed;
-                e["QtySales"] = qtySold; e["QtyPurchOpen"] = onOrder;
+                e["QtySales"] = qtySold; e["QtyPurchOpen"] = purchOpen; e["QtyPurchReleased"] = purchReleased;
+                e["QtyTransferIn"] = transferIn; e["QtyTransferOut"] = transferOut;
                 e["ReorderPoint"] = it["ReorderPoint"]; e["RestockLevel"] = it["RestockLevel"];
                 e["QtyNeeded"] = needed; e["QtyOrder"] = qty; e["Quantity"] = qty; e["UnitCost"] = cost;
                 e["LastSold"] = it["LastSold"];
                 et.Rows.Add(e);
                 new boReqWksh.borReqEntry(e).Recalc();
             }
-            foreach (DataRow h in _result.Tables[boReqWksh.TBL_HEADER].Rows)
-                h["OrderAmount"] = h["TotalAmount"];
             _result.AcceptChanges();
             Step(total, total, string.Empty);
             return _result.Tables[boReqWksh.TBL_ENTRY].Rows.Count;
+        }
+
+        /// <summary>
+        /// Open quantity of an item on orders of a type (purchase orders: <paramref name="open"/>
+        /// true for orders not yet released, false for released and shipped ones).
+        /// </summary>
+        private static double Sum(DataTable t, int itemId, PurchaseOrderType type, bool? open)
+        {
+            return t.Rows.Cast<DataRow>()
+                .Where(r => Convert.ToInt32(r["EntryID"]) == itemId && Convert.ToInt32(r["DocType"]) == (int)type)
+                .Where(r => open == null || (Convert.ToInt32(r["Status"]) == (int)POAndTransferOrderStatus.Open) == open.Value)
+                .Sum(r => r["Qty"] == DBNull.Value ? 0d : Convert.ToDouble(r["Qty"]));
         }
 
         private static double Sum(DataTable t, string key, int id)
