@@ -1,10 +1,12 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP.BO;
 using MELDADEX.POP.DB;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
 using POP.Tests.BO;
 using Xunit;
 
@@ -249,6 +251,72 @@ namespace POP.Tests.Worksheets
             calc.Calulate(batch, false, 0, false);
             calc.CopyTo(wksh);
             Assert.Equal(20d, Convert.ToDouble(wksh.Storage.Tables["ReqEntry"].Rows[0]["Quantity"]));
+        }
+    }
+}
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The request worksheet of a requisition batch: request lines become one order per supplier.
+    /// </summary>
+    public class ReqBatchTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public ReqBatchTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        /// <summary>The filter the request worksheet builds for one item lookup code.</summary>
+        private static rrFilterQuery ItemFilter(string code)
+        {
+            var column = new rrTableColumn { Caption = "Item Lookup Code", Field = "ItemLookupCode", Name = "ItemLookupCode", Type = rrTableColumnType.System };
+            var condition = new rrFilterCondition(column) { Operator = rrFilterComparisionOperator.Equal, Value = code };
+            var conditions = new rrFilterConditions();
+            conditions.Add(condition);
+            return new rrFilterQuery(new rrTable("Item", "Item", "ID"), conditions);
+        }
+
+        [Fact]
+        public void RequestLinesOfABatchBecomeOnePurchaseOrder()
+        {
+            _db.Scalar("UPDATE Item SET SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1')");
+            BusinessRule rule = _db.NewRule();
+            boBatch batch = rule.Activator.CreateBatch();
+            batch.InitRec();
+            batch.Current.Code = "REQ1";
+            batch.Save();
+            _db.Scalar("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT " + batch.Current.ID + ", 0, ID, 4, SupplierID FROM Item WHERE ItemLookupCode = 'A1'");
+            _db.Scalar("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT " + batch.Current.ID + ", 0, ID, 6, SupplierID FROM Item WHERE ItemLookupCode = 'B1'");
+
+            DataTable lines;
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                lines = rule.DbApp.DO.CommandBBConfig.GetReqInfo(batch.Current.ID, cn);
+                Assert.Single(rule.DbApp.DO.CommandBBConfig.GetSupplierID(cn).Rows);
+            }
+            Assert.Equal(new[] { "Purchase Order", "Purchase Order" }, lines.Rows.Cast<DataRow>().Select(r => (string)r["DocType"]).ToArray());
+
+            joReqWksh job = rule.JobMngt.CreateReqWksh(null);
+            job.Calulate(new bohReqBatch(DateTime.Now, ReqWkshItemSelect.FilterItem, 0, ItemFilter("A1")), false, 0, 4d);
+            job.CalulateReq(new bohReqBatch(DateTime.Now, ReqWkshItemSelect.FilterItem, 0, ItemFilter("B1")), false, 0, 6d);
+            Assert.Equal(1, job.RunReq());
+
+            boOrder order = rule.Activator.CreateOrder();
+            Assert.True(order.Load(Convert.ToInt32(_db.Scalar("SELECT MAX(ID) FROM POD_Order"))));
+            Assert.Equal(PurchaseOrderType.PurchaseOrder, order.Current.DocType);
+            Assert.Equal(new[] { 4d, 6d }, order.Current.Items.Select(e => e.Quantity).OrderBy(q => q).ToArray());
+
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                foreach (DataRow r in lines.Rows)
+                    rule.DbApp.DO.CommandBBConfig.DeleteReqInfo((int)r["ID"], cn);
+                Assert.Empty(rule.DbApp.DO.CommandBBConfig.GetReqInfo(batch.Current.ID, cn).Rows);
+            }
         }
     }
 }

@@ -459,7 +459,7 @@ namespace MELDADEX.POP.BO
                 boOrder order = BRule.Activator.CreateOrder();
                 order.Init(_orderType, false, false);
                 int supplierId = Convert.ToInt32(h["SupplierID"]);
-                if (supplierId != 0)
+                if (supplierId != 0 && boOrder.IsPurchase(_orderType))
                     order.Current.SetSupplierID(supplierId);
                 if (h["RequiredDate"] != DBNull.Value)
                     order.Current.SetRequiredDate(Convert.ToDateTime(h["RequiredDate"]));
@@ -485,12 +485,14 @@ namespace MELDADEX.POP.BO
         /// <summary>Creates the orders of the request lines (purchase orders).</summary>
         public int RunReq()
         {
+            _orderType = PurchaseOrderType.PurchaseOrder;
             return Run();
         }
 
-        /// <summary>Creates the orders of the request lines as buy-back purchase orders.</summary>
+        /// <summary>Creates the orders of the request lines as transfer-in orders.</summary>
         public int MyRunReq()
         {
+            _orderType = PurchaseOrderType.TransferIn;
             return Run();
         }
 
@@ -502,6 +504,78 @@ namespace MELDADEX.POP.BO
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// The request lines of the requisition batches (table POP_ReqEntry): what the stores ask to
+    /// be ordered, by order type, item, quantity and supplier.
+    /// </summary>
+    public class CommandBBConfig
+    {
+        /// <summary>Order types of a request line (column DocType).</summary>
+        public const int REQ_PURCHASE = 0, REQ_TRANSFER_IN = 1, REQ_TRANSFER_OUT = 2;
+
+        /// <summary>
+        /// The lines of a batch as the request worksheet lists them: ID, Select, DocType (as
+        /// text), ItemID, ItemLookupCode, Description, Quantity, SupplierID, SupplierCode.
+        /// </summary>
+        public DataTable GetReqInfo(int batchId, SqlConnection cn)
+        {
+            DataTable src = SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                "SELECT R.ID, R.DocType, R.ItemID, I.ItemLookupCode, I.Description, R.Quantity, R.SupplierID, ISNULL(S.Code, '') AS SupplierCode FROM POP_ReqEntry R " +
+                "INNER JOIN Item I ON I.ID = R.ItemID LEFT JOIN Supplier S ON S.ID = R.SupplierID WHERE R.BatchID = @B ORDER BY R.ID", new SqlParameter("@B", batchId)).Tables[0];
+            DataTable t = new DataTable("ReqInfo");
+            t.Columns.Add("ID", typeof(int));
+            t.Columns.Add("Select", typeof(bool));
+            t.Columns.Add("DocType", typeof(string));
+            t.Columns.Add("ItemID", typeof(int));
+            t.Columns.Add("ItemLookupCode", typeof(string));
+            t.Columns.Add("Description", typeof(string));
+            t.Columns.Add("Quantity", typeof(double));
+            t.Columns.Add("SupplierID", typeof(int));
+            t.Columns.Add("SupplierCode", typeof(string));
+            foreach (DataRow r in src.Rows)
+            {
+                int type = Convert.ToInt32(r["DocType"]);
+                string text = type == REQ_TRANSFER_IN ? "Transfer In" : type == REQ_TRANSFER_OUT ? "Transfer Out" : "Purchase Order";
+                t.Rows.Add(r["ID"], false, text, r["ItemID"], r["ItemLookupCode"], r["Description"], r["Quantity"], r["SupplierID"], r["SupplierCode"]);
+            }
+            return t;
+        }
+
+        /// <summary>Deletes a request line.</summary>
+        public void DeleteReqInfo(int id, SqlConnection cn)
+        {
+            SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "DELETE FROM POP_ReqEntry WHERE ID = @ID", new SqlParameter("@ID", id));
+        }
+
+        /// <summary>The suppliers of the request lines (one column: the supplier ID).</summary>
+        public DataTable GetSupplierID(SqlConnection cn)
+        {
+            return SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT DISTINCT SupplierID FROM POP_ReqEntry ORDER BY SupplierID").Tables[0];
+        }
+
+        /// <summary>The highest item ID (0 when there is no item).</summary>
+        public int GetTopItemID(SqlConnection cn)
+        {
+            object v = SqlHelper.ExecuteScalar(cn, CommandType.Text, "SELECT MAX(ID) FROM Item");
+            return v == null || v == DBNull.Value ? 0 : Convert.ToInt32(v);
+        }
+
+        /// <summary>The highest customer account number ("" when there is no customer).</summary>
+        public string GetTopCustAccNo(SqlConnection cn)
+        {
+            object v = SqlHelper.ExecuteScalar(cn, CommandType.Text, "SELECT MAX(AccountNumber) FROM Customer");
+            return v == null || v == DBNull.Value ? string.Empty : Convert.ToString(v);
+        }
+    }
+
+    public partial class DbAppDO
+    {
+        private readonly CommandBBConfig _bbConfig = new CommandBBConfig();
+
+        /// <summary>Request lines of the requisition batches.</summary>
+        public CommandBBConfig CommandBBConfig { get { return _bbConfig; } }
     }
 
     public partial class boActivator
