@@ -44,7 +44,17 @@ namespace MELDADEX.POP
             Text = "Load Filter";
             _list.Dock = DockStyle.Fill;
             _list.DoubleClick += (s, e) => { if (_list.SelectedIndex >= 0) DialogResult = DialogResult.OK; };
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
+            Button cancel = new Button { Text = MELDADEX.APP.Resources.AppResource.BTN_CANCEL, DialogResult = DialogResult.Cancel };
+            Button ok = new Button { Text = MELDADEX.APP.Resources.AppResource.BTN_OK };
+            ok.Click += (s, e) => { if (_list.SelectedIndex >= 0) DialogResult = DialogResult.OK; };
+            buttons.Controls.Add(cancel);
+            buttons.Controls.Add(ok);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            StartPosition = FormStartPosition.CenterParent;
             Controls.Add(_list);
+            Controls.Add(buttons);
             Reload();
             for (int i = 0; i < _filters.Rows.Count; i++)
                 if (Convert.ToInt32(_filters.Rows[i]["ID"]) == selectedId) _list.SelectedIndex = i;

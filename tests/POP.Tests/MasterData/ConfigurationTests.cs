@@ -122,6 +122,23 @@ namespace POP.Tests.MasterData
         }
 
         [Fact]
+        public void TablesAreReindexedAndUnknownNamesRefused()
+        {
+            BusinessRule rule = _db.NewRule();
+            boReindex bo = rule.Activator.ReIndex();
+            var tables = bo.GetTables();
+            Assert.Contains("Item", tables);
+            Assert.Contains("POD_Order", tables);
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                foreach (string t in tables)
+                    bo.ReIndex(cn, t);
+                Assert.Throws<ArgumentException>(() => bo.ReIndex(cn, "Item; DROP TABLE Item"));
+            }
+        }
+
+        [Fact]
         public void DeletingTransactionsEmptiesTheSales()
         {
             _db.Scalar("INSERT INTO [Transaction] (StoreID, Total) VALUES (1, 9.5)");
@@ -135,6 +152,11 @@ namespace POP.Tests.MasterData
             bo.UpdateDefaultValues();
             Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM TransactionEntry")));
             Assert.Equal(0, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM [Transaction]")));
+
+            numbers.SetNextTransactionNumber(5000);
+            _db.Scalar("INSERT INTO [Transaction] (StoreID, Total) VALUES (1, 1)");
+            Assert.Equal(5000, numbers.GetLastTransactionNumber());
+            Assert.Throws<ValidationException>(() => numbers.SetNextTransactionNumber(10));
         }
     }
 

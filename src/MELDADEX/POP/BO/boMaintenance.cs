@@ -36,7 +36,7 @@ namespace MELDADEX.POP.BO
         {
             if (!GetTables().Contains(table, StringComparer.OrdinalIgnoreCase))
                 throw new ArgumentException("Unknown table " + table, "table");
-            SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "ALTER INDEX ALL ON [" + table.Replace("]", "]]") + "] REBUILD");
+            SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "DBCC DBREINDEX ('" + table.Replace("'", "''") + "')");
         }
     }
 

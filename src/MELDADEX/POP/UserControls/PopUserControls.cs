@@ -108,7 +108,7 @@ namespace MELDADEX.POP.UserControls
                 {
                     cn.Open();
                     if (SqlHelper.ExecuteScalar(cn, CommandType.Text, "SELECT OBJECT_ID('MELDADEX_ItemProfile')") is int)
-                        t = SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT * FROM MELDADEX_ItemProfile ORDER BY ID").Tables[0];
+                        t = SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT ID, Code, Description FROM MELDADEX_ItemProfile ORDER BY Code").Tables[0];
                 }
             }
             _grid.DataSource = t;
