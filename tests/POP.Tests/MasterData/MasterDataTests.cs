@@ -194,5 +194,31 @@ namespace POP.Tests.MasterData
             Assert.Equal(1.1m, Convert.ToDecimal(cost["UnitCost"]));
             Assert.Equal(10d, Convert.ToDouble(cost["MinQuantity"]));
         }
+
+        [Fact]
+        public void NewSupplierCostRevaluesTheChosenOpenOrders()
+        {
+            BusinessRule rule = _db.NewRule();
+            int itemId = Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'"));
+            boOrder order = rule.Activator.CreateOrder();
+            order.Init(MELDADEX.APP.Core.Shared.Contracts.PurchaseOrderType.PurchaseOrder, false, false);
+            order.Current.SetSupplierCode("S1");
+            order.Current.Items.Init(0);
+            order.Current.Items.Current.SetItemID(itemId, null, true, false, false);
+            order.Current.Items.Current.SetQuantity(10);
+            order.Current.Items.Current.SetUnitCost(3m);
+            order.Current.Items.Save(true);
+            order.Save(true);
+
+            boItem bo = rule.Activator.CreateItem();
+            Assert.True(bo.Load(itemId, boItemEditMode.All));
+            bo.SuppArray.Add(new MELDADEX.POP.Common.clsSuppUp { PoPOPID = order.Current.ID, PoSupplierId = order.Current.SupplierID, PoItemCost = 2.5m });
+            Assert.True(bo.Save());
+
+            boOrder loaded = rule.Activator.CreateOrder();
+            Assert.True(loaded.Load(order.Current.ID));
+            Assert.Equal(2.5m, loaded.Current.Items.Single().UnitCost);
+            Assert.Equal(25m, loaded.Current.Items.Single().ExtendedCost);
+        }
     }
 }

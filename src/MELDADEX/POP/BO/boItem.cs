@@ -203,10 +203,14 @@ namespace MELDADEX.POP.BO
                 boSimpleBase.SaveRow(trn, p, "POA_Item", false);
                 SaveSuppliers(trn, id);
                 SaveCosts(trn, id);
-                foreach (clsSuppUp u in _suppArray.Where(x => x.PoPOPID != 0))
+                foreach (clsSuppUp u in _suppArray)
                 {
-                    Exec(trn, "UPDATE POD_OrderEntry SET UnitCost = @C, ExtendedCost = Quantity * @C WHERE OrderID = @O AND EntryID = @I AND EntryType = @T",
-                        P("@C", u.PoItemCost), P("@O", u.PoPOPID), P("@I", id), P("@T", (int)OrderEntryType.Item));
+                    if (u.PoPOPID != 0)
+                        Exec(trn, "UPDATE POD_OrderEntry SET UnitCost = @C, ExtendedCost = Quantity * @C WHERE OrderID = @O AND EntryID = @I AND EntryType = @T",
+                            P("@C", u.PoItemCost), P("@O", u.PoPOPID), P("@I", id), P("@T", (int)OrderEntryType.Item));
+                    if (u.PoRMSID != 0)
+                        Exec(trn, "UPDATE PurchaseOrderEntry SET Price = @C WHERE PurchaseOrderID = @R AND ItemID = @I",
+                            P("@C", u.PoItemCost), P("@R", u.PoRMSID), P("@I", id));
                 }
                 trn.Commit();
             }
