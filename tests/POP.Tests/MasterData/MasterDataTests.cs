@@ -166,6 +166,36 @@ namespace POP.Tests.MasterData
         }
 
         [Fact]
+        public void SupplierOnAnOrderIsNotDeleted()
+        {
+            BusinessRule rule = _db.NewRule();
+            boSupplier used = rule.Activator.CreateSupplier();
+            used.InitRec(null, boSupplierEditMode.NA);
+            used.Current.Code = "USED";
+            used.Save();
+            boSupplier unused = rule.Activator.CreateSupplier();
+            unused.InitRec(null, boSupplierEditMode.NA);
+            unused.Current.Code = "UNUSED";
+            unused.Save();
+            boOrder order = rule.Activator.CreateOrder();
+            order.Init(MELDADEX.APP.Core.Shared.Contracts.PurchaseOrderType.PurchaseOrder, false, false);
+            order.Current.SetSupplierCode("USED");
+            order.Current.Items.Init(0);
+            order.Current.Items.Current.SetItemID(Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'")), null, true, false, false);
+            order.Current.Items.Current.SetQuantity(1);
+            order.Current.Items.Save(true);
+            order.Save(true);
+
+            boSupplier bo = rule.Activator.CreateSupplier();
+            Assert.True(bo.Load(used.Current.ID, boSupplierEditMode.Simple));
+            Assert.Throws<ValidationException>(() => bo.Delete());
+            Assert.True(bo.Load(unused.Current.ID, boSupplierEditMode.Simple));
+            Assert.True(bo.Delete());
+            Assert.False(rule.Activator.CreateSupplier().Load(unused.Current.ID, boSupplierEditMode.NA));
+            Assert.True(rule.Activator.CreateSupplier().Load(used.Current.ID, boSupplierEditMode.NA));
+        }
+
+        [Fact]
         public void ItemKeepsItsSupplierAndSupplierCost()
         {
             BusinessRule rule = _db.NewRule();
