@@ -58,6 +58,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// <summary>The control that had the focus before a tool took it.</summary>
         protected Control cachedActiveControl;
 
+        private static readonly string[] READONLY_TOOLS = { "NEW", "COPY", "DELETE" };
+        private readonly System.Collections.Generic.List<string> _hiddenForReadOnly = new System.Collections.Generic.List<string>();
+        private bool _editShownForReadOnly;
         private CardFormAction _action = CardFormAction.View;
         private bool _readOnly;
         private string _formName = string.Empty;
@@ -83,8 +86,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonGroup l_Data = RibbonBuilder.AddGroup(ultraTB, "DATAOPT", "Record");
             RibbonBuilder.AddButton(ultraTB, l_Data, "NEW", AppResource.LBL_NEW);
             RibbonBuilder.AddButton(ultraTB, l_Data, "COPY", AppResource.BTN_COPY);
-            RibbonBuilder.AddButton(ultraTB, l_Data, "EDIT", AppResource.ATN_Edit);
-            RibbonBuilder.AddButton(ultraTB, l_Data, "DELETE", AppResource.ATN_Delete).SharedProps.Visible = false;
+            RibbonBuilder.AddButton(ultraTB, l_Data, "EDIT", AppResource.ATN_Edit).SharedProps.Visible = false;
+            RibbonBuilder.AddButton(ultraTB, l_Data, "DELETE", AppResource.ATN_Delete);
             RibbonBuilder.AddButton(ultraTB, l_Data, "REFRESH", AppResource.LBL_REFRESH);
 
             RibbonGroup l_Nav = RibbonBuilder.AddGroup(ultraTB, "NAV", "Navigate");
@@ -215,10 +218,42 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected virtual bool InitForm(bool readOnly)
         {
             _readOnly = readOnly;
-            ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["SAVE"].Visible = !readOnly;
-            RibbonBuilder.SetVisible(ultraTB, "EDIT", readOnly && !HasViewOnlyAccess());
-            RibbonBuilder.SetVisible(ultraTB, "NEW", !readOnly);
-            RibbonBuilder.SetVisible(ultraTB, "COPY", !readOnly);
+            if (readOnly)
+            {
+                // Hides only what is shown, and remembers it: what the card itself hid stays
+                // hidden when the card is edited again.
+                RibbonGroup l_Save = ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["SAVE"];
+                if (l_Save.Visible)
+                {
+                    l_Save.Visible = false;
+                    _hiddenForReadOnly.Add(l_Save.Key);
+                }
+                foreach (string l_Key in READONLY_TOOLS)
+                {
+                    if (!ultraTB.Tools[l_Key].SharedProps.Visible) continue;
+                    ultraTB.Tools[l_Key].SharedProps.Visible = false;
+                    _hiddenForReadOnly.Add(l_Key);
+                }
+                if (!ultraTB.Tools["EDIT"].SharedProps.Visible && !HasViewOnlyAccess())
+                {
+                    ultraTB.Tools["EDIT"].SharedProps.Visible = true;
+                    _editShownForReadOnly = true;
+                }
+            }
+            else
+            {
+                foreach (string l_Key in _hiddenForReadOnly)
+                {
+                    if (ultraTB.Tools.Exists(l_Key)) ultraTB.Tools[l_Key].SharedProps.Visible = true;
+                    else ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups[l_Key].Visible = true;
+                }
+                _hiddenForReadOnly.Clear();
+                if (_editShownForReadOnly)
+                {
+                    ultraTB.Tools["EDIT"].SharedProps.Visible = false;
+                    _editShownForReadOnly = false;
+                }
+            }
             return true;
         }
 
@@ -233,8 +268,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
             bool l_Existing = action != CardFormAction.New;
             RibbonBuilder.SetEnabled(ultraTB, "COPY", l_Existing);
             RibbonBuilder.SetEnabled(ultraTB, "REFRESH", l_Existing);
-            RibbonBuilder.SetEnabled(ultraTB, "DELETE", l_Existing && !_readOnly);
-            ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["NAV"].Visible = Navigator != null && l_Existing;
             return true;
         }
 
