@@ -311,10 +311,26 @@ namespace MELDADEX.RMSPOP.Forms.Base
             if (!SaveRecord(action))
                 return false;
             InitStamp();
-            frmBaseList l_Owner = RecordOwner as frmBaseList;
-            if (l_Owner != null)
-                l_Owner.SynchRecord(RecordID, (int)_action);
+            NotifyOwner();
             return true;
+        }
+
+        /// <summary>
+        /// Tells the owner which record was saved: its SynchRecord(int id, int mode), which the
+        /// lists and the cards that own cards have.
+        /// </summary>
+        private void NotifyOwner()
+        {
+            frmBaseList l_List = RecordOwner as frmBaseList;
+            if (l_List != null)
+            {
+                l_List.SynchRecord(RecordID, (int)_action);
+                return;
+            }
+            if (RecordOwner == null) return;
+            System.Reflection.MethodInfo l_Synch = RecordOwner.GetType().GetMethod("SynchRecord", new Type[] { typeof(int), typeof(int) });
+            if (l_Synch != null)
+                l_Synch.Invoke(RecordOwner, new object[] { RecordID, (int)_action });
         }
 
         /// <summary>
@@ -367,9 +383,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         protected virtual void Navigate(int action)
         {
-            frmBaseList l_List = Navigator as frmBaseList;
-            if (l_List != null)
-                l_List.Navigate(action, this);
+            if (Navigator != null)
+                Navigator.Navigate(action, this);
         }
 
         /// <summary>
