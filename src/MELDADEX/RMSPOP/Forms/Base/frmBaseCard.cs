@@ -57,6 +57,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected string _Name = string.Empty;
         /// <summary>The control that had the focus before a tool took it.</summary>
         protected Control cachedActiveControl;
+        /// <summary>The extended properties of the record (the card sets them when it loads it).</summary>
+        protected ExtendedObjectBase extendedObject;
 
         private static readonly string[] READONLY_TOOLS = { "NEW", "COPY", "DELETE" };
         private readonly System.Collections.Generic.List<string> _hiddenForReadOnly = new System.Collections.Generic.List<string>();
@@ -366,6 +368,55 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected virtual bool PromptForSaveOnExit()
         {
             return true;
+        }
+
+        /// <summary>
+        /// Saves the extended properties of the record (after the record).
+        /// </summary>
+        protected void SaveExtendedProperties()
+        {
+            if (extendedObject != null)
+                extendedObject.Save();
+        }
+
+        /// <summary>
+        /// Formats the grid of the extended properties again.
+        /// </summary>
+        protected void PerformFormattingOnExtendedProperties()
+        {
+            if (extendedObject != null)
+                extendedObject.Format();
+        }
+
+        /// <summary>
+        /// Commits the value being edited in every grid of the card, so a save sees it.
+        /// </summary>
+        protected void InitUltraGridBeforeSave()
+        {
+            CommitGrids(this);
+        }
+
+        private static void CommitGrids(Control parent)
+        {
+            foreach (Control l_Control in parent.Controls)
+            {
+                Infragistics.Win.UltraWinGrid.UltraGrid l_Grid = l_Control as Infragistics.Win.UltraWinGrid.UltraGrid;
+                if (l_Grid != null)
+                {
+                    l_Grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+                    l_Grid.UpdateData();
+                }
+                else if (l_Control.HasChildren)
+                    CommitGrids(l_Control);
+            }
+        }
+
+        /// <summary>
+        /// Shows the record read-only (as a card opened to view it).
+        /// </summary>
+        protected void SetAsReadOnly()
+        {
+            InitForm(true);
         }
 
         /// <summary>

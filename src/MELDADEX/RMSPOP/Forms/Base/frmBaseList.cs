@@ -995,14 +995,15 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
         #region Status and life cycle
         /// <summary>
-        /// Reports the row count (or the reason) to the main window.
+        /// Shows the row count in the status bar and reports it to the main window.
         /// </summary>
         protected void NotifyStatus(StatusChangeReason reason)
         {
-            StatusChangeEventHandler l_Handler = StatusChanged;
-            if (l_Handler == null) return;
             string l_Text = _listMng == null ? "0" : _listMng.Count.ToString();
-            l_Handler(this, new StatusChangeEventArgs(reason, l_Text));
+            ultraSB.Text = string.Format("{0} entries", l_Text);
+            StatusChangeEventHandler l_Handler = StatusChanged;
+            if (l_Handler != null)
+                l_Handler(this, new StatusChangeEventArgs(reason, l_Text));
         }
 
         /// <summary>
