@@ -78,6 +78,12 @@ namespace MELDADEX.POP
 
         public override int ParentRecordID { get { return _RecordID; } }
 
+        /// <summary>The table the card's rows are in.</summary>
+        public string TableName
+        {
+            get { return _table; }
+        }
+
         /// <summary>The editor of <paramref name="column"/>.</summary>
         public Control Editor(string column)
         {

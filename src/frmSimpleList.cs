@@ -60,12 +60,6 @@ namespace MELDADEX.POP
         #endregion
 
         #region Card
-        /// <summary>Table whose rows the card deletes.</summary>
-        protected string SourceTable
-        {
-            get { return _listView.Table.Source; }
-        }
-
         private bool InitCardForm()
         {
             if (_formCard == null)
@@ -166,7 +160,7 @@ namespace MELDADEX.POP
         {
             if (!InitCardForm())
                 return false;
-            return frmSimpleCard.Delete(SourceTable, Convert.ToInt32(dr[_listView.Table.Key]));
+            return frmSimpleCard.Delete(_formCard.TableName, Convert.ToInt32(dr[_listView.Table.Key]));
         }
         #endregion
 

@@ -554,6 +554,72 @@ CREATE TABLE [PoleDisplayMessage] (
     [Line2] nvarchar(20) NOT NULL DEFAULT ('')
 )
 GO
+CREATE TABLE [NetDisplayChannel] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] nvarchar(30) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [TimeClock] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [StoreID] int NOT NULL DEFAULT ((0)),
+    [CashierID] int NOT NULL DEFAULT ((0)),
+    [TimeIn] datetime NULL,
+    [TimeOut] datetime NULL
+)
+GO
+CREATE TABLE [TaskPad] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [CustomButtons] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Number] int NOT NULL DEFAULT ((0)),
+    [Caption] nvarchar(30) NOT NULL DEFAULT (''),
+    [Command] nvarchar(255) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [ItemCustomProperty] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] nvarchar(30) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [MELDADEX_POSProfile] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [PSEFTPROFILE] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT (''),
+    [AccountID] int NOT NULL DEFAULT ((0))
+)
+GO
+CREATE TABLE [PSEFTFUNCTIONALITYPROFILE] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [PSEFTDEVICEPROFILE] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
+CREATE TABLE [PSAUTHTRANSACTION] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] nvarchar(17) NOT NULL DEFAULT (''),
+    [Description] nvarchar(50) NOT NULL DEFAULT (''),
+    [ProfileID] int NOT NULL DEFAULT ((0)),
+    [TransactionTime] datetime NULL,
+    [Amount] money NOT NULL DEFAULT ((0))
+)
+GO
 -- One store, its configuration row, a local currency, a tax and one cashier (number 1, password 1).
 INSERT INTO [Store] ([StoreCode], [Name], [Address1], [City], [State], [Zip], [Country], [PhoneNumber]) VALUES (N'1', N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100')
 INSERT INTO [Configuration] ([StoreID], [StoreName], [StoreAddress1], [StoreCity], [StoreState], [StoreZip], [StoreCountry], [StorePhone], [LocalCurrencyID]) VALUES (1, N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 1)
