@@ -14,21 +14,12 @@ using Xunit;
 namespace POP.Tests.Forms
 {
     /// <summary>
-    /// The tests that log the program on (GlobalRMS holds the one session of the process), run
-    /// one after the other.
-    /// </summary>
-    [CollectionDefinition("Program session")]
-    public class ProgramSessionCollection
-    {
-    }
-
-    /// <summary>
     /// The check accounts job (explorer item DB_CHECKS): the list shows the accounts of the store
     /// database, its card adds and changes one and the list follows, and the list in lookup mode
     /// hands the chosen account back.
     /// </summary>
-    [Collection("Program session")]
-    public class CheckListJobTests : IClassFixture<StoreFixture>
+    [Collection(POP.Tests.Records.RecordsCollection.NAME)]
+    public class CheckListJobTests
     {
         /// <summary>Puts the logged-on store database and its list tables where the forms find them.</summary>
         private sealed class LoggedOn : GlobalRMS

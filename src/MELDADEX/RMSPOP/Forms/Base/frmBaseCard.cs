@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
@@ -61,7 +63,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected ExtendedObjectBase extendedObject;
 
         private static readonly string[] READONLY_TOOLS = { "NEW", "COPY", "DELETE" };
-        private readonly System.Collections.Generic.List<string> _hiddenForReadOnly = new System.Collections.Generic.List<string>();
+        private readonly List<string> _hiddenForReadOnly = new List<string>();
         private bool _editShownForReadOnly;
         private CardFormAction _action = CardFormAction.View;
         private bool _readOnly;
@@ -400,10 +402,10 @@ namespace MELDADEX.RMSPOP.Forms.Base
         {
             foreach (Control l_Control in parent.Controls)
             {
-                Infragistics.Win.UltraWinGrid.UltraGrid l_Grid = l_Control as Infragistics.Win.UltraWinGrid.UltraGrid;
+                UltraGrid l_Grid = l_Control as UltraGrid;
                 if (l_Grid != null)
                 {
-                    l_Grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+                    l_Grid.PerformAction(UltraGridAction.ExitEditMode);
                     l_Grid.UpdateData();
                 }
                 else if (l_Control.HasChildren)

@@ -234,6 +234,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 _listView = new rrTableView(table);
                 _userflt = _listView.UserFilters;
                 _gvm = new GridViewManager(new rrListDataExt(new FormLayoutSettings()), ultraGrid, null, () => InitSortOrder());
+                _gvm.Data.Load(string.IsNullOrEmpty(FormName) ? GetType().FullName : FormName);
                 InitForm();
                 LayoutForm(lookup);
                 ApplySecurity();
@@ -313,7 +314,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
                         }
                         InitSortOrder();
                         DisplayFindLabel();
-                        _gvm.Data.Load(string.IsNullOrEmpty(FormName) ? GetType().FullName : FormName);
                         if (_gvm.Data.Layout != null)
                             _gvm.ApplyListLayout();
                         _dataReady = true;
