@@ -59,8 +59,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected string _Name = string.Empty;
         /// <summary>The control that had the focus before a tool took it.</summary>
         protected Control cachedActiveControl;
-        /// <summary>The extended properties of the record (the card sets them when it loads it).</summary>
-        protected ExtendedObjectBase extendedObject;
+        /// <summary>The extended properties of the record (the item card sets them when it loads it).</summary>
+        protected MELDADEX.POP.BO.ItemModelExt extendedObject;
 
         private static readonly string[] READONLY_TOOLS = { "NEW", "COPY", "DELETE" };
         private readonly List<string> _hiddenForReadOnly = new List<string>();
@@ -373,21 +373,40 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Saves the extended properties of the record (after the record).
+        /// Saves the extended properties of the record (after the record): the values edited in
+        /// the card's property grids (rows PropertyName/Value) are written to their rows.
         /// </summary>
         protected void SaveExtendedProperties()
         {
-            if (extendedObject != null)
-                extendedObject.Save();
+            foreach (UltraGrid l_Grid in PropertyGrids(this))
+            {
+                l_Grid.PerformAction(UltraGridAction.ExitEditMode);
+                l_Grid.UpdateData();
+            }
         }
 
         /// <summary>
-        /// Formats the grid of the extended properties again.
+        /// Lets the extended properties format the card's property grids (rows
+        /// PropertyName/Value) again.
         /// </summary>
         protected void PerformFormattingOnExtendedProperties()
         {
-            if (extendedObject != null)
-                extendedObject.Format();
+            if (extendedObject == null) return;
+            foreach (UltraGrid l_Grid in PropertyGrids(this))
+                extendedObject.OnFormatExtendedGrid(l_Grid);
+        }
+
+        private static IEnumerable<UltraGrid> PropertyGrids(Control parent)
+        {
+            foreach (Control l_Control in parent.Controls)
+            {
+                UltraGrid l_Grid = l_Control as UltraGrid;
+                if (l_Grid != null && l_Grid.DisplayLayout.Bands.Count > 0 && l_Grid.DisplayLayout.Bands[0].Columns.Exists("PropertyName"))
+                    yield return l_Grid;
+                else if (l_Control.HasChildren)
+                    foreach (UltraGrid l_Child in PropertyGrids(l_Control))
+                        yield return l_Child;
+            }
         }
 
         /// <summary>
