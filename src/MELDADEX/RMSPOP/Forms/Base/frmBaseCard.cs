@@ -82,8 +82,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
             _errPRV.ContainerControl = this;
             ultraTB = RibbonBuilder.Create(components, this);
 
-            RibbonGroup l_Save = RibbonBuilder.AddGroup(ultraTB, "SAVE", AppResource.TOOL_RIBBON_SAVE);
-            RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE1", AppResource.TOOL_BTN_SAVE1);
+            RibbonGroup l_Save = RibbonBuilder.AddGroup(ultraTB, "SAVE", "Save");
+            RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE1", "Save and Close");
             RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE2", "Save and New");
             RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE3", "Save");
 

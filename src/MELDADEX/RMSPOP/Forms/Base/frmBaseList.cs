@@ -695,8 +695,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected virtual void DisplayFindLabel()
         {
             string l_Col = SearchColumn();
-            if (!string.IsNullOrEmpty(l_Col))
-                lblSearch.Text = AppResource.LBL_FILTER + ": " + l_Col;
+            if (string.IsNullOrEmpty(l_Col)) return;
+            if (ultraGrid.DisplayLayout.Bands.Count > 0 && ultraGrid.DisplayLayout.Bands[0].Columns.Exists(l_Col)
+                && !string.IsNullOrEmpty(ultraGrid.DisplayLayout.Bands[0].Columns[l_Col].Header.Caption))
+                l_Col = ultraGrid.DisplayLayout.Bands[0].Columns[l_Col].Header.Caption;
+            lblSearch.Text = "Find " + l_Col + ":";
         }
 
         /// <summary>Hides the find box.</summary>
