@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using MELDADEX.APP.Core.Shared.Contracts;

@@ -48,7 +48,6 @@ namespace MELDADEX.RMSPOP.Forms
         private readonly TextBox txtManual;
         private readonly List<FilterEntry> _entries = new List<FilterEntry>();
         private rrTable _table;
-        private DataTable _rows;
         #endregion
 
         #region Events
@@ -94,7 +93,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>Offers the advanced filter on the columns of the table.</summary>
         public void AddAdvancedFilter()
         {
-            AddEntry(new FilterEntry { Kind = FilterKind.Advanced, Caption = AppResource.CTL_STD_FLT_AF });
+            AddEntry(new FilterEntry { Kind = FilterKind.Advanced, Caption = "Advanced Filter" });
         }
 
         /// <summary>Offers typing the item codes, one a line.</summary>
@@ -233,8 +232,8 @@ namespace MELDADEX.RMSPOP.Forms
             if (l_Table == null || GlobalRMS.DbRms == null) return;
             try
             {
-                _rows = new rrTableView(l_Table).Load(GlobalRMS.DbRms.Session.ConnectionString);
-                foreach (DataRow l_Row in _rows.Rows)
+                DataTable l_Rows = new rrTableView(l_Table).Load(GlobalRMS.DbRms.Session.ConnectionString);
+                foreach (DataRow l_Row in l_Rows.Rows)
                     lstRows.Items.Add(new RowItem(l_Row, l_Table.Key));
             }
             catch (Exception ex)

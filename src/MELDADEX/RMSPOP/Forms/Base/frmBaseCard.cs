@@ -100,7 +100,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Nav, "NEXT", AppResource.LBL_NEXT);
             RibbonBuilder.AddButton(ultraTB, l_Nav, "LAST", "Last");
 
-            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
+            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "CLOSE", AppResource.CMD_CLOSE);
 
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);

@@ -141,11 +141,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonGroup l_Refresh = RibbonBuilder.AddGroup(ultraTB, "REFRESH", AppResource.LBL_REFRESH);
             RibbonBuilder.AddButton(ultraTB, l_Refresh, "Refresh", AppResource.LBL_REFRESH);
             RibbonGroup l_Options = RibbonBuilder.AddGroup(ultraTB, "listOptions", AppResource.LBL_LIST_OPTIONS);
-            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", AppResource.FRM_LISTSET);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", "Columns");
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridPrint", AppResource.ATN_Print);
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport1", AppResource.LBL_EXPORT_TO_EXCEL);
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport2", AppResource.LBL_EXPORT_TO_PDF);
-            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
+            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "Close", AppResource.CMD_CLOSE);
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);
             ultraTB.ToolValueChanged += new ToolEventHandler(ultraTB_ToolValueChanged);
@@ -881,7 +881,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         {
             DataRowView[] l_Rows = GetRows();
             if (l_Rows.Length == 0 || !ValidateBeforeDelete()) return;
-            if (MessageBox.Show(this, AppResource.VAL_CONFIRMDELETE, AppResource.STORE_OPR_MANAGER,
+            if (MessageBox.Show(this, "Delete the selected records?", AppResource.STORE_OPR_MANAGER,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
             bool l_Any = false;

@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             manager.Ribbon.NonInheritedRibbonTabs.AddRange(new RibbonTab[] { l_Tab });
 
             RibbonGroup l_File = AddGroup(l_Tab, "FILE", "File");
-            RibbonBuilder.AddButton(manager, l_File, "FileExit", AppResource.TOOL_EXIT);
+            RibbonBuilder.AddButton(manager, l_File, "FileExit", "Exit");
             RibbonGroup l_Setup = AddGroup(l_Tab, "SETUP", "Setup");
             RibbonBuilder.AddButton(manager, l_Setup, "RMSCnf", "Database Connection");
             RibbonBuilder.AddButton(manager, l_Setup, "RMSAdm", "Database Administration");

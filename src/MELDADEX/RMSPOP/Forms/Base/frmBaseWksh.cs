@@ -63,7 +63,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Task, "COMMIT", AppResource.LBL_COMMIT);
             RibbonBuilder.AddButton(ultraTB, l_Task, "Refresh", AppResource.LBL_REFRESH);
             RibbonBuilder.AddButton(ultraTB, l_Task, "Wizard", AppResource.BTN_WIZARD).SharedProps.Visible = false;
-            RibbonGroup l_Data = RibbonBuilder.AddGroup(ultraTB, "DATAOPT", AppResource.LBL_DATA_OPT);
+            RibbonGroup l_Data = RibbonBuilder.AddGroup(ultraTB, "DATAOPT", "Record");
             RibbonBuilder.AddButton(ultraTB, l_Data, "RecAdd", AppResource.CMD_ADD);
             RibbonBuilder.AddButton(ultraTB, l_Data, "RecEdit", AppResource.ATN_Edit);
             RibbonBuilder.AddButton(ultraTB, l_Data, "RecDel", AppResource.ATN_Delete);
@@ -72,7 +72,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Filter, "FltAdd", AppResource.LBL_SET_FILTER).SharedProps.Visible = false;
             RibbonBuilder.AddButton(ultraTB, l_Filter, "FltDel", "Remove Filter").SharedProps.Visible = false;
             RibbonBuilder.AddGroup(ultraTB, "listOptions", AppResource.LBL_LIST_OPTIONS).Visible = false;
-            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
+            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "Close", AppResource.CMD_CLOSE);
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);
 
@@ -282,7 +282,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     break;
                 case "RECDEL":
                     l_Row = CurrentRow();
-                    if (l_Row != null && GlobalRMS.Confirm(AppResource.VAL_CONFIRMDELETE) && DelRow(l_Row.Row))
+                    if (l_Row != null && GlobalRMS.Confirm("Delete the selected row?") && DelRow(l_Row.Row))
                         DatasetChanged();
                     break;
                 case "CLOSE":
