@@ -52,11 +52,12 @@ namespace MELDADEX.RMSPOP.Forms
                 departmentId == 0 ? null : "A.DepartmentID = " + Int(departmentId), "Code", "Name", lookup);
         }
 
-        /// <summary>Lookup on the customers (code: account number).</summary>
+        /// <summary>Lookup on the customers (code: account number, name: company or last and first name).</summary>
         public virtual bool Customer(ILookupable lookup, DateTime timestamp)
         {
             return Show("Customer", "Customer",
-                "A.ID, A.AccountNumber, A.Company, A.LastName, A.FirstName FROM Customer A", null, "AccountNumber", "Company", lookup);
+                "A.ID, A.AccountNumber, CASE WHEN A.Company <> '' THEN A.Company ELSE A.LastName + ', ' + A.FirstName END AS Name, A.Company, A.LastName, A.FirstName FROM Customer A",
+                null, "AccountNumber", "Name", lookup);
         }
 
         /// <summary>Lookup on the ship-to addresses of the lookup's customer.</summary>
