@@ -83,12 +83,6 @@ namespace MELDADEX.POP
         {
             get { return _table; }
         }
-
-        /// <summary>The editor of <paramref name="column"/>.</summary>
-        public Control Editor(string column)
-        {
-            return _editors[column];
-        }
         #endregion
 
         #region Database
