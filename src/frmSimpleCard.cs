@@ -86,6 +86,21 @@ namespace MELDADEX.POP
         #endregion
 
         #region Database
+        /// <summary>
+        /// The card's access to its table (the program's other cards expose their business object
+        /// here): deletes a row by its ID.
+        /// </summary>
+        public frmSimpleCard CBO
+        {
+            get { return this; }
+        }
+
+        /// <summary>Deletes the row <paramref name="id"/> of the card's table.</summary>
+        public bool Delete(int id)
+        {
+            return Delete(_table, id);
+        }
+
         /// <summary>Deletes the row <paramref name="id"/> of <paramref name="table"/>.</summary>
         public static bool Delete(string table, int id)
         {

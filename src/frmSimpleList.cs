@@ -117,7 +117,8 @@ namespace MELDADEX.POP
         protected override void RowToObject(ILookupable lookup, DataRowView drv)
         {
             lookup.ID = Convert.ToInt32(drv[_listView.Table.Key]);
-            lookup.Code = Convert.ToString(drv[_codeColumn]);
+            // A code column qualified with its table (A.Code) is read under its own name.
+            lookup.Code = Convert.ToString(drv[_codeColumn.Substring(_codeColumn.LastIndexOf('.') + 1)]);
             lookup.Name = Convert.ToString(drv[_nameColumn]);
         }
         #endregion

@@ -620,6 +620,16 @@ CREATE TABLE [PSAUTHTRANSACTION] (
     [Amount] money NOT NULL DEFAULT ((0))
 )
 GO
+CREATE TABLE [Journal] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [StoreID] int NOT NULL DEFAULT ((0)),
+    [BatchNumber] int NOT NULL DEFAULT ((0)),
+    [TransactionNumber] int NOT NULL DEFAULT ((0)),
+    [Time] datetime NULL,
+    [Type] int NOT NULL DEFAULT ((0)),
+    [Text] nvarchar(4000) NOT NULL DEFAULT ('')
+)
+GO
 -- One store, its configuration row, a local currency, a tax and one cashier (number 1, password 1).
 INSERT INTO [Store] ([StoreCode], [Name], [Address1], [City], [State], [Zip], [Country], [PhoneNumber]) VALUES (N'1', N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100')
 INSERT INTO [Configuration] ([StoreID], [StoreName], [StoreAddress1], [StoreCity], [StoreState], [StoreZip], [StoreCountry], [StorePhone], [LocalCurrencyID]) VALUES (1, N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 1)
