@@ -2,10 +2,12 @@ using System;
 
 namespace MELDADEX.POP.PhoneCharge
 {
-    /// <summary>Kinds of roles of the program's users, as the role lists take them.</summary>
+    /// <summary>Kinds of roles of the program's users (the privilege type the role list takes).</summary>
     public static class RolesType
     {
+        /// <summary>Roles of the back-office managers.</summary>
         public const int Manager = 0;
+        /// <summary>Roles of the cashiers at the registers.</summary>
         public const int POS = 1;
     }
 
