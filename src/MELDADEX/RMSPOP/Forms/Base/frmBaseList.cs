@@ -884,9 +884,14 @@ namespace MELDADEX.RMSPOP.Forms.Base
             if (MessageBox.Show(this, "Delete the selected records?", AppResource.STORE_OPR_MANAGER,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
-            bool l_Any = false;
+            // The rows are copied first: a form may reload the list after each delete, which
+            // would take the remaining rows out of their table.
+            DataTable l_Copy = l_Rows[0].Row.Table.Clone();
             foreach (DataRowView l_Drv in l_Rows)
-                l_Any |= DelRow(l_Drv.Row);
+                l_Copy.ImportRow(l_Drv.Row);
+            bool l_Any = false;
+            foreach (DataRow l_Row in l_Copy.Rows)
+                l_Any |= DelRow(l_Row);
             if (l_Any)
             {
                 RefreshData(true);
