@@ -60,12 +60,6 @@ namespace MELDADEX.POP
         #endregion
 
         #region Card
-        /// <summary>Table whose rows the card deletes.</summary>
-        protected string SourceTable
-        {
-            get { return _listView.Table.Source; }
-        }
-
         private bool InitCardForm()
         {
             if (_formCard == null)
@@ -123,7 +117,8 @@ namespace MELDADEX.POP
         protected override void RowToObject(ILookupable lookup, DataRowView drv)
         {
             lookup.ID = Convert.ToInt32(drv[_listView.Table.Key]);
-            lookup.Code = Convert.ToString(drv[_codeColumn]);
+            // A code column qualified with its table (A.Code) is read under its own name.
+            lookup.Code = Convert.ToString(drv[_codeColumn.Substring(_codeColumn.LastIndexOf('.') + 1)]);
             lookup.Name = Convert.ToString(drv[_nameColumn]);
         }
         #endregion
@@ -166,7 +161,7 @@ namespace MELDADEX.POP
         {
             if (!InitCardForm())
                 return false;
-            return frmSimpleCard.Delete(SourceTable, Convert.ToInt32(dr[_listView.Table.Key]));
+            return frmSimpleCard.Delete(_formCard.TableName, Convert.ToInt32(dr[_listView.Table.Key]));
         }
         #endregion
 

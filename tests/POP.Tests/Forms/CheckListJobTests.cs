@@ -18,7 +18,8 @@ namespace POP.Tests.Forms
     /// database, its card adds and changes one and the list follows, and the list in lookup mode
     /// hands the chosen account back.
     /// </summary>
-    public class CheckListJobTests : IClassFixture<StoreFixture>
+    [Collection(POP.Tests.Records.RecordsCollection.NAME)]
+    public class CheckListJobTests
     {
         /// <summary>Puts the logged-on store database and its list tables where the forms find them.</summary>
         private sealed class LoggedOn : GlobalRMS

@@ -141,11 +141,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonGroup l_Refresh = RibbonBuilder.AddGroup(ultraTB, "REFRESH", AppResource.LBL_REFRESH);
             RibbonBuilder.AddButton(ultraTB, l_Refresh, "Refresh", AppResource.LBL_REFRESH);
             RibbonGroup l_Options = RibbonBuilder.AddGroup(ultraTB, "listOptions", AppResource.LBL_LIST_OPTIONS);
-            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", AppResource.FRM_LISTSET);
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", "Columns");
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridPrint", AppResource.ATN_Print);
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport1", AppResource.LBL_EXPORT_TO_EXCEL);
             RibbonBuilder.AddButton(ultraTB, l_Options, "GridExport2", AppResource.LBL_EXPORT_TO_PDF);
-            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
+            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "Close", AppResource.CMD_CLOSE);
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);
             ultraTB.ToolValueChanged += new ToolEventHandler(ultraTB_ToolValueChanged);
@@ -234,6 +234,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 _listView = new rrTableView(table);
                 _userflt = _listView.UserFilters;
                 _gvm = new GridViewManager(new rrListDataExt(new FormLayoutSettings()), ultraGrid, null, () => InitSortOrder());
+                _gvm.Data.Load(string.IsNullOrEmpty(FormName) ? GetType().FullName : FormName);
                 InitForm();
                 LayoutForm(lookup);
                 ApplySecurity();
@@ -313,7 +314,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
                         }
                         InitSortOrder();
                         DisplayFindLabel();
-                        _gvm.Data.Load(string.IsNullOrEmpty(FormName) ? GetType().FullName : FormName);
                         if (_gvm.Data.Layout != null)
                             _gvm.ApplyListLayout();
                         _dataReady = true;
@@ -695,8 +695,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected virtual void DisplayFindLabel()
         {
             string l_Col = SearchColumn();
-            if (!string.IsNullOrEmpty(l_Col))
-                lblSearch.Text = AppResource.LBL_FILTER + ": " + l_Col;
+            if (string.IsNullOrEmpty(l_Col)) return;
+            if (ultraGrid.DisplayLayout.Bands.Count > 0 && ultraGrid.DisplayLayout.Bands[0].Columns.Exists(l_Col)
+                && !string.IsNullOrEmpty(ultraGrid.DisplayLayout.Bands[0].Columns[l_Col].Header.Caption))
+                l_Col = ultraGrid.DisplayLayout.Bands[0].Columns[l_Col].Header.Caption;
+            lblSearch.Text = "Find " + l_Col + ":";
         }
 
         /// <summary>Hides the find box.</summary>
@@ -878,12 +881,17 @@ namespace MELDADEX.RMSPOP.Forms.Base
         {
             DataRowView[] l_Rows = GetRows();
             if (l_Rows.Length == 0 || !ValidateBeforeDelete()) return;
-            if (MessageBox.Show(this, AppResource.VAL_CONFIRMDELETE, AppResource.STORE_OPR_MANAGER,
+            if (MessageBox.Show(this, "Delete the selected records?", AppResource.STORE_OPR_MANAGER,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
-            bool l_Any = false;
+            // The rows are copied first: a form may reload the list after each delete, which
+            // would take the remaining rows out of their table.
+            DataTable l_Copy = l_Rows[0].Row.Table.Clone();
             foreach (DataRowView l_Drv in l_Rows)
-                l_Any |= DelRow(l_Drv.Row);
+                l_Copy.ImportRow(l_Drv.Row);
+            bool l_Any = false;
+            foreach (DataRow l_Row in l_Copy.Rows)
+                l_Any |= DelRow(l_Row);
             if (l_Any)
             {
                 RefreshData(true);
@@ -995,14 +1003,15 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
         #region Status and life cycle
         /// <summary>
-        /// Reports the row count (or the reason) to the main window.
+        /// Shows the row count in the status bar and reports it to the main window.
         /// </summary>
         protected void NotifyStatus(StatusChangeReason reason)
         {
-            StatusChangeEventHandler l_Handler = StatusChanged;
-            if (l_Handler == null) return;
             string l_Text = _listMng == null ? "0" : _listMng.Count.ToString();
-            l_Handler(this, new StatusChangeEventArgs(reason, l_Text));
+            ultraSB.Text = string.Format("{0} entries", l_Text);
+            StatusChangeEventHandler l_Handler = StatusChanged;
+            if (l_Handler != null)
+                l_Handler(this, new StatusChangeEventArgs(reason, l_Text));
         }
 
         /// <summary>
