@@ -31,16 +31,11 @@ namespace MELDADEX.SR.Core.Shared
         TaxCompositeMaster = 103
     }
 
-    /// <summary>A supplier found by a lookup: its ID (0 when none was found), code and name.</summary>
-    public class recSupplierLookup
+    /// <summary>
+    /// A supplier found by a lookup (the supplier list or a search by name): its ID (0 when none
+    /// was found), code and name.
+    /// </summary>
+    public class recSupplierLookup : MELDADEX.RMSPOP.Common.recLookup
     {
-        /// <summary>ID of the supplier, 0 for none.</summary>
-        public int ID { get; set; }
-
-        /// <summary>Code of the supplier.</summary>
-        public string Code { get; set; } = string.Empty;
-
-        /// <summary>Name of the supplier.</summary>
-        public string Name { get; set; } = string.Empty;
     }
 }
