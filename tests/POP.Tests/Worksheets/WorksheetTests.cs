@@ -127,6 +127,30 @@ namespace POP.Tests.Worksheets
         }
 
         [Fact]
+        public void InventoryWorksheetGivesItemsAPurchaseUnit()
+        {
+            _db.Scalar("INSERT INTO POA_UOM (Code, Description) VALUES ('CASE', 'Case of 12')");
+            int caseId = Convert.ToInt32(_db.Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CASE'"));
+            BusinessRule rule = _db.NewRule();
+            boInvtWksh wksh = rule.Activator.CreateInvtWksh();
+            joInvtWksh read = rule.JobMngt.CreateInvtWksh(null);
+            read.Run(new bohInvtBatch(boInvtWkshTask.ChangeUOM, null) { PurchUOMID1 = caseId, PurchUOMQty1 = 12, UpdateMode = 1 });
+            read.CopyTo(wksh);
+            Assert.Equal(boInvtWkshTask.eUOM, wksh.Task);
+            DataRow a1 = wksh.Storage.Tables["Item"].Rows.Cast<DataRow>().Single(r => (string)r["ItemLookupCode"] == "A1");
+            Assert.True(wksh.Items.Load(a1));
+            Assert.Equal("CASE", wksh.Items.Current.PurchUOMText(-1));
+            Assert.Equal("12", wksh.Items.Current.PurchUOMQtyText(1));
+
+            Assert.Equal(wksh.Storage.Tables["Item"].Rows.Count, rule.JobMngt.CreateInvtWksh(wksh).Run());
+            boItem item = rule.Activator.CreateItem();
+            Assert.True(item.Load(Convert.ToInt32(a1["ID"])));
+            Assert.Equal(1, item.Current.Purchase.PurchaseUOM);
+            Assert.Equal("CASE", item.Current.Purchase.PurchUOMCode(1));
+            Assert.Equal(12d, item.Current.Purchase.PurchaseQtyUOM1);
+        }
+
+        [Fact]
         public void CancelAtAProgressStepStopsTheJob()
         {
             BusinessRule rule = _db.NewRule();
