@@ -5,6 +5,10 @@ namespace MELDADEX.POP.BO.Settings
     /// </summary>
     public class KitComponent
     {
+        /// <summary>ID of the component line (0 for a new one).</summary>
+        public int ID { get; set; }
+        /// <summary>1 when the component was removed from the kit, 0 while it belongs to it.</summary>
+        public int Deleted { get; set; }
         public int ComponentItemID { get; set; }
         public string ItemLookupCode { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
