@@ -78,14 +78,29 @@ namespace MELDADEX.POP
 
         public override int ParentRecordID { get { return _RecordID; } }
 
-        /// <summary>The editor of <paramref name="column"/>.</summary>
-        public Control Editor(string column)
+        /// <summary>The table the card's rows are in.</summary>
+        public string TableName
         {
-            return _editors[column];
+            get { return _table; }
         }
         #endregion
 
         #region Database
+        /// <summary>
+        /// The card's access to its table (the program's other cards expose their business object
+        /// here): deletes a row by its ID.
+        /// </summary>
+        public frmSimpleCard CBO
+        {
+            get { return this; }
+        }
+
+        /// <summary>Deletes the row <paramref name="id"/> of the card's table.</summary>
+        public bool Delete(int id)
+        {
+            return Delete(_table, id);
+        }
+
         /// <summary>Deletes the row <paramref name="id"/> of <paramref name="table"/>.</summary>
         public static bool Delete(string table, int id)
         {

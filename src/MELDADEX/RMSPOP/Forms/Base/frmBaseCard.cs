@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Forms;
 using MELDADEX.APP.Resources;
@@ -57,7 +59,12 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected string _Name = string.Empty;
         /// <summary>The control that had the focus before a tool took it.</summary>
         protected Control cachedActiveControl;
+        /// <summary>The extended properties of the record (the item card sets them when it loads it).</summary>
+        protected MELDADEX.POP.BO.ItemModelExt extendedObject;
 
+        private static readonly string[] READONLY_TOOLS = { "NEW", "COPY", "DELETE" };
+        private readonly List<string> _hiddenForReadOnly = new List<string>();
+        private bool _editShownForReadOnly;
         private CardFormAction _action = CardFormAction.View;
         private bool _readOnly;
         private string _formName = string.Empty;
@@ -75,16 +82,16 @@ namespace MELDADEX.RMSPOP.Forms.Base
             _errPRV.ContainerControl = this;
             ultraTB = RibbonBuilder.Create(components, this);
 
-            RibbonGroup l_Save = RibbonBuilder.AddGroup(ultraTB, "SAVE", AppResource.TOOL_RIBBON_SAVE);
-            RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE1", AppResource.TOOL_BTN_SAVE1);
+            RibbonGroup l_Save = RibbonBuilder.AddGroup(ultraTB, "SAVE", "Save");
+            RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE1", "Save and Close");
             RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE2", "Save and New");
             RibbonBuilder.AddButton(ultraTB, l_Save, "SAVE3", "Save");
 
             RibbonGroup l_Data = RibbonBuilder.AddGroup(ultraTB, "DATAOPT", "Record");
             RibbonBuilder.AddButton(ultraTB, l_Data, "NEW", AppResource.LBL_NEW);
             RibbonBuilder.AddButton(ultraTB, l_Data, "COPY", AppResource.BTN_COPY);
-            RibbonBuilder.AddButton(ultraTB, l_Data, "EDIT", AppResource.ATN_Edit);
-            RibbonBuilder.AddButton(ultraTB, l_Data, "DELETE", AppResource.ATN_Delete).SharedProps.Visible = false;
+            RibbonBuilder.AddButton(ultraTB, l_Data, "EDIT", AppResource.ATN_Edit).SharedProps.Visible = false;
+            RibbonBuilder.AddButton(ultraTB, l_Data, "DELETE", AppResource.ATN_Delete);
             RibbonBuilder.AddButton(ultraTB, l_Data, "REFRESH", AppResource.LBL_REFRESH);
 
             RibbonGroup l_Nav = RibbonBuilder.AddGroup(ultraTB, "NAV", "Navigate");
@@ -93,7 +100,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Nav, "NEXT", AppResource.LBL_NEXT);
             RibbonBuilder.AddButton(ultraTB, l_Nav, "LAST", "Last");
 
-            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", AppResource.TOOL_EXIT);
+            RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "CLOSE", AppResource.CMD_CLOSE);
 
             ultraTB.ToolClick += new ToolClickEventHandler(ultraTB_ToolClick);
@@ -215,10 +222,42 @@ namespace MELDADEX.RMSPOP.Forms.Base
         protected virtual bool InitForm(bool readOnly)
         {
             _readOnly = readOnly;
-            ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["SAVE"].Visible = !readOnly;
-            RibbonBuilder.SetVisible(ultraTB, "EDIT", readOnly && !HasViewOnlyAccess());
-            RibbonBuilder.SetVisible(ultraTB, "NEW", !readOnly);
-            RibbonBuilder.SetVisible(ultraTB, "COPY", !readOnly);
+            if (readOnly)
+            {
+                // Hides only what is shown, and remembers it: what the card itself hid stays
+                // hidden when the card is edited again.
+                RibbonGroup l_Save = ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["SAVE"];
+                if (l_Save.Visible)
+                {
+                    l_Save.Visible = false;
+                    _hiddenForReadOnly.Add(l_Save.Key);
+                }
+                foreach (string l_Key in READONLY_TOOLS)
+                {
+                    if (!ultraTB.Tools[l_Key].SharedProps.Visible) continue;
+                    ultraTB.Tools[l_Key].SharedProps.Visible = false;
+                    _hiddenForReadOnly.Add(l_Key);
+                }
+                if (!ultraTB.Tools["EDIT"].SharedProps.Visible && !HasViewOnlyAccess())
+                {
+                    ultraTB.Tools["EDIT"].SharedProps.Visible = true;
+                    _editShownForReadOnly = true;
+                }
+            }
+            else
+            {
+                foreach (string l_Key in _hiddenForReadOnly)
+                {
+                    if (ultraTB.Tools.Exists(l_Key)) ultraTB.Tools[l_Key].SharedProps.Visible = true;
+                    else ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups[l_Key].Visible = true;
+                }
+                _hiddenForReadOnly.Clear();
+                if (_editShownForReadOnly)
+                {
+                    ultraTB.Tools["EDIT"].SharedProps.Visible = false;
+                    _editShownForReadOnly = false;
+                }
+            }
             return true;
         }
 
@@ -233,8 +272,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
             bool l_Existing = action != CardFormAction.New;
             RibbonBuilder.SetEnabled(ultraTB, "COPY", l_Existing);
             RibbonBuilder.SetEnabled(ultraTB, "REFRESH", l_Existing);
-            RibbonBuilder.SetEnabled(ultraTB, "DELETE", l_Existing && !_readOnly);
-            ultraTB.Ribbon.Tabs[RibbonBuilder.TAB_HOME].Groups["NAV"].Visible = Navigator != null && l_Existing;
             return true;
         }
 
@@ -278,10 +315,26 @@ namespace MELDADEX.RMSPOP.Forms.Base
             if (!SaveRecord(action))
                 return false;
             InitStamp();
-            frmBaseList l_Owner = RecordOwner as frmBaseList;
-            if (l_Owner != null)
-                l_Owner.SynchRecord(RecordID, (int)_action);
+            NotifyOwner();
             return true;
+        }
+
+        /// <summary>
+        /// Tells the owner which record was saved: its SynchRecord(int id, int mode), which the
+        /// lists and the cards that own cards have.
+        /// </summary>
+        private void NotifyOwner()
+        {
+            frmBaseList l_List = RecordOwner as frmBaseList;
+            if (l_List != null)
+            {
+                l_List.SynchRecord(RecordID, (int)_action);
+                return;
+            }
+            if (RecordOwner == null) return;
+            System.Reflection.MethodInfo l_Synch = RecordOwner.GetType().GetMethod("SynchRecord", new Type[] { typeof(int), typeof(int) });
+            if (l_Synch != null)
+                l_Synch.Invoke(RecordOwner, new object[] { RecordID, (int)_action });
         }
 
         /// <summary>
@@ -320,6 +373,74 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
+        /// Saves the extended properties of the record (after the record): the values edited in
+        /// the card's property grids (rows PropertyName/Value) are written to their rows.
+        /// </summary>
+        protected void SaveExtendedProperties()
+        {
+            foreach (UltraGrid l_Grid in PropertyGrids(this))
+            {
+                l_Grid.PerformAction(UltraGridAction.ExitEditMode);
+                l_Grid.UpdateData();
+            }
+        }
+
+        /// <summary>
+        /// Lets the extended properties format the card's property grids (rows
+        /// PropertyName/Value) again.
+        /// </summary>
+        protected void PerformFormattingOnExtendedProperties()
+        {
+            if (extendedObject == null) return;
+            foreach (UltraGrid l_Grid in PropertyGrids(this))
+                extendedObject.OnFormatExtendedGrid(l_Grid);
+        }
+
+        private static IEnumerable<UltraGrid> PropertyGrids(Control parent)
+        {
+            foreach (Control l_Control in parent.Controls)
+            {
+                UltraGrid l_Grid = l_Control as UltraGrid;
+                if (l_Grid != null && l_Grid.DisplayLayout.Bands.Count > 0 && l_Grid.DisplayLayout.Bands[0].Columns.Exists("PropertyName"))
+                    yield return l_Grid;
+                else if (l_Control.HasChildren)
+                    foreach (UltraGrid l_Child in PropertyGrids(l_Control))
+                        yield return l_Child;
+            }
+        }
+
+        /// <summary>
+        /// Commits the value being edited in every grid of the card, so a save sees it.
+        /// </summary>
+        protected void InitUltraGridBeforeSave()
+        {
+            CommitGrids(this);
+        }
+
+        private static void CommitGrids(Control parent)
+        {
+            foreach (Control l_Control in parent.Controls)
+            {
+                UltraGrid l_Grid = l_Control as UltraGrid;
+                if (l_Grid != null)
+                {
+                    l_Grid.PerformAction(UltraGridAction.ExitEditMode);
+                    l_Grid.UpdateData();
+                }
+                else if (l_Control.HasChildren)
+                    CommitGrids(l_Control);
+            }
+        }
+
+        /// <summary>
+        /// Shows the record read-only (as a card opened to view it).
+        /// </summary>
+        protected void SetAsReadOnly()
+        {
+            InitForm(true);
+        }
+
+        /// <summary>
         /// Lets the save tools close the card in central (head office) mode.
         /// </summary>
         protected virtual void EnableSaveAndCloseCentralMode()
@@ -334,9 +455,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         protected virtual void Navigate(int action)
         {
-            frmBaseList l_List = Navigator as frmBaseList;
-            if (l_List != null)
-                l_List.Navigate(action, this);
+            if (Navigator != null)
+                Navigator.Navigate(action, this);
         }
 
         /// <summary>
