@@ -7,7 +7,7 @@ using MELDADEX.POP;
 using MELDADEX.POP.BO;
 using MELDADEX.POP.RP;
 using MELDADEX.RMSPOP.Common;
-using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMS.AddOn;
 using POP.Tests.Db;
 
 namespace POP.Tests.Reports
@@ -22,15 +22,7 @@ namespace POP.Tests.Reports
         {
             Server = new StoreServer();
             Session = new SessionApp(new DbConnectionParam { Server = "127.0.0.1," + Server.Port, Database = Server.Database, User = "sa", Password = "sa" });
-            // The program's install scripts, as DbManagement.Install runs them (without stamping the version).
-            using (var cn = new SqlConnection(Session.ConnectionString))
-            {
-                cn.Open();
-                SqlTransaction trn = cn.BeginTransaction();
-                foreach (var action in BusinessRule.DbAdm.GetActionList_Install())
-                    DbAction.ExecuteScript(action.Command, trn);
-                trn.Commit();
-            }
+            DbManagement.Install(Session, BusinessRule.DbAdm, false);
             BRule = new BusinessRule(Session);
             BRule.Init(false);
             Folder = Path.Combine(Path.GetTempPath(), "popreports-" + Guid.NewGuid().ToString("N"));
