@@ -21,7 +21,8 @@ namespace MELDADEX.POP.RP
     /// <summary>
     /// The report manager of the program: knows the reports (Broker), prints report objects and
     /// print objects into their templates and sends the result where Output says (preview window,
-    /// PDF opened in the viewer, or PDF file).
+    /// PDF opened in the viewer, or a PDF or CSV file), and raises HyperLink for the links of a
+    /// report.
     /// </summary>
     public class ReportMgt
     {
