@@ -70,7 +70,7 @@ namespace MELDADEX.POP
         private static RP.ReportMgt _rep_mgt;
         public static SessionApp Session
         {
-            get { return _brule.Session; }
+            get { return _brule == null ? null : _brule.Session; }
         }
 
         public static POPBO BRule
@@ -189,6 +189,7 @@ namespace MELDADEX.POP
             _table_schema = brule.TableSchema;
             _table_list = brule.TableList;
             _lookup = _look_app;
+            _look_app.AccessManager = brule.AccessManager;
 
             // User settings must be read before PrintOutput seeds the report output.
             brule.Session.UserSet.Read(MELDADEX.POP.BO.BusinessRule.Const.REG_APP_NAME);
@@ -603,6 +604,7 @@ namespace MELDADEX.POP
             _table_schema = brule.TableSchema;
             _table_list = brule.TableList;
             _lookup = _look_app;
+            _look_app.AccessManager = brule.AccessManager;
 
             brule.Session.UserSet.Read(MELDADEX.POP.BO.BusinessRule.Const.REG_APP_NAME);
             // MDIController must be assigned before this call, because it is passed to the report

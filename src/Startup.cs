@@ -10,6 +10,7 @@ namespace MELDADEX.POP
     {
         private static RRApplicationContext _context = null;
         private static System.Threading.Mutex m_Mutex;
+        private static System.IO.FileStream m_Lock;
 
         private Startup()
         {
@@ -81,10 +82,22 @@ namespace MELDADEX.POP
                 m_Mutex = new System.Threading.Mutex(false, System.Windows.Forms.Application.ProductName);
                 // A zero timeout makes this a non-blocking check. It is false while another
                 // process holds the mutex of the same name, and false on any exception.
-                retVal = m_Mutex.WaitOne(TimeSpan.Zero, false);
+                retVal = m_Mutex.WaitOne(TimeSpan.Zero, false) && LockInstanceFile();
             }
             catch (Exception) { }
             return retVal;
+        }
+
+        /// <summary>
+        /// Mono keeps a named mutex inside its own process, so a second process also takes a lock
+        /// on a file named like the mutex in the temp folder; the system drops the lock when the
+        /// process ends. Throws while another process holds it.
+        /// </summary>
+        private static bool LockInstanceFile()
+        {
+            m_Lock = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Windows.Forms.Application.ProductName + ".lock"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            m_Lock.Lock(0, 1);
+            return true;
         }
 
         private static void OnExit(object sender, EventArgs args)

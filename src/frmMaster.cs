@@ -775,7 +775,7 @@ namespace MELDADEX.POP
                         break;
 
                     case "HIST_1":
-                        Global.FormApp.OpenOrder(this, PurchaseOrderType.TrOut, false);
+                        Global.FormApp.OpenOrder(this, PurchaseOrderType.Purchase, false);
                         break;
                     case "HIST_2": // not shown
                         break;

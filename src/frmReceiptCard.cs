@@ -1252,7 +1252,7 @@ namespace MELDADEX.POP
 				case "PRINT":
 					PrintReceipt();
 					break;
-				case "ORDER":
+				case "HOME":
 					Global.FormCard.Order(CBOE.OrderID);
 					break;
 				case "INVOICE":

@@ -465,7 +465,7 @@ namespace MELDADEX.POP
             switch (e.Tool.Key)
             {
                 case "PRINT": this.PrintReceipt(); break;
-                case "ORDER": this.ViewSourceDoc(); break;
+                case "HOME": this.ViewSourceDoc(); break;
 
                 default: base.ToolbarClicked(e); break;
             }
