@@ -44,6 +44,20 @@ namespace POP.Tests.Reports
         }
 
         [Fact]
+        public void EveryReportsQueryRunsOnTheStoreDatabase()
+        {
+            var keys = _db.Report.Broker.List().Where(x => x.EntryType == MenuTreeItemType.EntryDropDown && x.Key != "CUSTOM").Select(x => x.Key)
+                .Concat(new[] { "BatchInfo", "CONFIG_PHY_INV" });
+
+            foreach (string key in keys)
+            {
+                roBase rep = _db.Report.Broker.Create(key);
+                rep.GetData();
+                Assert.NotNull(rep.Data);
+            }
+        }
+
+        [Fact]
         public void SupplierListPrintsTheSuppliersItsOptionSelects()
         {
             roBase rep = _db.Report.Broker.Create("SUP_LIST");
