@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using MELDADEX.RMSPOP.Forms;
 
 namespace MELDADEX.POP
 {
