@@ -190,7 +190,7 @@ namespace MELDADEX.POP
             if (action == CardFormAction.New)
             {
                 _RecordID = 0;
-                _values[_fields[0].Column] = string.Empty;
+                _values[_fields[0].Column] = null;
                 Text = _title;
             }
             else

@@ -11,7 +11,7 @@ namespace MELDADEX.RMSPOP.Forms
         private const string SQL_QUERY = "A.ID, A.Code, A.Name, A.DepartmentID, D.Name AS Department FROM Category A LEFT JOIN Department D ON D.ID = A.DepartmentID";
 
         public frmCrCategoryList(bool multiSelect = false)
-            : base("Categories", SQL_QUERY, "Code", "Name", () => new frmCategory(),
+            : base("Categories", SQL_QUERY, "A.Code", "Name", () => new frmCategory(),
                    "Code", AppResource.LBL_CODE, "Name", AppResource.LBL_NAME, "Department", "Department")
         {
             SetMultiSelect(multiSelect);
