@@ -1,10 +1,12 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP.BO;
 using MELDADEX.POP.DB;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
 using POP.Tests.BO;
 using Xunit;
 
@@ -125,6 +127,30 @@ namespace POP.Tests.Worksheets
         }
 
         [Fact]
+        public void InventoryWorksheetGivesItemsAPurchaseUnit()
+        {
+            _db.Scalar("INSERT INTO POA_UOM (Code, Description) VALUES ('CASE', 'Case of 12')");
+            int caseId = Convert.ToInt32(_db.Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CASE'"));
+            BusinessRule rule = _db.NewRule();
+            boInvtWksh wksh = rule.Activator.CreateInvtWksh();
+            joInvtWksh read = rule.JobMngt.CreateInvtWksh(null);
+            read.Run(new bohInvtBatch(boInvtWkshTask.ChangeUOM, null) { PurchUOMID1 = caseId, PurchUOMQty1 = 12, UpdateMode = 1 });
+            read.CopyTo(wksh);
+            Assert.Equal(boInvtWkshTask.eUOM, wksh.Task);
+            DataRow a1 = wksh.Storage.Tables["Item"].Rows.Cast<DataRow>().Single(r => (string)r["ItemLookupCode"] == "A1");
+            Assert.True(wksh.Items.Load(a1));
+            Assert.Equal("CASE", wksh.Items.Current.PurchUOMText(-1));
+            Assert.Equal("12", wksh.Items.Current.PurchUOMQtyText(1));
+
+            Assert.Equal(wksh.Storage.Tables["Item"].Rows.Count, rule.JobMngt.CreateInvtWksh(wksh).Run());
+            boItem item = rule.Activator.CreateItem();
+            Assert.True(item.Load(Convert.ToInt32(a1["ID"])));
+            Assert.Equal(1, item.Current.Purchase.PurchaseUOM);
+            Assert.Equal("CASE", item.Current.Purchase.PurchUOMCode(1));
+            Assert.Equal(12d, item.Current.Purchase.PurchaseQtyUOM1);
+        }
+
+        [Fact]
         public void CancelAtAProgressStepStopsTheJob()
         {
             BusinessRule rule = _db.NewRule();
@@ -204,6 +230,117 @@ namespace POP.Tests.Worksheets
 
             Assert.Equal(1, rule.JobMngt.CreateRmsOrder().Import(true));
             Assert.Equal(0, rule.JobMngt.CreateRmsOrder().Import(true));
+        }
+    }
+}
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The purchase worksheet counting what is already on order.
+    /// </summary>
+    public class ReqWkshOpenOrderTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public ReqWkshOpenOrderTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void QuantityOnOpenOrdersIsOrderedOnlyOnce()
+        {
+            _db.Scalar("UPDATE Item SET ReorderPoint = 12, RestockLevel = 30, SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1') WHERE ItemLookupCode = 'A1'");
+            BusinessRule rule = _db.NewRule();
+            boOrder open = rule.Activator.CreateOrder();
+            open.Init(PurchaseOrderType.PurchaseOrder, false, false);
+            open.Current.SetSupplierCode("S1");
+            open.Current.Items.Init(0);
+            open.Current.Items.Current.SetItemID(Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'")), null, true, false, false);
+            open.Current.Items.Current.SetQuantity(2);
+            open.Current.Items.Save(true);
+            open.Save(true);
+
+            joReqWksh calc = rule.JobMngt.CreateReqWksh(null);
+            var batch = new bohReqBatch(DateTime.Today, ReqWkshItemSelect.FilterItem, ReqWkshSupplierSelect.SelectedAllSuppliers, null) { IncludeOpenOrders = true };
+            calc.Calulate(batch, false, 0, false);
+            boReqWksh wksh = rule.Activator.CreateReqWksh();
+            calc.CopyTo(wksh);
+            DataRow line = wksh.Storage.Tables["ReqEntry"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(18d, Convert.ToDouble(line["Quantity"]));      // restock 30 - (10 on hand + 2 on order)
+            Assert.Equal(2d, Convert.ToDouble(line["QtyPurchOpen"]));
+
+            batch.IncludeOpenOrders = false;
+            calc.Calulate(batch, false, 0, false);
+            calc.CopyTo(wksh);
+            Assert.Equal(20d, Convert.ToDouble(wksh.Storage.Tables["ReqEntry"].Rows[0]["Quantity"]));
+        }
+    }
+}
+
+namespace POP.Tests.Worksheets
+{
+    /// <summary>
+    /// The request worksheet of a requisition batch: request lines become one order per supplier.
+    /// </summary>
+    public class ReqBatchTests : IClassFixture<StoreFixture>
+    {
+        private readonly StoreFixture _db;
+
+        public ReqBatchTests(StoreFixture db)
+        {
+            _db = db;
+        }
+
+        /// <summary>The filter the request worksheet builds for one item lookup code.</summary>
+        private static rrFilterQuery ItemFilter(string code)
+        {
+            var column = new rrTableColumn { Caption = "Item Lookup Code", Field = "ItemLookupCode", Name = "ItemLookupCode", Type = rrTableColumnType.System };
+            var condition = new rrFilterCondition(column) { Operator = rrFilterComparisionOperator.Equal, Value = code };
+            var conditions = new rrFilterConditions();
+            conditions.Add(condition);
+            return new rrFilterQuery(new rrTable("Item", "Item", "ID"), conditions);
+        }
+
+        [Fact]
+        public void RequestLinesOfABatchBecomeOnePurchaseOrder()
+        {
+            _db.Scalar("UPDATE Item SET SupplierID = (SELECT ID FROM Supplier WHERE Code = 'S1')");
+            BusinessRule rule = _db.NewRule();
+            boBatch batch = rule.Activator.CreateBatch();
+            batch.InitRec();
+            batch.Current.Code = "REQ1";
+            batch.Save();
+            _db.Scalar("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT " + batch.Current.ID + ", 0, ID, 4, SupplierID FROM Item WHERE ItemLookupCode = 'A1'");
+            _db.Scalar("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT " + batch.Current.ID + ", 0, ID, 6, SupplierID FROM Item WHERE ItemLookupCode = 'B1'");
+
+            DataTable lines;
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                lines = rule.DbApp.DO.CommandBBConfig.GetReqInfo(batch.Current.ID, cn);
+                Assert.Single(rule.DbApp.DO.CommandBBConfig.GetSupplierID(cn).Rows);
+            }
+            Assert.Equal(new[] { "Purchase Order", "Purchase Order" }, lines.Rows.Cast<DataRow>().Select(r => (string)r["DocType"]).ToArray());
+
+            joReqWksh job = rule.JobMngt.CreateReqWksh(null);
+            job.Calulate(new bohReqBatch(DateTime.Now, ReqWkshItemSelect.FilterItem, 0, ItemFilter("A1")), false, 0, 4d);
+            job.CalulateReq(new bohReqBatch(DateTime.Now, ReqWkshItemSelect.FilterItem, 0, ItemFilter("B1")), false, 0, 6d);
+            Assert.Equal(1, job.RunReq());
+
+            boOrder order = rule.Activator.CreateOrder();
+            Assert.True(order.Load(Convert.ToInt32(_db.Scalar("SELECT MAX(ID) FROM POD_Order"))));
+            Assert.Equal(PurchaseOrderType.PurchaseOrder, order.Current.DocType);
+            Assert.Equal(new[] { 4d, 6d }, order.Current.Items.Select(e => e.Quantity).OrderBy(q => q).ToArray());
+
+            using (var cn = new SqlConnection(_db.Server.ConnectionString))
+            {
+                cn.Open();
+                foreach (DataRow r in lines.Rows)
+                    rule.DbApp.DO.CommandBBConfig.DeleteReqInfo((int)r["ID"], cn);
+                Assert.Empty(rule.DbApp.DO.CommandBBConfig.GetReqInfo(batch.Current.ID, cn).Rows);
+            }
         }
     }
 }
