@@ -802,7 +802,6 @@ namespace MELDADEX.POP {
             this.chkBlockPurchaseOrder.Text = "Block purchase order when quantity on hand is less than quantity being recieved.";
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
             this.InitializeComponentPart5();
             this.InitializeComponentPart6();
         }

@@ -275,8 +275,8 @@ namespace MELDADEX.POP.FormData.UpdateBatch
                     case "OPENING_AMT":
                     case "CLOSING_AMT":
                         UpdateBatchEnum updateType = e.Tool.Key.Contains("OPENING")
-                            ? UpdateBatchEnum.Opening
-                            : UpdateBatchEnum.Closing;
+                            ? UpdateBatchEnum.enterOpeningAmount
+                            : UpdateBatchEnum.enterClosingAmount;
                         var frmtenderentry = new frmTenderAmount();
                         frmtenderentry.Load(batchNo, batchStatus, updateType);
                         // The grid is reloaded only when the dialog returns OK.

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 
 namespace MELDADEX.RMSPOP.Forms.Helpers
@@ -140,6 +141,61 @@ namespace MELDADEX.RMSPOP.Forms.Helpers
                 l_Entry.DoEndPrice = l_Fields[4] == "1";
                 l_Entry.EndPriceWith = Dec(l_Fields[5]);
             }
+        }
+
+        /// <summary>
+        /// Replaces the rules with those of a string that <see cref="Encode"/> wrote; an empty or
+        /// unreadable string leaves rules that round nothing.
+        /// </summary>
+        public void Load(string encoded)
+        {
+            CalcOK = false;
+            EntryOK = false;
+            Method = 0;
+            for (int i = 0; i < ENTRY_COUNT; i++)
+                _entries[i] = new RoundEntry();
+            Decode(encoded);
+        }
+
+        /// <summary>
+        /// Rounds a price by the first range that holds it (RangeFrom to RangeTo, a range with a
+        /// RangeTo of 0 is unused): first to a multiple of MultipleOf, then to the nearest price
+        /// ending with EndPriceWith, each the way <see cref="Method"/> says. Returns 0 when
+        /// <paramref name="apply"/> is false or no range rounds the price, so callers keep it.
+        /// </summary>
+        public decimal Calculate(decimal amount, bool apply)
+        {
+            if (!apply) return 0m;
+            RoundEntry l_Entry = _entries.FirstOrDefault(e => e.RangeTo != 0m && (e.DoMultiple || e.DoEndPrice)
+                && amount >= e.RangeFrom && amount <= e.RangeTo);
+            if (l_Entry == null) return 0m;
+            decimal l_Value = amount;
+            if (l_Entry.DoMultiple && l_Entry.MultipleOf > 0m)
+                l_Value = Step(l_Value / l_Entry.MultipleOf) * l_Entry.MultipleOf;
+            if (l_Entry.DoEndPrice && l_Entry.EndPriceWith >= 0m)
+            {
+                // The ending takes the decimal places below the first power of ten above it
+                // (0.99 ends the units, 9.99 the tens).
+                decimal l_Unit = 1m;
+                while (l_Unit <= l_Entry.EndPriceWith) l_Unit *= 10m;
+                decimal l_Down = Math.Floor(l_Value / l_Unit) * l_Unit + l_Entry.EndPriceWith;
+                if (l_Down > l_Value) l_Down -= l_Unit;
+                decimal l_Up = l_Down == l_Value ? l_Down : l_Down + l_Unit;
+                if (Method == (int)PriceRoundingMethodEnum.RoundUp || l_Down < 0m)
+                    l_Value = l_Up;
+                else if (Method == (int)PriceRoundingMethodEnum.RoundDown)
+                    l_Value = l_Down;
+                else
+                    l_Value = l_Up - l_Value <= l_Value - l_Down ? l_Up : l_Down;
+            }
+            return l_Value;
+        }
+
+        private decimal Step(decimal value)
+        {
+            if (Method == (int)PriceRoundingMethodEnum.RoundUp) return Math.Ceiling(value);
+            if (Method == (int)PriceRoundingMethodEnum.RoundDown) return Math.Floor(value);
+            return Math.Round(value, MidpointRounding.AwayFromZero);
         }
 
         private static string Num(decimal value)
