@@ -22,9 +22,9 @@ namespace MELDADEX.POP.BO
         #region Constants
 
         /// <summary>Operations, in the order the formula form lists them.</summary>
-        public const int OP_FIXED = 0, OP_MARGIN = 1, OP_PERCENT_UP = 2, OP_CALCULATE = 3;
+        private const int OP_FIXED = 0, OP_MARGIN = 1, OP_PERCENT_UP = 2, OP_CALCULATE = 3;
         /// <summary>Roundings, in the order the formula form lists them.</summary>
-        public const int ROUND_NONE = 0, ROUND_RULES = 1, ROUND_UP = 2, ROUND_DOWN = 3;
+        private const int ROUND_NONE = 0, ROUND_RULES = 1, ROUND_UP = 2, ROUND_DOWN = 3;
         /// <summary>Signs of a calculation, in the order the formula form lists them.</summary>
         private const string SIGNS = "+-/*";
         private const char SEP = '|';
@@ -39,6 +39,7 @@ namespace MELDADEX.POP.BO
         private int _rounding;
         private int _sign;
         private decimal _value;
+        private int _itemId;
 
         #endregion
 
@@ -47,16 +48,10 @@ namespace MELDADEX.POP.BO
         #region Properties
 
         /// <summary>The item the formula is for (0: none).</summary>
-        public int SetItemID { set { ItemID = value; } }
-
-        /// <summary>The item the formula is for.</summary>
-        public int ItemID { get; private set; }
+        public int SetItemID { set { _itemId = value; } }
 
         /// <summary>The formula text to read with <see cref="DeparseFormula"/>.</summary>
         public string SetFormula { set { _formula = value ?? string.Empty; } }
-
-        /// <summary>The formula text.</summary>
-        public string FormulaText { get { return _formula; } }
 
         /// <summary>The operation (OP_ constants).</summary>
         public int OperationIndex { get { return _operation; } }
