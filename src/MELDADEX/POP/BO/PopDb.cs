@@ -22,7 +22,7 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>Version of the program's tables.</summary>
-        public const int APP_VERSION = 1020;
+        public const int APP_VERSION = 1021;
 
         private static string Table(string name, string columns)
         {
@@ -120,6 +120,7 @@ namespace MELDADEX.POP.BO
                 yield return Table("MELDADEX_ApplicationRole", ID + "[Code] [nvarchar](17) NOT NULL DEFAULT (''), [Name] [nvarchar](50) NOT NULL DEFAULT (''), [PrivilegesType] [int] NOT NULL DEFAULT ((0)), " +
                     "[Privileges] [nvarchar](255) NOT NULL DEFAULT ('00'), [OverShortLimitType] [int] NOT NULL DEFAULT ((0)), [MaxOverShortAmount] [money] NOT NULL DEFAULT ((0)), " +
                     "[MaxOverShortPercent] [float] NOT NULL DEFAULT ((0))");
+                yield return Table("POP_PostedBatch", ID + "[BatchNumber] [int] NOT NULL, [StoreID] [int] NOT NULL DEFAULT ((0)), [UserID] [int] NOT NULL DEFAULT ((0)), [DatePosted] [datetime] NULL");
                 yield return Table("MELDADEX_Layout", ID + "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [Description] [nvarchar](255) NOT NULL DEFAULT (''), [Data] [ntext] NULL, [Version] [int] NOT NULL DEFAULT ((0))");
                 yield return Table("MELDADEX_Panel", ID + "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [Description] [nvarchar](255) NOT NULL DEFAULT (''), [Data] [ntext] NULL, [Version] [int] NOT NULL DEFAULT ((0))");
                 yield return "IF OBJECT_ID('POD_ReceiptEntryVw') IS NULL EXEC('CREATE VIEW POD_ReceiptEntryVw AS SELECT E.ID, E.ReceiptID, R.Number, R.OrderDate, R.DatePosted, R.SupplierDelNo, " +
