@@ -17,7 +17,7 @@ namespace MELDADEX.POP
     /// <summary>
     /// Creates a new item step by step: (1) its lookup code and description, (2) its department,
     /// category and supplier, (3) its price and cost; Finish saves it through the business layer's
-    /// item (<see cref="boItem"/>) and starts the wizard over for the next item.
+    /// item (<see cref="boItem"/>), says so and starts the wizard over for the next item.
     /// </summary>
     public class frmItemWizard : Form
     {
@@ -27,6 +27,7 @@ namespace MELDADEX.POP
         private const string MSG_SAVED = "The item {0} was created.";
         private readonly List<Panel> _pages = new List<Panel>();
         private int _page;
+        private string _saved = string.Empty;
         private UltraLabel lblStep;
         private UltraTextEditor txtCode;
         private UltraTextEditor txtDescription;
@@ -164,7 +165,7 @@ namespace MELDADEX.POP
                 txtCode.Focus();
                 return false;
             }
-            MessageBox.Show(this, string.Format(MSG_SAVED, l_Item.Current.ItemLookupCode), TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            _saved = l_Item.Current.ItemLookupCode;
             return true;
         }
         #endregion
@@ -187,7 +188,10 @@ namespace MELDADEX.POP
             try
             {
                 if (SaveItem())
+                {
                     Clear();
+                    lblStep.Text = string.Format(MSG_SAVED, _saved) + " " + lblStep.Text;
+                }
             }
             catch (Exception ex)
             {

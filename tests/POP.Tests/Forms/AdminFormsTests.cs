@@ -150,5 +150,34 @@ namespace POP.Tests.Forms
                 Assert.False(wizard.CreateDatabase("NewShop", out message));
             }
         }
+
+        [Fact]
+        public void ItemWizardCreatesTheItemEnteredStepByStep()
+        {
+            _db.Scalar("INSERT INTO Department (Code, Name) VALUES ('FR', 'Fruit')");
+            int fruit = Convert.ToInt32(_db.Scalar("SELECT ID FROM Department WHERE Code = 'FR'"));
+            using (var wizard = new frmItemWizard())
+            {
+                wizard.InitForm();
+                wizard.Show();
+                Find(wizard, "txtCode").Text = "K1";
+                Find(wizard, "txtDescription").Text = "Kiwi";
+                ((Button)Find(wizard, "cmdNext")).PerformClick();
+                Assert.True(Find(wizard, "pnlStep2").Visible);
+                ((Infragistics.Win.UltraWinEditors.UltraComboEditor)Find(wizard, "cboDepartment")).Value = fruit;
+                ((Button)Find(wizard, "cmdNext")).PerformClick();
+                Find(wizard, "txtPrice").Text = "1.5";
+                Find(wizard, "txtCost").Text = "0.75";
+                ((Button)Find(wizard, "cmdFinish")).PerformClick();
+
+                // Saved, the wizard starts over for the next item.
+                Assert.True(Find(wizard, "pnlStep1").Visible);
+                Assert.Equal(string.Empty, Find(wizard, "txtCode").Text);
+            }
+            Assert.Equal("Kiwi", _db.Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'K1'"));
+            Assert.Equal(1.5m, Convert.ToDecimal(_db.Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'K1'")));
+            Assert.Equal(0.75m, Convert.ToDecimal(_db.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'K1'")));
+            Assert.Equal(fruit, Convert.ToInt32(_db.Scalar("SELECT DepartmentID FROM Item WHERE ItemLookupCode = 'K1'")));
+        }
     }
 }
