@@ -65,7 +65,7 @@ namespace MELDADEX.POP
                         {
                             recLookup sub = new recLookup();
 
-                            if (Global.FormApp.LookupRMSItem(sub,key, Convert.ToInt16(item["ItemTypeID"]), looked.ID, looked.Code))
+                            if (Global.FormApp.LookupRMSItem(sub,key, new object[] { Convert.ToInt16(item["ItemTypeID"]), looked.ID, looked.Code }))
                             {
                                 tagAlongItemID = sub.ID;
                                 tagAlongItemLookupCode = sub.Code;
@@ -144,7 +144,7 @@ namespace MELDADEX.POP
                         {
                             recLookup sub = new recLookup();
 
-                            if (Global.FormApp.LookupRMSItem(sub, key, Convert.ToInt16(item["ItemTypeID"]), myItemLookedup.ID, myItemLookedup.Code))
+                            if (Global.FormApp.LookupRMSItem(sub, key, new object[] { Convert.ToInt16(item["ItemTypeID"]), myItemLookedup.ID, myItemLookedup.Code }))
                             {
                                 parentItemID = sub.ID;
                                 parentItemLookupCode = sub.Code;

@@ -1,7 +1,10 @@
 // Stand-in written for this program: the settings folder and the text logger of the SelneRia POS
 // library (SelneRia.POS.Core.Shared.Extensions). The POS library is not present; these write plain
-// log files under the machine's common application data folder.
+// log files under the machine's common application data folder. With them, the library's two
+// general extension methods that the program calls (DataTable.TryToSelectDataRows, object.ChangeType).
 using System;
+using System.Data;
+using System.Globalization;
 using System.IO;
 
 namespace SelneRia.POS.Core.Shared.Extensions
@@ -72,5 +75,44 @@ namespace SelneRia.POS.Core.Shared.Extensions
             File.AppendAllText(_filePath, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2}{3}", DateTime.Now, level, message, Environment.NewLine));
         }
         #endregion
+    }
+
+    /// <summary>
+    /// General extension methods of the POS library.
+    /// </summary>
+    public static class CommonExtensions
+    {
+        /// <summary>
+        /// Selects the table's rows that match the filter. A filter the table can't evaluate gives
+        /// no rows and false instead of an exception.
+        /// </summary>
+        public static bool TryToSelectDataRows(this DataTable table, string filter, ref DataRow[] rows)
+        {
+            try
+            {
+                rows = table.Select(filter);
+                return true;
+            }
+            catch (Exception l_Ex) when (l_Ex is EvaluateException || l_Ex is SyntaxErrorException)
+            {
+                rows = new DataRow[0];
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The value converted to the type: a nullable type takes its underlying type, an enum its
+        /// name or number, anything else Convert.ChangeType with the invariant culture.
+        /// </summary>
+        public static object ChangeType(this object value, Type type)
+        {
+            if (value == null || value is DBNull) return null;
+            Type l_Type = Nullable.GetUnderlyingType(type) ?? type;
+            if (l_Type.IsInstanceOfType(value)) return value;
+            if (l_Type.IsEnum)
+                return value is string ? Enum.Parse(l_Type, (string)value, true) : Enum.ToObject(l_Type, value);
+            if (l_Type == typeof(Guid)) return new Guid(Convert.ToString(value, CultureInfo.InvariantCulture));
+            return Convert.ChangeType(value, l_Type, CultureInfo.InvariantCulture);
+        }
     }
 }

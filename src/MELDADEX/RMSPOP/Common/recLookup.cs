@@ -3,12 +3,20 @@ using System.Data;
 namespace MELDADEX.RMSPOP.Common
 {
     /// <summary>
+    /// The base of the records a lookup list fills: the ID of the chosen row.
+    /// </summary>
+    public abstract class recBase
+    {
+        /// <summary>ID of the chosen row (0 when none).</summary>
+        public int ID { get; set; }
+    }
+
+    /// <summary>
     /// The plain lookup record: ID, code and name of the row chosen in a lookup list.
     /// </summary>
-    public class recLookup : ILookupable
+    public class recLookup : recBase, ILookupable
     {
         #region Variables
-        private int _id;
         private string _code = string.Empty;
         private string _name = string.Empty;
         private DataRowView _row;
@@ -17,13 +25,6 @@ namespace MELDADEX.RMSPOP.Common
         #endregion
 
         #region Property
-        /// <summary>ID of the chosen row (0 when none).</summary>
-        public int ID
-        {
-            get { return _id; }
-            set { _id = value; }
-        }
-
         /// <summary>Code of the chosen row.</summary>
         public string Code
         {
@@ -64,7 +65,7 @@ namespace MELDADEX.RMSPOP.Common
         /// <summary>Forgets the chosen row.</summary>
         public virtual void Clear()
         {
-            _id = 0;
+            ID = 0;
             _code = string.Empty;
             _name = string.Empty;
             _row = null;

@@ -104,7 +104,7 @@ namespace MELDADEX.RMSPOP.Forms
         internal void Load(int itemId)
         {
             Clear();
-            foreach (DataRow l_Row in RecordDb.Select("SELECT K.ComponentItemID, I.ItemLookupCode, I.Description, K.Quantity, I.Quantity AS ActualQuantity, " +
+            foreach (DataRow l_Row in RecordDb.Select("SELECT K.ID, K.ComponentItemID, I.ItemLookupCode, I.Description, K.Quantity, I.Quantity AS ActualQuantity, " +
                 "I.QuantityCommitted, I.Cost, I.Price FROM Kit K INNER JOIN Item I ON I.ID = K.ComponentItemID WHERE K.ItemID = @ID ORDER BY K.ID",
                 new SqlParameter("@ID", itemId)).Rows)
             {
@@ -117,7 +117,7 @@ namespace MELDADEX.RMSPOP.Forms
         internal void Save(SqlTransaction trn, int itemId)
         {
             RecordDb.Execute(trn, "DELETE FROM Kit WHERE ItemID = @ID", new SqlParameter("@ID", itemId));
-            foreach (KitComponent l_K in this)
+            foreach (KitComponent l_K in this.Where(k => k.Deleted == 0))
                 RecordDb.Execute(trn, "INSERT INTO Kit (ItemID, ComponentItemID, Quantity) VALUES (@I, @C, @Q)", new SqlParameter("@I", itemId),
                     new SqlParameter("@C", l_K.ComponentItemID), new SqlParameter("@Q", l_K.Quantity));
         }

@@ -5,6 +5,8 @@ namespace MELDADEX.POP.BO.Settings
     /// </summary>
     public class KitComponent
     {
+        /// <summary>The component's row in the host table Kit; 0 until it is saved.</summary>
+        public int ID { get; set; }
         public int ComponentItemID { get; set; }
         public string ItemLookupCode { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
@@ -15,5 +17,7 @@ namespace MELDADEX.POP.BO.Settings
         public double QuantityCommitted { get; set; }
         public decimal Cost { get; set; }
         public decimal Price { get; set; }
+        /// <summary>1 when the component is marked for removal, else 0.</summary>
+        public int Deleted { get; set; }
     }
 }
