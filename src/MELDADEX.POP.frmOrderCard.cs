@@ -26,7 +26,7 @@ namespace MELDADEX.POP
         /// Builds the card for one order document. Toolbar, value lists and data binding are all
         /// set up here, before the form is shown.
         /// </summary>
-        public frmOrderCard(PurchaseOrderType PurchaseOrderType, DataTable dtItem)
+        public frmOrderCard(PurchaseOrderType PurchaseOrderType, DataTable dtItem = null)
         {
             InitializeComponent();
             this.ShowInTaskbar = true;

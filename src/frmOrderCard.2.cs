@@ -372,7 +372,7 @@ namespace MELDADEX.POP
                         // The cached focus is either a plain control or a tuple of grid, row index
                         // and column key. The row is restored only if the index is still in range,
                         // and the cell only if a key is given.
-                        var tuple = this.cachedActiveControl as Tuple<object, int?, string>;
+                        var tuple = (object)this.cachedActiveControl as Tuple<object, int?, string>;
                         if (tuple != null)
                         {
                             var ultragrid = tuple.Item1 as UltraGrid;

@@ -257,7 +257,7 @@ namespace MELDADEX.POP
             AssignLabel();
         }
 
-        public frmOrderItemCard(boOrder bo, frmOrderBaseCard owner, PurchaseOrderType _docType, bool canViewCost, int isReceiveMode)
+        public frmOrderItemCard(boOrder bo, frmOrderBaseCard owner, PurchaseOrderType _docType, bool canViewCost, int isReceiveMode = 0)
         {
             // Both cost fields must be set before InitializeComponent, because the designer code
             // reads _canViewCost and _disabledAppearance to disable and grey the cost editors.
@@ -1254,7 +1254,7 @@ namespace MELDADEX.POP
                             // The lookup result is used only when the user picked a different item
                             // than the current one. Gift card items are refused with a message
                             // instead of being set.
-                            if (Global.LookupApp.Item(_rec, _lastStamp, CBOE.Parent.SupplierLookup, _CHECK_INVOFFLINEFORM, isOffInventory: _noGift))
+                            if (Global.LookupApp.Item(_rec, _lastStamp, CBOE.Parent.SupplierLookup, _CHECK_INVOFFLINEFORM, _noGift))
                                 if (_rec.ID != CBOE.EntryID) //this to check if i hit recall button and i'm gonna to change the item or not
                                     if (_rec.ItemType != ItemType.Giftcard)
                                     {

@@ -42,7 +42,7 @@ namespace MELDADEX.POP {
         /// _toolBar.Tools before it is placed by key in a group or menu, since AddTool refers to an
         /// existing root tool.
         /// </summary>
-        public frmOrderMatrixEdit( MELDADEX.POP.BO.boOrder src, int mode ) {
+        public frmOrderMatrixEdit( MELDADEX.POP.BO.boOrder src, int mode = 0 ) {
             this.InitializeComponent();
             this.pnlCmd.Visible = false;
             this.ugMatrix.DrawFilter = new dev.NoFocusRectDrawFilter();

@@ -54,7 +54,7 @@ namespace MELDADEX.POP.FormDlg
 
         private bool _viewlandedCost = false;
 
-        public frmImportExport(DialogType dialogType, UltraGrid ugItem, PurchaseOrderType docType, frmOrderBaseCard parent, bool isReceived, bool viewlandedCost)
+        public frmImportExport(DialogType dialogType, UltraGrid ugItem, PurchaseOrderType docType, frmOrderBaseCard parent, bool isReceived = false, bool viewlandedCost = false)
         {
             _parentfrmOrderCard = parent;
             this.DocType = docType;

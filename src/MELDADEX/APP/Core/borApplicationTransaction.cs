@@ -21,6 +21,11 @@ namespace MELDADEX.APP.Core
         public SqlTransaction Transaction { get; private set; }
 
         /// <summary>
+        /// Set by a step that failed: the operation rolls the transaction back instead of committing it.
+        /// </summary>
+        public bool Flag_RollBackTransaction { get; set; }
+
+        /// <summary>
         /// The connection of the transaction.
         /// </summary>
         public SqlConnection Connection

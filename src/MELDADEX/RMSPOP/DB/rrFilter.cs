@@ -315,22 +315,23 @@ namespace MELDADEX.RMSPOP.DB
     #endregion
 
     #region rrFilterConditionSql
-    /// <summary>A filter condition in SQL terms: the column expression, the operator and the value.</summary>
+    /// <summary>A plain filter condition: the column, the operator and the value, from which a
+    /// list's condition is built again.</summary>
     public class rrFilterConditionSql
     {
-        /// <summary>A condition in SQL terms.</summary>
-        public rrFilterConditionSql(string column, string op, object value)
+        /// <summary>A plain condition.</summary>
+        public rrFilterConditionSql(rrTableColumn column, rrFilterComparisionOperator op, object value)
         {
             Column = column;
             Operator = op;
             Value = value;
         }
 
-        /// <summary>SQL expression of the column.</summary>
-        public string Column { get; private set; }
+        /// <summary>The column.</summary>
+        public rrTableColumn Column { get; private set; }
 
-        /// <summary>SQL operator (=, &lt;&gt;, LIKE, BETWEEN ...).</summary>
-        public string Operator { get; private set; }
+        /// <summary>The operator.</summary>
+        public rrFilterComparisionOperator Operator { get; private set; }
 
         /// <summary>The value compared with.</summary>
         public object Value { get; private set; }
@@ -339,20 +340,18 @@ namespace MELDADEX.RMSPOP.DB
 
     #region rrFilterConditions
     /// <summary>The conditions of a list filter, in order.</summary>
-    public class rrFilterConditions : IEnumerable
+    public class rrFilterConditions : CollectionBase
     {
-        private readonly List<rrFilterCondition> _list = new List<rrFilterCondition>();
-
-        /// <summary>Number of conditions.</summary>
-        public int Count
+        /// <summary>The conditions, kept in the collection's inner list.</summary>
+        private ArrayList _list
         {
-            get { return _list.Count; }
+            get { return InnerList; }
         }
 
         /// <summary>The condition at the index.</summary>
         public rrFilterCondition this[int index]
         {
-            get { return _list[index]; }
+            get { return (rrFilterCondition)_list[index]; }
         }
 
         /// <summary>Adds a condition.</summary>
@@ -366,13 +365,10 @@ namespace MELDADEX.RMSPOP.DB
         /// <summary>Removes a condition.</summary>
         public bool Remove(rrFilterCondition condition)
         {
-            return _list.Remove(condition);
-        }
-
-        /// <summary>Removes all conditions.</summary>
-        public void Clear()
-        {
-            _list.Clear();
+            if (!_list.Contains(condition))
+                return false;
+            _list.Remove(condition);
+            return true;
         }
 
         /// <summary>A copy of the conditions.</summary>
@@ -402,7 +398,7 @@ namespace MELDADEX.RMSPOP.DB
             {
                 if ((c.LogicalNot && !withNegated) || (c.LogicalOr && !withOr) || c.Column == null)
                     continue;
-                l_Res.Add(new rrFilterConditionSql(c.Column.SqlExpression, c.OperatorSql, c.Value));
+                l_Res.Add(new rrFilterConditionSql(c.Column, c.Operator, c.Value));
             }
             return l_Res;
         }
@@ -423,12 +419,6 @@ namespace MELDADEX.RMSPOP.DB
                 l_Sql.Append(c.ToSql(cmd));
             }
             return l_Sql.Length == 0 ? string.Empty : "(" + l_Sql.ToString() + ")";
-        }
-
-        /// <summary>Enumerates the conditions.</summary>
-        public IEnumerator GetEnumerator()
-        {
-            return _list.GetEnumerator();
         }
 
         /// <summary>Readable text of the conditions, joined with AND / OR.</summary>

@@ -57,6 +57,7 @@ namespace MELDADEX.RMSPOP.Forms
             l_Rec.Suppliers.Load(id, l_Rec.SupplierID);
             l_Rec.Kit.Load(id);
             l_Rec.Substitutes.Load(id);
+            l_Rec.SerialNumbers.Load(id);
             l_Rec.QuantityDiscounts.Load(l_Rec.QuantityDiscountID);
             l_Rec.PresetTare.Load(id);
             l_Rec.IsDirty = false;
@@ -121,6 +122,7 @@ namespace MELDADEX.RMSPOP.Forms
             rec.Suppliers.Save(trn, rec);
             rec.Kit.Save(trn, rec.ID);
             rec.Substitutes.Save(trn, rec.ID);
+            rec.SerialNumbers.Save(trn, rec.ID);
             if (rec.ItemType == ItemType.PresetTare)
                 rec.PresetTare.Save(trn, rec.ID);
         }

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Forms.Common;
+using MELDADEX.POP.BO;
 using MELDADEX.POP.BO.Settings;
 using MELDADEX.RMS.BO;
 using MELDADEX.RMSPOP.CrossDB;
@@ -120,6 +121,55 @@ namespace MELDADEX.RMSPOP.Forms
             foreach (KitComponent l_K in this.Where(k => k.Deleted == 0))
                 RecordDb.Execute(trn, "INSERT INTO Kit (ItemID, ComponentItemID, Quantity) VALUES (@I, @C, @Q)", new SqlParameter("@I", itemId),
                     new SqlParameter("@C", l_K.ComponentItemID), new SqlParameter("@Q", l_K.Quantity));
+        }
+    }
+
+    /// <summary>The serial numbers of an item (host table Serial), found by their first serial number.</summary>
+    public class ItemSerialList : List<ItemSerial>
+    {
+        private readonly List<int> _removed = new List<int>();
+
+        /// <summary>Removes the serial number; a saved one is deleted from the table on the next save.</summary>
+        public void Remove(string serialNumber)
+        {
+            foreach (ItemSerial l_S in this.Where(s => string.Equals(s.SerialNumber, serialNumber, StringComparison.OrdinalIgnoreCase)).ToList())
+            {
+                if (l_S.ID != 0)
+                    _removed.Add(l_S.ID);
+                base.Remove(l_S);
+            }
+        }
+
+        /// <summary>The serial numbers as the card's grid binds them.</summary>
+        public List<ItemSerial> DataSource
+        {
+            get { return this; }
+        }
+
+        internal void Load(int itemId)
+        {
+            Clear();
+            _removed.Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT ID, ItemID, SerialNumber, SerialNumber2, SerialNumber3 FROM Serial WHERE ItemID = @ID ORDER BY ID",
+                new SqlParameter("@ID", itemId)).Rows)
+            {
+                ItemSerial l_S = new ItemSerial();
+                RecordDb.Fill(l_S, l_Row);
+                Add(l_S);
+            }
+        }
+
+        /// <summary>Adds the new serial numbers and deletes the removed ones; saved ones keep their sale history.</summary>
+        internal void Save(SqlTransaction trn, int itemId)
+        {
+            foreach (int l_ID in _removed)
+                RecordDb.Delete("Serial", l_ID, trn);
+            _removed.Clear();
+            foreach (ItemSerial l_S in this.Where(s => s.ID == 0))
+            {
+                l_S.ItemID = itemId;
+                l_S.ID = RecordDb.Save(l_S, "Serial", 0, trn);
+            }
         }
     }
 

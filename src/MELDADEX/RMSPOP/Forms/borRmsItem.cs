@@ -19,19 +19,23 @@ namespace MELDADEX.RMSPOP.Forms
     /// names the card shows beside them (department, category, parent, tag-along) and its aliases
     /// (host table Alias).
     /// </summary>
-    public class borRmsItem
+    public class borRmsItem : MELDADEX.POP.BO.IItemPrices
     {
         private Include.frmBase.enumItemEntryStatus _entStatus = Include.frmBase.enumItemEntryStatus.NONE;
         private readonly AliasList _aliases = new AliasList();
         private readonly ItemSupplierList _suppliers = new ItemSupplierList();
         private readonly KitList _kit = new KitList();
         private readonly SubstituteList _substitutes = new SubstituteList();
+        private readonly ItemSerialList _serialNumbers = new ItemSerialList();
         private readonly QuantityDiscountList _quantityDiscounts = new QuantityDiscountList();
         private readonly ItemPresetTare _presetTare = new ItemPresetTare();
         private DataSet _gmroi;
 
         /// <summary>ID of the item (0 until saved).</summary>
         public int ID { get; set; }
+
+        /// <summary>1 when the item is marked for removal (from a matrix), else 0.</summary>
+        public int Deleted { get; set; }
 
         /// <summary>ID of the item at headquarters.</summary>
         public int HQID { get; set; }
@@ -357,6 +361,12 @@ namespace MELDADEX.RMSPOP.Forms
             get { return _substitutes; }
         }
 
+        /// <summary>The serial numbers of the item.</summary>
+        public ItemSerialList SerialNumbers
+        {
+            get { return _serialNumbers; }
+        }
+
         /// <summary>The price levels of the item's quantity discount.</summary>
         public QuantityDiscountList QuantityDiscounts
         {
@@ -528,14 +538,20 @@ namespace MELDADEX.RMSPOP.Forms
             return l_H == null ? 0m : l_H(TaxID, Price, Cost);
         }
 
-        /// <summary>The captions the store gave the item's custom fields (FieldName, Caption).</summary>
+        /// <summary>
+        /// The captions the store gave the item's custom fields (FieldName, Style, Caption): styles
+        /// 16, 17 and 18 are the sub descriptions 1 to 3. The store keeps no captions of its own
+        /// here, so each caption is empty and the forms show their own text.
+        /// </summary>
         public static DataTable GetCustomCaption()
         {
             DataTable l_Tbl = new DataTable("CustomCaption");
             l_Tbl.Columns.Add("FieldName", typeof(string));
+            l_Tbl.Columns.Add("Style", typeof(int));
             l_Tbl.Columns.Add("Caption", typeof(string));
-            foreach (string l_F in new[] { "SubDescription1", "SubDescription2", "SubDescription3" })
-                l_Tbl.Rows.Add(l_F, l_F);
+            string[] l_Fields = { "SubDescription1", "SubDescription2", "SubDescription3" };
+            for (int i = 0; i < l_Fields.Length; i++)
+                l_Tbl.Rows.Add(l_Fields[i], 16 + i, string.Empty);
             return l_Tbl;
         }
 

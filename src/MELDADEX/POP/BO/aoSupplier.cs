@@ -1,0 +1,44 @@
+using System.Data;
+using System.Data.SqlClient;
+using MELDADEX.Reports.Core.BO;
+using MELDADEX.Reports.Core.Helper;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
+
+namespace MELDADEX.POP.BO
+{
+    /// <summary>
+    /// Lists the supplier card fills its choices and labels from.
+    /// </summary>
+    public static class aoSupplier
+    {
+        /// <summary>The first style number of the supplier's custom fields (Custom Text 1).</summary>
+        public const int CUSTOM_STYLE_FIRST = 19;
+
+        /// <summary>
+        /// The store's currencies (ID, Code, Description), by code.
+        /// </summary>
+        public static DataTable FillCurrrency(boSupplier supplier)
+        {
+            using (SqlConnection cn = new SqlConnection(((SessionRMS)supplier.BRule.Session).ConnectionString))
+            {
+                cn.Open();
+                return SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT ID, Code, Description FROM Currency ORDER BY Code").Tables[0];
+            }
+        }
+
+        /// <summary>
+        /// The captions of the supplier's custom fields (Style, Caption): styles 19 to 23 are the
+        /// five texts, 24 to 28 the numbers and 29 to 33 the dates.
+        /// </summary>
+        public static DataTable GetCustomCaption(boSupplier supplier)
+        {
+            DataTable l_Tbl = new DataTable("CustomCaption");
+            l_Tbl.Columns.Add("Style", typeof(int));
+            l_Tbl.Columns.Add("Caption", typeof(string));
+            for (int i = 0; i < CustomCaptionStyleSupplier.All.Length; i++)
+                l_Tbl.Rows.Add(CUSTOM_STYLE_FIRST + i, CustomCaptionHelper.SupplierCustomCaptions[CustomCaptionStyleSupplier.All[i]]);
+            return l_Tbl;
+        }
+    }
+}
