@@ -10,8 +10,10 @@ namespace MELDADEX.POP
     public partial class frmCreateItem : frmBaseCard
     {
         /// <summary>
-        /// Creates the controls, then lays them out through the designer parts in their order
-        /// (InitializeComponentPart2 to InitializeComponentPart7); the last part resumes the layout.
+        /// Creates the controls and lays out the General tab (the item's codes and descriptions
+        /// beside its type, department, category, tax and prices), then the rest through the
+        /// designer parts in their order (InitializeComponentPart2 to InitializeComponentPart7);
+        /// the last part resumes the layout.
         /// </summary>
         private void InitializeComponent()
         {
@@ -301,6 +303,13 @@ namespace MELDADEX.POP
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.cmbBarcode = new UltraComboEditor();
             this.txtItemlookupcode = new UltraTextEditor();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
             this.txtDescription = new UltraTextEditor();
             this.txtExtDescription = new UltraTextEditor();
             this.txtSubDescription1 = new UltraComboEditor();
@@ -545,6 +554,80 @@ namespace MELDADEX.POP
             ((System.ComponentModel.ISupportInitialize)(this.ultraTabControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.SuspendLayout();
+            // 
+            // ultraTabPageControl1: the General tab, codes and descriptions on the left, the
+            // item's type, groups, tax and prices on the right
+            // 
+            this.ultraTabPageControl1.Controls.Add(this.spcGeneral);
+            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
+            this.spcGeneral.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.spcGeneral.Name = "spcGeneral";
+            this.spcGeneral.Panel1.Controls.Add(this.tableLayoutPanel1);
+            this.spcGeneral.Panel2.Controls.Add(this.tableLayoutPanel2);
+            this.spcGeneral.SplitterDistance = 560;
+            // 
+            // tableLayoutPanel1: lookup code, description, extended description, the three sub
+            // descriptions and the barcode, each beside its label
+            // 
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 8;
+            Infragistics.Win.Misc.UltraLabel[] l_Labels = { this.ultraLabel2, this.ultraLabel1, this.ultraLabel3, this.ultraLabel4, this.ultraLabel5, this.ultraLabel6, this.ultraLabel7 };
+            System.Windows.Forms.Control[] l_Editors = { this.txtItemlookupcode, this.txtDescription, this.txtExtDescription, this.txtSubDescription1, this.txtSubDescription2, this.txtSubDescription3, this.cmbBarcode };
+            string[] l_Names = { "txtItemlookupcode", "txtDescription", "txtExtDescription", "txtSubDescription1", "txtSubDescription2", "txtSubDescription3", "cmbBarcode" };
+            for (int i = 0; i < l_Labels.Length; i++)
+            {
+                this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, i == 2 ? 54F : 27F));
+                l_Labels[i].Name = "ultraLabel" + (i == 0 ? 2 : i == 1 ? 1 : i + 1);
+                l_Labels[i].Dock = System.Windows.Forms.DockStyle.Fill;
+                l_Labels[i].TabIndex = 2 * i;
+                l_Editors[i].Name = l_Names[i];
+                l_Editors[i].Dock = System.Windows.Forms.DockStyle.Fill;
+                l_Editors[i].TabIndex = 2 * i + 1;
+                this.tableLayoutPanel1.Controls.Add(l_Labels[i], 0, i);
+                this.tableLayoutPanel1.Controls.Add(l_Editors[i], 1, i);
+            }
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.txtItemlookupcode.MaxLength = 25;
+            this.txtDescription.MaxLength = 30;
+            this.txtExtDescription.Multiline = true;
+            // 
+            // tableLayoutPanel2: the first five rows (type, member of, department, category, tax);
+            // InitializeComponentPart2 adds the styles of the rest (taxable, price, cost, margin,
+            // tax amount)
+            // 
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.RowCount = 11;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 97F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 27F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel8, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.cmbItemType, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel9, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.grdMemberof, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel10, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.txtDepartment, 1, 2);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel11, 0, 3);
+            this.tableLayoutPanel2.Controls.Add(this.txtCategory, 1, 3);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel12, 0, 4);
+            this.tableLayoutPanel2.Controls.Add(this.cmbItemTax, 1, 4);
+            this.tableLayoutPanel2.Controls.Add(this.chkTaxable, 1, 5);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel13, 0, 6);
+            this.tableLayoutPanel2.Controls.Add(this.txtGPrice, 1, 6);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel14, 0, 7);
+            this.tableLayoutPanel2.Controls.Add(this.txtGCost, 1, 7);
+            this.tableLayoutPanel2.Controls.Add(this.ultraLabel15, 0, 8);
+            this.tableLayoutPanel2.Controls.Add(this.txtGProfitMargin, 1, 8);
+            this.tableLayoutPanel2.Controls.Add(this.lblTaxAmt, 0, 9);
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();
