@@ -555,6 +555,14 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     break;
             }
         }
+
+        /// <summary>
+        /// Drops the filter of the card's lines. No card keeps a filter of its lines yet.
+        /// </summary>
+        protected void DelFilter()
+        {
+            throw new NotImplementedException();
+        }
         #endregion
 
         #region Form events

@@ -930,6 +930,20 @@ namespace MELDADEX.RMSPOP.Forms.Base
             _listView.UserFilters.Clear();
             RefreshData(false);
         }
+
+        /// <summary>
+        /// Shows the rows under the given user filter (e.g. the one a lookup kept from its last
+        /// use): a copy of it becomes the list's filter and the rows reload. No conditions leave
+        /// the list's own filter.
+        /// </summary>
+        protected void ShowFilter(rrFilterConditions filters)
+        {
+            if (_listView == null || filters == null || filters.Count == 0)
+                return;
+            _listView.UserFilters = filters.Copy();
+            _userflt = _listView.UserFilters;
+            RefreshData(false);
+        }
         #endregion
 
         #region Grid events
