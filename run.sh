@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Builds the program, starts the store database stand-in and runs POP.exe under Mono.
+# Usage: ./run.sh [/c | /a]     (/c: connection setup only, /a: database administration only)
+# POP_PORT (default 14330) and POP_DATA (default ~/.pop/data) choose the stand-in's port and data folder.
+# On the first start the program asks for its connection settings: server 127.0.0.1,<port>,
+# database Store, user sa, password sa. Log on as cashier 1, password 1.
+set -eu
+cd "$(dirname "$0")"
+port="${POP_PORT:-14330}"
+data="${POP_DATA:-$HOME/.pop/data}"
+mkdir -p "$data"
+
+dotnet build POP.sln -v q -clp:NoSummary
+
+server=""
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
+    dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$port" "$data" &
+    server=$!
+    trap 'kill "$server" 2>/dev/null' EXIT
+    for _ in $(seq 1 100); do
+        (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
+        sleep 0.1
+    done
+fi
+echo "Store database stand-in on 127.0.0.1,$port (data in $data)"
+
+if [ -n "${DISPLAY:-}" ]; then
+    MONO_IOMAP=all mono src/bin/Debug/net48/POP.exe "$@"
+else
+    MONO_IOMAP=all xvfb-run -a mono src/bin/Debug/net48/POP.exe "$@"
+fi
