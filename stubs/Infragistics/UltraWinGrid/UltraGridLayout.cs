@@ -364,52 +364,132 @@ namespace Infragistics.Win.UltraWinGrid
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
 
         /// <summary>Look of the active cell.</summary>
-        public AppearanceBase ActiveCellAppearance { get; set; }
+        public AppearanceBase ActiveCellAppearance
+        {
+            get { return _ActiveCellAppearance ?? (_ActiveCellAppearance = new Appearance()); }
+            set { _ActiveCellAppearance = value; }
+        }
+        private AppearanceBase _ActiveCellAppearance;
 
         /// <summary>Look of the active row.</summary>
-        public AppearanceBase ActiveRowAppearance { get; set; }
+        public AppearanceBase ActiveRowAppearance
+        {
+            get { return _ActiveRowAppearance ?? (_ActiveRowAppearance = new Appearance()); }
+            set { _ActiveRowAppearance = value; }
+        }
+        private AppearanceBase _ActiveRowAppearance;
 
         /// <summary>Look of the card area (kept).</summary>
-        public AppearanceBase CardAreaAppearance { get; set; }
+        public AppearanceBase CardAreaAppearance
+        {
+            get { return _CardAreaAppearance ?? (_CardAreaAppearance = new Appearance()); }
+            set { _CardAreaAppearance = value; }
+        }
+        private AppearanceBase _CardAreaAppearance;
 
         /// <summary>Look of every cell.</summary>
-        public AppearanceBase CellAppearance { get; set; }
+        public AppearanceBase CellAppearance
+        {
+            get { return _CellAppearance ?? (_CellAppearance = new Appearance()); }
+            set { _CellAppearance = value; }
+        }
+        private AppearanceBase _CellAppearance;
 
         /// <summary>Look of fixed headers (kept).</summary>
-        public AppearanceBase FixedHeaderAppearance { get; set; }
+        public AppearanceBase FixedHeaderAppearance
+        {
+            get { return _FixedHeaderAppearance ?? (_FixedHeaderAppearance = new Appearance()); }
+            set { _FixedHeaderAppearance = value; }
+        }
+        private AppearanceBase _FixedHeaderAppearance;
 
         /// <summary>Look of fixed rows (kept).</summary>
-        public AppearanceBase FixedRowAppearance { get; set; }
+        public AppearanceBase FixedRowAppearance
+        {
+            get { return _FixedRowAppearance ?? (_FixedRowAppearance = new Appearance()); }
+            set { _FixedRowAppearance = value; }
+        }
+        private AppearanceBase _FixedRowAppearance;
 
         /// <summary>Look of group-by rows (kept).</summary>
-        public AppearanceBase GroupByRowAppearance { get; set; }
+        public AppearanceBase GroupByRowAppearance
+        {
+            get { return _GroupByRowAppearance ?? (_GroupByRowAppearance = new Appearance()); }
+            set { _GroupByRowAppearance = value; }
+        }
+        private AppearanceBase _GroupByRowAppearance;
 
         /// <summary>Look of group-by summaries (kept).</summary>
-        public AppearanceBase GroupBySummaryValueAppearance { get; set; }
+        public AppearanceBase GroupBySummaryValueAppearance
+        {
+            get { return _GroupBySummaryValueAppearance ?? (_GroupBySummaryValueAppearance = new Appearance()); }
+            set { _GroupBySummaryValueAppearance = value; }
+        }
+        private AppearanceBase _GroupBySummaryValueAppearance;
 
         /// <summary>Look of the headers.</summary>
-        public AppearanceBase HeaderAppearance { get; set; }
+        public AppearanceBase HeaderAppearance
+        {
+            get { return _HeaderAppearance ?? (_HeaderAppearance = new Appearance()); }
+            set { _HeaderAppearance = value; }
+        }
+        private AppearanceBase _HeaderAppearance;
 
         /// <summary>Look of every row.</summary>
-        public AppearanceBase RowAppearance { get; set; }
+        public AppearanceBase RowAppearance
+        {
+            get { return _RowAppearance ?? (_RowAppearance = new Appearance()); }
+            set { _RowAppearance = value; }
+        }
+        private AppearanceBase _RowAppearance;
 
         /// <summary>Look of row previews (kept).</summary>
-        public AppearanceBase RowPreviewAppearance { get; set; }
+        public AppearanceBase RowPreviewAppearance
+        {
+            get { return _RowPreviewAppearance ?? (_RowPreviewAppearance = new Appearance()); }
+            set { _RowPreviewAppearance = value; }
+        }
+        private AppearanceBase _RowPreviewAppearance;
 
         /// <summary>Look of row selectors (kept).</summary>
-        public AppearanceBase RowSelectorAppearance { get; set; }
+        public AppearanceBase RowSelectorAppearance
+        {
+            get { return _RowSelectorAppearance ?? (_RowSelectorAppearance = new Appearance()); }
+            set { _RowSelectorAppearance = value; }
+        }
+        private AppearanceBase _RowSelectorAppearance;
 
         /// <summary>Look of selected rows.</summary>
-        public AppearanceBase SelectedRowAppearance { get; set; }
+        public AppearanceBase SelectedRowAppearance
+        {
+            get { return _SelectedRowAppearance ?? (_SelectedRowAppearance = new Appearance()); }
+            set { _SelectedRowAppearance = value; }
+        }
+        private AppearanceBase _SelectedRowAppearance;
 
         /// <summary>Look of the summary footer (kept).</summary>
-        public AppearanceBase SummaryFooterAppearance { get; set; }
+        public AppearanceBase SummaryFooterAppearance
+        {
+            get { return _SummaryFooterAppearance ?? (_SummaryFooterAppearance = new Appearance()); }
+            set { _SummaryFooterAppearance = value; }
+        }
+        private AppearanceBase _SummaryFooterAppearance;
 
         /// <summary>Look of summary values (kept).</summary>
-        public AppearanceBase SummaryValueAppearance { get; set; }
+        public AppearanceBase SummaryValueAppearance
+        {
+            get { return _SummaryValueAppearance ?? (_SummaryValueAppearance = new Appearance()); }
+            set { _SummaryValueAppearance = value; }
+        }
+        private AppearanceBase _SummaryValueAppearance;
 
         /// <summary>Look of the add-row template (kept).</summary>
-        public AppearanceBase TemplateAddRowAppearance { get; set; }
+        public AppearanceBase TemplateAddRowAppearance
+        {
+            get { return _TemplateAddRowAppearance ?? (_TemplateAddRowAppearance = new Appearance()); }
+            set { _TemplateAddRowAppearance = value; }
+        }
+        private AppearanceBase _TemplateAddRowAppearance;
 
         #endregion
 

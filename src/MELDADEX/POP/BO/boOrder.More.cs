@@ -132,7 +132,7 @@ namespace MELDADEX.POP.BO
                 {
                     DataRow n = dst.NewRow();
                     foreach (DataColumn c in dst.Columns)
-                        if (c.ColumnName != "ID" && source.Storage.Tables[t].Columns.Contains(c.ColumnName)) n[c] = s[c.ColumnName];
+                        if (c.ColumnName != "ID" && c.Expression.Length == 0 && source.Storage.Tables[t].Columns.Contains(c.ColumnName)) n[c] = s[c.ColumnName];
                     n["OrderID"] = _current.ID;
                     n["LineNumber"] = ++line;
                     n["QtyReceived"] = 0d;

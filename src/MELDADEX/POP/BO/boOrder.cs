@@ -53,6 +53,13 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public boOrder(BusinessRule brule) : base(brule)
         {
+            // The cards bind their grids to the storage once, when they are built (under a
+            // header row, which the bindings of the line tables need).
+            _storage = CreateStorage();
+            DataRow l_Header = _storage.Tables[TBL_ORDER].NewRow();
+            l_Header["ID"] = 0;
+            _storage.Tables[TBL_ORDER].Rows.Add(l_Header);
+            _storage.AcceptChanges();
         }
 
         #region Properties
@@ -174,6 +181,8 @@ namespace MELDADEX.POP.BO
             Col(i, "Ext.Charges", typeof(decimal), 0m);
             Col(i, "Ext.LandedCost", typeof(decimal), 0m);
             Col(i, "NewPrice", typeof(double), 0d);
+            // The unit cost net of the line discount, as the card's grid and the line export show it.
+            i.Columns.Add("UnitAmount", typeof(decimal), "UnitCost * (1 - LineDiscRate / 100)");
             Col(i, "WholeNumber", typeof(bool), false);
             Col(i, "SerialNumberCount", typeof(int), 0);
             Col(i, "ItemQtyOnHand", typeof(double), 0d);
@@ -226,7 +235,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public bool Init(PurchaseOrderType docType, bool checkInvOffline, bool newNumber)
         {
-            _storage = CreateStorage();
+            Reset(null);
             _editMode = boOrderEditMode.Normal;
             DataRow r = _storage.Tables[TBL_ORDER].NewRow();
             r["ID"] = 0;
@@ -255,8 +264,8 @@ namespace MELDADEX.POP.BO
         {
             if (!Load(id, boOrderEditMode.Normal))
                 return false;
-            DataSet src = _storage;
-            _storage = CreateStorage();
+            DataSet src = _storage.Copy();
+            Reset(null);
             DataRow h = _storage.Tables[TBL_ORDER].NewRow();
             h.ItemArray = src.Tables[TBL_ORDER].Rows[0].ItemArray;
             h["ID"] = 0;
@@ -273,7 +282,7 @@ namespace MELDADEX.POP.BO
                 {
                     DataRow n = _storage.Tables[t].NewRow();
                     foreach (DataColumn dc in src.Tables[t].Columns)
-                        if (dc.ColumnName != "ID") n[dc.ColumnName] = s[dc];
+                        if (dc.ColumnName != "ID" && dc.Expression.Length == 0) n[dc.ColumnName] = s[dc];
                     n["OrderID"] = 0;
                     n["QtyReceived"] = 0d;
                     n["QtyInvoiced"] = 0d;
@@ -339,13 +348,28 @@ namespace MELDADEX.POP.BO
                     r["QtyToReceive"] = 0d;
             }
             ds.AcceptChanges();
-            _storage = ds;
+            Reset(ds);
             _editMode = mode;
-            _current = new borOrder(ds.Tables[TBL_ORDER].Rows[0], this);
+            _current = new borOrder(_storage.Tables[TBL_ORDER].Rows[0], this);
             _viewInLocalCurrency = _current.ViewLocalCurrencyStored;
             _current.CalcTotal();
-            ds.AcceptChanges();
+            _storage.AcceptChanges();
             return true;
+        }
+
+        /// <summary>
+        /// Empties the storage and takes the rows of <paramref name="ds"/> (same tables) into it,
+        /// keeping the data set the cards' grids are bound to.
+        /// </summary>
+        private void Reset(DataSet ds)
+        {
+            _storage.EnforceConstraints = false;
+            _storage.Clear();
+            if (ds != null)
+                foreach (DataTable t in ds.Tables)
+                    foreach (DataRow r in t.Rows)
+                        _storage.Tables[t.TableName].ImportRow(r);
+            _storage.EnforceConstraints = true;
         }
 
         /// <summary>

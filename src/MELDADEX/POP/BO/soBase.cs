@@ -52,7 +52,7 @@ namespace MELDADEX.POP.BO
                 l.TableName = LinesTable;
                 l.Constraints.Clear();
                 l.PrimaryKey = null;
-                foreach (DataColumn c in l.Columns) { c.AutoIncrement = false; c.ReadOnly = false; }
+                foreach (DataColumn c in l.Columns) { c.AutoIncrement = false; if (c.Expression.Length == 0) c.ReadOnly = false; }
                 _storage.Tables.Add(l);
             }
             _storage.Tables[HeaderTable].ImportRow(header);

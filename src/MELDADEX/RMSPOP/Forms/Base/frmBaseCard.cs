@@ -100,6 +100,12 @@ namespace MELDADEX.RMSPOP.Forms.Base
             RibbonBuilder.AddButton(ultraTB, l_Nav, "NEXT", AppResource.LBL_NEXT);
             RibbonBuilder.AddButton(ultraTB, l_Nav, "LAST", "Last");
 
+            // The layout tools of a card's lines grid; hidden until a card shows them.
+            RibbonGroup l_Options = RibbonBuilder.AddGroup(ultraTB, "ListOptions", AppResource.LBL_LIST_OPTIONS);
+            l_Options.Visible = false;
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridView", "Columns");
+            RibbonBuilder.AddButton(ultraTB, l_Options, "GridSave", "Save Layout");
+
             RibbonGroup l_Exit = RibbonBuilder.AddGroup(ultraTB, "EXIT", "Exit");
             RibbonBuilder.AddButton(ultraTB, l_Exit, "CLOSE", AppResource.CMD_CLOSE);
 

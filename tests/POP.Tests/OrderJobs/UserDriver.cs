@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace POP.Tests.OrderJobs
+{
+    /// <summary>
+    /// Does what a user does on the program's windows: clicks toolbar tools by key and answers the
+    /// modal dialogs (cards, message boxes) the program opens, from a timer that runs inside the
+    /// dialog's own message loop.
+    /// </summary>
+    public sealed class UserDriver : IDisposable
+    {
+        private readonly Timer _timer = new Timer { Interval = 50 };
+        private readonly Queue<KeyValuePair<Type, Action<Form>>> _answers = new Queue<KeyValuePair<Type, Action<Form>>>();
+        private DateTime _since = DateTime.Now;
+
+        /// <summary>The texts of the message boxes the program showed.</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>The first fault an answer raised.</summary>
+        public Exception Fault { get; private set; }
+
+        public UserDriver()
+        {
+            _timer.Tick += Tick;
+            _timer.Start();
+            Application.Idle += Tick;
+        }
+
+        /// <summary>Answers the next modal dialog of type T (a MessageBox: type Form with its answer).</summary>
+        public void On<T>(Action<T> answer) where T : Form
+        {
+            _answers.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
+        }
+
+        /// <summary>Answers the next message box with the given result.</summary>
+        public void OnMessage(DialogResult result)
+        {
+            _answers.Enqueue(new KeyValuePair<Type, Action<Form>>(null, f => f.DialogResult = result));
+        }
+
+        private static bool IsMessageBox(Form form)
+        {
+            return form.GetType().Name == "MessageBoxForm";
+        }
+
+        private static string MessageText(Form form)
+        {
+            FieldInfo l_Field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return l_Field == null ? form.Text : Convert.ToString(l_Field.GetValue(form));
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            Form l_Top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (l_Top == null)
+            {
+                _since = DateTime.Now;
+                return;
+            }
+            try
+            {
+                bool l_Box = IsMessageBox(l_Top);
+                if (l_Box && !Messages.Contains(MessageText(l_Top) + "#" + l_Top.GetHashCode()))
+                {
+                    Messages.Add(MessageText(l_Top));
+                }
+                if (_answers.Count > 0 && (l_Box ? _answers.Peek().Key == null : _answers.Peek().Key != null && _answers.Peek().Key.IsInstanceOfType(l_Top)))
+                {
+                    _since = DateTime.Now;
+                    Action<Form> l_Answer = _answers.Dequeue().Value;
+                    // Answered as a message of its own, so that the timer ticks on in the
+                    // dialogs the answer opens.
+                    l_Top.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            l_Answer(l_Top);
+                        }
+                        catch (Exception ex)
+                        {
+                            if (Fault == null) Fault = ex;
+                            l_Top.DialogResult = DialogResult.Cancel;
+                        }
+                    });
+                }
+                else if (l_Box || (DateTime.Now - _since).TotalSeconds > 20)
+                {
+                    // A dialog nobody expected: closed the way Escape closes it.
+                    l_Top.DialogResult = DialogResult.Cancel;
+                }
+            }
+            catch (Exception ex)
+            {
+                if (Fault == null) Fault = ex;
+                l_Top.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        /// <summary>Clicks the tool of the given key on the form's toolbars, ribbon or menus.</summary>
+        public static void Click(Control form, string key)
+        {
+            ToolStripItem l_Item = Items(form).FirstOrDefault(i => i.Name == key);
+            if (l_Item == null) throw new InvalidOperationException("No tool " + key + " on " + form.Name);
+            if (!l_Item.Enabled) throw new InvalidOperationException("Tool " + key + " is disabled on " + form.Name);
+            l_Item.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<ToolStripItem> Items(Control parent)
+        {
+            foreach (Control l_Child in parent.Controls)
+            {
+                ToolStrip l_Strip = l_Child as ToolStrip;
+                if (l_Strip != null)
+                    foreach (ToolStripItem l_Item in Flatten(l_Strip.Items)) yield return l_Item;
+                foreach (ToolStripItem l_Item in Items(l_Child)) yield return l_Item;
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> Flatten(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem l_Item in items)
+            {
+                yield return l_Item;
+                ToolStripDropDownItem l_Drop = l_Item as ToolStripDropDownItem;
+                if (l_Drop != null)
+                    foreach (ToolStripItem l_Inner in Flatten(l_Drop.DropDownItems)) yield return l_Inner;
+            }
+        }
+
+        /// <summary>Types into a control of the form and leaves it, so its Validating handler runs.</summary>
+        public static void Enter(Form form, string control, object value)
+        {
+            Control l_Box = form.Controls.Find(control, true)[0];
+            l_Box.Focus();
+            PropertyInfo l_Value = l_Box.GetType().GetProperty("Value");
+            if (l_Value != null && !(value is string)) l_Value.SetValue(l_Box, value, null);
+            else l_Box.Text = Convert.ToString(value);
+            MethodInfo l_Validate = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            var l_Args = new System.ComponentModel.CancelEventArgs();
+            l_Validate.Invoke(l_Box, new object[] { l_Args });
+            if (l_Args.Cancel) throw new InvalidOperationException(control + " refused " + value);
+        }
+
+        /// <summary>Presses a button of the form.</summary>
+        public static void Press(Form form, string button)
+        {
+            Control l_Button = form.Controls.Find(button, true)[0];
+            l_Button.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(l_Button, null);
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Tick;
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
