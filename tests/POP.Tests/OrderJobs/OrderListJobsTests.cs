@@ -86,7 +86,7 @@ namespace POP.Tests.OrderJobs
         }
 
         [Fact]
-        public void NewPurchaseOrderCardTakesTheSupplierAndRefusesToSaveWithoutLines()
+        public void PurchaseOrderIsSavedFromTheCardWithTheLineEnteredOnItsItemCard()
         {
             using (var user = new UserDriver())
             using (var master = new frmMaster())
@@ -105,11 +105,77 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Enter(card, "txtSupplier", "S1");
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(1, card.CBO.Current.SupplierID);
+                    user.On<frmOrderItemCard>(line =>
+                    {
+                        UserDriver.Enter(line, "txtCode", "A1");
+                        UserDriver.Enter(line, "numQuantity", 5m);
+                        UserDriver.Click(line, "SAVE1");
+                    });
+                    // The lines are on the tab "IT".
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                    tabs.SelectedTab = tabs.Tabs["IT"];
+                    Application.DoEvents();
+                    UserDriver.Press(card, "cmdItemAdd");
+                    Assert.Null(user.Fault);
+                    UserDriver.Click(card, "SAVE3");
                 }
-                foreach (var m in user.Messages) _out.WriteLine("MSG: " + m);
-                Assert.Null(user.Fault);
+                // Saved only once it had a line.
                 Assert.Equal(new[] { "The document has no lines." }, user.Messages.ToArray());
-                Assert.Equal(0, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Order")));
+                Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_OrderEntry E JOIN POD_Order O ON O.ID = E.OrderID WHERE O.SupplierID = 1 AND E.EntryID = 1 AND E.Quantity = 5")));
+            }
+        }
+
+        /// <summary>Puts the list on the row of the order (as a click on its row does).</summary>
+        private static void Select(Form list, int id)
+        {
+            var cm = (CurrencyManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList).GetField("_listMng", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+            var rows = ((System.Data.DataView)cm.List).Cast<System.Data.DataRowView>().ToList();
+            cm.Position = rows.FindIndex(r => Convert.ToInt32(r["ID"]) == id);
+            Assert.True(cm.Position >= 0);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ListReleasesAnOrderAndReceivesItOnTheDeliveryCard()
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.Purchase, false, false);
+            bo.Current.SetSupplierCode("S1");
+            bo.Current.Items.Init(0);
+            bo.Current.Items.Current.SetItemID(2, null, true, false, false);
+            bo.Current.Items.Current.SetQuantity(4);
+            bo.Current.Items.Save(true);
+            bo.Save(true);
+            int id = bo.Current.ID;
+
+            using (var user = new UserDriver())
+            using (var master = new frmMaster())
+            {
+                Assert.True(master.Init());
+                master.Show();
+                Form list = OpenItem(master, "ORDER_1");
+                Select(list, id);
+
+                // J19: Release, confirmed.
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(list, "STATUS");
+                Assert.Equal((int)POAndTransferOrderStatus.Released, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
+
+                // J20: Receive: the delivery card takes all lines and commits them.
+                Select(list, id);
+                user.On<frmOrderDelCard>(card =>
+                {
+                    user.OnMessage(DialogResult.Yes);
+                    UserDriver.Click(card, "SELALL");
+                    // Commit; no receipt printed.
+                    user.OnMessage(DialogResult.No);
+                    UserDriver.Click(card, "COMMIT");
+                });
+                UserDriver.Click(list, "DELIVER");
+                Assert.Null(user.Fault);
+                Assert.Equal(4d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
+                Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt")));
+                Assert.Equal((int)POAndTransferOrderStatus.Complete, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
             }
         }
     }

@@ -533,7 +533,7 @@ namespace MELDADEX.POP.BO
             {
                 DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
                     "SELECT I.ID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.QuantityCommitted, I.ReorderPoint, " +
-                    "I.RestockLevel, I.SerialNumberCount, I.Cost, I.TaxID, SL.Cost AS SupplierCost, SL.ReorderNumber " +
+                    "I.RestockLevel, I.SerialNumberCount, I.Inactive, I.Cost, I.TaxID, SL.Cost AS SupplierCost, SL.ReorderNumber " +
                     "FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
                     P("@S", _current == null ? 0 : _current.SupplierID), P("@ID", itemId));
                 if (ds.Tables[0].Rows.Count == 0)
@@ -557,6 +557,7 @@ namespace MELDADEX.POP.BO
                     r["ItemQtyCommitted"] = Convert.ToDouble(i["QuantityCommitted"]);
                     r["ItemReorderPoint"] = Convert.ToDouble(i["ReorderPoint"]);
                     r["ItemRestockLevel"] = Convert.ToDouble(i["RestockLevel"]);
+                    r["Inactive"] = Convert.ToBoolean(i["Inactive"]);
                 }
                 int taxId = i["TaxID"] == DBNull.Value ? 0 : Convert.ToInt32(i["TaxID"]);
                 horItemTax t = BRule.Shared.ItemTax.Find(taxId);

@@ -184,6 +184,7 @@ namespace MELDADEX.POP.BO
             // The unit cost net of the line discount, as the card's grid and the line export show it.
             i.Columns.Add("UnitAmount", typeof(decimal), "UnitCost * (1 - LineDiscRate / 100)");
             Col(i, "WholeNumber", typeof(bool), false);
+            Col(i, "Inactive", typeof(bool), false);
             Col(i, "SerialNumberCount", typeof(int), 0);
             Col(i, "ItemQtyOnHand", typeof(double), 0d);
             Col(i, "ItemQtyCommitted", typeof(double), 0d);
@@ -332,7 +333,7 @@ namespace MELDADEX.POP.BO
             if (ds.Tables[TBL_ORDER].Rows.Count == 0)
                 return false;
             Fill(cn, trn, ds.Tables[TBL_ITEM],
-                "SELECT E.*, I.ItemLookupCode AS EntryCode, I.ItemType, I.SerialNumberCount, I.Quantity AS ItemQtyOnHand, " +
+                "SELECT E.*, I.ItemLookupCode AS EntryCode, I.ItemType, I.SerialNumberCount, I.Inactive, I.Quantity AS ItemQtyOnHand, " +
                 "I.QuantityCommitted AS ItemQtyCommitted, I.ReorderPoint AS ItemReorderPoint, I.RestockLevel AS ItemRestockLevel, " +
                 "U.Code AS UOMCode, X.Code AS ItemTaxCode FROM POD_OrderEntry E LEFT JOIN Item I ON I.ID = E.EntryID " +
                 "LEFT JOIN POA_UOM U ON U.ID = E.UOMID LEFT JOIN ItemTax X ON X.ID = E.ItemTaxID " +

@@ -320,6 +320,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     }
                     _lastStamp = DateTime.Now;
                     DatasetChanged();
+                    // The tools follow the row the loaded rows put current, moved or not.
+                    if (_listMng != null)
+                        cm_PositionChanged(_listMng, EventArgs.Empty);
                 }
                 if (l_Key != null)
                     FindByKeyValue(l_Key);
