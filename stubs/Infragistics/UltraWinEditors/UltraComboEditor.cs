@@ -346,11 +346,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         private static object Member(object p_Row, string p_Member)
         {
+            DataRowView l_View = p_Row as DataRowView;
             if (string.IsNullOrEmpty(p_Member))
             {
-                return p_Row;
+                // With no member named, a row of a table gives its first column (the ID the
+                // program's tables start with).
+                return l_View != null && l_View.Row.Table.Columns.Count > 0 ? l_View[0] : p_Row;
             }
-            DataRowView l_View = p_Row as DataRowView;
             if (l_View != null)
             {
                 return l_View.Row.Table.Columns.Contains(p_Member) ? l_View[p_Member] : null;

@@ -20,5 +20,14 @@ namespace MELDADEX.RMSPOP.CrossDB
 
         /// <summary>Price of the substitute item.</summary>
         public double Price { get; set; }
+
+        /// <summary>1 when the substitute is marked for removal, else 0.</summary>
+        public int Deleted { get; set; }
+
+        /// <summary>The key the item card's grid finds the substitute by: its lookup code.</summary>
+        public string Key
+        {
+            get { return ItemLookupCode; }
+        }
     }
 }

@@ -105,8 +105,8 @@ namespace MELDADEX.RMSPOP.Forms
         internal void Load(int itemId)
         {
             Clear();
-            foreach (DataRow l_Row in RecordDb.Select("SELECT K.ID, K.ComponentItemID, I.ItemLookupCode, I.Description, K.Quantity, I.Quantity AS ActualQuantity, " +
-                "I.QuantityCommitted, I.Cost, I.Price FROM Kit K INNER JOIN Item I ON I.ID = K.ComponentItemID WHERE K.ItemID = @ID ORDER BY K.ID",
+            foreach (DataRow l_Row in RecordDb.Select("SELECT K.ID, K.ItemID AS KitItemID, K.ComponentItemID, I.ItemLookupCode, I.Description, K.Quantity, I.Quantity AS ActualQuantity, " +
+                "I.QuantityCommitted, I.Cost, I.Price, CASE WHEN I.ItemType = 6 THEN 0 ELSE 1 END AS IsWholeNumber FROM Kit K INNER JOIN Item I ON I.ID = K.ComponentItemID WHERE K.ItemID = @ID ORDER BY K.ID",
                 new SqlParameter("@ID", itemId)).Rows)
             {
                 KitComponent l_K = new KitComponent();
@@ -128,6 +128,7 @@ namespace MELDADEX.RMSPOP.Forms
     public class ItemSerialList : List<ItemSerial>
     {
         private readonly List<int> _removed = new List<int>();
+        private readonly Dictionary<int, DataRow> _sales = new Dictionary<int, DataRow>();
 
         /// <summary>Removes the serial number; a saved one is deleted from the table on the next save.</summary>
         public void Remove(string serialNumber)
@@ -140,22 +141,33 @@ namespace MELDADEX.RMSPOP.Forms
             }
         }
 
-        /// <summary>The serial numbers as the card's grid binds them.</summary>
-        public List<ItemSerial> DataSource
+        /// <summary>The serial numbers as the card's grid binds them, one line each.</summary>
+        public List<ItemSerialLine> DataSource
         {
-            get { return this; }
+            get
+            {
+                return this.Select(s =>
+                {
+                    DataRow l_Sale;
+                    return new ItemSerialLine(s, _sales.TryGetValue(s.ID, out l_Sale) ? l_Sale : null);
+                }).ToList();
+            }
         }
 
         internal void Load(int itemId)
         {
             Clear();
             _removed.Clear();
-            foreach (DataRow l_Row in RecordDb.Select("SELECT ID, ItemID, SerialNumber, SerialNumber2, SerialNumber3 FROM Serial WHERE ItemID = @ID ORDER BY ID",
-                new SqlParameter("@ID", itemId)).Rows)
+            _sales.Clear();
+            foreach (DataRow l_Row in RecordDb.Select("SELECT S.ID, S.ItemID, S.SerialNumber, S.SerialNumber2, S.SerialNumber3, S.Status, S.TransactionEntryID, " +
+                "ISNULL(T.StoreID, 0) AS StoreID, ISNULL(C.AccountNumber, '') AS AccountNumber, ISNULL(C.FirstName + ' ' + C.LastName, '') AS Customer " +
+                "FROM Serial S LEFT JOIN TransactionEntry E ON E.ID = S.TransactionEntryID LEFT JOIN [Transaction] T ON T.TransactionNumber = E.TransactionNumber " +
+                "LEFT JOIN Customer C ON C.ID = T.CustomerID WHERE S.ItemID = @ID ORDER BY S.ID", new SqlParameter("@ID", itemId)).Rows)
             {
                 ItemSerial l_S = new ItemSerial();
                 RecordDb.Fill(l_S, l_Row);
                 Add(l_S);
+                _sales[l_S.ID] = l_Row;
             }
         }
 
@@ -171,6 +183,45 @@ namespace MELDADEX.RMSPOP.Forms
                 l_S.ID = RecordDb.Save(l_S, "Serial", 0, trn);
             }
         }
+    }
+
+    /// <summary>
+    /// A serial number as a line of the item card's grid: the serial's columns, the key the card
+    /// removes it by and its removal mark.
+    /// </summary>
+    public class ItemSerialLine
+    {
+        private readonly ItemSerial _serial;
+        private readonly DataRow _sale;
+
+        /// <summary>The line of a serial number; the sale is its row as read (null for a new one).</summary>
+        public ItemSerialLine(ItemSerial serial, DataRow sale)
+        {
+            _serial = serial;
+            _sale = sale;
+        }
+
+        public int ID { get { return _serial.ID; } }
+        public int ItemID { get { return _serial.ItemID; } }
+        public string SerialNumber { get { return _serial.SerialNumber; } set { _serial.SerialNumber = value ?? string.Empty; } }
+        public string SerialNumber2 { get { return _serial.SerialNumber2; } set { _serial.SerialNumber2 = value ?? string.Empty; } }
+        public string SerialNumber3 { get { return _serial.SerialNumber3; } set { _serial.SerialNumber3 = value ?? string.Empty; } }
+        /// <summary>Status of the serial number (0 in stock).</summary>
+        public int Status { get { return _sale == null ? 0 : Convert.ToInt32(_sale["Status"]); } }
+        /// <summary>The sale line that sold it (0 when unsold).</summary>
+        public int TransactionEntryId { get { return _sale == null ? 0 : Convert.ToInt32(_sale["TransactionEntryID"]); } }
+        /// <summary>The store that sold it (0 when unsold).</summary>
+        public int StoreID { get { return _sale == null ? 0 : Convert.ToInt32(_sale["StoreID"]); } }
+        /// <summary>Account number and name of the customer it was sold to.</summary>
+        public string AccountNumber { get { return _sale == null ? string.Empty : Convert.ToString(_sale["AccountNumber"]); } }
+        public string Customer { get { return _sale == null ? string.Empty : Convert.ToString(_sale["Customer"]).Trim(); } }
+        /// <summary>The host keeps no change time nor sync ID for a serial number here.</summary>
+        public DateTime? LastUpdated { get { return null; } }
+        public Guid SyncGuid { get { return Guid.Empty; } }
+        /// <summary>Always 0: a removed serial number leaves the list.</summary>
+        public int Deleted { get { return 0; } }
+        /// <summary>The key the card removes the serial number by: its first serial number.</summary>
+        public string Key { get { return _serial.SerialNumber; } }
     }
 
     /// <summary>The substitutes of an item (host table Substitute), found by their lookup code.</summary>
@@ -232,7 +283,12 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>The levels as the price table binds them.</summary>
         public List<QuantityDiscount> DataSouce
         {
-            get { return this; }
+            get
+            {
+                for (int i = 0; i < Count; i++)
+                    this[i].RowIndex = i;
+                return this;
+            }
         }
 
         internal void Load(int discountId)

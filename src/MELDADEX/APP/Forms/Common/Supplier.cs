@@ -26,5 +26,10 @@ namespace MELDADEX.APP.Forms.Common
         public bool Primary { get; set; }
         /// <summary>1 when the row is marked for deletion, else 0.</summary>
         public int Deleted { get; set; }
+        /// <summary>The key the item card's grid finds the line by: the supplier's ID as text.</summary>
+        public string Key
+        {
+            get { return System.Convert.ToString(SupplierID); }
+        }
     }
 }

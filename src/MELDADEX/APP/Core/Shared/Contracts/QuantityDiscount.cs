@@ -16,5 +16,12 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         public decimal PriceB { get; set; }
         /// <summary>Price level C.</summary>
         public decimal PriceC { get; set; }
+        /// <summary>The level's row in the item card's price table.</summary>
+        public int RowIndex { get; set; }
+        /// <summary>The key the price table finds the level by: its row as text.</summary>
+        public string Key
+        {
+            get { return RowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        }
     }
 }
