@@ -10,7 +10,7 @@ port="${POP_PORT:-14330}"
 data="${POP_DATA:-$HOME/.pop/data}"
 mkdir -p "$data"
 
-dotnet build POP.sln -v q -clp:NoSummary
+dotnet build POP.sln -v q -nologo -clp:ErrorsOnly
 
 server=""
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
