@@ -557,11 +557,14 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Drops the filter of the card's lines. No card keeps a filter of its lines yet.
+        /// Drops the filter of the list the card was opened from, so that the list shows all its
+        /// rows again.
         /// </summary>
         protected void DelFilter()
         {
-            throw new NotImplementedException();
+            frmBaseList l_List = RecordOwner as frmBaseList;
+            if (l_List != null)
+                l_List.DelFilter();
         }
         #endregion
 

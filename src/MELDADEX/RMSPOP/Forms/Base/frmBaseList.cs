@@ -925,7 +925,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// <summary>
         /// Drops the user's filter and reloads the rows.
         /// </summary>
-        protected void DelFilter()
+        protected internal void DelFilter()
         {
             _listView.UserFilters.Clear();
             RefreshData(false);
