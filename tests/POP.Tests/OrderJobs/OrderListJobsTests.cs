@@ -178,5 +178,34 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal((int)POAndTransferOrderStatus.Complete, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
             }
         }
+
+        [Fact]
+        public void InvoiceEnteredOnItsCardIsListedAndPosted()
+        {
+            using (var user = new UserDriver())
+            using (var master = new frmMaster())
+            {
+                Assert.True(master.Init());
+                master.Show();
+                Form list = OpenItem(master, "INVOICE_1");
+                Assert.IsType<frmInvoiceList>(list);
+                user.On<frmInvoiceCard>(card =>
+                {
+                    UserDriver.Enter(card, "txtSupplier", "S1");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                int id = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Invoice WHERE SupplierID = 1"));
+
+                // J41: Post, confirmed.
+                Select(list, id);
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(list, "POST");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "Post the invoice?" }, user.Messages.ToArray());
+                Assert.Equal((int)InvoiceStatus.Posted, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Invoice WHERE ID = " + id)));
+            }
+        }
     }
 }

@@ -56,6 +56,21 @@ namespace MELDADEX.POP.BO
             }
         }
 
+        /// <summary>
+        /// Empties the storage and takes the rows of <paramref name="ds"/> (same tables) into it,
+        /// keeping the data set the cards' grids are bound to (they bind it once, when built).
+        /// </summary>
+        protected void Reset(DataSet ds)
+        {
+            _storage.EnforceConstraints = false;
+            _storage.Clear();
+            if (ds != null)
+                foreach (DataTable t in ds.Tables)
+                    foreach (DataRow r in t.Rows)
+                        _storage.Tables[t.TableName].ImportRow(r);
+            _storage.EnforceConstraints = true;
+        }
+
         /// <summary>The business rule (session, configuration, data objects).</summary>
         public BusinessRule BRule { get { return _brule; } }
 

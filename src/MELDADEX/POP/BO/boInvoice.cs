@@ -45,7 +45,14 @@ namespace MELDADEX.POP.BO
         private borInvoice _current;
 
         /// <summary>Creates an empty invoice object.</summary>
-        public boInvoice(BusinessRule brule) : base(brule) { }
+        public boInvoice(BusinessRule brule) : base(brule)
+        {
+            // The card binds its grids to the storage once, when it is built (under a header row,
+            // which the bindings of the line tables need).
+            _storage = CreateStorage();
+            _storage.Tables[TBL_INVOICE].Rows.Add(_storage.Tables[TBL_INVOICE].NewRow());
+            _storage.AcceptChanges();
+        }
 
         /// <summary>The loaded invoice.</summary>
         public borInvoice Current { get { return _current; } }
@@ -133,7 +140,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Starts a new invoice (or credit note).</summary>
         public bool Init(InvoiceType type)
         {
-            _storage = CreateStorage();
+            Reset(null);
             DataRow r = _storage.Tables[TBL_INVOICE].NewRow();
             r["DocType"] = (int)type;
             r["Status"] = (int)InvoiceStatus.New;
@@ -146,7 +153,7 @@ namespace MELDADEX.POP.BO
         public bool InitCopy(int id)
         {
             if (!Load(id)) return false;
-            DataSet src = _storage;
+            DataSet src = _storage.Copy();
             Init((InvoiceType)_current.Row["DocType"]);
             DataRow h = _current.Row;
             foreach (DataColumn c in src.Tables[TBL_INVOICE].Columns)
@@ -184,10 +191,11 @@ namespace MELDADEX.POP.BO
                 Fill(cn, null, ds.Tables[TBL_ITEM], sel + "NOT IN (" + boOrder.ChargeTypeList() + ") ORDER BY E.LineNumber", P("@ID", id));
                 Fill(cn, null, ds.Tables[TBL_CHARGE], sel + "IN (" + boOrder.ChargeTypeList() + ") ORDER BY E.LineNumber", P("@ID", id));
             }
-            _storage = ds;
-            _current = new borInvoice(ds.Tables[TBL_INVOICE].Rows[0], this);
-            _current.CalcTotal();
             ds.AcceptChanges();
+            Reset(ds);
+            _current = new borInvoice(_storage.Tables[TBL_INVOICE].Rows[0], this);
+            _current.CalcTotal();
+            _storage.AcceptChanges();
             return true;
         }
 
@@ -274,7 +282,7 @@ namespace MELDADEX.POP.BO
                 trn.Commit();
             }
             _current = null;
-            _storage = null;
+            Reset(null);
             return true;
         }
 

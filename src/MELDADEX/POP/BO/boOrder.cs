@@ -359,21 +359,6 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>
-        /// Empties the storage and takes the rows of <paramref name="ds"/> (same tables) into it,
-        /// keeping the data set the cards' grids are bound to.
-        /// </summary>
-        private void Reset(DataSet ds)
-        {
-            _storage.EnforceConstraints = false;
-            _storage.Clear();
-            if (ds != null)
-                foreach (DataTable t in ds.Tables)
-                    foreach (DataRow r in t.Rows)
-                        _storage.Tables[t.TableName].ImportRow(r);
-            _storage.EnforceConstraints = true;
-        }
-
-        /// <summary>
         /// A separate copy of the order (storage and record), for listeners that must not touch
         /// the edited document.
         /// </summary>
