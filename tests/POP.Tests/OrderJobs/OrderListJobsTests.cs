@@ -56,8 +56,26 @@ namespace POP.Tests.OrderJobs
             }
         }
 
+        /// <summary>The main window, opened once as the program opens it once.</summary>
+        public frmMaster Master
+        {
+            get
+            {
+                if (_master == null)
+                {
+                    _master = new frmMaster();
+                    Assert.True(_master.Init());
+                    _master.Show();
+                }
+                return _master;
+            }
+        }
+
+        private frmMaster _master;
+
         public void Dispose()
         {
+            if (_master != null) _master.Dispose();
             Server.Dispose();
         }
     }
@@ -82,6 +100,8 @@ namespace POP.Tests.OrderJobs
             var bar = (UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
             bar.PerformItemClick(bar.Groups["ORDER"].Items[key]);
             Application.DoEvents();
+            // A list opened before comes to the front as it was: refreshed as a user does.
+            UserDriver.Click(master.ActiveMdiChild, "Refresh");
             return master.ActiveMdiChild;
         }
 
@@ -89,10 +109,8 @@ namespace POP.Tests.OrderJobs
         public void PurchaseOrderIsSavedFromTheCardWithTheLineEnteredOnItsItemCard()
         {
             using (var user = new UserDriver())
-            using (var master = new frmMaster())
             {
-                Assert.True(master.Init());
-                master.Show();
+                frmMaster master = _store.Master;
                 Form list = OpenItem(master, "ORDER_1");
                 Assert.IsType<frmOrderList>(list);
 
@@ -149,10 +167,8 @@ namespace POP.Tests.OrderJobs
             int id = bo.Current.ID;
 
             using (var user = new UserDriver())
-            using (var master = new frmMaster())
             {
-                Assert.True(master.Init());
-                master.Show();
+                frmMaster master = _store.Master;
                 Form list = OpenItem(master, "ORDER_1");
                 Select(list, id);
 
@@ -183,10 +199,8 @@ namespace POP.Tests.OrderJobs
         public void InvoiceEnteredOnItsCardIsListedAndPosted()
         {
             using (var user = new UserDriver())
-            using (var master = new frmMaster())
             {
-                Assert.True(master.Init());
-                master.Show();
+                frmMaster master = _store.Master;
                 Form list = OpenItem(master, "INVOICE_1");
                 Assert.IsType<frmInvoiceList>(list);
                 user.On<frmInvoiceCard>(card =>
@@ -205,6 +219,38 @@ namespace POP.Tests.OrderJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "Post the invoice?" }, user.Messages.ToArray());
                 Assert.Equal((int)InvoiceStatus.Posted, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Invoice WHERE ID = " + id)));
+            }
+        }
+
+        [Fact]
+        public void ListPrintsMailsAndShowsTheReceiptsOfTheSelectedOrder()
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.Purchase, false, false);
+            bo.Current.SetSupplierCode("S1");
+            bo.Current.Items.Init(0);
+            bo.Current.Items.Current.SetItemID(1, null, true, false, false);
+            bo.Current.Items.Current.SetQuantity(2);
+            bo.Current.Items.Save(true);
+            bo.Save(true);
+
+            using (var user = new UserDriver())
+            {
+                frmMaster master = _store.Master;
+                Form list = OpenItem(master, "ORDER_1");
+                Select(list, bo.Current.ID);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList).GetProperty("_listGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                grid.ActiveRow.Selected = true;
+
+                // J17 print (preview), J21 receipts of the order, J18 e-mail to the supplier.
+                var seen = new System.Collections.Generic.List<string>();
+                foreach (string key in new[] { "PRINT", "HISTDEL", "EMAIL" })
+                {
+                    user.On<Form>(f => { seen.Add(f.GetType().Name + ": " + f.Text); f.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(list, key);
+                }
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "PreviewForm: Preview - Order", "frmReceiptList: Hist Posted Rcpts", "frmSendEmail: E-mail" }, seen.ToArray());
             }
         }
     }
