@@ -1,8 +1,10 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP;
 using MELDADEX.APP.BO;
@@ -10,6 +12,7 @@ using MELDADEX.POP.BO;
 using MELDADEX.POP.RP;
 using MELDADEX.RMS.AddOn;
 using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.Forms.Base;
 using POP.Tests.Db;
 using Xunit;
 
@@ -97,6 +100,58 @@ namespace POP.Tests.Start
                 Assert.Equal(ReportEngineOutput.Preview, Global.Report.Output);
                 foreach (string key in new[] { "FileExit", "RMSCnf", "RMSAdm", "SetupKey", "SetupUOM", "SetupGL", "PrintSet2", "HelpAbout" })
                     Assert.NotNull(Tool(key));
+            }
+        }
+
+        [Fact]
+        public void ReceiptListOrderToolOpensTheOrderOfTheReceipt()
+        {
+            Load();
+            using (var cn = new SqlConnection(Global.Session.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("INSERT INTO Supplier (Code, SupplierName) VALUES ('ACME', 'Acme Tools')", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Cost, SupplierID) VALUES ('HAM100', 'Claw hammer', 1.5, (SELECT MAX(ID) FROM Supplier))", cn).ExecuteNonQuery();
+            }
+            boOrder order = Global.BRule.Activator.CreateOrder();
+            order.Init(PurchaseOrderType.Purchase, false, false);
+            order.Current.SetNumber("PO-START");
+            order.Current.SetSupplierCode("ACME");
+            order.Current.Items.Init(0);
+            order.Current.Items.Current.SetEntryCode("HAM100", false);
+            order.Current.Items.Current.SetQuantity(3);
+            order.Current.Items.Save(false);
+            order.Release(true);
+            order.Post(boOrderPostMode.boDelivery_Post);
+            order.Post(boOrderPostMode.boTransferPost_Normal);
+
+            using (var master = new frmMaster())
+            {
+                master.Init();
+                master.Show();
+                var bar = (UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
+                bar.PerformItemClick(bar.Groups["HIST"].Items["HIST_RCPT"]);
+                var list = Assert.IsType<frmReceiptList>(master.ActiveMdiChild);
+                Application.DoEvents();
+
+                // The tool the list creates (key HOME, caption Order; its group is hidden in this list) opens the order card of the active receipt.
+                string opened = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal)
+                        {
+                            timer.Stop();
+                            opened = f.GetType().Name + ":" + f.Text;
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                };
+                timer.Start();
+                var toolBar = (UltraToolbarsManager)typeof(frmBaseList).GetProperty("_toolBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                typeof(frmReceiptList).GetMethod("ToolbarClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new ToolClickEventArgs(toolBar.Tools["HOME"]) });
+                timer.Dispose();
+                Assert.StartsWith("frmOrderCard:", opened);
             }
         }
     }
