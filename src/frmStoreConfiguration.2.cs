@@ -191,6 +191,7 @@ namespace MELDADEX.POP
             grdGLAccount.InitializeLayout += new InitializeLayoutEventHandler(GrdGLAccount_InitializeLayout);
             ultraGLAccount.Click += new EventHandler(UltraGLAccount_Click);
 
+            BuildOptionNodes();
             AssignLabel();
             _appSession = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
 
