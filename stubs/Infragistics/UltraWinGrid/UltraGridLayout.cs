@@ -370,22 +370,22 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase ActiveRowAppearance { get; set; }
 
         /// <summary>Look of the card area (kept).</summary>
-        public AppearanceBase CardAreaAppearance { get; set; }
+        public AppearanceBase CardAreaAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of every cell.</summary>
         public AppearanceBase CellAppearance { get; set; }
 
         /// <summary>Look of fixed headers (kept).</summary>
-        public AppearanceBase FixedHeaderAppearance { get; set; }
+        public AppearanceBase FixedHeaderAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of fixed rows (kept).</summary>
-        public AppearanceBase FixedRowAppearance { get; set; }
+        public AppearanceBase FixedRowAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of group-by rows (kept).</summary>
-        public AppearanceBase GroupByRowAppearance { get; set; }
+        public AppearanceBase GroupByRowAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of group-by summaries (kept).</summary>
-        public AppearanceBase GroupBySummaryValueAppearance { get; set; }
+        public AppearanceBase GroupBySummaryValueAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of the headers.</summary>
         public AppearanceBase HeaderAppearance { get; set; }
@@ -394,22 +394,22 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase RowAppearance { get; set; }
 
         /// <summary>Look of row previews (kept).</summary>
-        public AppearanceBase RowPreviewAppearance { get; set; }
+        public AppearanceBase RowPreviewAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of row selectors (kept).</summary>
-        public AppearanceBase RowSelectorAppearance { get; set; }
+        public AppearanceBase RowSelectorAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of selected rows.</summary>
         public AppearanceBase SelectedRowAppearance { get; set; }
 
         /// <summary>Look of the summary footer (kept).</summary>
-        public AppearanceBase SummaryFooterAppearance { get; set; }
+        public AppearanceBase SummaryFooterAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of summary values (kept).</summary>
-        public AppearanceBase SummaryValueAppearance { get; set; }
+        public AppearanceBase SummaryValueAppearance { get; set; } = new Appearance();
 
         /// <summary>Look of the add-row template (kept).</summary>
-        public AppearanceBase TemplateAddRowAppearance { get; set; }
+        public AppearanceBase TemplateAddRowAppearance { get; set; } = new Appearance();
 
         #endregion
 

@@ -170,7 +170,7 @@ namespace MELDADEX.POP.BO
                 Exec(trn, "DELETE FROM POD_Order WHERE ID = @ID", P("@ID", _current.ID));
                 trn.Commit();
             }
-            _storage = null;
+            _storage.Clear();
             _current = null;
             return true;
         }

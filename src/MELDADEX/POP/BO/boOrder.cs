@@ -53,6 +53,10 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public boOrder(BusinessRule brule) : base(brule)
         {
+            // The cards bind their grids to Storage once, when they are built; the blank header
+            // gives the bound line lists a parent until Init or Load fills the storage.
+            _storage = CreateStorage();
+            _storage.Tables[TBL_ORDER].Rows.Add(_storage.Tables[TBL_ORDER].NewRow());
         }
 
         #region Properties
@@ -98,6 +102,16 @@ namespace MELDADEX.POP.BO
         /// <summary>
         /// Builds the empty storage: header, item lines, charges and their relations.
         /// </summary>
+        /// <summary>
+        /// Puts the rows of <paramref name="ds"/> into the storage the cards are bound to (the
+        /// DataSet itself stays the same).
+        /// </summary>
+        private void UseStorage(DataSet ds)
+        {
+            _storage.Clear();
+            _storage.Merge(ds, false, MissingSchemaAction.Add);
+        }
+
         private DataSet CreateStorage()
         {
             DataSet ds = new DataSet("Order");
@@ -226,7 +240,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public bool Init(PurchaseOrderType docType, bool checkInvOffline, bool newNumber)
         {
-            _storage = CreateStorage();
+            UseStorage(CreateStorage());
             _editMode = boOrderEditMode.Normal;
             DataRow r = _storage.Tables[TBL_ORDER].NewRow();
             r["ID"] = 0;
@@ -255,8 +269,8 @@ namespace MELDADEX.POP.BO
         {
             if (!Load(id, boOrderEditMode.Normal))
                 return false;
-            DataSet src = _storage;
-            _storage = CreateStorage();
+            DataSet src = _storage.Copy();
+            UseStorage(CreateStorage());
             DataRow h = _storage.Tables[TBL_ORDER].NewRow();
             h.ItemArray = src.Tables[TBL_ORDER].Rows[0].ItemArray;
             h["ID"] = 0;
@@ -339,12 +353,12 @@ namespace MELDADEX.POP.BO
                     r["QtyToReceive"] = 0d;
             }
             ds.AcceptChanges();
-            _storage = ds;
+            UseStorage(ds);
             _editMode = mode;
-            _current = new borOrder(ds.Tables[TBL_ORDER].Rows[0], this);
+            _current = new borOrder(_storage.Tables[TBL_ORDER].Rows[0], this);
             _viewInLocalCurrency = _current.ViewLocalCurrencyStored;
             _current.CalcTotal();
-            ds.AcceptChanges();
+            _storage.AcceptChanges();
             return true;
         }
 

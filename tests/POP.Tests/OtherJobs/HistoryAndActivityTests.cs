@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.Misc;
+using MELDADEX.POP;
+using POP.Tests.Db;
+using Xunit;
+
+namespace POP.Tests.OtherJobs
+{
+    /// <summary>§D "History" and §F "Periodic Activities" of the explorer bar (J49–J58, J92, J93).</summary>
+    public class HistoryAndActivityTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public HistoryAndActivityTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        /// <summary>A closed host purchase order of 5 apples at 2, placed today.</summary>
+        private static void HostOrder(MainWindow main, string number)
+        {
+            main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('S" + number + "', 'Supplier " + number + "')");
+            main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('A" + number + "', 'Apple', 10, 2)");
+            main.Execute("INSERT INTO PurchaseOrder (PONumber, POType, Status, StoreID, SupplierID, DateCreated) VALUES ('" + number + "', 0, 2, 1, "
+                + "(SELECT MAX(ID) FROM Supplier), GETDATE())");
+            main.Execute("INSERT INTO PurchaseOrderEntry (PurchaseOrderID, ItemID, ItemDescription, QuantityOrdered, Price) VALUES "
+                + "((SELECT MAX(ID) FROM PurchaseOrder), (SELECT MAX(ID) FROM Item), 'Apple', 5, 2)");
+        }
+
+        /// <summary>Runs "Rms Order Import" with closed orders included; returns the message it ends with.</summary>
+        private static string Import(MainWindow main)
+        {
+            string message = null;
+            main.Then(f =>
+            {
+                MainWindow.Find<UltraCheckEditor>(f, "chkOrderStatus").Checked = true;
+                MainWindow.Find<UltraButton>(f, "cmdOK").PerformClick();
+            }).Then(box =>
+            {
+                message = MainWindow.Describe(box);
+                box.Close();
+            });
+            main.ClickItem("ACT", "RMSORDER");
+            return message;
+        }
+
+        [Fact]
+        public void RmsOrderImportTakesTheHostsClosedOrderOnce()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                HostOrder(main, "7001");
+                string message = Import(main);
+
+                Assert.Empty(main.Unexpected);
+                Assert.Contains("1", message);
+                Assert.Equal(1, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POD_Order WHERE Number = '7001'")));
+                Assert.Equal(5.0, Convert.ToDouble(main.Scalar("SELECT SUM(E.Quantity) FROM POD_OrderEntry E JOIN POD_Order O ON O.ID = E.OrderID WHERE O.Number = '7001'")));
+
+                // A second run finds nothing new and leaves the dialog without a count.
+                Assert.Null(Import(main));
+                Assert.Equal(1, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POD_Order WHERE Number = '7001'")));
+            }
+        }
+
+        [Fact]
+        public void PurchaseOrderHistoryListsTheCompletedOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                HostOrder(main, "7002");
+                Import(main);
+                main.ClickItem("HIST", "HIST_1");
+                var list = Assert.IsType<frmOrderList>(main.Master.ActiveMdiChild);
+                var grid = MainWindow.Find<UltraGrid>(list, "ultraGrid");
+
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("7002", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+            }
+        }
+
+        [Fact]
+        public void PostedReceiptsAndInvoicesOpenTheirHistoryLists()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.ClickItem("HIST", "HIST_RCPT");
+                Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
+                main.ClickItem("HIST", "HIST_INV");
+                Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
+                Assert.Empty(main.Unexpected);
+            }
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.Misc;
+using POP.Tests.Db;
+using Xunit;
+
+namespace POP.Tests.OtherJobs
+{
+    /// <summary>§B: the application menu's tools of the main window (J07–J11).</summary>
+    public class MenuToolTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public MenuToolTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void GlAccountAddedInTheListEditorIsListedAgainWhenItReopens()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                int rows = -1;
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraComboEditor>(f, "cmbAccType").Value = 1;
+                    MainWindow.Find<UltraTextEditor>(f, "txtAccNumber").Text = "4000";
+                    MainWindow.Find<UltraTextEditor>(f, "txtDescription").Text = "Purchases";
+                    MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
+                    f.Close();
+                }).Then(f =>
+                {
+                    rows = MainWindow.Find<UltraGrid>(f, "ultraGrid").Rows.Count;
+                    f.Close();
+                });
+                main.ClickTool("SetupGL");
+                main.ClickTool("SetupGL");
+
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(1, rows);
+                Assert.Equal("Purchases", main.Scalar("SELECT Description FROM POE_Accounting WHERE AccountNo = '4000' AND AccountType = 1"));
+            }
+        }
+
+        [Fact]
+        public void UnitOfMeasureAddedOnItsCardIsListed()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                int rows = -1;
+                main.Then(f =>
+                {
+                    // The card opens modally over the list; the list is closed once it is back.
+                    MainWindow.Tool(f, "RecAdd").PerformClick();
+                    f.Close();
+                }).Then(card =>
+                    {
+                        MainWindow.Find<UltraTextEditor>(card, "txtCode").Text = "BOX";
+                        MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text = "Box of 12";
+                        MainWindow.Tool(card, "SAVE1").PerformClick();
+                    });
+                main.ClickTool("SetupUOM");
+                main.Then(f =>
+                {
+                    rows = MainWindow.Find<UltraGrid>(f, "ultraGrid").Rows.Count;
+                    f.Close();
+                });
+                main.ClickTool("SetupUOM");
+
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(1, rows);
+                Assert.Equal("Box of 12", main.Scalar("SELECT Description FROM POA_UOM WHERE Code = 'BOX'"));
+            }
+        }
+
+        [Fact]
+        public void DatabaseToolsShowTheConnectionAndTheVersionsAndChangeNothingWhenCancelled()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string admin = null;
+                string server = null;
+                main.Then(f =>
+                {
+                    server = MainWindow.Find<TextBox>(f, "txtServer").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                }).Then(f =>
+                {
+                    foreach (Control c in MainWindow.All(f)) admin += c.Text + "\n";
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                main.ClickTool("RMSCnf");
+                main.ClickTool("RMSAdm");
+
+                Assert.Empty(main.Unexpected);
+                // The setup shows the settings kept under the program's key (not the session's).
+                Assert.Equal(MELDADEX.RMS.AddOn.ConfigManagement.ReadConfig(MELDADEX.POP.BO.BusinessRule.Const.REG_APP_NAME).Database.Server, server);
+                Assert.Contains("Database version: 1021", admin);
+            }
+        }
+    }
+}
