@@ -84,16 +84,60 @@ namespace POP.Tests.OtherJobs
             }
         }
 
+        /// <summary>A posted invoice (posted today) and an invoice not posted yet.</summary>
+        private static void Invoices(MainWindow main)
+        {
+            main.Execute("DELETE FROM POD_Invoice");
+            main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SI', 'Invoicing Supplier')");
+            main.Execute("INSERT INTO POD_Invoice (Number, Status, SupplierID, SupplierInvNo, TotalAmount, TotalTax, DatePosted, DateCreated) VALUES "
+                + "('INV1', 1, (SELECT MAX(ID) FROM Supplier), 'S-100', 120, 20, GETDATE(), GETDATE())");
+            main.Execute("INSERT INTO POD_Invoice (Number, Status, SupplierID, SupplierInvNo, TotalAmount, DateCreated) VALUES "
+                + "('INV2', 0, (SELECT MAX(ID) FROM Supplier), 'S-101', 50, GETDATE())");
+        }
+
         [Fact]
         public void PostedReceiptsAndInvoicesOpenTheirHistoryLists()
         {
             using (var main = new MainWindow(_server))
             {
+                Invoices(main);
                 main.ClickItem("HIST", "HIST_RCPT");
                 Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
                 main.ClickItem("HIST", "HIST_INV");
-                Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
+                var list = Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
+                var grid = MainWindow.Find<UltraGrid>(list, "ultraGrid");
+
                 Assert.Empty(main.Unexpected);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("INV1", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+            }
+        }
+
+        [Fact]
+        public void ExportToAccountsWritesThePostedInvoicesOfThePeriod()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                Invoices(main);
+                string file = System.IO.Path.GetTempFileName();
+                string message = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraTextEditor>(f, "txtFile").Text = file;
+                    MainWindow.Find<UltraButton>(f, "cmdOK").PerformClick();
+                }).Then(box =>
+                {
+                    message = MainWindow.Describe(box);
+                    box.Close();
+                });
+                main.ClickItem("ACT", "ACCEXPORT");
+
+                Assert.Empty(main.Unexpected);
+                Assert.StartsWith("1 invoices", message);
+                string[] lines = System.IO.File.ReadAllLines(file);
+                System.IO.File.Delete(file);
+                Assert.Equal(2, lines.Length);
+                Assert.StartsWith("\"INV1\",\"SI\",\"Invoicing Supplier\",\"S-100\",,120.00,20.00,", lines[1]);
             }
         }
     }

@@ -36,6 +36,8 @@ namespace POP.Tests.OtherJobs
             ConnectionString = server.ConnectionString;
             var config = new RmsAppConfig();
             config.Database = new DbConnectionParam { Server = "127.0.0.1," + server.Port, Database = server.Database, User = "sa", Password = "sa" };
+            // A fresh start: no main window of an earlier test is left as the report owner.
+            Global.MDIController = null;
             Assert.True(new Global().LoadAppForUtility("1", "1", config, false));
             Master = new frmMaster();
             Assert.True(Master.Init());
