@@ -68,7 +68,19 @@ namespace POP.Tests.OtherJobs
             Action<Form> l_Step = _steps.Dequeue();
             // Run outside the tick: Mono does not tick a timer again while its handler runs, and the
             // step may open a nested dialog, which a later tick hands on.
-            l_Dialog.BeginInvoke(l_Step, l_Dialog);
+            l_Dialog.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    l_Step(l_Dialog);
+                }
+                catch (Exception ex)
+                {
+                    // A failed step must not leave its dialog open.
+                    Unexpected.Add(ex.ToString());
+                    l_Dialog.Close();
+                }
+            }));
         }
 
         /// <summary>Queues what to do with the next dialog that opens.</summary>

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using POP.Tests.Db;
+using Xunit;
+
+namespace POP.Tests.OtherJobs
+{
+    /// <summary>§H "Utility": the print label wizard and the label designers (J98, J99).</summary>
+    public class UtilityTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public UtilityTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        private static void Click(Form form, string name)
+        {
+            Control c = MainWindow.Find<Control>(form, name);
+            if (c is UltraButton u) u.PerformClick();
+            else ((Button)c).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PrintLabelWizardPreviewsLabelsOfTheItemsChosen()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES ('LB1', 'Labelled Pear', 3, 4)");
+                string log = "";
+                string[] texts = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<RadioButton>(f, "optItemType").Checked = true;
+                    Click((Form)f, "cmdNext");
+                    log += "items:" + MainWindow.Find<UltraGrid>(f, "grdSelLblItems").Rows.Count + ";";
+                    Click((Form)f, "cmdAddAllLbl");
+                    log += "chosen:" + MainWindow.Find<UltraGrid>(f, "grdShowLblItems").Rows.Count + ";";
+                    Click((Form)f, "cmdNext");
+                    var labels = MainWindow.Find<UltraGrid>(f, "grdLabelPath");
+                    log += "labels:" + (labels.Rows.Count > 0) + ";";
+                    if (labels.Rows.Count > 0) labels.ActiveRow = labels.Rows[0];
+                    Click((Form)f, "cmdPreview");
+                    f.Close();
+                }).Then(preview =>
+                {
+                    var view = MainWindow.All(preview).OfType<PerpetuumSoft.Reporting.Preview.ReportPreviewControl>().Single();
+                    texts = view.Document.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().Select(t => t.Text).ToArray();
+                    preview.Close();
+                });
+                main.ClickItem("Utility", "PL");
+
+                Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
+                // One item of the store found, chosen, one label template, and its label in the preview.
+                Assert.Equal("items:1;chosen:1;labels:True;", log);
+                Assert.True(texts.Any(t => t.Contains("Labelled Pear")), string.Join("|", texts));
+            }
+        }
+
+        [Fact]
+        public void LabelDesignerSavesANewLabelLayoutAndOpensItInTheDesigner()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Labels", "Test Shelf Label.rst");
+                if (System.IO.File.Exists(file)) System.IO.File.Delete(file);
+                string designer = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<RadioButton>(f, "optNew").Checked = true;
+                    MainWindow.Find<UltraTextEditor>(f, "txtLableName").Text = "Test Shelf Label";
+                    MainWindow.Tool(f, "SAVE1").PerformClick();
+                }).Then(d =>
+                {
+                    designer = d.GetType().Name;
+                    d.Close();
+                });
+                main.ClickItem("Utility", "ALF");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.NotNull(designer);
+                Assert.True(System.IO.File.Exists(file));
+                string text = System.IO.File.ReadAllText(file);
+                System.IO.File.Delete(file);
+                Assert.Contains("Test Shelf Label", text);
+            }
+        }
+    }
+}
