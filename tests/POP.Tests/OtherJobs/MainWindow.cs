@@ -56,7 +56,7 @@ namespace POP.Tests.OtherJobs
 
         private void OnTick(object sender, EventArgs e)
         {
-            Form l_Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Master && f.MdiParent != Master && f.Visible && !_seen.Contains(f));
+            Form l_Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is frmMaster) && !(f.MdiParent is frmMaster) && f.Visible && !_seen.Contains(f));
             if (l_Dialog == null) return;
             _seen.Add(l_Dialog);
             if (_steps.Count == 0)

@@ -19,6 +19,51 @@ namespace POP.Tests.OtherJobs
         }
 
         [Fact]
+        public void ClosingTheMainWindowAsksAndOnYesEndsTheProgramKeepingTheReportOutput()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                const string app = MELDADEX.POP.BO.BusinessRule.Const.REG_APP_NAME;
+                var settings = MELDADEX.POP.Global.Session.UserSet;
+                var before = settings.PrintOutput;
+                var context = new MELDADEX.POP.Startup.RRApplicationContext();
+                typeof(MELDADEX.POP.Startup).GetField("_context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, context);
+                try
+                {
+                    Assert.True(context.Init());
+                    Form master = context.MasterForm;
+                    MELDADEX.POP.Global.Report.Output = MELDADEX.APP.BO.ReportEngineOutput.PdfViewer;
+                    string question = null;
+                    main.Then(box =>
+                    {
+                        question = MainWindow.Describe(box);
+                        box.DialogResult = DialogResult.No;
+                    }).Then(box => box.DialogResult = DialogResult.Yes);
+
+                    // Closing the window asks; No keeps it, Yes ends the program.
+                    master.Close();
+                    Application.DoEvents();
+                    Assert.False(master.IsDisposed);
+                    master.Close();
+                    Application.DoEvents();
+
+                    Assert.Empty(main.Unexpected);
+                    Assert.Equal(MELDADEX.APP.Resources.AppResource.EXITMSG, question);
+                    Assert.True(master.IsDisposed);
+                    settings.PrintOutput = MELDADEX.APP.BO.ReportEngineOutput.Preview;
+                    settings.Read(app);
+                    Assert.Equal(MELDADEX.APP.BO.ReportEngineOutput.PdfViewer, settings.PrintOutput);
+                }
+                finally
+                {
+                    typeof(MELDADEX.POP.Startup).GetField("_context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                    settings.PrintOutput = before;
+                    settings.Write(app);
+                }
+            }
+        }
+
+        [Fact]
         public void GlAccountAddedInTheListEditorIsListedAgainWhenItReopens()
         {
             using (var main = new MainWindow(_server))
