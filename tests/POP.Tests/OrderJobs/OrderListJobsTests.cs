@@ -253,5 +253,37 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(new[] { "PreviewForm: Preview - Order", "frmReceiptList: Hist Posted Rcpts", "frmSendEmail: E-mail" }, seen.ToArray());
             }
         }
+
+        [Fact]
+        public void OrderCardCopiesTheLinesOfAnotherOrder()
+        {
+            boOrder src = Global.BRule.Activator.CreateOrder();
+            src.Init(PurchaseOrderType.Purchase, false, false);
+            src.Current.SetSupplierCode("S1");
+            src.Current.Items.Init(0);
+            src.Current.Items.Current.SetItemID(2, null, true, false, false);
+            src.Current.Items.Current.SetQuantity(7);
+            src.Current.Items.Save(true);
+            src.Save(true);
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
+                user.On<frmOrderCopy>(copy =>
+                {
+                    copy.Controls.Find("txtOrderNo", true)[0].Text = src.Current.Number;
+                    UserDriver.Press(copy, "cmdOK");
+                });
+                UserDriver.Click(card, "FCOPYORDER");
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 2 AND OrderID = " + card.CBO.Current.ID)));
+            }
+        }
     }
 }
