@@ -285,5 +285,38 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 2 AND OrderID = " + card.CBO.Current.ID)));
             }
         }
+
+        [Fact]
+        public void TransferOutListReleasesAndShipsAnOrder()
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.TransferOut, false, false);
+            bo.Current.Items.Init(0);
+            bo.Current.Items.Current.SetItemID(1, null, true, false, false);
+            bo.Current.Items.Current.SetQuantity(3);
+            bo.Current.Items.Save(true);
+            bo.Save(true);
+            int id = bo.Current.ID;
+            double stock = Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1"));
+
+            using (var user = new UserDriver())
+            {
+                Form list = OpenItem(_store.Master, "Transfer_Out");
+                Select(list, id);
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(list, "STATUS");
+                Select(list, id);
+                user.On<frmOrderDelCard>(card =>
+                {
+                    user.OnMessage(DialogResult.Yes);
+                    UserDriver.Click(card, "SELALL");
+                    user.OnMessage(DialogResult.No);
+                    UserDriver.Click(card, "COMMIT");
+                });
+                UserDriver.Click(list, "DELIVER");
+                Assert.Null(user.Fault);
+                Assert.Equal(stock - 3, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1")));
+            }
+        }
     }
 }
