@@ -446,9 +446,9 @@ namespace MELDADEX.POP
 
             bool result = false;
             InitCardForm();
-            // Edit is used in lookup mode or on the posted list. On the open list outside lookup
-            // mode the card opens with the Copy action.
-            if (_formCard.OpenRecord((_lookupMode || _docOpen == false) ? Base.CardFormAction.Edit : Base.CardFormAction.Copy, key))
+            // A posted invoice opens read-only (the card refuses to edit it), an open one in lookup
+            // mode for editing; on the open list outside lookup mode the card opens with Copy.
+            if (_formCard.OpenRecord(_docOpen == false ? Base.CardFormAction.ViewOnly : _lookupMode ? Base.CardFormAction.Edit : Base.CardFormAction.Copy, key))
                 if (_formCard.ShowDialog() == DialogResult.OK)
                 {
                     result = true;

@@ -81,6 +81,22 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("7002", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+
+                // Edit opens the order's card with its line.
+                string card = null;
+                int lines = -1;
+                main.Then(f =>
+                {
+                    card = f.GetType().Name + " " + f.Text + " " + MainWindow.Describe(f);
+                    lines = MainWindow.Find<UltraGrid>(f, "ugItem").Rows.Count;
+                    f.Close();
+                });
+                grid.ActiveRow = grid.Rows[0];
+                MainWindow.Tool(list, "RecEdit").PerformClick();
+                Application.DoEvents();
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(card != null && card.StartsWith("frmOrderCard"), card);
+                Assert.Equal(1, lines);
             }
         }
 
@@ -110,6 +126,21 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("INV1", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+
+                // Edit opens the posted invoice's card.
+                string card = null;
+                main.Then(f =>
+                {
+                    card = f.GetType().Name + " " + MainWindow.Describe(f) + " " + string.Join(",", MainWindow.All(f).Select(c => c.Text).Where(t => t.Contains("S-100")));
+                    f.Close();
+                });
+                grid.ActiveRow = grid.Rows[0];
+                MainWindow.Tool(list, "RecEdit").PerformClick();
+                Application.DoEvents();
+                Form open = main.Master.ActiveMdiChild;
+                card = card ?? open.GetType().Name + " " + string.Join(",", MainWindow.All(open).Select(c => c.Text).Where(t => t.Contains("S-100")));
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(card.StartsWith("frmInvoiceCard") && card.Contains("S-100"), card);
             }
         }
 
