@@ -117,8 +117,15 @@ namespace POP.Tests.OtherJobs
             using (var main = new MainWindow(_server))
             {
                 Invoices(main);
+                main.Execute("DELETE FROM POD_Receipt");
+                main.Execute("INSERT INTO POD_Order (Number, DocType, Status, SupplierID) VALUES ('PO-R1', 0, 3, (SELECT MAX(ID) FROM Supplier))");
+                main.Execute("INSERT INTO POD_Receipt (OrderID, Number, DocType, Status, SupplierID, SupplierDelNo, DatePosted, StoreID) VALUES "
+                    + "((SELECT MAX(ID) FROM POD_Order), 'RC1', 0, 1, (SELECT MAX(ID) FROM Supplier), 'D-55', GETDATE(), 1)");
                 main.ClickItem("HIST", "HIST_RCPT");
-                Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
+                var receipts = Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
+                var receiptGrid = MainWindow.Find<UltraGrid>(receipts, "ultraGrid");
+                Assert.Equal(1, receiptGrid.Rows.Count);
+                Assert.Equal("RC1", Convert.ToString(receiptGrid.Rows[0].Cells["Number"].Value));
                 main.ClickItem("HIST", "HIST_INV");
                 var list = Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
                 var grid = MainWindow.Find<UltraGrid>(list, "ultraGrid");
