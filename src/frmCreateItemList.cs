@@ -639,8 +639,9 @@ namespace MELDADEX.POP
 
                 int limit = (_listView.MaxRecords != 0) ? _listView.MaxRecords : DEFAULT_RECORD_LIMIT;
                 var result = cachedDataSet.Tables["ItemList"].Select(dataview.RowFilter).Take(limit);
-                // CopyToDataTable throws on an empty sequence, so nothing is merged when no row
-                // matches.
+                // CopyToDataTable throws on an empty sequence, so when no row matches only the
+                // columns are merged.
+                dataview.Table.Merge(cachedDataSet.Tables["ItemList"].Clone());
                 if (result.Count() > 0)
                 {
                     dataview.Table.Merge(result.CopyToDataTable());

@@ -66,6 +66,7 @@ namespace MELDADEX.POP
         public frmStoreConfiguration(MELDADEX.APP.Forms.IModuleContext context)
         {
             InitializeComponent();
+            CreateOptionTree();
             ((Control)cmbCustomerFieldTaxMatch).Enabled = false;
             _boItemUpdateWzd = Global.BRule.Activator.AdvanceItemUpdateWizard();
             KeyDown += new KeyEventHandler(frmStoreConfiguration_KeyDown);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -299,6 +300,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
                         InitDataset();
                         _listData.DataSetName = TableName;
                     }
+                    // The position manager exists before the first fill: forms read its view there.
+                    CreateListManager();
                     // Forms set their default filter in _userflt; it is the filter the rows load with.
                     if (_userflt != null && _listView != null)
                         _listView.UserFilters = _userflt;
@@ -307,11 +310,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     if (!_dataReady)
                     {
                         BindDataset();
-                        if (_listMng == null && _listData.Tables.Count > 0)
-                        {
-                            _listMng = (CurrencyManager)BindingContext[_listData, _listData.Tables.Contains(TableName) ? TableName : _listData.Tables[0].TableName];
-                            _listMng.PositionChanged += new EventHandler(cm_PositionChanged);
-                        }
+                        CreateListManager();
                         InitSortOrder();
                         DisplayFindLabel();
                         if (_gvm.Data.Layout != null)
@@ -334,6 +333,16 @@ namespace MELDADEX.RMSPOP.Forms.Base
             finally
             {
                 _refreshing = false;
+            }
+        }
+
+        /// <summary>Makes the position manager of the list's table once the dataset has it.</summary>
+        private void CreateListManager()
+        {
+            if (_listMng == null && _listData.Tables.Count > 0)
+            {
+                _listMng = (CurrencyManager)BindingContext[_listData, _listData.Tables.Contains(TableName) ? TableName : _listData.Tables[0].TableName];
+                _listMng.PositionChanged += new EventHandler(cm_PositionChanged);
             }
         }
 
@@ -417,10 +426,18 @@ namespace MELDADEX.RMSPOP.Forms.Base
             }
         }
 
-        /// <summary>Makes the empty dataset the rows are loaded into.</summary>
+        /// <summary>
+        /// Makes the empty dataset the rows are loaded into: the list's table, led by its integer
+        /// key column, which the query's other columns join on the first load.
+        /// </summary>
         protected virtual void InitDataset()
         {
             _listData = new DataSet();
+            DataTable l_Table = _listData.Tables.Add(TableName);
+            string l_Key = _listView == null || _listView.Table == null ? null : _listView.Table.Key;
+            rrTableColumn l_KeyColumn = l_Key == null ? null : _listView.Table.Columns.FirstOrDefault(c => c.Name == l_Key);
+            if (l_KeyColumn != null && l_KeyColumn.Type == rrTableColumnType.Integer)
+                l_Table.Columns.Add(l_Key, typeof(int));
         }
 
         /// <summary>Empties the dataset before a reload.</summary>
