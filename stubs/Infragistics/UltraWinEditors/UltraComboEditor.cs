@@ -339,7 +339,10 @@ namespace Infragistics.Win.UltraWinEditors
             ValueList l_List = new ValueList { SortStyle = _valueList.SortStyle };
             foreach (object l_Row in l_Rows)
             {
-                l_List.ValueListItems.Add(Member(l_Row, _valueMember), Convert.ToString(Member(l_Row, _displayMember)));
+                // Without a value member a data row's value is its first column (the ID the
+                // callers read back).
+                object l_Value = string.IsNullOrEmpty(_valueMember) && l_Row is DataRowView ? ((DataRowView)l_Row)[0] : Member(l_Row, _valueMember);
+                l_List.ValueListItems.Add(l_Value, Convert.ToString(Member(l_Row, _displayMember)));
             }
             ValueList = l_List;
         }

@@ -352,6 +352,22 @@ namespace MELDADEX.POP.BO
         public string SerialNumber { get; set; } = string.Empty;
         public string SerialNumber2 { get; set; } = string.Empty;
         public string SerialNumber3 { get; set; } = string.Empty;
+        /// <summary>Sale status of the serial number.</summary>
+        public int Status { get; set; }
+        /// <summary>The sale line that sold it, 0 while in stock.</summary>
+        public int TransactionEntryId { get; set; }
+        /// <summary>Store of the serial number.</summary>
+        public int StoreID { get; set; }
+        /// <summary>When the serial number last changed.</summary>
+        public DateTime? LastUpdated { get; set; }
+        /// <summary>Customer who bought it.</summary>
+        public string Customer { get; set; } = string.Empty;
+        /// <summary>Account number of that customer.</summary>
+        public string AccountNumber { get; set; } = string.Empty;
+        /// <summary>1 when marked for deletion (the card's grid hides it).</summary>
+        public int Deleted { get; set; }
+        /// <summary>The key the item card finds it by (its first serial number).</summary>
+        public string Key { get { return SerialNumber; } }
     }
 
     /// <summary>Extra print parameters of a report (none are used by the shipped templates).</summary>

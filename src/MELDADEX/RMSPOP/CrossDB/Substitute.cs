@@ -20,5 +20,11 @@ namespace MELDADEX.RMSPOP.CrossDB
 
         /// <summary>Price of the substitute item.</summary>
         public double Price { get; set; }
+
+        /// <summary>1 when marked for deletion (the card's grid hides it).</summary>
+        public int Deleted { get; set; }
+
+        /// <summary>The key the item card finds it by (its lookup code).</summary>
+        public string Key { get { return ItemLookupCode; } }
     }
 }

@@ -26,5 +26,7 @@ namespace MELDADEX.APP.Forms.Common
         public bool Primary { get; set; }
         /// <summary>1 when the row is marked for deletion, else 0.</summary>
         public int Deleted { get; set; }
+        /// <summary>The key the item card's supplier grid finds the supplier by (its supplier ID).</summary>
+        public string Key { get { return SupplierID.ToString(); } }
     }
 }

@@ -19,5 +19,11 @@ namespace MELDADEX.POP.BO.Settings
         public double QuantityCommitted { get; set; }
         public decimal Cost { get; set; }
         public decimal Price { get; set; }
+        /// <summary>The kit item the component belongs to.</summary>
+        public int KitItemID { get; set; }
+        /// <summary>Whether the component is sold in whole units only.</summary>
+        public bool IsWholeNumber { get; set; }
+        /// <summary>The key the item card finds it by (its lookup code).</summary>
+        public string Key { get { return ItemLookupCode; } }
     }
 }

@@ -16,5 +16,9 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         public decimal PriceB { get; set; }
         /// <summary>Price level C.</summary>
         public decimal PriceC { get; set; }
+        /// <summary>Row of the level in the item card's price table.</summary>
+        public int RowIndex { get; set; }
+        /// <summary>The key of the level in the price table (its row).</summary>
+        public string Key { get { return RowIndex.ToString(); } }
     }
 }

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.POP;
+using MELDADEX.RMS.AddOn;
+using MELDADEX.RMSPOP.Common;
+using POP.Tests.Db;
+using Xunit;
+
+namespace POP.Tests.DatabaseJobs
+{
+    /// <summary>
+    /// §E, explorer group "Database": the jobs run as a user runs them, from the main window's
+    /// explorer bar through the list's tools to the dialogs and cards they open, on a fresh store
+    /// database. Dialogs are answered from a timer while they are shown modally.
+    /// </summary>
+    public class DatabaseJobsTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public DatabaseJobsTests(StoreServer server)
+        {
+            _server = server;
+            var config = new RmsAppConfig();
+            config.Database = new DbConnectionParam { Server = "127.0.0.1," + _server.Port, Database = _server.Database, User = "sa", Password = "sa" };
+            Assert.True(new Global().LoadAppForUtility("1", "1", config, false));
+        }
+
+        #region Helpers
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return All(parent).First(c => c.Name == name);
+        }
+
+        private static void ClickTool(Control form, string key)
+        {
+            All(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == key).PerformClick();
+        }
+
+        private static void ClickButton(Control form, string text)
+        {
+            All(form).OfType<Button>().First(b => string.Equals(b.Text.Replace("&", ""), text, StringComparison.OrdinalIgnoreCase)).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the modal forms as they appear: the first form whose type name is the next
+        /// step's gets that step's action (run after the timer's tick returns). A message box
+        /// nobody expects is recorded and closed.
+        /// </summary>
+        private sealed class DialogDriver : IDisposable
+        {
+            private readonly Queue<KeyValuePair<string, Action<Form>>> _steps = new Queue<KeyValuePair<string, Action<Form>>>();
+            private readonly HashSet<Form> _busy = new HashSet<Form>();
+            private readonly Timer _timer = new Timer { Interval = 200 };
+
+            public readonly List<string> Messages = new List<string>();
+
+            public DialogDriver()
+            {
+                _timer.Tick += OnTick;
+                _timer.Start();
+            }
+
+            public DialogDriver Then(string formType, Action<Form> action)
+            {
+                _steps.Enqueue(new KeyValuePair<string, Action<Form>>(formType, action));
+                return this;
+            }
+
+            public bool Done { get { return _steps.Count == 0; } }
+
+            private void OnTick(object sender, EventArgs e)
+            {
+                foreach (Form l_Form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!l_Form.Visible || !l_Form.Modal || _busy.Contains(l_Form))
+                        continue;
+                    Form l_Target = l_Form;
+                    Action<Form> l_Action;
+                    if (_steps.Count > 0 && l_Form.GetType().Name == _steps.Peek().Key)
+                    {
+                        l_Action = _steps.Dequeue().Value;
+                    }
+                    else if (l_Form.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo l_Text = l_Form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Messages.Add(l_Text == null ? l_Form.Text : Convert.ToString(l_Text.GetValue(l_Form)));
+                        l_Action = f =>
+                        {
+                            Button l_No = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "No");
+                            if (l_No != null) l_No.PerformClick(); else f.Close();
+                        };
+                    }
+                    else
+                    {
+                        continue;
+                    }
+                    _busy.Add(l_Target);
+                    l_Target.BeginInvoke((Action)(() =>
+                    {
+                        _busy.Remove(l_Target);
+                        try
+                        {
+                            l_Action(l_Target);
+                        }
+                        catch (Exception ex)
+                        {
+                            Messages.Add(ex.ToString());
+                            l_Target.Close();
+                        }
+                    }));
+                }
+            }
+
+            public void Dispose()
+            {
+                _timer.Stop();
+                _timer.Dispose();
+            }
+        }
+
+        private static UltraExplorerBar Bar(frmMaster master)
+        {
+            return (UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
+        }
+
+        private frmMaster OpenMaster()
+        {
+            var master = new frmMaster();
+            Assert.True(master.Init());
+            master.Show();
+            Application.DoEvents();
+            return master;
+        }
+
+        private object Scalar(string sql)
+        {
+            using (var cn = new SqlConnection(_server.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// J59: Items opens the item list on the store's items (also when the list is empty), and
+        /// New asks the item type, then the standard item card saves the item the list then shows.
+        /// </summary>
+        [Fact]
+        public void ItemListOpensAndANewStandardItemSavedOnItsCardIsListed()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
+                var list = Assert.IsType<frmCreateItemList>(master.ActiveMdiChild);
+                var grid = All(list).OfType<UltraGrid>().First();
+                Assert.Empty(driver.Messages);
+                Assert.Equal(0, grid.Rows.Count);
+
+                driver.Then("frmItemType", f => ClickButton(f, "OK"))
+                      .Then("frmCreateItem", f =>
+                      {
+                          Find(f, "txtItemlookupcode").Text = "DBJ-1";
+                          Find(f, "txtDescription").Text = "Database job item";
+                          ClickTool(f, "SAVE1");
+                      });
+                ClickTool(list, "RecAdd");
+                Assert.Empty(driver.Messages);
+                Assert.True(driver.Done);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
+            }
+
+            // Reopened, the list shows the saved item.
+            using (var master = OpenMaster())
+            {
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
+                var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
+                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
+            }
+        }
+
+        /// <summary>
+        /// J84: Store configuration opens from the explorer bar with its option groups, and
+        /// closes without a message.
+        /// </summary>
+        [Fact]
+        public void StoreConfigurationOpensWithItsOptionGroups()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                string[] l_Groups = null;
+                driver.Then("frmStoreConfiguration", f =>
+                {
+                    var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(frmStoreConfiguration).GetField("ultraTreeOptions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    l_Groups = tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Key).ToArray();
+                    ClickTool(f, "CLOSE");
+                });
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
+                Assert.True(driver.Done);
+                Assert.Empty(driver.Messages);
+                Assert.Equal(new[] { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" }, l_Groups);
+            }
+        }
+    }
+}
