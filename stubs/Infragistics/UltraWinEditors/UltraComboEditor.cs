@@ -339,21 +339,20 @@ namespace Infragistics.Win.UltraWinEditors
             ValueList l_List = new ValueList { SortStyle = _valueList.SortStyle };
             foreach (object l_Row in l_Rows)
             {
-                // Without a value member a data row's value is its first column (the ID the
-                // callers read back).
-                object l_Value = string.IsNullOrEmpty(_valueMember) && l_Row is DataRowView ? ((DataRowView)l_Row)[0] : Member(l_Row, _valueMember);
-                l_List.ValueListItems.Add(l_Value, Convert.ToString(Member(l_Row, _displayMember)));
+                l_List.ValueListItems.Add(Member(l_Row, _valueMember), Convert.ToString(Member(l_Row, _displayMember)));
             }
             ValueList = l_List;
         }
 
         private static object Member(object p_Row, string p_Member)
         {
+            DataRowView l_View = p_Row as DataRowView;
             if (string.IsNullOrEmpty(p_Member))
             {
-                return p_Row;
+                // With no member named, a row of a table gives its first column (the ID the
+                // program's tables start with).
+                return l_View != null && l_View.Row.Table.Columns.Count > 0 ? l_View[0] : p_Row;
             }
-            DataRowView l_View = p_Row as DataRowView;
             if (l_View != null)
             {
                 return l_View.Row.Table.Columns.Contains(p_Member) ? l_View[p_Member] : null;

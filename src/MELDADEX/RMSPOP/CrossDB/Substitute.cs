@@ -21,10 +21,13 @@ namespace MELDADEX.RMSPOP.CrossDB
         /// <summary>Price of the substitute item.</summary>
         public double Price { get; set; }
 
-        /// <summary>1 when marked for deletion (the card's grid hides it).</summary>
+        /// <summary>1 when the substitute is marked for removal, else 0.</summary>
         public int Deleted { get; set; }
 
-        /// <summary>The key the item card finds it by (its lookup code).</summary>
-        public string Key { get { return ItemLookupCode; } }
+        /// <summary>The key the item card's grid finds the substitute by: its lookup code.</summary>
+        public string Key
+        {
+            get { return ItemLookupCode; }
+        }
     }
 }
