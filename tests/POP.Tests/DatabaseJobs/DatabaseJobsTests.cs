@@ -200,6 +200,35 @@ namespace POP.Tests.DatabaseJobs
         }
 
         /// <summary>
+        /// J59, J63, J64: the item types Matrix, Lot and Assembly of the new-item dialog open the
+        /// matrix card and the lot and assembly card, with their component grids laid out.
+        /// </summary>
+        [Fact]
+        public void MatrixLotAndAssemblyTypesOpenTheirCards()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
+                Form list = master.ActiveMdiChild;
+                var opened = new List<string>();
+                foreach (int l_Index in new[] { 1, 2, 3 })
+                {
+                    string l_Card = l_Index == 1 ? "frmCreateMatrixItem" : "frmLotNAssembly";
+                    driver.Then("frmItemType", f =>
+                          {
+                              ((Infragistics.Win.UltraWinEditors.UltraOptionSet)Find(f, "optType")).CheckedIndex = l_Index;
+                              ClickButton(f, "OK");
+                          })
+                          .Then(l_Card, f => { opened.Add(f.GetType().Name); f.Close(); });
+                    ClickTool(list, "RecAdd");
+                }
+                Assert.Empty(driver.Messages);
+                Assert.Equal(new[] { "frmCreateMatrixItem", "frmLotNAssembly", "frmLotNAssembly" }, opened);
+            }
+        }
+
+        /// <summary>
         /// J84: Store configuration opens from the explorer bar with its option groups, and
         /// closes without a message.
         /// </summary>

@@ -51,6 +51,10 @@ namespace MELDADEX.RMSPOP.Forms
         public ItemType ItemType { get; set; }
         /// <summary>Price of a new component item.</summary>
         public decimal Price { get; set; }
+        /// <summary>How many of the component one lot or assembly holds (1 in a matrix).</summary>
+        public double ComponentQuantity { get; set; } = 1d;
+        /// <summary>Price of the component in the lot or assembly (the item's price until changed).</summary>
+        public decimal ComponentPrice { get; set; }
         /// <summary>Cost of a new component item.</summary>
         public decimal Cost { get; set; }
         /// <summary>Department of a new component item.</summary>
@@ -129,6 +133,8 @@ namespace MELDADEX.RMSPOP.Forms
                 Dimension1 = Convert.ToString(row["Detail1"]),
                 Dimension2 = Convert.ToString(row["Detail2"]),
                 Dimension3 = Convert.ToString(row["Detail3"]),
+                ComponentQuantity = row["Quantity"] == DBNull.Value ? 1d : Convert.ToDouble(row["Quantity"]),
+                ComponentPrice = row["Price"] == DBNull.Value ? 0m : Convert.ToDecimal(row["Price"]),
             };
         }
 
@@ -169,7 +175,7 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 l_C.ID = Convert.ToInt32(SqlHelperScalar(trn, "INSERT INTO ItemClassComponent (ItemClassID, ItemID, Quantity, Detail1, Detail2, Detail3) " +
                     "VALUES (@C, @I, @Q, @D1, @D2, @D3); SELECT CAST(SCOPE_IDENTITY() AS int)", new SqlParameter("@C", classId), new SqlParameter("@I", l_C.ItemID),
-                    new SqlParameter("@Q", 1d), new SqlParameter("@D1", l_C.Dimension1 ?? string.Empty), new SqlParameter("@D2", l_C.Dimension2 ?? string.Empty),
+                    new SqlParameter("@Q", l_C.ComponentQuantity), new SqlParameter("@D1", l_C.Dimension1 ?? string.Empty), new SqlParameter("@D2", l_C.Dimension2 ?? string.Empty),
                     new SqlParameter("@D3", l_C.Dimension3 ?? string.Empty)));
             }
         }

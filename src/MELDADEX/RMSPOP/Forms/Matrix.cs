@@ -123,7 +123,7 @@ namespace MELDADEX.RMSPOP.Forms
     public class Matrix
     {
         private borMatrix _current = new borMatrix();
-        private readonly ArrayList _available = new ArrayList { "Price", "Cost", "Quantity", "QuantityCommitted", "OnOrder", "TransferOut" };
+        private readonly ArrayList _available = FieldRows("Price", "Cost", "Quantity", "QuantityCommitted", "OnOrder", "TransferOut");
         private readonly ArrayList _shown = new ArrayList { "ItemLookupCode", "Description", "Dimension1", "Dimension2", "Dimension3" };
 
         /// <summary>The matrix the card shows.</summary>
@@ -132,7 +132,18 @@ namespace MELDADEX.RMSPOP.Forms
             get { return _current; }
         }
 
-        /// <summary>The component columns the user can add.</summary>
+        /// <summary>The offered component columns as rows of a field list (their name in Description).</summary>
+        private static ArrayList FieldRows(params string[] names)
+        {
+            DataTable l_Fields = new DataTable("Fields");
+            l_Fields.Columns.Add("Description", typeof(string));
+            ArrayList l_Rows = new ArrayList();
+            foreach (string l_Name in names)
+                l_Rows.Add(l_Fields.Rows.Add(l_Name));
+            return l_Rows;
+        }
+
+        /// <summary>The component columns the user can add (rows with the column name in Description).</summary>
         public ArrayList AvailableFields
         {
             get { return _available; }
