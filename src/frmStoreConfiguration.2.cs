@@ -66,7 +66,6 @@ namespace MELDADEX.POP
         public frmStoreConfiguration(MELDADEX.APP.Forms.IModuleContext context)
         {
             InitializeComponent();
-            CreateOptionTree();
             ((Control)cmbCustomerFieldTaxMatch).Enabled = false;
             _boItemUpdateWzd = Global.BRule.Activator.AdvanceItemUpdateWizard();
             KeyDown += new KeyEventHandler(frmStoreConfiguration_KeyDown);
@@ -192,6 +191,7 @@ namespace MELDADEX.POP
             grdGLAccount.InitializeLayout += new InitializeLayoutEventHandler(GrdGLAccount_InitializeLayout);
             ultraGLAccount.Click += new EventHandler(UltraGLAccount_Click);
 
+            BuildOptionNodes();
             AssignLabel();
             _appSession = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
 

@@ -1,46 +1,26 @@
 namespace MELDADEX.POP
 {
-    using Infragistics.Win.UltraWinTree;
-    using MELDADEX.RMSPOP.Forms.Base;
-    using System.Windows.Forms;
-
-    public partial class frmStoreConfiguration : frmBaseCard
+    public partial class frmStoreConfiguration
     {
+        #region Options page
         /// <summary>
-        /// The option groups of the Global options tree and how many check-box options each holds,
-        /// in the order the expand and collapse handlers index them.
+        /// Builds the nodes of the options tree, which the form's designer parts name but do not
+        /// create: one folder per group, in the order ultraTreeOptions_AfterExpand counts them,
+        /// and one option per key the form reads (AssignLabel gives them their texts).
         /// </summary>
-        private static readonly string[][] OPTION_GROUPS =
+        private void BuildOptionNodes()
         {
-            new[] { "Customer", "Customer", "10" },
-            new[] { "General", "General", "7" },
-            new[] { "Item", "Item", "11" },
-            new[] { "POS", "POS", "18" },
-            new[] { "PurchaseOrder", "PURCH", "2" },
-            new[] { "ReasonCode", "ReasonCode", "15" },
-            new[] { "SerialNumber", "SerialNumber", "5" },
-        };
-
-        /// <summary>
-        /// Fills the Global options tree with its groups and their check-box options (keyed
-        /// group name + number), which AssignLabel captions and the load and save of the
-        /// configuration read, and shows it on its tab page.
-        /// </summary>
-        private void CreateOptionTree()
-        {
-            ultraTreeOptions.CheckBoxes = true;
-            ultraTreeOptions.Dock = DockStyle.Fill;
-            foreach (string[] l_Group in OPTION_GROUPS)
+            string[] l_Groups = { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" };
+            string[] l_Prefixes = { "Customer", "General", "Item", "POS", "PURCH", "ReasonCode", "SerialNumber" };
+            int[] l_Counts = { 10, 7, 11, 18, 2, 15, 5 };
+            ultraTreeOptions.Nodes.Clear();
+            for (int i = 0; i < l_Groups.Length; i++)
             {
-                UltraTreeNode l_Node = ultraTreeOptions.Nodes.Add(l_Group[0], l_Group[0]);
-                for (int i = 1; i <= int.Parse(l_Group[2]); i++)
-                {
-                    l_Node.Nodes.Add(l_Group[1] + i, l_Group[1] + i);
-                }
+                Infragistics.Win.UltraWinTree.UltraTreeNode l_Group = ultraTreeOptions.Nodes.Add(l_Groups[i], l_Groups[i]);
+                for (int j = 1; j <= l_Counts[i]; j++)
+                    l_Group.Nodes.Add(l_Prefixes[i] + j, l_Prefixes[i] + j);
             }
-            ultraTreeOptions.AfterExpand += new AfterNodeChangedEventHandler(ultraTreeOptions_AfterExpand);
-            ultraTreeOptions.AfterCollapse += new AfterNodeChangedEventHandler(ultraTreeOptions_AfterCollapse);
-            ultraTabPageControl2.Controls.Add(ultraTreeOptions);
         }
+        #endregion
     }
 }

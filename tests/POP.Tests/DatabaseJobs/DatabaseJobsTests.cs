@@ -183,6 +183,7 @@ namespace POP.Tests.DatabaseJobs
                           Find(f, "txtItemlookupcode").Text = "DBJ-1";
                           Find(f, "txtDescription").Text = "Database job item";
                           ClickTool(f, "SAVE1");
+                    ClickTool(f, "CLOSE");
                       });
                 ClickTool(list, "RecAdd");
                 Assert.Empty(driver.Messages);
@@ -229,11 +230,12 @@ namespace POP.Tests.DatabaseJobs
         }
 
         /// <summary>
-        /// J84: Store configuration opens from the explorer bar with its option groups, and
-        /// closes without a message.
+        /// J84: Store configuration opens from the explorer bar with its option groups; an option
+        /// checked and saved (the units of measure grid saved with it) is checked again when it
+        /// reopens.
         /// </summary>
         [Fact]
-        public void StoreConfigurationOpensWithItsOptionGroups()
+        public void StoreConfigurationKeepsASavedOption()
         {
             using (var master = OpenMaster())
             using (var driver = new DialogDriver())
@@ -243,12 +245,25 @@ namespace POP.Tests.DatabaseJobs
                 {
                     var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(frmStoreConfiguration).GetField("ultraTreeOptions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                     l_Groups = tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Key).ToArray();
+                    tree.Nodes["General"].Nodes["General3"].CheckedState = CheckState.Checked;
+                    ClickTool(f, "SAVE1");
                     ClickTool(f, "CLOSE");
                 });
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
                 Assert.True(driver.Done);
-                Assert.Empty(driver.Messages);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(driver.Messages));
+                driver.Messages.Clear();
                 Assert.Equal(new[] { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" }, l_Groups);
+                CheckState l_State = CheckState.Indeterminate;
+                driver.Then("frmStoreConfiguration", f =>
+                {
+                    var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(frmStoreConfiguration).GetField("ultraTreeOptions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    l_State = tree.Nodes["General"].Nodes["General3"].CheckedState;
+                    ClickTool(f, "CLOSE");
+                });
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
+                Assert.Empty(driver.Messages);
+                Assert.Equal(CheckState.Checked, l_State);
             }
         }
     }
