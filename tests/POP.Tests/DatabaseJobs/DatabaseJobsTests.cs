@@ -93,7 +93,7 @@ namespace POP.Tests.DatabaseJobs
                         continue;
                     Form l_Target = l_Form;
                     Action<Form> l_Action;
-                    if (_steps.Count > 0 && l_Form.GetType().Name == _steps.Peek().Key)
+                    if (_steps.Count > 0 && (l_Form.GetType().Name == _steps.Peek().Key || _steps.Peek().Key == "*" && l_Form.GetType().Name != "MessageBoxForm"))
                     {
                         l_Action = _steps.Dequeue().Value;
                     }
@@ -227,6 +227,43 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Empty(driver.Messages);
                 Assert.Equal(new[] { "frmCreateMatrixItem", "frmLotNAssembly", "frmLotNAssembly" }, opened);
             }
+        }
+
+        /// <summary>
+        /// J65, J67, J71, J72, J74, J77, J80-J83, J87, J91: each master-data list of the Database
+        /// group adds a record through the card its New tool opens, and lists it after Save.
+        /// </summary>
+        [Fact]
+        public void MasterDataListsAddARecordThroughTheirCard()
+        {
+            string[] l_Keys = { "DB_CHARGE", "DB_VENDOR", "DB_SHIPVIA", "DB_PAYTERM", "DB_PURCHASER", "DB_BATCH", "QTYDISC",
+                "SHIPCAR", "SALESREP", "TENDER", "POLE_DISPLAY", "RECEIPT_FORMATS" };
+            string[] l_Fields = { "txtCode", "txtName", "txtDescription", "txtNumber", "txtTitle", "txtSupplierName", "txtLine1" };
+            var l_Added = new List<string>();
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                foreach (string l_Key in l_Keys)
+                {
+                    Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items[l_Key]);
+                    Form list = master.ActiveMdiChild;
+                    UltraGrid grid = All(list).OfType<UltraGrid>().First();
+                    int l_Before = grid.Rows.Count;
+                    driver.Then("*", f =>
+                    {
+                        foreach (Control l_Field in All(f).Where(c => l_Fields.Contains(c.Name)))
+                            l_Field.Text = l_Field.Name == "txtNumber" ? "7" : "DBJ";
+                        ClickTool(f, "SAVE1");
+                    });
+                    ClickTool(list, "RecAdd");
+                    Application.DoEvents();
+                    Assert.True(driver.Done, l_Key);
+                    if (grid.Rows.Count == l_Before + 1)
+                        l_Added.Add(l_Key);
+                }
+                Assert.Empty(driver.Messages);
+            }
+            Assert.Equal(l_Keys, l_Added);
         }
 
         /// <summary>
