@@ -81,6 +81,22 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("7002", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+
+                // Edit opens the order's card with its line.
+                string card = null;
+                int lines = -1;
+                main.Then(f =>
+                {
+                    card = f.GetType().Name + " " + f.Text + " " + MainWindow.Describe(f);
+                    lines = MainWindow.Find<UltraGrid>(f, "ugItem").Rows.Count;
+                    f.Close();
+                });
+                grid.ActiveRow = grid.Rows[0];
+                MainWindow.Tool(list, "RecEdit").PerformClick();
+                Application.DoEvents();
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(card != null && card.StartsWith("frmOrderCard"), card);
+                Assert.Equal(1, lines);
             }
         }
 
@@ -101,8 +117,15 @@ namespace POP.Tests.OtherJobs
             using (var main = new MainWindow(_server))
             {
                 Invoices(main);
+                main.Execute("DELETE FROM POD_Receipt");
+                main.Execute("INSERT INTO POD_Order (Number, DocType, Status, SupplierID) VALUES ('PO-R1', 0, 3, (SELECT MAX(ID) FROM Supplier))");
+                main.Execute("INSERT INTO POD_Receipt (OrderID, Number, DocType, Status, SupplierID, SupplierDelNo, DatePosted, StoreID) VALUES "
+                    + "((SELECT MAX(ID) FROM POD_Order), 'RC1', 0, 1, (SELECT MAX(ID) FROM Supplier), 'D-55', GETDATE(), 1)");
                 main.ClickItem("HIST", "HIST_RCPT");
-                Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
+                var receipts = Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
+                var receiptGrid = MainWindow.Find<UltraGrid>(receipts, "ultraGrid");
+                Assert.Equal(1, receiptGrid.Rows.Count);
+                Assert.Equal("RC1", Convert.ToString(receiptGrid.Rows[0].Cells["Number"].Value));
                 main.ClickItem("HIST", "HIST_INV");
                 var list = Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
                 var grid = MainWindow.Find<UltraGrid>(list, "ultraGrid");
@@ -110,6 +133,21 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("INV1", Convert.ToString(grid.Rows[0].Cells["Number"].Value));
+
+                // Edit opens the posted invoice's card.
+                string card = null;
+                main.Then(f =>
+                {
+                    card = f.GetType().Name + " " + MainWindow.Describe(f) + " " + string.Join(",", MainWindow.All(f).Select(c => c.Text).Where(t => t.Contains("S-100")));
+                    f.Close();
+                });
+                grid.ActiveRow = grid.Rows[0];
+                MainWindow.Tool(list, "RecEdit").PerformClick();
+                Application.DoEvents();
+                Form open = main.Master.ActiveMdiChild;
+                card = card ?? open.GetType().Name + " " + string.Join(",", MainWindow.All(open).Select(c => c.Text).Where(t => t.Contains("S-100")));
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(card.StartsWith("frmInvoiceCard") && card.Contains("S-100"), card);
             }
         }
 
