@@ -318,5 +318,43 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(stock - 3, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1")));
             }
         }
+
+        [Fact]
+        public void DiscountDialogSetsTheRateOfEveryLine()
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.Purchase, false, false);
+            bo.Current.SetSupplierCode("S1");
+            foreach (int item in new[] { 1, 2 })
+            {
+                bo.Current.Items.Init(0);
+                bo.Current.Items.Current.SetItemID(item, null, true, false, false);
+                bo.Current.Items.Current.SetQuantity(1);
+                bo.Current.Items.Save(true);
+            }
+            bo.Save(true);
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                card.Show();
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                tabs.SelectedTab = tabs.Tabs["IT"];
+                Application.DoEvents();
+                user.On<frmSetDisc>(disc =>
+                {
+                    ((Infragistics.Win.UltraWinEditors.UltraOptionSet)disc.Controls.Find("optDiscountType", true)[0]).CheckedIndex = 0;
+                    ((Infragistics.Win.UltraWinEditors.UltraOptionSet)disc.Controls.Find("optSelection", true)[0]).CheckedIndex = 1;
+                    ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)disc.Controls.Find("txtValue", true)[0]).Value = 10;
+                    UserDriver.Click(disc, "SAVE1");
+                });
+                UserDriver.Press(card, "cmddiscount");
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_OrderEntry WHERE LineDiscRate = 10 AND OrderID = " + bo.Current.ID)));
+            }
+        }
     }
 }
