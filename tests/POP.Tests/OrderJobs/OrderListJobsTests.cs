@@ -356,5 +356,33 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_OrderEntry WHERE LineDiscRate = 10 AND OrderID = " + bo.Current.ID)));
             }
         }
+
+        [Fact]
+        public void QuickScanAddsTheScannedItemToTheOrder()
+        {
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                tabs.SelectedTab = tabs.Tabs["IT"];
+                Application.DoEvents();
+                user.On<frmOrderQuickScan>(scan =>
+                {
+                    UserDriver.Enter(scan, "txtCode", "A1");
+                    UserDriver.Enter(scan, "numQuantity", 2m);
+                    UserDriver.Press(scan, "cmdAccept");
+                    scan.DialogResult = DialogResult.OK;
+                });
+                UserDriver.Press(card, "cmdItemScan");
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(2d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 1 AND OrderID = " + card.CBO.Current.ID)));
+            }
+        }
     }
 }
