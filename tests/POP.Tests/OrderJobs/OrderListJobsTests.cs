@@ -384,5 +384,39 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(2d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 1 AND OrderID = " + card.CBO.Current.ID)));
             }
         }
+
+        [Fact]
+        public void OrderLinesAreExportedToAFile()
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.Purchase, false, false);
+            bo.Current.SetSupplierCode("S1");
+            bo.Current.Items.Init(0);
+            bo.Current.Items.Current.SetItemID(2, null, true, false, false);
+            bo.Current.Items.Current.SetQuantity(6);
+            bo.Current.Items.Save(true);
+            bo.Save(true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "order-" + Guid.NewGuid().ToString("N") + ".csv");
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                card.Show();
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                tabs.SelectedTab = tabs.Tabs["IT"];
+                Application.DoEvents();
+                user.On<Form>(dlg =>
+                {
+                    dlg.Controls.Find("txtFileName", true)[0].Text = file;
+                    UserDriver.Press(dlg, "cmdOK");
+                });
+                UserDriver.Press(card, "cmdExportItems");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "Exported 1 Items into file " + file + "." }, user.Messages.ToArray());
+                Assert.Contains("B1", System.IO.File.ReadAllText(file));
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }

@@ -533,8 +533,9 @@ namespace MELDADEX.POP.BO
             {
                 DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
                     "SELECT I.ID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.QuantityCommitted, I.ReorderPoint, " +
-                    "I.RestockLevel, I.SerialNumberCount, I.Inactive, I.Cost, I.TaxID, SL.Cost AS SupplierCost, SL.ReorderNumber " +
-                    "FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
+                    "I.RestockLevel, I.SerialNumberCount, I.Inactive, I.Cost, I.TaxID, I.Price, D.Name AS DepartmentName, G.Name AS CategoryName, " +
+                    "SL.Cost AS SupplierCost, SL.ReorderNumber FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S " +
+                    "LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category G ON G.ID = I.CategoryID WHERE I.ID = @ID",
                     P("@S", _current == null ? 0 : _current.SupplierID), P("@ID", itemId));
                 if (ds.Tables[0].Rows.Count == 0)
                     return false;
@@ -558,6 +559,9 @@ namespace MELDADEX.POP.BO
                     r["ItemReorderPoint"] = Convert.ToDouble(i["ReorderPoint"]);
                     r["ItemRestockLevel"] = Convert.ToDouble(i["RestockLevel"]);
                     r["Inactive"] = Convert.ToBoolean(i["Inactive"]);
+                    r["DepartmentName"] = Convert.ToString(i["DepartmentName"]);
+                    r["CategoryName"] = Convert.ToString(i["CategoryName"]);
+                    r["Price"] = Convert.ToDecimal(i["Price"]);
                 }
                 int taxId = i["TaxID"] == DBNull.Value ? 0 : Convert.ToInt32(i["TaxID"]);
                 horItemTax t = BRule.Shared.ItemTax.Find(taxId);

@@ -181,6 +181,11 @@ namespace MELDADEX.POP.BO
             Col(i, "Ext.Charges", typeof(decimal), 0m);
             Col(i, "Ext.LandedCost", typeof(decimal), 0m);
             Col(i, "NewPrice", typeof(double), 0d);
+            Col(i, "DepartmentName", typeof(string), "");
+            Col(i, "CategoryName", typeof(string), "");
+            Col(i, "Price", typeof(decimal), 0m);
+            // The quantity still on order, as the line export shows it.
+            i.Columns.Add("OnOrder", typeof(double), "Quantity - QtyReceived");
             // The unit cost net of the line discount, as the card's grid and the line export show it.
             i.Columns.Add("UnitAmount", typeof(decimal), "UnitCost * (1 - LineDiscRate / 100)");
             Col(i, "WholeNumber", typeof(bool), false);
@@ -335,8 +340,10 @@ namespace MELDADEX.POP.BO
             Fill(cn, trn, ds.Tables[TBL_ITEM],
                 "SELECT E.*, I.ItemLookupCode AS EntryCode, I.ItemType, I.SerialNumberCount, I.Inactive, I.Quantity AS ItemQtyOnHand, " +
                 "I.QuantityCommitted AS ItemQtyCommitted, I.ReorderPoint AS ItemReorderPoint, I.RestockLevel AS ItemRestockLevel, " +
-                "U.Code AS UOMCode, X.Code AS ItemTaxCode FROM POD_OrderEntry E LEFT JOIN Item I ON I.ID = E.EntryID " +
+                "U.Code AS UOMCode, X.Code AS ItemTaxCode, D.Name AS DepartmentName, G.Name AS CategoryName, I.Price " +
+                "FROM POD_OrderEntry E LEFT JOIN Item I ON I.ID = E.EntryID " +
                 "LEFT JOIN POA_UOM U ON U.ID = E.UOMID LEFT JOIN ItemTax X ON X.ID = E.ItemTaxID " +
+                "LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category G ON G.ID = I.CategoryID " +
                 "WHERE E.OrderID = @ID AND E.EntryType NOT IN (" + ChargeTypeList() + ") ORDER BY E.LineNumber, E.ID", P("@ID", id));
             Fill(cn, trn, ds.Tables[TBL_CHARGE],
                 "SELECT E.*, G.Code AS EntryCode, X.Code AS ItemTaxCode FROM POD_OrderEntry E LEFT JOIN POA_Charge G ON G.ID = E.EntryID " +
