@@ -162,8 +162,9 @@ namespace POP.Tests.DatabaseJobs
         #endregion
 
         /// <summary>
-        /// J59: Items opens the item list on the store's items (also when the list is empty), and
-        /// New asks the item type, then the standard item card saves the item the list then shows.
+        /// J59: Items opens the item list on the store's items (also when the list is empty); New
+        /// asks the item type, then the standard item card saves the item the list then shows, and
+        /// Edit opens it again.
         /// </summary>
         [Fact]
         public void ItemListOpensAndANewStandardItemSavedOnItsCardIsListed()
@@ -191,12 +192,25 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
             }
 
-            // Reopened, the list shows the saved item.
+            // Reopened, the list shows the saved item; Edit opens it on its card (with its sales
+            // figures and the classes it belongs to), which saves a changed description.
             using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
             {
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
                 var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
-                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
+                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
+                string l_Shown = null;
+                driver.Then("frmCreateItem", f =>
+                {
+                    l_Shown = Find(f, "txtItemlookupcode").Text;
+                    Find(f, "txtDescription").Text = "Changed item";
+                    ClickTool(f, "SAVE1");
+                });
+                ClickTool(master.ActiveMdiChild, "RecEdit");
+                Assert.Empty(driver.Messages);
+                Assert.Equal("DBJ-1", l_Shown);
+                Assert.Equal("Changed item", Convert.ToString(Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
             }
         }
 

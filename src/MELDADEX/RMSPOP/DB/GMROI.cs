@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using MELDADEX.RMSPOP.Common;
 
 namespace MELDADEX.RMSPOP.DB
@@ -85,7 +86,9 @@ namespace MELDADEX.RMSPOP.DB
             foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "OrderHistory", "KPIData" })
             {
                 DataTable l_Table = l_Set.Tables.Add(l_Name);
-                l_Table.Columns.Add("Name", typeof(string));
+                l_Table.Columns.Add("ID", typeof(int));
+                l_Table.Columns.Add("FieldName", typeof(string));
+                l_Table.Columns.Add("FieldCaption", typeof(string));
                 l_Table.Columns.Add("Value", typeof(object));
             }
             return l_Set;
@@ -138,7 +141,7 @@ namespace MELDADEX.RMSPOP.DB
                         + "WHERE E.EntryID = @ID AND E.EntryType = 2 ORDER BY O.OrderDate DESC",
                         new SqlParameter("@ID", itemID)).Tables[0];
                     foreach (DataRow h in l_Hist.Rows)
-                        l_Set.Tables["OrderHistory"].Rows.Add(Convert.ToString(h["Number"]) + " " + Convert.ToString(h["OrderDate"]),
+                        AddField(l_Set.Tables["OrderHistory"], Convert.ToString(h["Number"]) + " " + Convert.ToString(h["OrderDate"]),
                             Convert.ToString(h["Quantity"]) + " / " + Convert.ToString(h["QtyReceived"]));
                 }
 
@@ -149,44 +152,60 @@ namespace MELDADEX.RMSPOP.DB
                 double l_Gmroi = l_AvgInventory > 0 ? Math.Round(l_Margin / l_AvgInventory, 2) : 0;
 
                 DataTable g = l_Set.Tables["OrderingGuidance"];
-                g.Rows.Add("Quantity on hand", l_OnHand);
-                g.Rows.Add("Quantity committed", l_Committed);
-                g.Rows.Add("Quantity available", l_OnHand - l_Committed);
-                g.Rows.Add("Quantity on order", l_OnOrder);
-                g.Rows.Add("Quantity on transfer", l_OnTransfer);
-                g.Rows.Add("Reorder point", Data.Dbl(l_Row, "ReorderPoint"));
-                g.Rows.Add("Restock level", Data.Dbl(l_Row, "RestockLevel"));
-                g.Rows.Add("Average weekly sales", Math.Round(l_WeeklySale, 2));
-                g.Rows.Add("Weeks of cover", l_WeeksCover);
-                g.Rows.Add("Suggested order", Math.Max(0, Data.Dbl(l_Row, "RestockLevel") - (l_OnHand - l_Committed + l_OnOrder)));
-                g.Rows.Add("Sold last 4 weeks", l_Sold[0]);
-                g.Rows.Add("Sold last 12 weeks", l_Sold[2]);
-                g.Rows.Add("Cost", l_Cost);
-                g.Rows.Add("Last received", Data.Str(l_Row, "LastReceived"));
-                g.Rows.Add("Last sold", Data.Str(l_Row, "LastSold"));
-                g.Rows.Add("GMROI", l_Gmroi);
-                g.Rows.Add("Price", l_Price);
-                g.Rows.Add("Inventory value", Math.Round(l_AvgInventory, 2));
+                AddField(g, "Quantity on hand", l_OnHand);
+                AddField(g, "Quantity committed", l_Committed);
+                AddField(g, "Quantity available", l_OnHand - l_Committed);
+                AddField(g, "Quantity on order", l_OnOrder);
+                AddField(g, "Quantity on transfer", l_OnTransfer);
+                AddField(g, "Reorder point", Data.Dbl(l_Row, "ReorderPoint"));
+                AddField(g, "Restock level", Data.Dbl(l_Row, "RestockLevel"));
+                AddField(g, "Average weekly sales", Math.Round(l_WeeklySale, 2));
+                AddField(g, "Weeks of cover", l_WeeksCover);
+                AddField(g, "Suggested order", Math.Max(0, Data.Dbl(l_Row, "RestockLevel") - (l_OnHand - l_Committed + l_OnOrder)));
+                AddField(g, "Sold last 4 weeks", l_Sold[0]);
+                AddField(g, "Sold last 12 weeks", l_Sold[2]);
+                AddField(g, "Cost", l_Cost);
+                AddField(g, "Last received", Data.Str(l_Row, "LastReceived"));
+                AddField(g, "Last sold", Data.Str(l_Row, "LastSold"));
+                AddField(g, "GMROI", l_Gmroi);
+                AddField(g, "Price", l_Price);
+                AddField(g, "Inventory value", Math.Round(l_AvgInventory, 2));
 
                 DataTable s = l_Set.Tables["SalesHistory"];
                 for (int i = 0; i < l_Weeks.Length; i++)
-                    s.Rows.Add("Units sold last " + l_Weeks[i] + " weeks", l_Sold[i]);
-                s.Rows.Add("Units on hand", l_OnHand);
-                s.Rows.Add("Units on order", l_OnOrder);
-                s.Rows.Add("Units committed", l_Committed);
-                s.Rows.Add("Units available", l_OnHand - l_Committed);
+                    AddField(s, "Units sold last " + l_Weeks[i] + " weeks", l_Sold[i]);
+                AddField(s, "Units on hand", l_OnHand);
+                AddField(s, "Units on order", l_OnOrder);
+                AddField(s, "Units committed", l_Committed);
+                AddField(s, "Units available", l_OnHand - l_Committed);
                 for (int i = 0; i < l_Weeks.Length; i++)
-                    s.Rows.Add("Sales last " + l_Weeks[i] + " weeks", Math.Round(l_Sales[i], 2));
-                s.Rows.Add("Margin last 52 weeks", Math.Round(l_Margin, 2));
-                s.Rows.Add("Margin %", l_Sales[3] > 0 ? Math.Round(100 * l_Margin / l_Sales[3], 1) : 0);
+                    AddField(s, "Sales last " + l_Weeks[i] + " weeks", Math.Round(l_Sales[i], 2));
+                AddField(s, "Margin last 52 weeks", Math.Round(l_Margin, 2));
+                AddField(s, "Margin %", l_Sales[3] > 0 ? Math.Round(100 * l_Margin / l_Sales[3], 1) : 0);
 
                 DataTable k = l_Set.Tables["KPIData"];
-                k.Rows.Add("GMROI", l_Gmroi);
-                k.Rows.Add("Gross margin", Math.Round(l_Margin, 2));
-                k.Rows.Add("Inventory at cost", Math.Round(l_AvgInventory, 2));
-                k.Rows.Add("Weeks of cover", l_WeeksCover);
+                AddField(k, "GMROI", l_Gmroi);
+                AddField(k, "Gross margin", Math.Round(l_Margin, 2));
+                AddField(k, "Inventory at cost", Math.Round(l_AvgInventory, 2));
+                AddField(k, "Weeks of cover", l_WeeksCover);
             }
             return l_Set;
+        }
+
+        /// <summary>The field names the cards look rows up by, for the captions that have one.</summary>
+        private static readonly Dictionary<string, string> FIELD_NAMES = new Dictionary<string, string>
+        {
+            { "Quantity on hand", "Quantity" }, { "Quantity committed", "Committed" }, { "Quantity available", "Available" },
+            { "Reorder point", "ReorderPoint" }, { "Restock level", "RestockLevel" }, { "Gross margin", "ProfitMargin" },
+        };
+
+        /// <summary>Adds a row (ID, field name, caption, value); the field name is the caption's letters and digits unless named above.</summary>
+        private static void AddField(DataTable table, string caption, object value)
+        {
+            string l_Name;
+            if (!FIELD_NAMES.TryGetValue(caption, out l_Name))
+                l_Name = new string(caption.Where(char.IsLetterOrDigit).ToArray());
+            table.Rows.Add(table.Rows.Count + 1, l_Name, caption, value);
         }
 
         private static bool HasTable(SqlConnection connection, string table)

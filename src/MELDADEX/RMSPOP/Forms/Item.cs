@@ -140,7 +140,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>The matrices and lots the item is a component of (ID, Item Lookup Code, Description).</summary>
         public DataSet GetMemberOf(int itemId)
         {
-            return RecordDb.SelectSet("SELECT IC.ID, IC.ItemLookupCode AS [Item Lookup Code], IC.Description FROM ItemClassComponent ICC " +
+            return RecordDb.SelectSet("SELECT IC.ID, IC.ClassType AS [Type], IC.ItemLookupCode AS [Item Lookup Code], IC.Description FROM ItemClassComponent ICC " +
                 "INNER JOIN ItemClass IC ON IC.ID = ICC.ItemClassID WHERE ICC.ItemID = @ID ORDER BY IC.ItemLookupCode", new SqlParameter("@ID", itemId));
         }
 
