@@ -873,7 +873,7 @@ namespace MELDADEX.APP.Resources
         public static string INVOICES_FORM_CAPTION { get { return ResourceManager.GetString("INVOICES_FORM_CAPTION", _resourceCulture); } }
         /// <summary>Looks up "Caption 1".</summary>
         public static string INVOICES_TAB_CAPTION1 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION1", _resourceCulture); } }
-        /// <summary>Looks up "Caption 2".</summary>
+        /// <summary>Looks up "Items".</summary>
         public static string INVOICES_TAB_CAPTION2 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION2", _resourceCulture); } }
         /// <summary>Looks up "Caption 3".</summary>
         public static string INVOICES_TAB_CAPTION3 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION3", _resourceCulture); } }
