@@ -281,6 +281,40 @@ namespace POP.Tests.DatabaseJobs
         }
 
         /// <summary>
+        /// J66, J73, J76: the inventory and supplier worksheet wizards and the advanced item update
+        /// wizard step through to Finish and open their worksheet.
+        /// </summary>
+        [Fact]
+        public void WorksheetWizardsFinishIntoTheirWorksheet()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                Action<Form> l_Finish = f =>
+                {
+                    Button l_Next = (Button)Find(f, "cmdNext");
+                    Button l_Done = (Button)Find(f, "cmdFinish");
+                    for (int i = 0; i < 6 && !l_Done.Enabled && l_Next.Enabled; i++)
+                        l_Next.PerformClick();
+                    l_Done.PerformClick();
+                };
+                driver.Then("frmInvtOpen", l_Finish);
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_INVTWKSH"]);
+                Assert.IsType<frmInvtWksh>(master.ActiveMdiChild);
+
+                driver.Then("frmVendOpen", l_Finish);
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_VENDWKSH"]);
+                Assert.IsType<frmVendWksh>(master.ActiveMdiChild);
+
+                bool l_Wizard = false;
+                driver.Then("frmUpdateItemOpen", l_Finish).Then("frmUpdateItemWizard", f => { l_Wizard = true; f.Close(); });
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["AdvItemUpdateWzd"]);
+                Assert.True(l_Wizard);
+                Assert.Empty(driver.Messages);
+            }
+        }
+
+        /// <summary>
         /// J84: Store configuration opens from the explorer bar with its option groups; an option
         /// checked and saved (the units of measure grid saved with it) is checked again when it
         /// reopens.
