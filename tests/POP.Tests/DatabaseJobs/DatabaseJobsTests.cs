@@ -245,10 +245,11 @@ namespace POP.Tests.DatabaseJobs
 
         /// <summary>
         /// J65, J67, J71, J72, J74, J77, J80-J83, J87, J91: each master-data list of the Database
-        /// group adds a record through the card its New tool opens, and lists it after Save.
+        /// group adds a record through the card its New tool opens, lists it after Save, and
+        /// deletes it again.
         /// </summary>
         [Fact]
-        public void MasterDataListsAddARecordThroughTheirCard()
+        public void MasterDataListsAddAndDeleteARecord()
         {
             string[] l_Keys = { "DB_CHARGE", "DB_VENDOR", "DB_SHIPVIA", "DB_PAYTERM", "DB_PURCHASER", "DB_BATCH", "QTYDISC",
                 "SHIPCAR", "SALESREP", "TENDER", "POLE_DISPLAY", "RECEIPT_FORMATS" };
@@ -272,7 +273,15 @@ namespace POP.Tests.DatabaseJobs
                     ClickTool(list, "RecAdd");
                     Application.DoEvents();
                     Assert.True(driver.Done, l_Key);
-                    if (grid.Rows.Count == l_Before + 1)
+                    if (grid.Rows.Count != l_Before + 1)
+                        continue;
+
+                    // Delete, confirmed, takes it off the list again.
+                    grid.ActiveRow = grid.Rows[grid.Rows.Count - 1];
+                    driver.Then("MessageBoxForm", f => ClickButton(f, "Yes"));
+                    ClickTool(list, "RecDel");
+                    Application.DoEvents();
+                    if (grid.Rows.Count == l_Before)
                         l_Added.Add(l_Key);
                 }
                 Assert.Empty(driver.Messages);
