@@ -9,6 +9,8 @@ cd "$(dirname "$0")"
 port="${POP_PORT:-14330}"
 data="${POP_DATA:-$HOME/.pop/data}"
 mkdir -p "$data"
+# Mono takes the regional settings from LANG; the C locale has no currency sign ("¤"): use US English there.
+case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 
 dotnet build POP.sln -v q -nologo -clp:ErrorsOnly
 

@@ -22,6 +22,8 @@ namespace Infragistics.Win.Misc
         public UltraButton()
         {
             AcceptsFocus = true;
+            // The face's text uses the whole button: Mono's own inset leaves a 20-pixel button no line for it.
+            Padding = new Padding(-2);
         }
 
         /// <summary>False keeps the focus where it is when clicked.</summary>

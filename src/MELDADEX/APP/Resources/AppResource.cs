@@ -1361,7 +1361,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FOLE_FORMAT_MSG { get { return ResourceManager.GetString("LBL_FOLE_FORMAT_MSG", _resourceCulture); } }
         /// <summary>Looks up "Formatted".</summary>
         public static string LBL_FORMATTED { get { return ResourceManager.GetString("LBL_FORMATTED", _resourceCulture); } }
-        /// <summary>Looks up "F U C TI Ons".</summary>
+        /// <summary>Looks up "Functions".</summary>
         public static string LBL_FUCTIONS { get { return ResourceManager.GetString("LBL_FUCTIONS", _resourceCulture); } }
         /// <summary>Looks up "Gen Selection".</summary>
         public static string LBL_GEN_SELECTION { get { return ResourceManager.GetString("LBL_GEN_SELECTION", _resourceCulture); } }
