@@ -126,6 +126,24 @@ namespace POP.Tests.OtherJobs
                 var receiptGrid = MainWindow.Find<UltraGrid>(receipts, "ultraGrid");
                 Assert.Equal(1, receiptGrid.Rows.Count);
                 Assert.Equal("RC1", Convert.ToString(receiptGrid.Rows[0].Cells["Number"].Value));
+
+                // Edit opens the posted receipt's card with its lines.
+                main.Execute("INSERT INTO POD_ReceiptEntry (ReceiptID, OrderID, OrderEntryID, LineNumber, EntryType, EntryID, Description, Comment, UOMID, Quantity, "
+                    + "QtyInvoiced, UnitCost, LineDiscRate, BIDPrice, Correction, ItemTaxID, TaxRate) VALUES ((SELECT MAX(ID) FROM POD_Receipt), "
+                    + "(SELECT MAX(ID) FROM POD_Order), 0, 1, 0, 0, 'Received pears', '', 0, 4, 0, 3, 0, 0, 0, 0, 0)");
+                string seen = null;
+                main.Then(f =>
+                {
+                    var lines = MainWindow.Find<UltraGrid>(f, "ugItem");
+                    seen = f.GetType().Name + " " + lines.Rows.Count + " " + string.Join(",", lines.Rows.Cast<UltraGridRow>()
+                        .Select(r => r.Cells["Description"].Value + "=" + Convert.ToDouble(r.Cells["ExtendedCost"].Value)));
+                    f.Close();
+                });
+                receiptGrid.ActiveRow = receiptGrid.Rows[0];
+                MainWindow.Tool(receipts, "RecEdit").PerformClick();
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal("frmReceiptCard 1 Received pears=12", seen);
+
                 main.ClickItem("HIST", "HIST_INV");
                 var list = Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
                 var grid = MainWindow.Find<UltraGrid>(list, "ultraGrid");

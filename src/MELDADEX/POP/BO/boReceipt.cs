@@ -25,43 +25,118 @@ namespace MELDADEX.POP.BO
         private borReceipt _current;
 
         /// <summary>Creates an empty receipt object.</summary>
-        public boReceipt(BusinessRule brule) : base(brule) { }
+        public boReceipt(BusinessRule brule) : base(brule)
+        {
+            // The card binds its grid to the storage once, when it is built (under a header row,
+            // which the binding of the line table needs).
+            _storage = CreateStorage();
+            _storage.Tables[TBL_RECEIPT].Rows.Add(_storage.Tables[TBL_RECEIPT].NewRow());
+            _storage.AcceptChanges();
+        }
 
         /// <summary>The loaded receipt.</summary>
         public borReceipt Current { get { return _current; } }
+
+        #region Storage
+
+        private static DataSet CreateStorage()
+        {
+            DataSet ds = new DataSet("Receipt");
+            DataTable h = ds.Tables.Add(TBL_RECEIPT);
+            Col(h, "ID", typeof(int), 0);
+            Col(h, "OrderID", typeof(int), 0);
+            Col(h, "OrderNumber", typeof(string), "");
+            Col(h, "OrderType", typeof(int), 0);
+            Col(h, "Number", typeof(string), "");
+            Col(h, "DocType", typeof(int), 0);
+            Col(h, "Status", typeof(int), 0);
+            Col(h, "SupplierID", typeof(int), 0);
+            Col(h, "SupplierCode", typeof(string), "");
+            Col(h, "SupplierName", typeof(string), "");
+            Col(h, "PurchaserID", typeof(int), 0);
+            Col(h, "PurchaserCode", typeof(string), "");
+            Col(h, "PurchaserName", typeof(string), "");
+            Col(h, "ShipViaID", typeof(int), 0);
+            Col(h, "ShipViaCode", typeof(string), "");
+            Col(h, "ShipViaName", typeof(string), "");
+            Col(h, "LocationType", typeof(int), 0);
+            Col(h, "LocationID", typeof(int), 0);
+            Col(h, "LocationCode", typeof(string), "");
+            Col(h, "CurrencyID", typeof(int), 0);
+            Col(h, "CurrencyCode", typeof(string), "");
+            Col(h, "ExchangeRate", typeof(double), 1d);
+            Col(h, "SupplierDelNo", typeof(string), "");
+            Col(h, "SupplierDelDate", typeof(DateTime), null);
+            Col(h, "Reference", typeof(string), "");
+            Col(h, "Requisitioner", typeof(string), "");
+            Col(h, "AddrTo", typeof(string), "");
+            Col(h, "ShipTo", typeof(string), "");
+            Col(h, "FOBPoint", typeof(string), "");
+            Col(h, "Freight", typeof(string), "");
+            Col(h, "PostingComment", typeof(string), "");
+            Col(h, "OrderDate", typeof(DateTime), null);
+            Col(h, "DatePosted", typeof(DateTime), null);
+            Col(h, "TotalAmount", typeof(decimal), 0m);
+            Col(h, "TotalTax", typeof(decimal), 0m);
+            Col(h, "StoreID", typeof(int), 0);
+            h.PrimaryKey = new[] { h.Columns["ID"] };
+            DataTable e = ds.Tables.Add(TBL_ENTRY);
+            e.PrimaryKey = new[] { Col(e, "ID", typeof(int), 0) };
+            Col(e, "ReceiptID", typeof(int), 0);
+            Col(e, "OrderID", typeof(int), 0);
+            Col(e, "OrderEntryID", typeof(int), 0);
+            Col(e, "OrderNumber", typeof(string), "");
+            Col(e, "LineNumber", typeof(int), 0);
+            Col(e, "EntryType", typeof(int), 0);
+            Col(e, "EntryID", typeof(int), 0);
+            Col(e, "EntryCode", typeof(string), "");
+            Col(e, "ItemType", typeof(int), 0);
+            Col(e, "Description", typeof(string), "");
+            Col(e, "Comment", typeof(string), "");
+            Col(e, "UOMID", typeof(int), 0);
+            Col(e, "UOMCode", typeof(string), "");
+            Col(e, "QtyOrdered", typeof(double), 0d);
+            Col(e, "Quantity", typeof(double), 0d);
+            Col(e, "QtyInvoiced", typeof(double), 0d);
+            Col(e, "UnitCost", typeof(decimal), 0m);
+            Col(e, "LineDiscRate", typeof(double), 0d);
+            Col(e, "ExtendedCost", typeof(decimal), 0m);
+            Col(e, "BIDPrice", typeof(bool), false);
+            Col(e, "Correction", typeof(bool), false);
+            Col(e, "ItemTaxID", typeof(int), 0);
+            Col(e, "TaxRate", typeof(double), 0d);
+            ds.Relations.Add(REL_ENTRY, h.Columns["ID"], e.Columns["ReceiptID"], false);
+            return ds;
+        }
+
+        #endregion
 
         /// <summary>
         /// Loads a receipt with its lines.
         /// </summary>
         public bool Load(int id)
         {
-            DataSet ds = new DataSet("Receipt");
+            DataSet ds = CreateStorage();
             using (SqlConnection cn = OpenConnection())
             {
-                DataSet h = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                Fill(cn, null, ds.Tables[TBL_RECEIPT],
                     "SELECT A.*, O.Number AS OrderNumber, O.DocType AS OrderType, S.Code AS SupplierCode, S.SupplierName, " +
                     "P.Code AS PurchaserCode, P.Name AS PurchaserName, V.Code AS ShipViaCode, V.Name AS ShipViaName, C.Code AS CurrencyCode " +
                     "FROM POD_Receipt A INNER JOIN POD_Order O ON O.ID = A.OrderID LEFT JOIN Supplier S ON S.ID = A.SupplierID " +
                     "LEFT JOIN POA_Purchaser P ON P.ID = A.PurchaserID LEFT JOIN POA_ShipVia V ON V.ID = A.ShipViaID " +
                     "LEFT JOIN Currency C ON C.ID = A.CurrencyID WHERE A.ID = @ID", P("@ID", id));
-                if (h.Tables[0].Rows.Count == 0)
+                if (ds.Tables[TBL_RECEIPT].Rows.Count == 0)
                     return false;
-                DataTable ht = h.Tables[0].Copy();
-                ht.TableName = TBL_RECEIPT;
-                ds.Tables.Add(ht);
-                DataSet e = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                    "SELECT E.*, I.ItemLookupCode AS EntryCode, I.ItemType, U.Code AS UOMCode, OE.Quantity AS QtyOrdered, " +
+                Fill(cn, null, ds.Tables[TBL_ENTRY],
+                    "SELECT E.*, I.ItemLookupCode AS EntryCode, I.ItemType, U.Code AS UOMCode, OE.Quantity AS QtyOrdered, O.Number AS OrderNumber, " +
                     "CAST(ROUND(E.Quantity * E.UnitCost * (1 - E.LineDiscRate / 100), 2) AS money) AS ExtendedCost " +
                     "FROM POD_ReceiptEntry E LEFT JOIN Item I ON I.ID = E.EntryID LEFT JOIN POA_UOM U ON U.ID = E.UOMID " +
-                    "LEFT JOIN POD_OrderEntry OE ON OE.ID = E.OrderEntryID WHERE E.ReceiptID = @ID ORDER BY E.LineNumber", P("@ID", id));
-                DataTable et = e.Tables[0].Copy();
-                et.TableName = TBL_ENTRY;
-                ds.Tables.Add(et);
+                    "LEFT JOIN POD_OrderEntry OE ON OE.ID = E.OrderEntryID LEFT JOIN POD_Order O ON O.ID = E.OrderID " +
+                    "WHERE E.ReceiptID = @ID ORDER BY E.LineNumber", P("@ID", id));
             }
-            ds.Relations.Add(REL_ENTRY, ds.Tables[TBL_RECEIPT].Columns["ID"], ds.Tables[TBL_ENTRY].Columns["ReceiptID"], false);
-            ds.AcceptChanges();
-            _storage = ds;
-            _current = new borReceipt(ds.Tables[TBL_RECEIPT].Rows[0], this);
+            Reset(ds);
+            _storage.AcceptChanges();
+            _current = new borReceipt(_storage.Tables[TBL_RECEIPT].Rows[0], this);
             return true;
         }
 
