@@ -433,7 +433,7 @@ namespace MELDADEX.APP.Resources
         public static string COL_Caption_BuydownQuantity { get { return ResourceManager.GetString("COL_Caption_BuydownQuantity", _resourceCulture); } }
         /// <summary>Looks up "Cost".</summary>
         public static string COL_CAPTION_COST { get { return ResourceManager.GetString("COL_CAPTION_COST", _resourceCulture); } }
-        /// <summary>Looks up "Item Is Available On We B Sit E".</summary>
+        /// <summary>Looks up "Item Is Available On Website".</summary>
         public static string COL_Caption_ItemIsAvailableOnWebsite { get { return ResourceManager.GetString("COL_Caption_ItemIsAvailableOnWebsite", _resourceCulture); } }
         /// <summary>Looks up "Item Is Not Discount Able At POS".</summary>
         public static string COL_Caption_ItemIsNotDiscountableAtPOS { get { return ResourceManager.GetString("COL_Caption_ItemIsNotDiscountableAtPOS", _resourceCulture); } }
@@ -585,7 +585,7 @@ namespace MELDADEX.APP.Resources
         public static string CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO { get { return ResourceManager.GetString("CONFIG_OPTION_UPDATE_SUPP_COST_TAXRATE_FROM_PO", _resourceCulture); } }
         /// <summary>Looks up "Confirm Item Save".</summary>
         public static string CONFIRM_ITEM_SAVE { get { return ResourceManager.GetString("CONFIRM_ITEM_SAVE", _resourceCulture); } }
-        /// <summary>Looks up "C on N E C T TO HQ".</summary>
+        /// <summary>Looks up "Connect to HQ".</summary>
         public static string CONNECT_TO_HQ { get { return ResourceManager.GetString("CONNECT_TO_HQ", _resourceCulture); } }
         /// <summary>Looks up "Constant 1".</summary>
         public static string CONSTANT1 { get { return ResourceManager.GetString("CONSTANT1", _resourceCulture); } }
@@ -599,17 +599,17 @@ namespace MELDADEX.APP.Resources
         public static string CTL_LOC_GRID1 { get { return ResourceManager.GetString("CTL_LOC_GRID1", _resourceCulture); } }
         /// <summary>Looks up "Ctl Std Flt Af".</summary>
         public static string CTL_STD_FLT_AF { get { return ResourceManager.GetString("CTL_STD_FLT_AF", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Alpha Number Az Az 09".</summary>
+        /// <summary>Looks up "Alphanumeric (A-Z, a-z, 0-9)".</summary>
         public static string CTLUSERFIELD_ALPHANUM_AZ__az_09 { get { return ResourceManager.GetString("CTLUSERFIELD_ALPHANUM_AZ__az_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Lower Case Alpha Number Az 09".</summary>
+        /// <summary>Looks up "Lowercase alphanumeric (a-z, 0-9)".</summary>
         public static string CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Lower Case Az".</summary>
+        /// <summary>Looks up "Lowercase (a-z)".</summary>
         public static string CTLUSERFIELD_LOWERCASE_az { get { return ResourceManager.GetString("CTLUSERFIELD_LOWERCASE_az", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Numbers 09".</summary>
+        /// <summary>Looks up "Numbers (0-9)".</summary>
         public static string CTLUSERFIELD_NUMBERS_09 { get { return ResourceManager.GetString("CTLUSERFIELD_NUMBERS_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Upper Case Alpha Number Az 09".</summary>
+        /// <summary>Looks up "Uppercase alphanumeric (A-Z, 0-9)".</summary>
         public static string CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09 { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_ALPHANUM_AZ_09", _resourceCulture); } }
-        /// <summary>Looks up "C T L User Field Upper Case Az".</summary>
+        /// <summary>Looks up "Uppercase (A-Z)".</summary>
         public static string CTLUSERFIELD_UPPERCASE_AZ { get { return ResourceManager.GetString("CTLUSERFIELD_UPPERCASE_AZ", _resourceCulture); } }
         /// <summary>Looks up "Customer Account Number".</summary>
         public static string CUST_ACC_NUM { get { return ResourceManager.GetString("CUST_ACC_NUM", _resourceCulture); } }
@@ -659,7 +659,7 @@ namespace MELDADEX.APP.Resources
         public static string DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("DONT_REMB_LIST_SORTS", _resourceCulture); } }
         /// <summary>Looks up "Don't Round Food Stamps".</summary>
         public static string DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
-        /// <summary>Looks up "Ean B L E Back Order".</summary>
+        /// <summary>Looks up "Enable Back Order".</summary>
         public static string EANBLE_BACK_ORDER { get { return ResourceManager.GetString("EANBLE_BACK_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Enable Force Logon Each Sale".</summary>
         public static string ENABLE_FORCE_LOGON_EACH_SALE { get { return ResourceManager.GetString("ENABLE_FORCE_LOGON_EACH_SALE", _resourceCulture); } }
@@ -775,7 +775,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_LAST_COUNTED { get { return ResourceManager.GetString("GRP_LAST_COUNTED", _resourceCulture); } }
         /// <summary>Looks up "Number Of Label Per Item".</summary>
         public static string GRP_NUM_OF_LABEL_PER_ITEM { get { return ResourceManager.GetString("GRP_NUM_OF_LABEL_PER_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Order Guid En C E".</summary>
+        /// <summary>Looks up "Order Guidance".</summary>
         public static string GRP_ORDER_GUIDENCE { get { return ResourceManager.GetString("GRP_ORDER_GUIDENCE", _resourceCulture); } }
         /// <summary>Looks up "Over Limit".</summary>
         public static string GRP_OVER_LIMIT { get { return ResourceManager.GetString("GRP_OVER_LIMIT", _resourceCulture); } }
@@ -785,7 +785,7 @@ namespace MELDADEX.APP.Resources
         public static string GRP_SALES_HISTORY { get { return ResourceManager.GetString("GRP_SALES_HISTORY", _resourceCulture); } }
         /// <summary>Looks up "Selection Opt".</summary>
         public static string GRP_SELECTION_OPT { get { return ResourceManager.GetString("GRP_SELECTION_OPT", _resourceCulture); } }
-        /// <summary>Looks up "G R P Box Options".</summary>
+        /// <summary>Looks up "Options".</summary>
         public static string GRPBOX_OPTIONS { get { return ResourceManager.GetString("GRPBOX_OPTIONS", _resourceCulture); } }
         /// <summary>Looks up "Hist Posted Rcpts".</summary>
         public static string HIST_POSTED_RCPTS { get { return ResourceManager.GetString("HIST_POSTED_RCPTS", _resourceCulture); } }
@@ -833,7 +833,7 @@ namespace MELDADEX.APP.Resources
         public static string INVOICE_LBL_INVOICESTATUS { get { return ResourceManager.GetString("INVOICE_LBL_INVOICESTATUS", _resourceCulture); } }
         /// <summary>Looks up "Item Cost".</summary>
         public static string INVOICE_LBL_ITEMCOST { get { return ResourceManager.GetString("INVOICE_LBL_ITEMCOST", _resourceCulture); } }
-        /// <summary>Looks up "Loc a Lookup Code U R".</summary>
+        /// <summary>Looks up "Local Currency".</summary>
         public static string INVOICE_LBL_LOCALCUR { get { return ResourceManager.GetString("INVOICE_LBL_LOCALCUR", _resourceCulture); } }
         /// <summary>Looks up "Posting Dt".</summary>
         public static string INVOICE_LBL_POSTINGDT { get { return ResourceManager.GetString("INVOICE_LBL_POSTINGDT", _resourceCulture); } }
@@ -841,7 +841,7 @@ namespace MELDADEX.APP.Resources
         public static string INVOICE_LBL_PURCHASER { get { return ResourceManager.GetString("INVOICE_LBL_PURCHASER", _resourceCulture); } }
         /// <summary>Looks up "Quantity Delete N I".</summary>
         public static string INVOICE_LBL_QTYDELNI { get { return ResourceManager.GetString("INVOICE_LBL_QTYDELNI", _resourceCulture); } }
-        /// <summary>Looks up "Refer An C E".</summary>
+        /// <summary>Looks up "Reference".</summary>
         public static string INVOICE_LBL_REFERANCE { get { return ResourceManager.GetString("INVOICE_LBL_REFERANCE", _resourceCulture); } }
         /// <summary>Looks up "Sales Tax".</summary>
         public static string INVOICE_LBL_SALESTAX { get { return ResourceManager.GetString("INVOICE_LBL_SALESTAX", _resourceCulture); } }
@@ -871,11 +871,11 @@ namespace MELDADEX.APP.Resources
         public static string INVOICEITEMCARD_LBL_UNITCOST { get { return ResourceManager.GetString("INVOICEITEMCARD_LBL_UNITCOST", _resourceCulture); } }
         /// <summary>Looks up "Invoices".</summary>
         public static string INVOICES_FORM_CAPTION { get { return ResourceManager.GetString("INVOICES_FORM_CAPTION", _resourceCulture); } }
-        /// <summary>Looks up "Caption 1".</summary>
+        /// <summary>Looks up "Header".</summary>
         public static string INVOICES_TAB_CAPTION1 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION1", _resourceCulture); } }
         /// <summary>Looks up "Items".</summary>
         public static string INVOICES_TAB_CAPTION2 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION2", _resourceCulture); } }
-        /// <summary>Looks up "Caption 3".</summary>
+        /// <summary>Looks up "Charges".</summary>
         public static string INVOICES_TAB_CAPTION3 { get { return ResourceManager.GetString("INVOICES_TAB_CAPTION3", _resourceCulture); } }
         /// <summary>Looks up "Item Bar Code".</summary>
         public static string ITEM_BARCODE_CAPTION { get { return ResourceManager.GetString("ITEM_BARCODE_CAPTION", _resourceCulture); } }
@@ -949,15 +949,15 @@ namespace MELDADEX.APP.Resources
         public static string ITEMCARD_LBL_PARENTITEM { get { return ResourceManager.GetString("ITEMCARD_LBL_PARENTITEM", _resourceCulture); } }
         /// <summary>Looks up "Purchase UOM".</summary>
         public static string ITEMCARD_LBL_PURCHASEUOM { get { return ResourceManager.GetString("ITEMCARD_LBL_PURCHASEUOM", _resourceCulture); } }
-        /// <summary>Looks up "Tare W T".</summary>
+        /// <summary>Looks up "Tare Weight".</summary>
         public static string ITEMCARD_LBL_TAREWT { get { return ResourceManager.GetString("ITEMCARD_LBL_TAREWT", _resourceCulture); } }
         /// <summary>Looks up "Unit of M".</summary>
         public static string ITEMCARD_LBL_UNITOFM { get { return ResourceManager.GetString("ITEMCARD_LBL_UNITOFM", _resourceCulture); } }
-        /// <summary>Looks up "U N M Quantity 1".</summary>
+        /// <summary>Looks up "UOM Quantity 1".</summary>
         public static string ITEMCARD_LBL_UNMQTY1 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY1", _resourceCulture); } }
-        /// <summary>Looks up "U N M Quantity 2".</summary>
+        /// <summary>Looks up "UOM Quantity 2".</summary>
         public static string ITEMCARD_LBL_UNMQTY2 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY2", _resourceCulture); } }
-        /// <summary>Looks up "U N M Quantity 3".</summary>
+        /// <summary>Looks up "UOM Quantity 3".</summary>
         public static string ITEMCARD_LBL_UNMQTY3 { get { return ResourceManager.GetString("ITEMCARD_LBL_UNMQTY3", _resourceCulture); } }
         /// <summary>Looks up "Caption".</summary>
         public static string ITEMCARD_TAB_CAPTION { get { return ResourceManager.GetString("ITEMCARD_TAB_CAPTION", _resourceCulture); } }
@@ -1027,9 +1027,9 @@ namespace MELDADEX.APP.Resources
         public static string ITEMPRICING_LBL_SALEPRICE { get { return ResourceManager.GetString("ITEMPRICING_LBL_SALEPRICE", _resourceCulture); } }
         /// <summary>Looks up "Upper Bound".</summary>
         public static string ITEMPRICING_LBL_UPPERBOUND { get { return ResourceManager.GetString("ITEMPRICING_LBL_UPPERBOUND", _resourceCulture); } }
-        /// <summary>Looks up "Buy D N Price".</summary>
+        /// <summary>Looks up "Buy-down Price".</summary>
         public static string ITEMPRICING_OPT_BUYDNPRICE { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNPRICE", _resourceCulture); } }
-        /// <summary>Looks up "Buy D N Qu N".</summary>
+        /// <summary>Looks up "Buy-down Quantity".</summary>
         public static string ITEMPRICING_OPT_BUYDNQUN { get { return ResourceManager.GetString("ITEMPRICING_OPT_BUYDNQUN", _resourceCulture); } }
         /// <summary>Looks up "Period".</summary>
         public static string ITEMPRICING_OPT_PERIOD { get { return ResourceManager.GetString("ITEMPRICING_OPT_PERIOD", _resourceCulture); } }
@@ -1239,7 +1239,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_DAY { get { return ResourceManager.GetString("LBL_DAY", _resourceCulture); } }
         /// <summary>Looks up "Days".</summary>
         public static string LBL_DAYS { get { return ResourceManager.GetString("LBL_DAYS", _resourceCulture); } }
-        /// <summary>Looks up "Debit a C C Out N".</summary>
+        /// <summary>Looks up "Debit Account".</summary>
         public static string LBL_DEBIT_ACCOUTN { get { return ResourceManager.GetString("LBL_DEBIT_ACCOUTN", _resourceCulture); } }
         /// <summary>Looks up "Default Tender".</summary>
         public static string LBL_DEFAULT_TENDER { get { return ResourceManager.GetString("LBL_DEFAULT_TENDER", _resourceCulture); } }
@@ -1351,7 +1351,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FILTER { get { return ResourceManager.GetString("LBL_FILTER", _resourceCulture); } }
         /// <summary>Looks up "Filter Specific a TI on".</summary>
         public static string LBL_FILTER_SPECIFICATION { get { return ResourceManager.GetString("LBL_FILTER_SPECIFICATION", _resourceCulture); } }
-        /// <summary>Looks up "F in An C E Charge a Nn U Al Int Rate".</summary>
+        /// <summary>Looks up "Finance Charge Annual Interest Rate".</summary>
         public static string LBL_FINANCECHARGE_ANNUALINTRATE { get { return ResourceManager.GetString("LBL_FINANCECHARGE_ANNUALINTRATE", _resourceCulture); } }
         /// <summary>Looks up "Fixed Amount".</summary>
         public static string LBL_FIXED_AMT { get { return ResourceManager.GetString("LBL_FIXED_AMT", _resourceCulture); } }
@@ -1419,7 +1419,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_INVOICE_CHARGE_CARD { get { return ResourceManager.GetString("LBL_INVOICE_CHARGE_CARD", _resourceCulture); } }
         /// <summary>Looks up "Invoice Filter".</summary>
         public static string LBL_INVOICE_FILTER { get { return ResourceManager.GetString("LBL_INVOICE_FILTER", _resourceCulture); } }
-        /// <summary>Looks up "Invoice GL a C C U N Ts".</summary>
+        /// <summary>Looks up "Invoice GL Accounts".</summary>
         public static string LBL_INVOICE_GLACCUNTS { get { return ResourceManager.GetString("LBL_INVOICE_GLACCUNTS", _resourceCulture); } }
         /// <summary>Looks up "Invoice Lines".</summary>
         public static string LBL_INVOICE_LINES { get { return ResourceManager.GetString("LBL_INVOICE_LINES", _resourceCulture); } }
@@ -1459,7 +1459,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_MIX_MATCH_DISCOUNT_SCHEME", _resourceCulture); } }
         /// <summary>Looks up "Item Not Discount Scheme".</summary>
         public static string LBL_ITEM_NOT_DISCOUNT_SCHEME { get { return ResourceManager.GetString("LBL_ITEM_NOT_DISCOUNT_SCHEME", _resourceCulture); } }
-        /// <summary>Looks up "Item On We B Sit E".</summary>
+        /// <summary>Looks up "Item On Website".</summary>
         public static string LBL_ITEM_ON_WEBSITE { get { return ResourceManager.GetString("LBL_ITEM_ON_WEBSITE", _resourceCulture); } }
         /// <summary>Looks up "Item on Hand".</summary>
         public static string LBL_ITEM_ONHAND { get { return ResourceManager.GetString("LBL_ITEM_ONHAND", _resourceCulture); } }
@@ -1561,7 +1561,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_MELDADEX_Uom { get { return ResourceManager.GetString("LBL_MELDADEX_Uom", _resourceCulture); } }
         /// <summary>Looks up "Meldadex XML".</summary>
         public static string LBL_MELDADEX_XML { get { return ResourceManager.GetString("LBL_MELDADEX_XML", _resourceCulture); } }
-        /// <summary>Looks up "Memo R is E".</summary>
+        /// <summary>Looks up "Memorise".</summary>
         public static string LBL_MEMORISE { get { return ResourceManager.GetString("LBL_MEMORISE", _resourceCulture); } }
         /// <summary>Looks up "Method".</summary>
         public static string LBL_METHOD { get { return ResourceManager.GetString("LBL_METHOD", _resourceCulture); } }
@@ -1799,7 +1799,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SCHEDULE { get { return ResourceManager.GetString("LBL_SCHEDULE", _resourceCulture); } }
         /// <summary>Looks up "Scope".</summary>
         public static string LBL_SCOPE { get { return ResourceManager.GetString("LBL_SCOPE", _resourceCulture); } }
-        /// <summary>Looks up "Select C O Up on Format".</summary>
+        /// <summary>Looks up "Select Coupon Format".</summary>
         public static string LBL_SELECT_COUPON_FORMAT { get { return ResourceManager.GetString("LBL_SELECT_COUPON_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Select Dim And Attribute".</summary>
         public static string LBL_SELECT_DIM_AND_ATTR { get { return ResourceManager.GetString("LBL_SELECT_DIM_AND_ATTR", _resourceCulture); } }
@@ -1819,7 +1819,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA { get { return ResourceManager.GetString("LBL_SELECT_TEXT_FILE_TO_EXPORT_DATA", _resourceCulture); } }
         /// <summary>Looks up "Select The Local Tax".</summary>
         public static string LBL_Select_The_Local_Tax { get { return ResourceManager.GetString("LBL_Select_The_Local_Tax", _resourceCulture); } }
-        /// <summary>Looks up "Select E R".</summary>
+        /// <summary>Looks up "Selector".</summary>
         public static string LBL_SELECTER { get { return ResourceManager.GetString("LBL_SELECTER", _resourceCulture); } }
         /// <summary>Looks up "Selection List".</summary>
         public static string LBL_SELECTION_LIST { get { return ResourceManager.GetString("LBL_SELECTION_LIST", _resourceCulture); } }
@@ -1827,7 +1827,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_SERIAL_ITEM { get { return ResourceManager.GetString("LBL_SERIAL_ITEM", _resourceCulture); } }
         /// <summary>Looks up "Serial Number".</summary>
         public static string LBL_SERIAL_NUMBER { get { return ResourceManager.GetString("LBL_SERIAL_NUMBER", _resourceCulture); } }
-        /// <summary>Looks up "S E R I L is E D Item Detail".</summary>
+        /// <summary>Looks up "Serialised Item Detail".</summary>
         public static string LBL_SERILISED_ITEM_DETAIL { get { return ResourceManager.GetString("LBL_SERILISED_ITEM_DETAIL", _resourceCulture); } }
         /// <summary>Looks up "Set".</summary>
         public static string LBL_SET { get { return ResourceManager.GetString("LBL_SET", _resourceCulture); } }
@@ -1999,7 +1999,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_WEEK { get { return ResourceManager.GetString("LBL_WEEK", _resourceCulture); } }
         /// <summary>Looks up "Weight".</summary>
         public static string LBL_WEIGHT { get { return ResourceManager.GetString("LBL_WEIGHT", _resourceCulture); } }
-        /// <summary>Looks up "Weight E D Avg".</summary>
+        /// <summary>Looks up "Weighted Average".</summary>
         public static string LBL_WEIGHTED_AVG { get { return ResourceManager.GetString("LBL_WEIGHTED_AVG", _resourceCulture); } }
         /// <summary>Looks up "Welcome Page".</summary>
         public static string LBL_WELCOME_PAGE { get { return ResourceManager.GetString("LBL_WELCOME_PAGE", _resourceCulture); } }
@@ -2041,7 +2041,7 @@ namespace MELDADEX.APP.Resources
         public static string LOTMATRIX_PREV_PRICE_U_BOUND { get { return ResourceManager.GetString("LOTMATRIX_PREV_PRICE_U_BOUND", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Prev Reorder Point".</summary>
         public static string LOTMATRIX_PREV_REORDERPOINT { get { return ResourceManager.GetString("LOTMATRIX_PREV_REORDERPOINT", _resourceCulture); } }
-        /// <summary>Looks up "Lot Matrix Prev Re Stock L E V".</summary>
+        /// <summary>Looks up "Restock Level".</summary>
         public static string LOTMATRIX_PREV_RESTOCKLEV { get { return ResourceManager.GetString("LOTMATRIX_PREV_RESTOCKLEV", _resourceCulture); } }
         /// <summary>Looks up "Lot Matrix Prev Sale End Date".</summary>
         public static string LOTMATRIX_PREV_SALE_END_DATE { get { return ResourceManager.GetString("LOTMATRIX_PREV_SALE_END_DATE", _resourceCulture); } }
@@ -2201,7 +2201,7 @@ namespace MELDADEX.APP.Resources
         public static string MSG_COPY_SYSTEM_ADMIN_ROLE { get { return ResourceManager.GetString("MSG_COPY_SYSTEM_ADMIN_ROLE", _resourceCulture); } }
         /// <summary>Looks up "Delete st orders.".</summary>
         public static string MSG_DELETE_ST_ORDERS { get { return ResourceManager.GetString("MSG_DELETE_ST_ORDERS", _resourceCulture); } }
-        /// <summary>Looks up "Discount quantity g re te r than zero.".</summary>
+        /// <summary>Looks up "The discount quantity must be greater than zero.".</summary>
         public static string MSG_DISCOUNT_QTYGRETERTHANZERO { get { return ResourceManager.GetString("MSG_DISCOUNT_QTYGRETERTHANZERO", _resourceCulture); } }
         /// <summary>Looks up "Duplicate not zero quantity not allow.".</summary>
         public static string MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW { get { return ResourceManager.GetString("MSG_DUPLICATENOTZEROQUANTITY_NOTALLOW", _resourceCulture); } }
@@ -2265,9 +2265,9 @@ namespace MELDADEX.APP.Resources
         public static string MSG_PO_SAVE_CHANGES { get { return ResourceManager.GetString("MSG_PO_SAVE_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Pole blank message.".</summary>
         public static string MSG_POLE_BLANKMESSAGE { get { return ResourceManager.GetString("MSG_POLE_BLANKMESSAGE", _resourceCulture); } }
-        /// <summary>Looks up "Post credit note.".</summary>
+        /// <summary>Looks up "Post the credit note".</summary>
         public static string MSG_POST_CREDIT_NOTE { get { return ResourceManager.GetString("MSG_POST_CREDIT_NOTE", _resourceCulture); } }
-        /// <summary>Looks up "Post invoice.".</summary>
+        /// <summary>Looks up "Post the invoice".</summary>
         public static string MSG_POST_INVOICE { get { return ResourceManager.GetString("MSG_POST_INVOICE", _resourceCulture); } }
         /// <summary>Looks up "Preview report.".</summary>
         public static string MSG_PREVIEW_REPORT { get { return ResourceManager.GetString("MSG_PREVIEW_REPORT", _resourceCulture); } }
@@ -2337,7 +2337,7 @@ namespace MELDADEX.APP.Resources
         public static string MULTIITEMLIST_LBL_AVAL { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_AVAL", _resourceCulture); } }
         /// <summary>Looks up "Price".</summary>
         public static string MULTIITEMLIST_LBL_PRICE { get { return ResourceManager.GetString("MULTIITEMLIST_LBL_PRICE", _resourceCulture); } }
-        /// <summary>Looks up "Net Display Ch a Nn E L POS".</summary>
+        /// <summary>Looks up "Net Display Channel POS".</summary>
         public static string NETDISPLAYCHANNEL_POS { get { return ResourceManager.GetString("NETDISPLAYCHANNEL_POS", _resourceCulture); } }
         /// <summary>Looks up "New Customer Default".</summary>
         public static string NEW_CUST_DEFAULT { get { return ResourceManager.GetString("NEW_CUST_DEFAULT", _resourceCulture); } }
@@ -2395,7 +2395,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_ISSUE_RECEIVED_DATE { get { return ResourceManager.GetString("OPT_ISSUE_RECEIVED_DATE", _resourceCulture); } }
         /// <summary>Looks up "Item Comm For Schedule".</summary>
         public static string OPT_ITEM_COMM_FOR_SCHEDULE { get { return ResourceManager.GetString("OPT_ITEM_COMM_FOR_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Item Coom Sc H D U L E Before".</summary>
+        /// <summary>Looks up "Item Commission Schedule Before".</summary>
         public static string OPT_ITEM_COOM_SCHDULE_BEFORE { get { return ResourceManager.GetString("OPT_ITEM_COOM_SCHDULE_BEFORE", _resourceCulture); } }
         /// <summary>Looks up "Items Belong Department Category".</summary>
         public static string OPT_ITEMS_BELONG_DEPT_CAT { get { return ResourceManager.GetString("OPT_ITEMS_BELONG_DEPT_CAT", _resourceCulture); } }
@@ -2409,7 +2409,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_PRINT_LABEL_ITEMS_SUPP { get { return ResourceManager.GetString("OPT_PRINT_LABEL_ITEMS_SUPP", _resourceCulture); } }
         /// <summary>Looks up "Print Preview".</summary>
         public static string OPT_PRINT_PREVIEW { get { return ResourceManager.GetString("OPT_PRINT_PREVIEW", _resourceCulture); } }
-        /// <summary>Looks up "P R I or It I Z E In Order".</summary>
+        /// <summary>Looks up "Prioritize In Order".</summary>
         public static string OPT_PRIORITIZE_IN_ORDER { get { return ResourceManager.GetString("OPT_PRIORITIZE_IN_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Quantity Order".</summary>
         public static string OPT_QTY_ORDER { get { return ResourceManager.GetString("OPT_QTY_ORDER", _resourceCulture); } }
@@ -2417,7 +2417,7 @@ namespace MELDADEX.APP.Resources
         public static string OPT_RECV_RECENT { get { return ResourceManager.GetString("OPT_RECV_RECENT", _resourceCulture); } }
         /// <summary>Looks up "Sale Effect Account TO Schedule".</summary>
         public static string OPT_SALE_EFFECT_ACC_TO_SCHEDULE { get { return ResourceManager.GetString("OPT_SALE_EFFECT_ACC_TO_SCHEDULE", _resourceCulture); } }
-        /// <summary>Looks up "Sale Effect For S E Pc If I C Period".</summary>
+        /// <summary>Looks up "Sale Effective For a Specific Period".</summary>
         public static string OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD { get { return ResourceManager.GetString("OPT_SALE_EFFECT_FOR_SEPCIFIC_PERIOD", _resourceCulture); } }
         /// <summary>Looks up "Set Discounts Amount Item".</summary>
         public static string OPT_SET_DIS_AMT_ITEM { get { return ResourceManager.GetString("OPT_SET_DIS_AMT_ITEM", _resourceCulture); } }
@@ -2481,7 +2481,7 @@ namespace MELDADEX.APP.Resources
         public static string ORDERCARD_LBL_QTYRTD { get { return ResourceManager.GetString("ORDERCARD_LBL_QTYRTD", _resourceCulture); } }
         /// <summary>Looks up "Re Calculate".</summary>
         public static string ORDERCARD_LBL_RECALCULATE { get { return ResourceManager.GetString("ORDERCARD_LBL_RECALCULATE", _resourceCulture); } }
-        /// <summary>Looks up "Requisition E R".</summary>
+        /// <summary>Looks up "Requisitioner".</summary>
         public static string ORDERCARD_LBL_REQUISITIONER { get { return ResourceManager.GetString("ORDERCARD_LBL_REQUISITIONER", _resourceCulture); } }
         /// <summary>Looks up "Ship to".</summary>
         public static string ORDERCARD_LBL_SHIPTO { get { return ResourceManager.GetString("ORDERCARD_LBL_SHIPTO", _resourceCulture); } }
@@ -2535,7 +2535,7 @@ namespace MELDADEX.APP.Resources
         public static string Print_TO { get { return ResourceManager.GetString("Print_TO", _resourceCulture); } }
         /// <summary>Looks up "Admin Rights".</summary>
         public static string PRIVILEGES_ADMINRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_ADMINRIGHTS", _resourceCulture); } }
-        /// <summary>Looks up "Allow D to Generate X Reports".</summary>
+        /// <summary>Looks up "Allowed to Generate X Reports".</summary>
         public static string PRIVILEGES_ALLOWDTOGENERATEXREPORTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWDTOGENERATEXREPORTS", _resourceCulture); } }
         /// <summary>Looks up "Allowed to Access Pricing".</summary>
         public static string PRIVILEGES_ALLOWEDTOACCESSPRICING { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOACCESSPRICING", _resourceCulture); } }
@@ -2565,7 +2565,7 @@ namespace MELDADEX.APP.Resources
         public static string PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOPUTTRANSONHOLD", _resourceCulture); } }
         /// <summary>Looks up "Allowed to Re View Printed Journals".</summary>
         public static string PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOREVIEWPRINTEDJOURNALS", _resourceCulture); } }
-        /// <summary>Looks up "Allowed Tos E L L to Employees With Discounts".</summary>
+        /// <summary>Looks up "Allowed to Sell to Employees With Discounts".</summary>
         public static string PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOSELLTOEMPSWITHDIS", _resourceCulture); } }
         /// <summary>Looks up "Allowed to View and Edit All Customers".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWANDEDITALLCUSTS", _resourceCulture); } }
@@ -2573,7 +2573,7 @@ namespace MELDADEX.APP.Resources
         public static string PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWCOSTINFOR", _resourceCulture); } }
         /// <summary>Looks up "Allowed to View Others Time Clock Entries".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWOTHERSTIMECLOCKENTRIES", _resourceCulture); } }
-        /// <summary>Looks up "Allowed to View Sales G R a P Hs".</summary>
+        /// <summary>Looks up "Allowed to View Sales Graphs".</summary>
         public static string PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS { get { return ResourceManager.GetString("PRIVILEGES_ALLOWEDTOVIEWSALESGRAPHS", _resourceCulture); } }
         /// <summary>Looks up "Manager Rights".</summary>
         public static string PRIVILEGES_MANAGERRIGHTS { get { return ResourceManager.GetString("PRIVILEGES_MANAGERRIGHTS", _resourceCulture); } }
@@ -2589,7 +2589,7 @@ namespace MELDADEX.APP.Resources
         public static string PROMPT_SALES_REPRES { get { return ResourceManager.GetString("PROMPT_SALES_REPRES", _resourceCulture); } }
         /// <summary>Looks up "Purchaser Card".</summary>
         public static string PURCHASER_CARD { get { return ResourceManager.GetString("PURCHASER_CARD", _resourceCulture); } }
-        /// <summary>Looks up "Di So C U N T".</summary>
+        /// <summary>Looks up "Discount".</summary>
         public static string QUANTITYDIS_CHK_DISOCUNT { get { return ResourceManager.GetString("QUANTITYDIS_CHK_DISOCUNT", _resourceCulture); } }
         /// <summary>Looks up "Quantity Discounts".</summary>
         public static string QUANTITYDIS_FORM_CAPTION { get { return ResourceManager.GetString("QUANTITYDIS_FORM_CAPTION", _resourceCulture); } }
@@ -2657,7 +2657,7 @@ namespace MELDADEX.APP.Resources
         public static string REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("REASON_CODE_MANUAL_INV", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
         public static string REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
-        /// <summary>Looks up "Reason Code Required Di So C U N T".</summary>
+        /// <summary>Looks up "Reason Code Required for Discount".</summary>
         public static string REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Drops".</summary>
         public static string REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("REASON_CODE_REQ_DROPS", _resourceCulture); } }
@@ -2713,13 +2713,13 @@ namespace MELDADEX.APP.Resources
         public static string RIB_GROUP_GENERATE_REPORT { get { return ResourceManager.GetString("RIB_GROUP_GENERATE_REPORT", _resourceCulture); } }
         /// <summary>Looks up "Recent Activities".</summary>
         public static string RIB_GROUP_RECENT_ACTIVITIES { get { return ResourceManager.GetString("RIB_GROUP_RECENT_ACTIVITIES", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Mana U L Invt".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Manual Inventory".</summary>
         public static string RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code No. Sale".</summary>
+        /// <summary>Looks up "Prompt Reason Code for No Sale".</summary>
         public static string RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Returns".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Returns".</summary>
         public static string RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Tax Changes".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Tax Changes".</summary>
         public static string RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Number".</summary>
         public static string SALESREP_COLUMN_NUMBER { get { return ResourceManager.GetString("SALESREP_COLUMN_NUMBER", _resourceCulture); } }
@@ -2753,7 +2753,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_AUTO_SHIPPING { get { return ResourceManager.GetString("SC_CHK_AUTO_SHIPPING", _resourceCulture); } }
         /// <summary>Looks up "Calc Cost Kits".</summary>
         public static string SC_CHK_CALC_COST_KITS { get { return ResourceManager.GetString("SC_CHK_CALC_COST_KITS", _resourceCulture); } }
-        /// <summary>Looks up "C on N E C T TO HQ".</summary>
+        /// <summary>Looks up "Connect to HQ".</summary>
         public static string SC_CHK_CONNECT_TO_HQ { get { return ResourceManager.GetString("SC_CHK_CONNECT_TO_HQ", _resourceCulture); } }
         /// <summary>Looks up "Display Out Of Stock".</summary>
         public static string SC_CHK_DISPLAY_OUT_OF_STOCK { get { return ResourceManager.GetString("SC_CHK_DISPLAY_OUT_OF_STOCK", _resourceCulture); } }
@@ -2765,7 +2765,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_DONT_REMB_LIST_SORTS { get { return ResourceManager.GetString("SC_CHK_DONT_REMB_LIST_SORTS", _resourceCulture); } }
         /// <summary>Looks up "Don't Round Food Stamps".</summary>
         public static string SC_CHK_DONT_ROUND_FOOD_STAMPS { get { return ResourceManager.GetString("SC_CHK_DONT_ROUND_FOOD_STAMPS", _resourceCulture); } }
-        /// <summary>Looks up "Ean B L E Back Order".</summary>
+        /// <summary>Looks up "Enable Back Order".</summary>
         public static string SC_CHK_EANBLE_BACK_ORDER { get { return ResourceManager.GetString("SC_CHK_EANBLE_BACK_ORDER", _resourceCulture); } }
         /// <summary>Looks up "Enable Global Customer".</summary>
         public static string SC_CHK_ENABLE_GLOBLE_CUST { get { return ResourceManager.GetString("SC_CHK_ENABLE_GLOBLE_CUST", _resourceCulture); } }
@@ -2801,7 +2801,7 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_REASON_CODE_MANUAL_INV { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_MANUAL_INV", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Account Adjust".</summary>
         public static string SC_CHK_REASON_CODE_REQ_ACC_ADJUST { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_ACC_ADJUST", _resourceCulture); } }
-        /// <summary>Looks up "Reason Code Required Di So C U N T".</summary>
+        /// <summary>Looks up "Reason Code Required for Discount".</summary>
         public static string SC_CHK_REASON_CODE_REQ_DISOCUNT { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DISOCUNT", _resourceCulture); } }
         /// <summary>Looks up "Reason Code Required Drops".</summary>
         public static string SC_CHK_REASON_CODE_REQ_DROPS { get { return ResourceManager.GetString("SC_CHK_REASON_CODE_REQ_DROPS", _resourceCulture); } }
@@ -2833,13 +2833,13 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST { get { return ResourceManager.GetString("SC_CHK_RESASON_CODE_REQ_PHY_INV_CNT_ADJUST", _resourceCulture); } }
         /// <summary>Looks up "Return Local Currency".</summary>
         public static string SC_CHK_RETURN_LOCAL_CURR { get { return ResourceManager.GetString("SC_CHK_RETURN_LOCAL_CURR", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Mana U L Invt".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Manual Inventory".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_MANAUL_INVT", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code No. Sale".</summary>
+        /// <summary>Looks up "Prompt Reason Code for No Sale".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_NO_SALE { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_NO_SALE", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Returns".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Returns".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_RETURNS { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_RETURNS", _resourceCulture); } }
-        /// <summary>Looks up "R PO M P T Reason Code Tax Changes".</summary>
+        /// <summary>Looks up "Prompt Reason Code for Tax Changes".</summary>
         public static string SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES { get { return ResourceManager.GetString("SC_CHK_RPOMPT_REASON_CODE_TAX_CHANGES", _resourceCulture); } }
         /// <summary>Looks up "Save Tender Info With Quotes".</summary>
         public static string SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES { get { return ResourceManager.GetString("SC_CHK_SAVE_TENDER_INFO_WITH_QUOTES", _resourceCulture); } }
@@ -2863,11 +2863,11 @@ namespace MELDADEX.APP.Resources
         public static string SC_CHK_USE_BLANK_RECPT_IN_JOURNAL { get { return ResourceManager.GetString("SC_CHK_USE_BLANK_RECPT_IN_JOURNAL", _resourceCulture); } }
         /// <summary>Looks up "Use Change Calc".</summary>
         public static string SC_CHK_USE_CHANGE_CALC { get { return ResourceManager.GetString("SC_CHK_USE_CHANGE_CALC", _resourceCulture); } }
-        /// <summary>Looks up "U TI L I Z E Random Weight Ean".</summary>
+        /// <summary>Looks up "Utilize Random Weight EAN".</summary>
         public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
-        /// <summary>Looks up "U TI L I Z E Random Weight Upc".</summary>
+        /// <summary>Looks up "Utilize Random Weight UPC".</summary>
         public static string SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("SC_CHK_UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
-        /// <summary>Looks up "S E Q Number".</summary>
+        /// <summary>Looks up "Sequence Number".</summary>
         public static string SEQNUM { get { return ResourceManager.GetString("SEQNUM", _resourceCulture); } }
         /// <summary>Looks up "Setup Reason Codes".</summary>
         public static string SETUP_REASON_CODES { get { return ResourceManager.GetString("SETUP_REASON_CODES", _resourceCulture); } }
@@ -3063,9 +3063,9 @@ namespace MELDADEX.APP.Resources
         public static string TASK5080 { get { return ResourceManager.GetString("TASK5080", _resourceCulture); } }
         /// <summary>Looks up "Task 5090".</summary>
         public static string TASK5090 { get { return ResourceManager.GetString("TASK5090", _resourceCulture); } }
-        /// <summary>Looks up "Tbl Invoice Status Option".</summary>
+        /// <summary>Looks up "0;New|1;Posted".</summary>
         public static string TBL_INVOICE_STATUS_OPTION { get { return ResourceManager.GetString("TBL_INVOICE_STATUS_OPTION", _resourceCulture); } }
-        /// <summary>Looks up "Tbl Item Item Type Option".</summary>
+        /// <summary>Looks up "0;Standard|1;Serialized|2;Matrix|3;Kit|4;Lot Matrix|5;Gasoline|6;Weighed|7;Non-inventory|8;Assembly|9;Voucher|10;Lot|11;Class|12;Combo|13;Movie|14;Open Tare|15;Preset Tare|16;Percent of Sales".</summary>
         public static string TBL_ITEM_ITEMTYPE_OPTION { get { return ResourceManager.GetString("TBL_ITEM_ITEMTYPE_OPTION", _resourceCulture); } }
         /// <summary>Looks up "Tender Column Description".</summary>
         public static string TENDER_COLUMN_DESC { get { return ResourceManager.GetString("TENDER_COLUMN_DESC", _resourceCulture); } }
@@ -3077,7 +3077,7 @@ namespace MELDADEX.APP.Resources
         public static string TIMECLOCK_LBL_DATE { get { return ResourceManager.GetString("TIMECLOCK_LBL_DATE", _resourceCulture); } }
         /// <summary>Looks up "Save 1".</summary>
         public static string TOOL_BTN_SAVE1 { get { return ResourceManager.GetString("TOOL_BTN_SAVE1", _resourceCulture); } }
-        /// <summary>Looks up "Tool Di So C U N T And Items".</summary>
+        /// <summary>Looks up "Discount and Items".</summary>
         public static string TOOL_DISOCUNT_AND_ITEMS { get { return ResourceManager.GetString("TOOL_DISOCUNT_AND_ITEMS", _resourceCulture); } }
         /// <summary>Looks up "Tool Exit".</summary>
         public static string TOOL_EXIT { get { return ResourceManager.GetString("TOOL_EXIT", _resourceCulture); } }
@@ -3129,9 +3129,9 @@ namespace MELDADEX.APP.Resources
         public static string USER_FIELD_LISTVAL { get { return ResourceManager.GetString("USER_FIELD_LISTVAL", _resourceCulture); } }
         /// <summary>Looks up "User Field Maxlength".</summary>
         public static string USER_FIELD_MAXLENGTH { get { return ResourceManager.GetString("USER_FIELD_MAXLENGTH", _resourceCulture); } }
-        /// <summary>Looks up "U TI L I Z E Random Weight Ean".</summary>
+        /// <summary>Looks up "Utilize Random Weight EAN".</summary>
         public static string UTILIZE_RANDOM_WEIGHT_EAN { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_EAN", _resourceCulture); } }
-        /// <summary>Looks up "U TI L I Z E Random Weight Upc".</summary>
+        /// <summary>Looks up "Utilize Random Weight UPC".</summary>
         public static string UTILIZE_RANDOM_WEIGHT_UPC { get { return ResourceManager.GetString("UTILIZE_RANDOM_WEIGHT_UPC", _resourceCulture); } }
         /// <summary>Looks up "Account Number Cannot Blank".</summary>
         public static string VAL_ACC_NUM_CANNOT_BLANK { get { return ResourceManager.GetString("VAL_ACC_NUM_CANNOT_BLANK", _resourceCulture); } }
@@ -3145,7 +3145,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_CANNOTPOINTTOITSELFPARENT { get { return ResourceManager.GetString("VAL_CANNOTPOINTTOITSELFPARENT", _resourceCulture); } }
         /// <summary>Looks up "Circular Relation".</summary>
         public static string VAL_CIRCULARRELATION { get { return ResourceManager.GetString("VAL_CIRCULARRELATION", _resourceCulture); } }
-        /// <summary>Looks up "Code B L An C K".</summary>
+        /// <summary>Looks up "The code cannot be blank.".</summary>
         public static string VAL_CODEBLANCK { get { return ResourceManager.GetString("VAL_CODEBLANCK", _resourceCulture); } }
         /// <summary>Looks up "Confirm Delete".</summary>
         public static string VAL_CONFIRMDELETE { get { return ResourceManager.GetString("VAL_CONFIRMDELETE", _resourceCulture); } }
@@ -3187,7 +3187,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_ITEMONEDIMENSION { get { return ResourceManager.GetString("VAL_ITEMONEDIMENSION", _resourceCulture); } }
         /// <summary>Looks up "Kit Not Allowed".</summary>
         public static string VAL_KITNOTALLOWED { get { return ResourceManager.GetString("VAL_KITNOTALLOWED", _resourceCulture); } }
-        /// <summary>Looks up "Kits to Be B R Ok En Out".</summary>
+        /// <summary>Looks up "Kits to Be Broken Out".</summary>
         public static string VAL_KITSTOBEBROKENOUT { get { return ResourceManager.GetString("VAL_KITSTOBEBROKENOUT", _resourceCulture); } }
         /// <summary>Looks up "Kits to Be Build".</summary>
         public static string VAL_KITSTOBEBUILD { get { return ResourceManager.GetString("VAL_KITSTOBEBUILD", _resourceCulture); } }
@@ -3223,7 +3223,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_SELECT_LABEL_FORMAT { get { return ResourceManager.GetString("VAL_SELECT_LABEL_FORMAT", _resourceCulture); } }
         /// <summary>Looks up "Select Supplier".</summary>
         public static string VAL_SELECT_SUPPLIER { get { return ResourceManager.GetString("VAL_SELECT_SUPPLIER", _resourceCulture); } }
-        /// <summary>Looks up "Sn V O C Not Allowed".</summary>
+        /// <summary>Looks up "Serialized items and savings vouchers are not allowed as components.".</summary>
         public static string VAL_SNVOCNOTALLOWED { get { return ResourceManager.GetString("VAL_SNVOCNOTALLOWED", _resourceCulture); } }
         /// <summary>Looks up "Supplier is Already Listed".</summary>
         public static string VAL_SUPPLIERISALREADYLISTED { get { return ResourceManager.GetString("VAL_SUPPLIERISALREADYLISTED", _resourceCulture); } }
