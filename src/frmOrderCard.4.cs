@@ -267,11 +267,11 @@ namespace MELDADEX.POP
 
         private void UpdateFieldLocation()
         {
-            this.txtLocation.Visible    = (CBOE.LocationType != OrderLocationType.LocationNone);
+            this.txtLocation.Visible    = (CBOE.LocationType != POAndTransferOrderLocationType.None);
             // The ship-to address button exists only for purchase orders, not credit memos, and
             // only once a location type is chosen.
-            this.cmdShipToAddress.Visible = _docType == PurchaseOrderType.Order && (CBOE.LocationType != OrderLocationType.LocationNone);
-            this.lblShipToAddress.Visible = _docType == PurchaseOrderType.Order && (CBOE.LocationType != OrderLocationType.LocationNone);
+            this.cmdShipToAddress.Visible = _docType == PurchaseOrderType.Order && (CBOE.LocationType != POAndTransferOrderLocationType.None);
+            this.lblShipToAddress.Visible = _docType == PurchaseOrderType.Order && (CBOE.LocationType != POAndTransferOrderLocationType.None);
         }
 
         private void UpdateFieldInvDiscount()

@@ -576,7 +576,7 @@ namespace MELDADEX.POP
 					return;
 				// Stores can be picked only while the order is Open. The exception is caught below
 				// and shown as a validation message.
-				if (CBOE.OrderStatus != POAndTransferOrderStatus.Open)
+				if (CBOE.OrderStatus != PurchaseOrderStatus.Open)
 					throw new ValidationException(string.Format("Order Status has to be {0}.", "Open"));
 				recSupplierLookup rec = new recSupplierLookup();
 				rec.ID = intStoreId;
@@ -614,7 +614,7 @@ namespace MELDADEX.POP
 			{
 				if (e.Button.Key != "FL")
 					return;
-                if (CBOE.OrderStatus != POAndTransferOrderStatus.Open)
+                if (CBOE.OrderStatus != PurchaseOrderStatus.Open)
                     throw new ValidationException(string.Format("Order Status has to be {0}.", "Open"));
 				recSupplierLookup rec = new recSupplierLookup();
 				rec.ID = intStoreId;
