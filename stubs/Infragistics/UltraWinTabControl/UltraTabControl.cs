@@ -327,6 +327,8 @@ namespace Infragistics.Win.UltraWinTabControl
             SharedControls = new SharedControlsCollection(this);
             _tabControl = new TabControl { Dock = DockStyle.Fill };
             _tabControl.SelectedIndexChanged += TabControl_SelectedIndexChanged;
+            // A click on a tab header is a click on the tab control.
+            _tabControl.Click += (s, e) => OnClick(e);
             Controls.Add(_tabControl);
         }
 

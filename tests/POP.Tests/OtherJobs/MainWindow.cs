@@ -58,7 +58,9 @@ namespace POP.Tests.OtherJobs
         {
             Form l_Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is frmMaster) && !(f.MdiParent is frmMaster) && f.Visible && !_seen.Contains(f));
             if (l_Dialog == null) return;
-            _seen.Add(l_Dialog);
+            // A form shown again (a list keeps its card) is a new dialog once it was hidden.
+            if (_seen.Add(l_Dialog))
+                l_Dialog.VisibleChanged += (s, a) => { if (!((Form)s).Visible) _seen.Remove((Form)s); };
             if (_steps.Count == 0)
             {
                 Unexpected.Add(Describe(l_Dialog));

@@ -80,6 +80,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         private bool _initialized;
         private bool _dataReady;
         private bool _refreshing;
+        /// <summary>The values of the current row while a reload keeps it; null otherwise.</summary>
+        private object[] _keptRow;
         #endregion
 
         #region Events
@@ -290,6 +292,9 @@ namespace MELDADEX.RMSPOP.Forms.Base
         public bool RefreshData(bool keepPosition)
         {
             object l_Key = keepPosition ? CurrentKey() : null;
+            // A reload that brings back the same row unchanged does not move the list (a pending
+            // edit of the row stays); the row is compared once the rows are back.
+            _keptRow = l_Key != null ? CurrentRowView().Row.ItemArray : null;
             _refreshing = true;
             try
             {
@@ -320,11 +325,20 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     _lastStamp = DateTime.Now;
                     DatasetChanged();
                     // The tools follow the row the loaded rows put current, moved or not.
-                    if (_listMng != null)
+                    if (_listMng != null && _keptRow == null)
                         cm_PositionChanged(_listMng, EventArgs.Empty);
                 }
                 if (l_Key != null)
+                {
                     FindByKeyValue(l_Key);
+                    object[] l_Kept = _keptRow;
+                    _keptRow = null;
+                    DataRowView l_Drv = CurrentRowView();
+                    if (_listMng != null && (l_Drv == null || !Equals(l_Key, CurrentKey()) || !l_Drv.Row.ItemArray.SequenceEqual(l_Kept)))
+                        cm_PositionChanged(_listMng, EventArgs.Empty);
+                    else
+                        ApplySecurity();
+                }
                 NotifyStatus(StatusChangeReason.Refresh);
                 return true;
             }
@@ -336,6 +350,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
             finally
             {
                 _refreshing = false;
+                _keptRow = null;
             }
         }
 
@@ -552,6 +567,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         protected void cm_PositionChanged(object sender, EventArgs e)
         {
+            if (_keptRow != null) return;
             ApplySecurity();
             PositionChanged();
             NotifyStatus(StatusChangeReason.Row);

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using POP.Tests.Db;
+using POP.Tests.OtherJobs;
+using Xunit;
+
+namespace POP.Tests.FormJobs
+{
+    /// <summary>
+    /// The lists, cards and dialogs the program opens from the main window (explorer items, menu
+    /// tools, card buttons and lookups), worked as a user works them: a record changed on its card
+    /// shows changed when the list opens again, and a deleted one is gone.
+    /// </summary>
+    public class OpenedFormsTests : IClassFixture<StoreServer>, IDisposable
+    {
+        private readonly StoreServer _server;
+
+        public OpenedFormsTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        /// <summary>The store configuration's shared connection is not left open on this test's database.</summary>
+        public void Dispose()
+        {
+            MELDADEX.POP.ClsConnection.CloseConnection();
+        }
+
+        #region Helpers
+
+        private static readonly string[] s_Fields = { "txtCode", "txtName", "txtDescription", "txtNumber", "txtTitle", "txtSupplierName", "txtLine1" };
+
+        /// <summary>Fills the card's code and name fields and saves; a card the save leaves open is closed.</summary>
+        private static void Fill(Form card, string text)
+        {
+            foreach (Control l_Field in MainWindow.All(card).Where(c => s_Fields.Contains(c.Name)))
+                l_Field.Text = l_Field.Name == "txtNumber" ? "7" : text;
+            MainWindow.Tool(card, "SAVE1").PerformClick();
+            if (card.DialogResult == DialogResult.None) card.Close();
+        }
+
+        private static IEnumerable<string> Values(UltraGridRow row)
+        {
+            return row.Cells.Cast<UltraGridCell>().Select(c => Convert.ToString(c.Value));
+        }
+
+        private static UltraGridRow Row(UltraGrid grid, string text)
+        {
+            return grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => Values(r).Contains(text));
+        }
+
+        private static UltraGrid Grid(Control form)
+        {
+            return MainWindow.All(form).OfType<UltraGrid>().First();
+        }
+
+        /// <summary>Clicks a tab's header, as the user does.</summary>
+        private static void ClickTab(Infragistics.Win.UltraWinTabControl.UltraTabControl tabs, Infragistics.Win.UltraWinTabControl.UltraTab tab)
+        {
+            tabs.SelectedTab = tab;
+            TabControl l_Header = MainWindow.All(tabs).OfType<TabControl>().First();
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(l_Header, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// J65, J67, J71, J72, J74, J77, J80-J83, J87, J91: Edit on a record of each master-data
+        /// list opens its card on the record; the change saved there shows when the list opens
+        /// again, and Delete takes the record off.
+        /// </summary>
+        [Fact]
+        public void MasterDataRecordEditedOnItsCardShowsChangedWhenTheListReopens()
+        {
+            string[] l_Keys = { "DB_CHARGE", "DB_VENDOR", "DB_SHIPVIA", "DB_PAYTERM", "DB_PURCHASER", "DB_BATCH", "QTYDISC",
+                "SHIPCAR", "SALESREP", "TENDER", "POLE_DISPLAY", "RECEIPT_FORMATS" };
+            var l_Done = new List<string>();
+            using (var main = new MainWindow(_server))
+            {
+                foreach (string l_Key in l_Keys)
+                {
+                    main.ClickItem("DB", l_Key);
+                    Form list = main.Master.ActiveMdiChild;
+                    main.Then(f => Fill(f, "FJA"));
+                    MainWindow.Tool(list, "RecAdd").PerformClick();
+                    Application.DoEvents();
+                    Grid(list).ActiveRow = Row(Grid(list), "FJA");
+                    bool l_Shown = false;
+                    main.Then(f =>
+                    {
+                        l_Shown = MainWindow.All(f).Any(c => c.Text == "FJA");
+                        Fill(f, "FJB");
+                    });
+                    MainWindow.Tool(list, "RecEdit").PerformClick();
+                    Application.DoEvents();
+                    list.Close();
+
+                    main.ClickItem("DB", l_Key);
+                    list = main.Master.ActiveMdiChild;
+                    UltraGridRow l_Row = Row(Grid(list), "FJB");
+                    if (l_Shown && l_Row != null)
+                    {
+                        Grid(list).ActiveRow = l_Row;
+                        main.Then(box => box.DialogResult = DialogResult.Yes);
+                        MainWindow.Tool(list, "RecDel").PerformClick();
+                        Application.DoEvents();
+                        if (Row(Grid(list), "FJB") == null)
+                            l_Done.Add(l_Key);
+                    }
+                    list.Close();
+                    Application.DoEvents();
+                }
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+            }
+            Assert.Equal(l_Keys, l_Done);
+        }
+            /// <summary>
+        /// J10: the units of measure of the menu tool: Edit changes one on its card, Delete takes
+        /// another off, and the list shows both when it opens again.
+        /// </summary>
+        [Fact]
+        public void UnitOfMeasureEditedAndDeletedInTheMenuListStaysSoWhenItReopens()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("DELETE FROM POA_UOM");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('PAL', 'Pallet')");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('CRT', 'Crate')");
+                string l_Shown = null;
+                main.Then(f =>
+                {
+                    UltraGrid grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    grid.ActiveRow = Row(grid, "PAL");
+                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    grid.ActiveRow = Row(grid, "CRT");
+                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    f.Close();
+                }).Then(card =>
+                {
+                    l_Shown = MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text;
+                    MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text = "Euro pallet";
+                    MainWindow.Tool(card, "SAVE1").PerformClick();
+                }).Then(box => box.DialogResult = DialogResult.Yes);
+                main.ClickTool("SetupUOM");
+                string[] l_Rows = null;
+                main.Then(f =>
+                {
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "ultraGrid").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Code"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    f.Close();
+                });
+                main.ClickTool("SetupUOM");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal("Pallet", l_Shown);
+                Assert.Equal(new[] { "PAL Euro pallet" }, l_Rows);
+            }
+        }
+
+        /// <summary>
+        /// J84: the Unit of measure page of the store configuration (its tools show when the
+        /// page's tab is clicked) renames a unit (Edit), adds one (New) and deletes another
+        /// (Delete); after Save the configuration shows them so when it opens again.
+        /// </summary>
+        [Fact]
+        public void StoreConfigurationUnitsOfMeasureAreAddedEditedAndDeleted()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("DELETE FROM POA_UOM");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('PAL', 'Pallet')");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('CRT', 'Crate')");
+                Func<Form, UltraGrid> l_Grid = f => MainWindow.Find<UltraGrid>(f, "ulgUOM");
+                Action<Form> l_Page = f =>
+                {
+                    var tabs = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                    ClickTab(tabs, tabs.Tabs["UnitOfMeasure"]);
+                };
+                main.Then(f =>
+                {
+                    l_Page(f);
+                    l_Grid(f).ActiveRow = Row(l_Grid(f), "PAL");
+                    MainWindow.Tool(f, "EDIT").PerformClick();
+                    MainWindow.Tool(f, "NEW").PerformClick();
+                    l_Grid(f).ActiveRow = Row(l_Grid(f), "CRT");
+                    MainWindow.Tool(f, "DELETE").PerformClick();
+                    MainWindow.Tool(f, "SAVE1").PerformClick();
+                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                }).Then(edit =>
+                {
+                    MainWindow.Find<UltraTextEditor>(edit, "txtName").Text = "Euro pallet";
+                    MainWindow.Find<UltraButton>(edit, "cmdOK").PerformClick();
+                }).Then(add =>
+                {
+                    MainWindow.Find<UltraTextEditor>(add, "txtCode").Text = "BOX";
+                    MainWindow.Find<UltraTextEditor>(add, "txtName").Text = "Box";
+                    MainWindow.Find<UltraButton>(add, "cmdOK").PerformClick();
+                }).Then(box => box.DialogResult = DialogResult.OK);
+                main.ClickItem("DB", "STORE_CONFIG");
+                string[] l_Rows = null;
+                main.Then(f =>
+                {
+                    l_Page(f);
+                    l_Rows = l_Grid(f).Rows.Cast<UltraGridRow>().Select(r => r.Cells["Code"].Value + " " + r.Cells["Name"].Value).ToArray();
+                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                });
+                main.ClickItem("DB", "STORE_CONFIG");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(new[] { "BOX Box", "PAL Euro pallet" }, l_Rows);
+            }
+        }
+
+        /// <summary>
+        /// J11: the GL accounts editor of the menu tool: Edit puts an account into the entry
+        /// fields and Update saves the change; Delete takes another off.
+        /// </summary>
+        [Fact]
+        public void GlAccountUpdatedAndDeletedInTheListEditorStaysSoWhenItReopens()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("DELETE FROM POE_Accounting");
+                main.Execute("INSERT INTO POE_Accounting (AccountType, AccountNo, Description) VALUES (1, '5000', 'Stock')");
+                main.Execute("INSERT INTO POE_Accounting (AccountType, AccountNo, Description) VALUES (2, '6000', 'Freight')");
+                string l_Shown = null;
+                main.Then(f =>
+                {
+                    UltraGrid grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    grid.ActiveRow = Row(grid, "5000");
+                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    l_Shown = MainWindow.Find<UltraTextEditor>(f, "txtDescription").Text;
+                    MainWindow.Find<UltraTextEditor>(f, "txtDescription").Text = "Stock purchases";
+                    MainWindow.Find<UltraButton>(f, "cmdUpdate").PerformClick();
+                    grid.ActiveRow = Row(grid, "6000");
+                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    f.Close();
+                }).Then(box => box.DialogResult = DialogResult.Yes);
+                main.ClickTool("SetupGL");
+                string[] l_Rows = null;
+                main.Then(f =>
+                {
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "ultraGrid").Rows.Cast<UltraGridRow>().Select(r => r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    f.Close();
+                });
+                main.ClickTool("SetupGL");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal("Stock", l_Shown);
+                Assert.Equal(new[] { "5000 Stock purchases" }, l_Rows);
+            }
+        }
+    }
+}
