@@ -10,6 +10,7 @@ namespace MELDADEX.POP
         /// </summary>
         private void BuildOptionNodes()
         {
+            PlaceOptionsPage();
             string[] l_Groups = { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" };
             string[] l_Prefixes = { "Customer", "General", "Item", "POS", "PURCH", "ReasonCode", "SerialNumber" };
             int[] l_Counts = { 10, 7, 11, 18, 2, 15, 5 };
@@ -20,6 +21,31 @@ namespace MELDADEX.POP
                 for (int j = 1; j <= l_Counts[i]; j++)
                     l_Group.Nodes.Add(l_Prefixes[i] + j, l_Prefixes[i] + j);
             }
+        }
+
+        /// <summary>
+        /// Puts the options tree, with the explanation of the chosen option below it, on the
+        /// "Store rules" tab page: the designer parts create the page's panel, tree and label and
+        /// handle the tree's events, but place and wire none of them.
+        /// </summary>
+        private void PlaceOptionsPage()
+        {
+            pnlOptions.Name = "pnlOptions";
+            lblExplanation.Name = "lblExplanation";
+            ultraTreeOptions.Name = "ultraTreeOptions";
+            lblExplanation.Dock = System.Windows.Forms.DockStyle.Bottom;
+            lblExplanation.Height = 48;
+            ultraTreeOptions.Dock = System.Windows.Forms.DockStyle.Fill;
+            ultraTreeOptions.CheckBoxes = true;
+            pnlOptions.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlOptions.Controls.Add(ultraTreeOptions);
+            pnlOptions.Controls.Add(lblExplanation);
+            ultraTabPageControl1.Controls.Add(pnlOptions);
+            ultraTreeOptions.AfterExpand += ultraTreeOptions_AfterExpand;
+            ultraTreeOptions.AfterCollapse += ultraTreeOptions_AfterCollapse;
+            ultraTreeOptions.MouseDown += ultraTreeOptions_MouseDown;
+            ultraTreeOptions.MouseUp += ultraTreeOptions_MouseUp;
+            ultraTreeOptions.KeyUp += ultraTreeOptions_KeyUp;
         }
         #endregion
     }

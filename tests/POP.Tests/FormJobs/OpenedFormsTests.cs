@@ -255,5 +255,34 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(new[] { "5000 Stock purchases" }, l_Rows);
             }
         }
+            /// <summary>
+        /// J84: the store configuration's "Store rules" tab shows the options tree, and a group
+        /// expanded there names its options below the tree.
+        /// </summary>
+        [Fact]
+        public void StoreRulesTabShowsTheOptionsTreeAndExplainsTheExpandedGroup()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                bool l_OnTab = false;
+                string l_Explained = null;
+                main.Then(f =>
+                {
+                    var tabs = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                    ClickTab(tabs, tabs.Tabs[4]);
+                    var tree = MainWindow.Find<Infragistics.Win.UltraWinTree.UltraTree>(f, "ultraTreeOptions");
+                    l_OnTab = tree.Visible && MainWindow.All(tabs).Contains(tree);
+                    tree.Nodes["General"].Expanded = true;
+                    Application.DoEvents();
+                    l_Explained = MainWindow.Find<Label>(f, "lblExplanation").Text;
+                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                });
+                main.ClickItem("DB", "STORE_CONFIG");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(l_OnTab);
+                Assert.Equal(MELDADEX.APP.Resources.AppResource.LBL_GENERAL + " " + MELDADEX.APP.Resources.AppResource.GRPBOX_OPTIONS, l_Explained);
+            }
+        }
     }
 }
