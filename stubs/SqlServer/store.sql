@@ -354,6 +354,15 @@ CREATE TABLE [Customer] (
     [Employee] bit NOT NULL DEFAULT ((0))
 )
 GO
+CREATE TABLE [ShipTo] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CustomerID] int NOT NULL DEFAULT ((0)),
+    [Name] nvarchar(50) NOT NULL DEFAULT (''),
+    [Company] nvarchar(50) NOT NULL DEFAULT (''),
+    [Address] nvarchar(50) NOT NULL DEFAULT (''),
+    [City] nvarchar(50) NOT NULL DEFAULT ('')
+)
+GO
 CREATE TABLE [AccountType] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Code] nvarchar(17) NOT NULL DEFAULT (''),

@@ -172,7 +172,11 @@ namespace MELDADEX.POP.RP
         {
             FileReportSlot l_Slot = PrepareDocument(templateName, storage);
             string l_Name = string.Join("_", (templateName + " " + number).Split(Path.GetInvalidFileNameChars(), StringSplitOptions.RemoveEmptyEntries)).Trim();
-            string l_File = Path.Combine(Path.GetTempPath(), l_Name + ".pdf");
+            // A folder of its own, so that sends of the same order number (other programs on this
+            // machine, other stores) never write over a file still being sent.
+            string l_Folder = Path.Combine(Path.GetTempPath(), "POP", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(l_Folder);
+            string l_File = Path.Combine(l_Folder, l_Name + ".pdf");
             l_Slot.Export(l_File);
             LastOutputFile = l_File;
             LastDocument = l_Slot.RenderedDocument;
