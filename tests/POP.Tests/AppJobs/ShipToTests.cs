@@ -43,8 +43,6 @@ namespace POP.Tests.AppJobs
             bo.Current.Items.Save(true);
             bo.Save(true);
             int id = bo.Current.ID;
-            // The order goes to customer C1.
-            _store.Exec("UPDATE POD_Order SET LocationType = " + (int)OrderLocationType.Customer + ", LocationID = 1, LocationCode = 'C1' WHERE ID = " + id);
 
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
@@ -52,6 +50,9 @@ namespace POP.Tests.AppJobs
                 Assert.True(card.OpenRecord(CardFormAction.Edit, id));
                 card.Show();
                 Application.DoEvents();
+                // The order goes to customer C1.
+                UserDriver.Enter(card, "cmbLocation", (int)OrderLocationType.Customer);
+                UserDriver.Enter(card, "txtLocation", "C1");
                 Control button = card.Controls.Find("cmdShipToAddress", true)[0];
                 Assert.True(button.Visible && button.Enabled);
 
@@ -73,6 +74,7 @@ namespace POP.Tests.AppJobs
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(3, Convert.ToInt32(_store.Scalar("SELECT ShipToID FROM POD_Order WHERE ID = " + id)));
+            Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT LocationID FROM POD_Order WHERE ID = " + id)));
         }
     }
 }

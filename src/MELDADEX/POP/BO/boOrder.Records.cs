@@ -223,7 +223,23 @@ namespace MELDADEX.POP.BO
             public void SetCustomerID(int id) { Set("CustomerID", id); }
             public void SetShippingAddressID(int id) { Set("ShipToID", id); }
             public void SetLocationType(OrderLocationType t) { Set("LocationType", (int)t); }
-            public void SetLocationCode(string code) { Set("LocationCode", code ?? ""); }
+            /// <summary>
+            /// Sets the location's code. For a customer location the code is the customer's account
+            /// number and the customer becomes the location (its ID is what the ship-to addresses
+            /// and the customer card read); an unknown account is refused.
+            /// </summary>
+            public void SetLocationCode(string code)
+            {
+                code = code ?? "";
+                if (LocationType == OrderLocationType.Customer)
+                {
+                    int id = _bo.LookupId("SELECT ID FROM Customer WHERE AccountNumber = @Code", code.Trim());
+                    if (id == 0 && code.Trim().Length > 0)
+                        throw new ValidationException(string.Format("The customer {0} does not exist.", code.Trim()));
+                    Set("LocationID", id);
+                }
+                Set("LocationCode", code);
+            }
             public void SetInvDiscMode(InvoiceDiscountMode m) { Set("InvDiscMode", (int)m); CalcTotal(); }
             public void SetInvDiscValue(double v) { Set("InvDiscValue", v); CalcTotal(); }
 
