@@ -83,6 +83,9 @@ namespace MELDADEX.POP.BO
             _headers = new borWkshList<borReqHeader>(() => _storage.Tables[TBL_HEADER], r => new borReqHeader(r));
         }
 
+        /// <summary>The type of the orders the worksheet creates (as its calculation set it).</summary>
+        internal PurchaseOrderType OrderType { get; set; } = PurchaseOrderType.PurchaseOrder;
+
         /// <summary>The view of the worksheet.</summary>
         public boReqWkshEditMode EditMode { get { return _editMode; } }
 
@@ -257,7 +260,10 @@ namespace MELDADEX.POP.BO
         {
             _wksh = wksh;
             if (wksh != null)
+            {
                 _result = wksh.Data;
+                _orderType = wksh.OrderType;
+            }
         }
 
         #region Calculate
@@ -292,17 +298,22 @@ namespace MELDADEX.POP.BO
             {
                 batch.SupplierID = supplierId;
             }
-            return Calc(batch, !append ? false : _result.Tables[boReqWksh.TBL_ENTRY].Rows.Count > 0, null);
+            // The unidose wizard numbers its methods 1 (restock levels), 2 (items sold) and
+            // 3 (all selected items, each ordered up to its restock level, one at least).
+            ReqWkshItemSelect method = batch.ItemSelect == ReqWkshItemSelect.ItemsSold ? ReqWkshItemSelect.ItemsSold : ReqWkshItemSelect.FilterItem;
+            return Calc(batch, !append ? false : _result.Tables[boReqWksh.TBL_ENTRY].Rows.Count > 0, null, method, batch.ItemSelect == ReqWkshItemSelect.Recent);
         }
 
         /// <summary>Puts the calculated lines into the worksheet.</summary>
         public void CopyTo(boReqWksh wksh)
         {
             wksh.SetStorage(_result);
+            wksh.OrderType = _orderType;
         }
 
-        private int Calc(bohReqBatch batch, bool append, double? quantity)
+        private int Calc(bohReqBatch batch, bool append, double? quantity, ReqWkshItemSelect? method = null, bool all = false)
         {
+            ReqWkshItemSelect select = method ?? batch.ItemSelect;
             if (!append)
                 _result.Clear();
             DataTable items, suppl, open, sold, suppliers;
@@ -334,17 +345,20 @@ namespace MELDADEX.POP.BO
                 double needed;
                 if (quantity.HasValue)
                     needed = quantity.Value;
-                else if (batch.ItemSelect == ReqWkshItemSelect.Sold || batch.ItemSelect == ReqWkshItemSelect.ItemsSold || batch.ItemSelect == ReqWkshItemSelect.Recent)
+                else if (select == ReqWkshItemSelect.Sold || select == ReqWkshItemSelect.ItemsSold || select == ReqWkshItemSelect.Recent)
                     needed = qtySold - (batch.IncludeOpenOrders ? onOrder : 0d);
                 else
                 {
                     double avail = onHand - committed + (batch.IncludeOpenOrders ? onOrder : 0d);
                     double reorder = Convert.ToDouble(it["ReorderPoint"]), restock = Convert.ToDouble(it["RestockLevel"]);
-                    needed = avail <= reorder && restock > avail ? restock - avail : 0d;
+                    needed = all ? Math.Max(restock - avail, 1d) : avail <= reorder && restock > avail ? restock - avail : 0d;
                 }
                 if (needed <= 0d)
                     continue;
                 int supplierId = batch.SupplierSelect == ReqWkshSupplierSelect.Specified ? batch.SupplierID : Convert.ToInt32(it["SupplierID"]);
+                if (batch.SupplierSelect == ReqWkshSupplierSelect.LowestCost)
+                    supplierId = suppl.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["ItemID"]) == itemId && Convert.ToDecimal(r["Cost"]) > 0m)
+                        .OrderBy(r => Convert.ToDecimal(r["Cost"])).Select(r => Convert.ToInt32(r["SupplierID"])).DefaultIfEmpty(supplierId).First();
                 if (_orderType == PurchaseOrderType.TransferInOrder || _orderType == PurchaseOrderType.TransferInventory)
                     supplierId = 0;
                 DataRow sl = suppl.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ItemID"]) == itemId && Convert.ToInt32(r["SupplierID"]) == supplierId);

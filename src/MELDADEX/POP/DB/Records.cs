@@ -37,10 +37,12 @@ namespace MELDADEX.POP.DB
     /// <summary>Which suppliers the purchase worksheet orders from.</summary>
     public enum ReqWkshSupplierSelect
     {
-        /// <summary>All suppliers of the selected items.</summary>
+        /// <summary>Each item's primary supplier.</summary>
         SelectedAllSuppliers = 0,
-        /// <summary>The specified supplier.</summary>
-        Specified = 1
+        /// <summary>Each item's supplier of the lowest cost.</summary>
+        LowestCost = 1,
+        /// <summary>The specified supplier (the wizards offer it as their third option).</summary>
+        Specified = 2
     }
     #endregion
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 
 namespace MELDADEX.RMSPOP.DB
@@ -502,12 +503,29 @@ namespace MELDADEX.RMSPOP.DB
         }
 
         /// <summary>
-        /// The WHERE predicate of the conditions (empty when there are none), values added to the
-        /// command as parameters. Columns of the table definitions read the main table as alias A.
+        /// The WHERE predicate of the conditions and of the chosen entries (empty when there are
+        /// none), values added to the command as parameters. Columns of the table definitions read
+        /// the main table as alias A. The chosen entries of one choice list (one Name, a predicate
+        /// with "{0}" where the comparison goes) give "Name IN (values)".
         /// </summary>
         public string GetWhere(SqlCommand cmd)
         {
-            return _filters.ToSql(cmd);
+            List<string> l_Parts = new List<string>();
+            string l_Conditions = _filters.ToSql(cmd);
+            if (l_Conditions.Length > 0)
+                l_Parts.Add(l_Conditions);
+            foreach (IGrouping<string, rrFilterSelection> l_List in _selects.Where(s => s.Selected && !string.IsNullOrEmpty(s.Name)).GroupBy(s => s.Name))
+            {
+                List<string> l_Names = new List<string>();
+                foreach (rrFilterSelection l_Entry in l_List)
+                {
+                    string l_Name = "@f" + cmd.Parameters.Count.ToString(CultureInfo.InvariantCulture);
+                    cmd.Parameters.AddWithValue(l_Name, l_Entry.Value ?? DBNull.Value);
+                    l_Names.Add(l_Name);
+                }
+                l_Parts.Add("(" + string.Format(l_List.Key, "IN (" + string.Join(", ", l_Names) + ")") + ")");
+            }
+            return string.Join(" AND ", l_Parts);
         }
 
         /// <summary>

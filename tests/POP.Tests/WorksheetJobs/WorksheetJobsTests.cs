@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.POP;
+using MELDADEX.RMSPOP.Forms;
+using POP.Tests.Db;
+using POP.Tests.OtherJobs;
+using Xunit;
+
+namespace POP.Tests.WorksheetJobs
+{
+    /// <summary>
+    /// The worksheets run as a user runs them: explorer item, wizard steps to Finish, the
+    /// worksheet's rows, and its commit, with the result read back from the store database.
+    /// </summary>
+    public class WorksheetJobsTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public WorksheetJobsTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        private static void Log(string s) { System.IO.File.AppendAllText("/tmp/wksh.log", s + "\n"); }
+
+        #region Helpers
+
+        /// <summary>
+        /// Steps a wizard dialog with Next until Finish is enabled, then clicks Finish; a wizard
+        /// Finish leaves open (a message refused it) is closed, so no test hangs on it.
+        /// </summary>
+        internal static void Finish(Form wizard)
+        {
+            var l_Next = MainWindow.Find<UltraButton>(wizard, "cmdNext");
+            var l_Done = MainWindow.Find<UltraButton>(wizard, "cmdFinish");
+            for (int i = 0; i < 6 && !l_Done.Enabled && l_Next.Enabled; i++)
+                l_Next.PerformClick();
+            l_Done.PerformClick();
+            if (wizard.Visible && wizard.DialogResult == DialogResult.None) wizard.Close();
+        }
+
+        /// <summary>Chooses a kind of a wizard's item filter by caption and ticks the rows of the given codes.</summary>
+        internal static void Filter(Form wizard, string kind, params string[] codes)
+        {
+            var l_Filter = MainWindow.Find<RrStdFilter>(wizard, "ItemFilter");
+            var l_Type = MainWindow.All(l_Filter).OfType<ComboBox>().First();
+            l_Type.SelectedIndex = Enumerable.Range(0, l_Type.Items.Count).First(i => l_Type.Items[i].ToString() == kind);
+            var l_Rows = MainWindow.All(l_Filter).OfType<CheckedListBox>().First();
+            for (int i = 0; i < l_Rows.Items.Count; i++)
+                if (codes.Any(c => l_Rows.Items[i].ToString().StartsWith(c + " ")))
+                    l_Rows.SetItemChecked(i, true);
+        }
+
+        /// <summary>
+        /// Clicks a worksheet's commit tool, runs the job from its progress dialog and returns the
+        /// message the worksheet ends with (null when none).
+        /// </summary>
+        internal static string Commit(MainWindow main, Form wksh, string tool)
+        {
+            string l_Message = null;
+            main.Then(f => MainWindow.Find<Button>(f, "cmdOK").PerformClick())
+                .Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
+            MainWindow.Tool(wksh, tool).PerformClick();
+            Application.DoEvents();
+            return l_Message;
+        }
+
+        /// <summary>An item below its reorder point (2 on hand, restock 20) of a supplier of its own (its primary and listed supplier).</summary>
+        private static void RestockItem(MainWindow main, string code)
+        {
+            main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('" + code + "', 'Supplier " + code + "')");
+            main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, ReorderPoint, RestockLevel, SupplierID) VALUES ('" + code
+                + "', 'Rice', 2, 1.5, 5, 20, (SELECT ID FROM Supplier WHERE Code = '" + code + "'))");
+            main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT MAX(I.ID), MAX(S.ID), 1.5 FROM Item I, Supplier S");
+        }
+
+        /// <summary>
+        /// Opens a requirement worksheet from its explorer item through its wizard (filtered on
+        /// the supplier of the code), commits it and returns the message it ends with.
+        /// </summary>
+        private static string RunReqWorksheet(MainWindow main, string item, string code)
+        {
+            RestockItem(main, code);
+            main.Then(f =>
+            {
+                MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                Filter(f, "Supplier", code);
+                Finish(f);
+            });
+            main.ClickItem("ORDER", item);
+            var l_Wksh = Assert.IsType<frmReqWksh>(main.Master.ActiveMdiChild);
+            var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+            Assert.Equal(1, l_Grid.Rows.Count);
+            string l_Message = Commit(main, l_Wksh, "COMMIT");
+            Assert.Equal(0, l_Grid.Rows.Count);
+            l_Wksh.Close();
+            return l_Message;
+        }
+
+        /// <summary>"document type:quantity" of the order lines of an item.</summary>
+        private static string OrderOf(MainWindow main, string code)
+        {
+            return Convert.ToString(main.Scalar("SELECT CAST(O.DocType AS varchar(5)) + ':' + CAST(SUM(E.Quantity) AS varchar(20)) FROM POD_Order O JOIN POD_OrderEntry E ON E.OrderID = O.ID "
+                + "JOIN Item I ON I.ID = E.EntryID WHERE I.ItemLookupCode = '" + code + "' GROUP BY O.DocType"));
+        }
+
+        #endregion
+
+        /// <summary>J36: the purchase worksheet orders what the item lacks to its restock level.</summary>
+        [Fact]
+        public void PurchaseWorksheetCreatesAnOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1");
+                Assert.Empty(main.Unexpected);
+                Assert.Contains("1", l_Message);
+                Assert.Equal("0:18", OrderOf(main, "RW1"));
+            }
+        }
+
+        /// <summary>J37: the transfer-in worksheet creates a transfer-in order.</summary>
+        [Fact]
+        public void TransferInWorksheetCreatesATransferInOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string l_Message = RunReqWorksheet(main, "WZ_TransferIN", "TI1");
+                Assert.Empty(main.Unexpected);
+                Assert.Contains("1", l_Message);
+                Assert.Equal("1:18", OrderOf(main, "TI1"));
+            }
+        }
+
+        /// <summary>J38: the unidose worksheet creates a purchase order.</summary>
+        [Fact]
+        public void UnidoseWorksheetCreatesAnOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string l_Message = RunReqWorksheet(main, "WZ_UNIDOSE", "UD1");
+                Assert.Empty(main.Unexpected);
+                Assert.Contains("1", l_Message);
+                Assert.Equal("0:18", OrderOf(main, "UD1"));
+            }
+        }
+    }
+}
