@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP;
+using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Forms;
 using POP.Tests.Db;
 using POP.Tests.OtherJobs;
@@ -58,11 +60,12 @@ namespace POP.Tests.WorksheetJobs
         /// Clicks a worksheet's commit tool, runs the job from its progress dialog and returns the
         /// message the worksheet ends with (null when none).
         /// </summary>
-        internal static string Commit(MainWindow main, Form wksh, string tool)
+        internal static string Commit(MainWindow main, Form wksh, string tool, bool message = true)
         {
             string l_Message = null;
-            main.Then(f => MainWindow.Find<Button>(f, "cmdOK").PerformClick())
-                .Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
+            main.Then(f => MainWindow.Find<Button>(f, "cmdOK").PerformClick());
+            if (message)
+                main.Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
             MainWindow.Tool(wksh, tool).PerformClick();
             Application.DoEvents();
             return l_Message;
@@ -145,6 +148,101 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("0:18", OrderOf(main, "UD1"));
+            }
+        }
+    
+        /// <summary>
+        /// J44: the cost-adjustment worksheet's supplier-order task gives an open order line the
+        /// supplier's listed cost.
+        /// </summary>
+        [Fact]
+        public void CostAdjustmentGivesAnOpenOrderLineTheSupplierCost()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('CA1', 'Cost Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('CA-A', 'Oil', 0, 3, (SELECT ID FROM Supplier WHERE Code = 'CA1'))");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 2.25 FROM Item I WHERE I.ItemLookupCode = 'CA-A'");
+                boOrder l_Order = Global.BRule.Activator.CreateOrder();
+                l_Order.Init(PurchaseOrderType.PurchaseOrder, false, false);
+                l_Order.Current.SetSupplierCode("CA1");
+                l_Order.Current.Items.Init(0);
+                l_Order.Current.Items.Current.SetItemID(Convert.ToInt32(main.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'CA-A'")), null, true, false, false);
+                l_Order.Current.Items.Current.SetQuantity(4);
+                l_Order.Current.Items.Current.SetUnitCost(3m);
+                l_Order.Current.Items.Save(true);
+                l_Order.Save(true);
+
+                main.Then(f =>
+                {
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTask").Value = (int)boInvoiceWkshTask.SupplierOrder;
+                    Finish(f);
+                });
+                main.ClickItem("ORDER", "COSTADJ");
+                var l_Wksh = Assert.IsType<frmInvWksh>(main.Master.ActiveMdiChild);
+                Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                Commit(main, l_Wksh, "COMMIT", false);
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(2.25m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + l_Order.Current.ID)));
+            }
+        }
+    
+        /// <summary>J66: the inventory worksheet marks the items of a supplier "do not order".</summary>
+        [Fact]
+        public void InventoryWorksheetCommitsDoNotOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('IW1', 'Closing Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'IW-A', 'Tea', ID FROM Supplier WHERE Code = 'IW1'");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'IW-B', 'Coffee', ID FROM Supplier WHERE Code = 'IW1'");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('IW-C', 'Sugar')");
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    Filter(f, "Supplier", "IW1");
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(f, "chkDoNotOrder").Checked = true;
+                    Finish(f);
+                });
+                main.ClickItem("DB", "DB_INVTWKSH");
+                var l_Wksh = Assert.IsType<frmInvtWksh>(main.Master.ActiveMdiChild);
+                Assert.Equal(2, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                Commit(main, l_Wksh, "COMMIT", false);
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(2, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'IW-%' AND DoNotOrder <> 0")));
+                Assert.False(Convert.ToBoolean(main.Scalar("SELECT DoNotOrder FROM Item WHERE ItemLookupCode = 'IW-C'")));
+            }
+        }
+
+        /// <summary>J73: the supplier worksheet gives a typed supplier a minimum order amount.</summary>
+        [Fact]
+        public void SupplierWorksheetCommitsAMinimumOrderAmount()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('VW1', 'Bulk Supplier')");
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('VW2', 'Other Supplier')");
+                main.Then(f =>
+                {
+                    var l_Task = MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTask");
+                    l_Task.Value = boSupplierWkshTask.CHANGE_MIN_ORDER_AMT;
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    var l_Filter = MainWindow.Find<RrStdFilter>(f, "ItemFilter");
+                    var l_Type = MainWindow.All(l_Filter).OfType<ComboBox>().First();
+                    l_Type.SelectedIndex = Enumerable.Range(0, l_Type.Items.Count).First(i => l_Type.Items[i].ToString() == "Codes");
+                    MainWindow.All(l_Filter).OfType<TextBox>().First(t => t.Multiline).Text = "VW1";
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(f, "numMinAmount").Value = 80m;
+                    Finish(f);
+                });
+                main.ClickItem("DB", "DB_VENDWKSH");
+                var l_Wksh = Assert.IsType<frmVendWksh>(main.Master.ActiveMdiChild);
+                Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                Commit(main, l_Wksh, "COMMIT", false);
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(80m, Convert.ToDecimal(main.Scalar("SELECT MinOrderValue FROM POA_Supplier P JOIN Supplier S ON S.ID = P.ID WHERE S.Code = 'VW1'")));
+                Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_Supplier P JOIN Supplier S ON S.ID = P.ID WHERE S.Code = 'VW2' AND P.MinOrderValue <> 0")));
             }
         }
     }

@@ -163,19 +163,20 @@ namespace MELDADEX.POP.BO
             {
                 if (batch.Task == boInvoiceWkshTask.Receipt)
                 {
-                    HashSet<int> inv = new HashSet<int>(FilterIds(cn, batch.InvoiceFilter, "POD_Invoice"));
-                    HashSet<int> rec = new HashSet<int>(FilterIds(cn, batch.DocumentFilter, "POD_Receipt"));
-                    lines = Query(cn, "SELECT E.ID, E.InvoiceID, E.ReceiptID AS DocumentID, R.Number AS DocNumber, R.DocType, I.SupplierInvNo AS ExternalDocNo, R.OrderDate, " +
+                    // The wizard's filters are on the document lines (invoiceentry, receiptentry).
+                    HashSet<int> inv = new HashSet<int>(FilterIds(cn, batch.InvoiceFilter, "POD_InvoiceEntry"));
+                    HashSet<int> rec = new HashSet<int>(FilterIds(cn, batch.DocumentFilter, "POD_ReceiptEntry"));
+                    lines = Query(cn, "SELECT E.ID, E.ReceiptEntryID, E.ReceiptID AS DocumentID, R.Number AS DocNumber, R.DocType, I.SupplierInvNo AS ExternalDocNo, R.OrderDate, " +
                         "I.DatePosted, I.SupplierID, E.EntryID AS ItemID, E.Quantity, RE.UnitCost AS UnitCost, E.UnitCost AS AdjCost FROM POD_InvoiceEntry E " +
                         "INNER JOIN POD_Invoice I ON I.ID = E.InvoiceID INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_ReceiptEntry RE ON RE.ID = E.ReceiptEntryID " +
                         "WHERE E.EntryType = @T", new SqlParameter("@T", (int)OrderEntryType.Item));
                     foreach (DataRow r in lines.Rows.Cast<DataRow>().ToList())
-                        if (!inv.Contains(Convert.ToInt32(r["InvoiceID"])) || !rec.Contains(Convert.ToInt32(r["DocumentID"])))
+                        if (!inv.Contains(Convert.ToInt32(r["ID"])) || !rec.Contains(Convert.ToInt32(r["ReceiptEntryID"])))
                             lines.Rows.Remove(r);
                 }
                 else
                 {
-                    HashSet<int> ord = new HashSet<int>(FilterIds(cn, batch.DocumentFilter, "POD_Order"));
+                    HashSet<int> ord = new HashSet<int>(FilterIds(cn, batch.DocumentFilter, "POD_OrderEntry"));
                     lines = Query(cn, "SELECT E.ID, O.ID AS DocumentID, O.Number AS DocNumber, O.DocType, O.SupplierDocNo AS ExternalDocNo, O.OrderDate, O.DatePlaced AS DatePosted, " +
                         "O.SupplierID, E.EntryID AS ItemID, E.Quantity - E.QtyReceived AS Quantity, E.UnitCost, I.Cost AS AdjCost, L.Cost AS SupplierCost FROM POD_OrderEntry E " +
                         "INNER JOIN POD_Order O ON O.ID = E.OrderID INNER JOIN Item I ON I.ID = E.EntryID LEFT JOIN SupplierList L ON L.ItemID = E.EntryID AND L.SupplierID = O.SupplierID " +
@@ -183,7 +184,7 @@ namespace MELDADEX.POP.BO
                         new SqlParameter("@T", (int)OrderEntryType.Item), new SqlParameter("@C", (int)POAndTransferOrderStatus.Complete), new SqlParameter("@V", (int)POAndTransferOrderStatus.Void));
                     foreach (DataRow r in lines.Rows.Cast<DataRow>().ToList())
                     {
-                        if (!ord.Contains(Convert.ToInt32(r["DocumentID"]))) { lines.Rows.Remove(r); continue; }
+                        if (!ord.Contains(Convert.ToInt32(r["ID"]))) { lines.Rows.Remove(r); continue; }
                         if (batch.Task == boInvoiceWkshTask.SupplierOrder && r["SupplierCost"] != DBNull.Value && Convert.ToDecimal(r["SupplierCost"]) != 0m)
                             r["AdjCost"] = r["SupplierCost"];
                     }

@@ -199,6 +199,24 @@ namespace MELDADEX.RMSPOP.DB
             tinvoiceentry.AddColumn(new rrTableColumn("ReceiptEntryID", "Receipt Entry", rrTableColumnType.Integer, string.Empty, "(SELECT E.ReceiptEntryID FROM POD_InvoiceEntry E WHERE E.ID = A.ID)", 0, null));
             tinvoiceentry.AddColumn(new rrTableColumn("EntryType", "Entry Type", rrTableColumnType.Integer));
 
+            // The open order lines the cost-adjustment worksheet filters (no view of its own: the
+            // lines joined to their order).
+            rrTable torderentry = Table("orderentry", "(SELECT E.ID, E.OrderID, O.Number, O.DocType, O.Status, O.OrderDate, O.SupplierID, E.EntryType, E.EntryID, "
+                + "E.Description, E.Quantity, E.QtyReceived, E.UnitCost FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID)", "ID");
+            torderentry.AddColumn(new rrTableColumn("ID", "ID", rrTableColumnType.Integer));
+            torderentry.AddColumn(new rrTableColumn("OrderID", "Order", rrTableColumnType.Integer));
+            torderentry.AddColumn(new rrTableColumn("Number", "Number", rrTableColumnType.rrStringType));
+            torderentry.AddColumn(new rrTableColumn("DocType", "Type", rrTableColumnType.Integer));
+            torderentry.AddColumn(new rrTableColumn("Status", "Status", rrTableColumnType.Integer));
+            torderentry.AddColumn(new rrTableColumn("OrderDate", "Order Date", rrTableColumnType.rrDateType));
+            torderentry.AddColumn(new rrTableColumn("SupplierID", "Supplier", rrTableColumnType.Integer));
+            torderentry.AddColumn(new rrTableColumn("ItemID", "Item", rrTableColumnType.Integer, "A", "EntryID", 0, null));
+            torderentry.AddColumn(new rrTableColumn("Description", "Description", rrTableColumnType.rrStringType));
+            torderentry.AddColumn(new rrTableColumn("Quantity", "Quantity", rrTableColumnType.ptNegative));
+            torderentry.AddColumn(new rrTableColumn("QtyReceived", "Quantity Received", rrTableColumnType.ptNegative));
+            torderentry.AddColumn(new rrTableColumn("UnitCost", "Unit Cost", rrTableColumnType.ptNegative));
+            torderentry.AddColumn(new rrTableColumn("EntryType", "Entry Type", rrTableColumnType.Integer));
+
             rrTable tPurchaser = Table("Purchaser", "POA_Purchaser", "ID");
             tPurchaser.AddColumn(new rrTableColumn("ID", "ID", rrTableColumnType.Integer));
             tPurchaser.AddColumn(new rrTableColumn("Code", "Code", rrTableColumnType.rrStringType));

@@ -48,6 +48,7 @@ namespace MELDADEX.RMSPOP.Forms
         private readonly TextBox txtManual;
         private readonly List<FilterEntry> _entries = new List<FilterEntry>();
         private rrTable _table;
+        private string _codeColumn = MANUAL_COLUMN;
         #endregion
 
         #region Events
@@ -99,7 +100,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>Offers typing the item codes, one a line.</summary>
         public void AddManualEntry()
         {
-            AddEntry(new FilterEntry { Kind = FilterKind.Manual, Caption = "Item codes" });
+            AddEntry(new FilterEntry { Kind = FilterKind.Manual, Caption = "Codes" });
         }
 
         private void AddEntry(FilterEntry entry)
@@ -116,6 +117,7 @@ namespace MELDADEX.RMSPOP.Forms
         public void SetFilter(rrTable table, string column)
         {
             _table = table;
+            _codeColumn = string.IsNullOrEmpty(column) ? MANUAL_COLUMN : column;
             ctlAdvanced.SetFilter(null, table, column);
         }
         #endregion
@@ -139,7 +141,7 @@ namespace MELDADEX.RMSPOP.Forms
                         l_Query.Filters = ctlAdvanced.Filters.Copy();
                         break;
                     case FilterKind.Manual:
-                        rrTableColumn l_Col = (_table == null ? null : _table[MANUAL_COLUMN]) ?? new rrTableColumn(MANUAL_COLUMN, MANUAL_COLUMN, rrTableColumnType.rrStringType);
+                        rrTableColumn l_Col = (_table == null ? null : _table[_codeColumn]) ?? new rrTableColumn(_codeColumn, _codeColumn, rrTableColumnType.rrStringType);
                         foreach (string l_Code in ManualCodes())
                             l_Query.Filters.Add(new rrFilterCondition(l_Col, rrFilterComparisionOperator.Equal, l_Code, null, true, false));
                         break;
