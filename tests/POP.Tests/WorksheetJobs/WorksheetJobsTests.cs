@@ -245,5 +245,45 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_Supplier P JOIN Supplier S ON S.ID = P.ID WHERE S.Code = 'VW2' AND P.MinOrderValue <> 0")));
             }
         }
+    
+        /// <summary>
+        /// J76: the advanced item update wizard, past its filter step, gives the filtered item
+        /// a new restock level and reorder point.
+        /// </summary>
+        [Fact]
+        public void AdvancedItemUpdateSavesNewRestockLevels()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string l_Message = null;
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, ReorderPoint, RestockLevel) VALUES ('AW-A', 'Salt', 1, 2)");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, ReorderPoint, RestockLevel) VALUES ('AW-B', 'Pepper', 1, 2)");
+                main.Then(f =>
+                {
+                    var l_Filter = MainWindow.Find<RrStdFilter>(f, "ItemFilter");
+                    var l_Type = MainWindow.All(l_Filter).OfType<ComboBox>().First();
+                    l_Type.SelectedIndex = Enumerable.Range(0, l_Type.Items.Count).First(i => l_Type.Items[i].ToString() == "Codes");
+                    MainWindow.All(l_Filter).OfType<TextBox>().First(t => t.Multiline).Text = "AW-A";
+                    Finish(f);
+                }).Then(f =>
+                {
+                    var l_Bar = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList).GetProperty("_toolBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    // The sixth task: restock level and reorder point.
+                    ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)l_Bar.Tools[frmUpdateItemWizard.TOOL_SELECTED_TASK]).Value = 6;
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    Assert.Equal(1, l_Grid.Rows.Count);
+                    l_Grid.Rows[0].Cells["New Restock Level"].Value = 40;
+                    l_Grid.Rows[0].Cells["New Reorder Point"].Value = 15;
+                    MainWindow.Find<UltraButton>(f, "btnCommit").PerformClick();
+                }).Then(f => f.DialogResult = DialogResult.Yes)
+                .Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
+                main.ClickItem("DB", "AdvItemUpdateWzd");
+                Assert.Empty(main.Unexpected);
+                Assert.Contains("success", l_Message);
+                Assert.Equal(40d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-A'")));
+                Assert.Equal(15d, Convert.ToDouble(main.Scalar("SELECT ReorderPoint FROM Item WHERE ItemLookupCode = 'AW-A'")));
+                Assert.Equal(2d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-B'")));
+            }
+        }
     }
 }

@@ -109,6 +109,8 @@ namespace MELDADEX.POP.BO
             new[] { "New Price Upper Bound", null, "1", "0" },
             new[] { "NewDepartmentCode", null, "1", "0" },
             new[] { "NewCategoryCode", null, "1", "0" },
+            new[] { "NewDepartment", null, "1", "0" },
+            new[] { "NewCategory", null, "1", "0" },
             new[] { "NewSupplierCode", null, "1", "0" },
             new[] { "NewSupplierName", null, "1", "0" },
             new[] { "NewSupplierID", null, "1", "0" },
@@ -177,7 +179,7 @@ namespace MELDADEX.POP.BO
                 "SELECT I.*, ISNULL(D.Name, '') AS DepartmentName, ISNULL(C.Name, '') AS CategoryName, ISNULL(S.Code, '') AS SupplierCode FROM Item I " +
                 "LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category C ON C.ID = I.CategoryID LEFT JOIN Supplier S ON S.ID = I.SupplierID ORDER BY I.ItemLookupCode").Tables[0];
             DataSet ds = new DataSet("ItemUpdate");
-            DataTable t = ds.Tables.Add("Item");
+            DataTable t = ds.Tables.Add("ItemList");
             t.Columns.Add("ID", typeof(int));
             t.Columns.Add("ItemTypeID", typeof(int));
             foreach (string[] c in Columns)
