@@ -392,7 +392,7 @@ namespace MELDADEX.POP
             if (!ReadOnly)
             {
                 recLookup LookupResult = new recLookup();
-                if (Global.LookupApp.Matrix(LookupResult, _lastStamp, null)) ID = LookupResult.ID;
+                if (Global.LookupApp.Matrix(LookupResult, _lastStamp, CBOE.SupplierLookup)) ID = LookupResult.ID;
             }
             MatrixEdit(ID);
         }

@@ -107,6 +107,12 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             get
             {
                 string l_Mask = InputMask ?? string.Empty;
+                // A numeric mask like "{double:9.2}": integer and fraction digits.
+                System.Text.RegularExpressions.Match l_Numeric = System.Text.RegularExpressions.Regex.Match(l_Mask, @"^\{\w+:-?\d+\.(\d+)\}$");
+                if (l_Numeric.Success)
+                {
+                    return int.Parse(l_Numeric.Groups[1].Value, CultureInfo.InvariantCulture);
+                }
                 int l_Point = l_Mask.IndexOf('.');
                 if (l_Point < 0)
                 {

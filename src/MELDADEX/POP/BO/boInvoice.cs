@@ -469,11 +469,19 @@ namespace MELDADEX.POP.BO
                 using (SqlConnection cn = _bo.OpenConnection())
                 {
                     DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                        "SELECT Code, SupplierName FROM Supplier WHERE ID = @ID", P("@ID", id));
+                        "SELECT Code, SupplierName, CurrencyID FROM Supplier WHERE ID = @ID", P("@ID", id));
                     if (ds.Tables[0].Rows.Count == 0) return false;
                     Set("SupplierID", id);
                     Set("SupplierCode", Convert.ToString(ds.Tables[0].Rows[0]["Code"]));
                     Set("SupplierName", Convert.ToString(ds.Tables[0].Rows[0]["SupplierName"]));
+                    // The supplier's currency, at its rate.
+                    int currencyId = Convert.ToInt32(ds.Tables[0].Rows[0]["CurrencyID"]);
+                    if (currencyId != 0 && _bo.BRule.Shared.Currency.Find(currencyId) == null)
+                        _bo.BRule.Shared.InitCurrency();
+                    horCurrency c = _bo.BRule.Shared.Currency.Find(currencyId);
+                    Set("CurrencyID", c == null ? 0 : c.ID);
+                    Set("CurrencyCode", c == null ? "" : c.Code);
+                    Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
                     return true;
                 }
             }
@@ -491,6 +499,7 @@ namespace MELDADEX.POP.BO
             /// <summary>Takes the current exchange rate of the currency.</summary>
             public void UpdateExchRate()
             {
+                _bo.BRule.Shared.InitCurrency();
                 horCurrency c = Currency;
                 Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
             }

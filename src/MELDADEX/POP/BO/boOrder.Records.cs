@@ -238,7 +238,7 @@ namespace MELDADEX.POP.BO
                 using (SqlConnection cn = _bo.OpenConnection())
                 {
                     DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                        "SELECT S.ID, S.Code, S.SupplierName, ISNULL(A.MinOrderValue, 0) AS MinOrderValue FROM Supplier S " +
+                        "SELECT S.ID, S.Code, S.SupplierName, S.CurrencyID, ISNULL(A.MinOrderValue, 0) AS MinOrderValue FROM Supplier S " +
                         "LEFT JOIN POA_Supplier A ON A.ID = S.ID WHERE S.ID = @ID", P("@ID", id));
                     if (ds.Tables[0].Rows.Count == 0)
                         return false;
@@ -247,6 +247,7 @@ namespace MELDADEX.POP.BO
                     Set("SupplierCode", Convert.ToString(r["Code"]));
                     Set("SupplierName", Convert.ToString(r["SupplierName"]));
                     SupplierMinValue = Convert.ToDecimal(r["MinOrderValue"]);
+                    SetCurrencyID(Convert.ToInt32(r["CurrencyID"]));
                     return true;
                 }
             }
@@ -347,12 +348,15 @@ namespace MELDADEX.POP.BO
                 }
             }
 
-            /// <summary>Recalculates line costs (from the item cost for lines without one) and totals.</summary>
+            /// <summary>
+            /// Recalculates the item lines' costs from the supplier's current cost (else the item's),
+            /// their discounted extended costs and the totals.
+            /// </summary>
             public void CalcOrderCost()
             {
                 foreach (borOrderItemEntry e in _items)
                 {
-                    if (e.UnitCost == 0 && e.EntryID != 0)
+                    if (e.EntryID != 0 && e.IsItemEntry)
                         e.SetUnitCost(e.LoadItemCost());
                 }
                 CalcTotal();
@@ -361,9 +365,21 @@ namespace MELDADEX.POP.BO
             /// <summary>Takes the current exchange rate of the order's currency.</summary>
             public void UpdateExchRate()
             {
+                _bo.BRule.Shared.InitCurrency();
                 horCurrency c = Currency;
                 Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
                 CalcTotal();
+            }
+
+            /// <summary>Sets the order's currency (the supplier's; 0 for local) at its rate.</summary>
+            private void SetCurrencyID(int id)
+            {
+                if (id != 0 && _bo.BRule.Shared.Currency.Find(id) == null)
+                    _bo.BRule.Shared.InitCurrency();
+                horCurrency c = _bo.BRule.Shared.Currency.Find(id);
+                Set("CurrencyID", c == null ? 0 : c.ID);
+                Set("CurrencyCode", c == null ? "" : c.Code);
+                Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
             }
 
             /// <summary>

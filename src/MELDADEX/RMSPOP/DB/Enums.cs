@@ -4,13 +4,13 @@ namespace MELDADEX.RMSPOP.DB
     public enum GMROIViewOption
     {
         /// <summary>Everything.</summary>
-        All = 0,
+        All = 3,
         /// <summary>All key performance indicators.</summary>
         ALLKPI = 1,
         /// <summary>Key performance indicators.</summary>
         KPI = 2,
-        /// <summary>Gross margin return on inventory.</summary>
-        GMROI = 3,
+        /// <summary>Gross margin return on inventory (0: the order card's view combo selects it by 0).</summary>
+        GMROI = 0,
         /// <summary>Ordering guidance.</summary>
         Ordering = 4,
         /// <summary>Order history.</summary>

@@ -195,7 +195,7 @@ namespace MELDADEX.RMSPOP.DB
         /// <summary>The field names the cards look rows up by, for the captions that have one.</summary>
         private static readonly Dictionary<string, string> FIELD_NAMES = new Dictionary<string, string>
         {
-            { "Quantity on hand", "Quantity" }, { "Quantity committed", "Committed" }, { "Quantity available", "Available" },
+            { "Quantity on hand", "Quantity" }, { "Quantity committed", "Committed" }, { "Quantity available", "Available" }, { "Quantity on order", "On Order" },
             { "Reorder point", "ReorderPoint" }, { "Restock level", "RestockLevel" }, { "Gross margin", "ProfitMargin" },
         };
 

@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
+using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.POP;
+using MELDADEX.POP.BO;
+using MELDADEX.RMSPOP.Forms.Base;
+using POP.Tests.OrderJobs;
+using Xunit;
+
+namespace POP.Tests.CardJobs
+{
+    /// <summary>
+    /// The functions of the order, delivery and invoice cards, run from their tools and buttons
+    /// on a saved document the way a user runs them.
+    /// </summary>
+    public class CardFunctionTests : IClassFixture<LoadedStore>
+    {
+        private readonly LoadedStore _store;
+
+        public CardFunctionTests(LoadedStore store)
+        {
+            _store = store;
+            _store.Load();
+        }
+
+        /// <summary>A saved purchase order of supplier S1 with the items and quantities given.</summary>
+        private static boOrder Order(params int[] itemsAndQuantities)
+        {
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.Purchase, false, false);
+            bo.Current.SetSupplierCode("S1");
+            for (int i = 0; i < itemsAndQuantities.Length; i += 2)
+            {
+                bo.Current.Items.Init(0);
+                bo.Current.Items.Current.SetItemID(itemsAndQuantities[i], null, true, false, false);
+                bo.Current.Items.Current.SetQuantity(itemsAndQuantities[i + 1]);
+                bo.Current.Items.Save(true);
+            }
+            bo.Save(true);
+            return bo;
+        }
+
+        private static void ShowTab(Form card, string key)
+        {
+            var tabs = (UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+            tabs.SelectedTab = tabs.Tabs[key];
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void OrderCardRecalculatesCostsAndTakesTheCurrentExchangeRate()
+        {
+            _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate) VALUES ('EUR', 'Euro', 0.9)");
+            _store.Exec("UPDATE Supplier SET CurrencyID = 2 WHERE Code = 'S1'");
+            boOrder bo = Order(1, 3);
+            _store.Exec("UPDATE Supplier SET CurrencyID = 0 WHERE Code = 'S1'");
+            Assert.Equal(0.9, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
+            _store.Exec("UPDATE Currency SET ExchangeRate = 0.8 WHERE Code = 'EUR'");
+            _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                card.Show();
+                ShowTab(card, "IT");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCALCCOST");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCURRENCY");
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Equal(2, user.Messages.Count);
+            }
+            _store.Exec("UPDATE Item SET Cost = 2 WHERE ID = 1");
+            Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
+            Assert.Equal(0.8, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
+        }
+    
+        [Fact]
+        public void MatrixQuantitiesEnteredFromTheOrderCardBecomeItsLines()
+        {
+            _store.Exec("INSERT INTO ItemClass (ItemLookupCode, Description, Dimensions, Title1, SupplierID) VALUES ('M1', 'Fruit sizes', 1, 'Size', 1)");
+            int matrix = Convert.ToInt32(_store.Scalar("SELECT MAX(ID) FROM ItemClass"));
+            _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 1, 'S')");
+            _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 2, 'M')");
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
+                user.On<frmMatrixList>(list =>
+                {
+                    Assert.True(list.FindByID(matrix));
+                    list.DialogResult = DialogResult.OK;
+                });
+                user.On<frmOrderMatrixEdit>(edit =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)edit.Controls.Find("ugMatrix", true)[0];
+                    foreach (var row in grid.Rows)
+                    {
+                        grid.ActiveRow = row;
+                        row.Cells["Q0"].Value = Convert.ToString(row.Cells["Detail"].Value) == "S" ? 4d : 6d;
+                    }
+                    UserDriver.Click(edit, "SAVE1");
+                });
+                UserDriver.Click(card, "MATRIX");
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                int id = card.CBO.Current.ID;
+                Assert.Equal(4d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 1 AND OrderID = " + id)));
+                Assert.Equal(6d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 2 AND OrderID = " + id)));
+            }
+        }
+    
+        [Fact]
+        public void DetailsPanelShowsTheOrderingGuidanceAndHistoryOfTheActiveLine()
+        {
+            _store.Exec("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('G1', 'Grape', 8, 1, 1)");
+            int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'G1'"));
+            boOrder bo = Order(item, 5);
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                card.Show();
+                ShowTab(card, "IT");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                var button = card.Controls.Find("cmdGMROI", true)[0];
+                var details = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("grdGMROI", true)[0];
+                // Shown (a second click when the store hides details by default).
+                UserDriver.Press(card, "cmdGMROI");
+                if (Convert.ToInt32(button.Tag) != 1) UserDriver.Press(card, "cmdGMROI");
+                Application.DoEvents();
+                var guidance = (System.Data.DataTable)details.DataSource;
+                Assert.Equal(8d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on hand'")[0]["Value"]));
+                Assert.Equal(5d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on order'")[0]["Value"]));
+
+                // The order history view lists the order.
+                var views = (Infragistics.Win.UltraWinEditors.UltraComboEditor)card.Controls.Find("cmbGMROI", true)[0];
+                views.SelectedIndex = 2;
+                Application.DoEvents();
+                var history = (System.Data.DataTable)details.DataSource;
+                Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldCaption"]));
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+        }
+    
+        /// <summary>Runs the program's messages until the condition holds (async handlers finish).</summary>
+        private static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void FormulaDialogSetsTheLineCostFromTheItemsCost()
+        {
+            _store.Exec("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('F1', 'Fig', 0, 4, 1)");
+            int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'F1'"));
+            boOrder bo = Order(item, 2);
+
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                card.Show();
+                ShowTab(card, "IT");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                // The cost the grid shows (net of the line discount).
+                lines.ActiveCell = lines.Rows[0].Cells["UnitAmount"];
+                Application.DoEvents();
+                Assert.True(card.Controls.Find("cmdformula", true)[0].Enabled);
+                bool answered = false;
+                user.On<MELDADEX.POP.FormOrder.frmFormulaDetail>(dlg =>
+                {
+                    // Cost + 1.5.
+                    Until(() => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbAction", true)[0]).SelectedIndex == 0);
+                    dlg.Controls.Find("cmbPriceType", true)[0].Text = "Cost";
+                    ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)dlg.Controls.Find("txtValue", true)[0]).Value = 1.5d;
+                    Until(() => dlg.AddedValue == 5.5m);
+                    UserDriver.Press(dlg, "btnOK");
+                    answered = true;
+                });
+                UserDriver.Press(card, "cmdformula");
+                Until(() => answered && Convert.ToDecimal(lines.Rows[0].Cells["UnitCost"].Value) == 5.5m);
+                UserDriver.Click(card, "SAVE3");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+            Assert.Equal(5.5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
+        }
+    }
+}
