@@ -91,7 +91,7 @@ namespace MELDADEX.POP
             // line has to run before the two AddToolRange calls.
             manager.Tools.AddRange(new ToolBase[] {  CreateItem, fcalculatecost, fcurrency, fcopyorder, status, Deliver, Ship });
             pmtMenu.Tools.AddToolRange(new string[] { "FCALCCOST", "FCURRENCY", "FCOPYORDER" });
-            FUNC.Tools.AddToolRange(new string[] { "CreateItem", "FUNCTION", "DELIVER", "SHIP", "STATUS" });
+            FUNC.Tools.AddToolRange(new string[] { "Find", "CreateItem", "FUNCTION", "DELIVER", "SHIP", "STATUS" });
             FUNC.PreferredToolSize = RibbonToolSize.Large;
             manager.Ribbon.Tabs["HOME"].Groups["FUNC"].Tools["FUNCTION"].InstanceProps.IsFirstInGroup = true;
             manager.Ribbon.Tabs["HOME"].Groups["FUNC"].Tools["STATUS"].InstanceProps.IsFirstInGroup = true;

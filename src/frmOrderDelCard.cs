@@ -228,6 +228,7 @@ namespace MELDADEX.POP {
       _toolBar.Ribbon.Tabs["HOME"].Groups["FUNC"].Tools["COMMIT"].InstanceProps.IsFirstInGroup = true;
 
       tbbFind = (ButtonTool)_toolBar.Tools["FIND"];
+      tbbFind.SharedProps.Visible = true;
       tbbMatrix = (ButtonTool)_toolBar.Tools["MATRIX"];
       this._toolBar.Tools["MOVEMENTRPT"].SharedProps.Visible = true;
 

@@ -205,5 +205,237 @@ namespace POP.Tests.CardJobs
             }
             Assert.Equal(5.5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
         }
+    
+        /// <summary>The delivery card of a released order, opened as the order list's Receive opens it.</summary>
+        private static frmOrderDelCard Delivery(boOrder bo)
+        {
+            Assert.True(bo.Release(true));
+            var card = new frmOrderDelCard();
+            card.DocType = PurchaseOrderType.Purchase;
+            card.SetBinding();
+            Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+            card.NewChanges();
+            card.NewAfterChanges();
+            card.Show();
+            ShowTab(card, "IT");
+            return card;
+        }
+
+        [Fact]
+        public void FindOnTheDeliveryCardMovesToTheLineWithTheText()
+        {
+            boOrder bo = Order(1, 1, 2, 1);
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                UserDriver.Click(card, "Find");
+                var search = Application.OpenForms.OfType<MELDADEX.RMSPOP.Forms.frmSearch>().Single(f => f.Visible);
+                search.Controls.OfType<TextBox>().Single().Text = "banana";
+                search.AcceptButton.PerformClick();
+                Assert.Equal("B1", Convert.ToString(lines.ActiveRow.Cells["EntryCode"].Value));
+                search.Close();
+                Assert.False(search.Visible);
+                search.Dispose();
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+        }
+    
+        [Fact]
+        public void SerialNumbersEnteredOnTheDeliveryCardGoWithTheReceipt()
+        {
+            _store.Exec("INSERT INTO Item (ItemLookupCode, Description, ItemType, SerialNumberCount, Cost, SupplierID) VALUES ('SR1', 'Radio', 1, 1, 10, 1)");
+            int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'SR1'"));
+            boOrder bo = Order(item, 2);
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(card, "SELALL");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                lines.ActiveCell = lines.Rows[0].Cells["QtyToReceive"];
+                user.On<frmOrderSerialEdit>(dlg =>
+                {
+                    foreach (string number in new[] { "SN-1", "SN-2" })
+                    {
+                        dlg.Controls.Find("txtSerial1", true)[0].Text = number;
+                        UserDriver.Press(dlg, "cmdAdd");
+                    }
+                    UserDriver.Press(dlg, "cmdOK");
+                });
+                // The space bar on a serial line's quantity opens its serial numbers.
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(lines, new object[] { new KeyEventArgs(Keys.Space) });
+                Application.DoEvents();
+                user.OnMessage(DialogResult.No);
+                UserDriver.Click(card, "COMMIT");
+                Assert.Null(user.Fault);
+            }
+            int receipt = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Receipt WHERE OrderID = " + bo.Current.ID));
+            Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_SerialNumber WHERE SerialNumber IN ('SN-1', 'SN-2') AND ReceiptID = " + receipt)));
+
+            // The receipt card shows them from its line's quantity button.
+            using (var user = new UserDriver())
+            using (var card = new frmReceiptCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.View, receipt));
+                card.Show();
+                ShowTab(card, "IT");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                lines.ActiveCell = lines.Rows[0].Cells["Quantity"];
+                string[] shown = null;
+                user.On<frmOrderSerialEdit>(dlg =>
+                {
+                    var serials = (Infragistics.Win.UltraWinGrid.UltraGrid)dlg.Controls.Find("ugSerial", true)[0];
+                    shown = serials.Rows.Select(r => Convert.ToString(r.Cells["SerialNumber1"].Value)).ToArray();
+                    dlg.DialogResult = DialogResult.Cancel;
+                });
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(lines, new object[] { new KeyEventArgs(Keys.Space) });
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "SN-1", "SN-2" }, shown);
+            }
+        }
+    
+        [Fact]
+        public void LabelButtonOfTheDeliveryCardOpensTheLabelWizardOnTheOrdersItems()
+        {
+            boOrder bo = Order(1, 3, 2, 4);
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                string[] items = null;
+                user.On<MELDADEX.RMSPOP.Forms.frmWizard>(wizard =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)wizard.Controls.Find("grdSelLblItems", true)[0];
+                    items = grid.Rows.Select(r => Convert.ToString(r.Cells[1].Value)).OrderBy(c => c).ToArray();
+                    wizard.DialogResult = DialogResult.Cancel;
+                });
+                UserDriver.Press(card, "cmdLable");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "A1", "B1" }, items);
+            }
+        }
+    
+        /// <summary>The order released and received in full; returns the receipt's ID.</summary>
+        private int Receive(boOrder bo)
+        {
+            Assert.True(bo.Release(true));
+            Assert.True(bo.Post(boOrderPostMode.boDelivery_Post));
+            Assert.True(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            return Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Receipt WHERE OrderID = " + bo.Current.ID));
+        }
+
+        [Fact]
+        public void MatchTakesTheReceivedLinesOfADeliveryIntoTheInvoice()
+        {
+            boOrder bo = Order(1, 2, 2, 5);
+            int receipt = Receive(bo);
+            using (var user = new UserDriver())
+            // As the invoice list's RecAdd builds and opens it.
+            using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
+                ShowTab(card, "IT");
+                user.On<frmReceiptLines>(lines =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
+                        .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lines);
+                    // The delivery's row: all its lines.
+                    grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
+                    UserDriver.Press(lines, "cmdSelect");
+                });
+                UserDriver.Press(card, "cmdMatch");
+                UserDriver.Click(card, "SAVE1");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+            Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
+        }
+    
+        [Fact]
+        public void InvoiceLineOpensTheOrderAndTheReceiptItCameFrom()
+        {
+            boOrder bo = Order(2, 3);
+            int receipt = Receive(bo);
+            boInvoice invoice = Global.BRule.Activator.CreateInvoice();
+            Assert.True(invoice.Init(InvoiceType.Purchase));
+            Assert.Equal(1, aoInvoice.LoadReceipt(invoice, new[] { receipt }, true));
+            invoice.Save();
+
+            using (var user = new UserDriver())
+            using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, invoice.Current.ID));
+                card.Show();
+                ShowTab(card, "IT");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                var opened = new System.Collections.Generic.List<string>();
+                user.On<frmOrderCard>(order => { opened.Add("order " + order.RecordID); order.DialogResult = DialogResult.Cancel; });
+                UserDriver.Click(card, "ITEMORD");
+                user.On<frmReceiptCard>(rcpt => { opened.Add("receipt " + rcpt.RecordID); rcpt.DialogResult = DialogResult.Cancel; });
+                UserDriver.Click(card, "ITEMRCP");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "order " + bo.Current.ID, "receipt " + receipt }, opened.ToArray());
+            }
+        }
+    
+        [Fact]
+        public void OrderCardListsTheReceiptsOfTheOrder()
+        {
+            boOrder bo = Order(1, 1);
+            int receipt = Receive(bo);
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.View, bo.Current.ID));
+                card.Show();
+                Application.DoEvents();
+                int[] listed = null;
+                user.On<frmReceiptList>(list =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
+                        .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(list);
+                    listed = grid.Rows.Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToArray();
+                    list.DialogResult = DialogResult.Cancel;
+                });
+                UserDriver.Click(card, "HISTDEL");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { receipt }, listed);
+            }
+        }
+
+        [Fact]
+        public void CreateItemToolOfTheOrderCardIsHiddenAndOpensNothing()
+        {
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
+                card.Show();
+                Application.DoEvents();
+                var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseCard)
+                    .GetProperty("_toolBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(card);
+                Assert.False(tools.Tools["CreateItem"].SharedProps.Visible);
+                // Nobody assigns the action it calls, so a click does nothing.
+                Assert.Null(Global.FormApp.OpenCreateItemForm);
+                int forms = Application.OpenForms.Count;
+                UserDriver.Click(card, "CreateItem");
+                Assert.Equal(forms, Application.OpenForms.Count);
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+        }
     }
 }
