@@ -276,6 +276,8 @@ namespace POP.Tests.CardJobs
             }
             int receipt = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Receipt WHERE OrderID = " + bo.Current.ID));
             Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_SerialNumber WHERE SerialNumber IN ('SN-1', 'SN-2') AND ReceiptID = " + receipt)));
+            // Received, they are in the store's serial list, in stock.
+            Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM Serial WHERE SerialNumber IN ('SN-1', 'SN-2') AND Status = 0 AND ItemID = " + item)));
 
             // The receipt card shows them from its line's quantity button.
             using (var user = new UserDriver())
@@ -436,6 +438,45 @@ namespace POP.Tests.CardJobs
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
+        }
+    
+        [Fact]
+        public void SerialNumbersShippedOnATransferOutLeaveTheStock()
+        {
+            _store.Exec("INSERT INTO Item (ItemLookupCode, Description, ItemType, SerialNumberCount, Quantity, Cost) VALUES ('SR2', 'Phone', 1, 1, 2, 10)");
+            int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'SR2'"));
+            _store.Exec("INSERT INTO Serial (ItemID, SerialNumber, Status) VALUES (" + item + ", 'PH-1', 0)");
+            _store.Exec("INSERT INTO Serial (ItemID, SerialNumber, Status) VALUES (" + item + ", 'PH-2', 0)");
+            boOrder bo = Global.BRule.Activator.CreateOrder();
+            bo.Init(PurchaseOrderType.TransferOut, false, false);
+            bo.Current.Items.Init(0);
+            bo.Current.Items.Current.SetItemID(item, null, true, false, false);
+            bo.Current.Items.Current.SetQuantity(1);
+            bo.Current.Items.Save(true);
+            bo.Save(true);
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(card, "SELALL");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                lines.ActiveCell = lines.Rows[0].Cells["QtyToReceive"];
+                user.On<frmOrderSerialEdit>(dlg =>
+                {
+                    dlg.Controls.Find("txtSerial1", true)[0].Text = "PH-2";
+                    UserDriver.Press(dlg, "cmdAdd");
+                    UserDriver.Press(dlg, "cmdOK");
+                });
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(lines, new object[] { new KeyEventArgs(Keys.Space) });
+                Application.DoEvents();
+                user.OnMessage(DialogResult.No);
+                UserDriver.Click(card, "COMMIT");
+                Assert.Null(user.Fault);
+            }
+            Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-2'")));
+            Assert.Equal(0, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-1'")));
         }
     }
 }

@@ -153,7 +153,31 @@ namespace MELDADEX.POP.BO
                     P("@ItemTaxID", e.Row["ItemTaxID"]), P("@TaxRate", e.TaxRate));
             }
             Exec(trn, "UPDATE POD_SerialNumber SET ReceiptID = @R WHERE OrderID = @O AND ReceiptID = 0", P("@R", id), P("@O", _current.ID));
+            BookSerials(trn, id, outgoing);
             return id;
+        }
+
+        /// <summary>
+        /// Books the serial numbers of a receipt into the host's serial list: received ones come
+        /// in (in stock, status 0), shipped ones go out (status 1).
+        /// </summary>
+        private void BookSerials(SqlTransaction trn, int receiptId, bool outgoing)
+        {
+            if (outgoing)
+            {
+                Exec(trn, "UPDATE Serial SET Status = 1 WHERE Status = 0 AND EXISTS (SELECT 1 FROM POD_SerialNumber P WHERE P.ReceiptID = @R " +
+                    "AND (P.SerialID = Serial.ID OR (P.ItemID = Serial.ItemID AND P.SerialNumber = Serial.SerialNumber)))", P("@R", receiptId));
+                return;
+            }
+            DataTable t = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(trn, CommandType.Text,
+                "SELECT ID, ItemID, SerialNumber, SerialNumber2, SerialNumber3 FROM POD_SerialNumber WHERE ReceiptID = @R AND ISNULL(SerialID, 0) = 0",
+                P("@R", receiptId)).Tables[0];
+            foreach (DataRow r in t.Rows)
+            {
+                int serialId = Insert(trn, "INSERT INTO Serial (ItemID, SerialNumber, SerialNumber2, SerialNumber3, Status) VALUES (@I, @S1, @S2, @S3, 0)",
+                    P("@I", r["ItemID"]), P("@S1", r["SerialNumber"]), P("@S2", r["SerialNumber2"]), P("@S3", r["SerialNumber3"]));
+                Exec(trn, "UPDATE POD_SerialNumber SET SerialID = @S WHERE ID = @ID", P("@S", serialId), P("@ID", r["ID"]));
+            }
         }
 
         /// <summary>

@@ -69,12 +69,31 @@ namespace MELDADEX.RMSPOP.Forms
                 "A.CustomerID = " + Int(l_Customer), "Name", "Company", lookup);
         }
 
-        /// <summary>Lookup on the serial numbers of the item <paramref name="itemId"/>.</summary>
+        /// <summary>
+        /// Lookup on the serial numbers of the item <paramref name="itemId"/> (with
+        /// <paramref name="available"/>, those in stock): the chosen rows come back as lists, their
+        /// IDs comma-separated in Code and their serial numbers in Name, ID the first one.
+        /// </summary>
         public virtual bool Serial(ILookupable lookup, DateTime timestamp, int itemId, bool available)
         {
-            return Show("Serial", "Serial Number",
+            if (lookup == null)
+                return false;
+            using (frmLookupList l_List = new frmLookupList("Serial Number",
                 "A.ID, A.SerialNumber, A.SerialNumber2, A.SerialNumber3, A.Status FROM Serial A",
-                "A.ItemID = " + Int(itemId) + (available ? " AND A.Status = 0" : string.Empty), "SerialNumber", "SerialNumber2", lookup);
+                "A.ItemID = " + Int(itemId) + (available ? " AND A.Status = 0" : string.Empty), "SerialNumber", "SerialNumber2"))
+            {
+                if (!l_List.Initialize(new rrTable("Serial", "Serial", "ID"), true) || !l_List.Open())
+                    return false;
+                if (l_List.ShowDialog() != DialogResult.OK)
+                    return false;
+                DataRowView[] l_Rows = l_List.GetRows();
+                if (l_Rows.Length == 0)
+                    return false;
+                lookup.ID = Convert.ToInt32(l_Rows[0]["ID"]);
+                lookup.Code = string.Join(",", Array.ConvertAll(l_Rows, r => Convert.ToString(r["ID"], CultureInfo.InvariantCulture)));
+                lookup.Name = string.Join(",", Array.ConvertAll(l_Rows, r => Convert.ToString(r["SerialNumber"])));
+                return true;
+            }
         }
 
         /// <summary>
