@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MELDADEX.POP
@@ -19,7 +20,9 @@ namespace MELDADEX.POP
         {
             Text = "Choose Columns";
             lstColumns = AddField(null, new CheckedListBox { Name = "lstColumns", CheckOnClick = true, IntegralHeight = false }, 200);
-            frmCreateMatrixItem l_Card = Form.ActiveForm as frmCreateMatrixItem;
+            // The matrix card that opens it: the active one, else the last one shown.
+            frmCreateMatrixItem l_Card = Form.ActiveForm as frmCreateMatrixItem
+                ?? Application.OpenForms.OfType<frmCreateMatrixItem>().LastOrDefault(f => f.Visible);
             if (l_Card == null)
                 return;
             _shown = l_Card.CBO.ShowFields;

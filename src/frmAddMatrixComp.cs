@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using MELDADEX.RMSPOP.Forms;
@@ -28,7 +29,10 @@ namespace MELDADEX.POP
         /// <summary>Offers the two ways of the card that opens the dialog, the first chosen.</summary>
         public void Initialize()
         {
-            bool l_Lot = Form.ActiveForm is frmLotNAssembly;
+            // The card that opens it: the active one, else the last card shown.
+            Form l_Card = Form.ActiveForm is frmLotNAssembly || Form.ActiveForm is frmCreateMatrixItem ? Form.ActiveForm
+                : Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is frmLotNAssembly || f is frmCreateMatrixItem));
+            bool l_Lot = l_Card is frmLotNAssembly;
             optAdd.Items.Clear();
             optAdd.Items.Add((int)(l_Lot ? RMSAddMatrixComponent.StanardItem : RMSAddMatrixComponent.Component), "Existing item");
             optAdd.Items.Add((int)(l_Lot ? RMSAddMatrixComponent.AdvancedItem : RMSAddMatrixComponent.Wizard), "New item (wizard)");

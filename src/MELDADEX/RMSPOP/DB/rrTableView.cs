@@ -145,7 +145,10 @@ namespace MELDADEX.RMSPOP.DB
             using (SqlCommand l_Cmd = CreateCommand(connection))
             using (SqlDataAdapter l_Da = new SqlDataAdapter(l_Cmd))
                 l_Da.Fill(l_Table);
-            if (!string.IsNullOrEmpty(KeyColumn) && l_Table.Columns.Contains(KeyColumn))
+            // The rows of a union (e.g. items and matrices) may share a key value, now or after a
+            // later save: they get no primary key, so the list's refreshes never match on it.
+            bool l_Union = Query != null && Query.ToString().IndexOf(" UNION ", StringComparison.OrdinalIgnoreCase) >= 0;
+            if (!l_Union && !string.IsNullOrEmpty(KeyColumn) && l_Table.Columns.Contains(KeyColumn))
             {
                 try
                 {

@@ -15,7 +15,7 @@ namespace MELDADEX.RMSPOP.Forms
     /// </summary>
     public class borClassComponent
     {
-        /// <summary>ID of the component row (0 until saved).</summary>
+        /// <summary>ID of the component's item once it is one (the cards tell a component's own item by it).</summary>
         public int ID { get; set; }
         /// <summary>ID of the component item.</summary>
         public int ItemID { get; set; }
@@ -82,7 +82,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>Fills the component from the item with the ID; false when there is none.</summary>
         public bool Load(int itemId)
         {
-            DataTable l_Tbl = RecordDb.Select("SELECT ID AS ItemID, ItemLookupCode, Description, ItemType, Quantity, QuantityCommitted, Price, Cost, " +
+            DataTable l_Tbl = RecordDb.Select("SELECT ID, ID AS ItemID, ItemLookupCode, Description, ItemType, Quantity, QuantityCommitted, Price, Cost, " +
                 "DepartmentID, CategoryID, SupplierID, TaxID, BinLocation FROM Item WHERE ID = @ID", new SqlParameter("@ID", itemId));
             if (l_Tbl.Rows.Count == 0)
                 return false;
@@ -121,7 +121,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             return new borClassComponent
             {
-                ID = Convert.ToInt32(row["ID"]),
+                ID = Convert.ToInt32(row["ItemID"]),
                 ItemID = Convert.ToInt32(row["ItemID"]),
                 ItemLookupCode = Convert.ToString(row["ItemLookupCode"]),
                 Description = Convert.ToString(row["Description"]),
@@ -173,10 +173,10 @@ namespace MELDADEX.RMSPOP.Forms
             RecordDb.Execute(trn, "DELETE FROM ItemClassComponent WHERE ItemClassID = @ID", new SqlParameter("@ID", classId));
             foreach (borClassComponent l_C in components.Where(c => c.Deleted == 0 && c.ItemID != 0))
             {
-                l_C.ID = Convert.ToInt32(SqlHelperScalar(trn, "INSERT INTO ItemClassComponent (ItemClassID, ItemID, Quantity, Detail1, Detail2, Detail3) " +
-                    "VALUES (@C, @I, @Q, @D1, @D2, @D3); SELECT CAST(SCOPE_IDENTITY() AS int)", new SqlParameter("@C", classId), new SqlParameter("@I", l_C.ItemID),
+                RecordDb.Execute(trn, "INSERT INTO ItemClassComponent (ItemClassID, ItemID, Quantity, Detail1, Detail2, Detail3) " +
+                    "VALUES (@C, @I, @Q, @D1, @D2, @D3)", new SqlParameter("@C", classId), new SqlParameter("@I", l_C.ItemID),
                     new SqlParameter("@Q", l_C.ComponentQuantity), new SqlParameter("@D1", l_C.Dimension1 ?? string.Empty), new SqlParameter("@D2", l_C.Dimension2 ?? string.Empty),
-                    new SqlParameter("@D3", l_C.Dimension3 ?? string.Empty)));
+                    new SqlParameter("@D3", l_C.Dimension3 ?? string.Empty));
             }
         }
 

@@ -106,7 +106,7 @@ namespace MELDADEX.RMSPOP.Forms
                 DateCreated = DateTime.Today,
             };
             Save(l_Rec, trn);
-            component.ItemID = l_Rec.ID;
+            component.ID = component.ItemID = l_Rec.ID;
         }
 
         private static void Save(borRmsItem rec, SqlTransaction trn)

@@ -72,15 +72,15 @@ namespace MELDADEX.RMSPOP.Forms
 
         /// <summary>
         /// The items whose lookup codes are in the list (a quoted, comma separated list the card
-        /// builds): ItemLookupCode.
+        /// builds): ID, ItemLookupCode.
         /// </summary>
         public DataSet GetDuplicateItemLookupCodes(string quotedCodes)
         {
             string[] l_Codes = quotedCodes.Split(',').Select(c => c.Trim().Trim('\'').Replace("''", "'")).Where(c => c.Length > 0).ToArray();
             if (l_Codes.Length == 0)
-                return RecordDb.SelectSet("SELECT ItemLookupCode FROM Item WHERE 1 = 0");
+                return RecordDb.SelectSet("SELECT ID, ItemLookupCode FROM Item WHERE 1 = 0");
             SqlParameter[] l_Params = l_Codes.Select((c, i) => new SqlParameter("@C" + i, c)).ToArray();
-            return RecordDb.SelectSet("SELECT ItemLookupCode FROM Item WHERE ItemLookupCode IN (" + string.Join(", ", l_Params.Select(p => p.ParameterName)) + ")", l_Params);
+            return RecordDb.SelectSet("SELECT ID, ItemLookupCode FROM Item WHERE ItemLookupCode IN (" + string.Join(", ", l_Params.Select(p => p.ParameterName)) + ")", l_Params);
         }
 
         /// <summary>The departments (ID, Code, Name).</summary>
@@ -179,11 +179,23 @@ namespace MELDADEX.RMSPOP.Forms
             l_Rec.Title3 = Convert.ToString(l_Row["Title3"]);
             foreach (borClassComponent l_C in borClassComponent.LoadComponents(id))
                 l_Rec.ClassComponents.Add(l_C);
+            // The host keeps a dimension as its title and the values its components have.
+            string[] l_Titles = { l_Rec.Title1, l_Rec.Title2, l_Rec.Title3 };
+            for (int i = 0; i < 3; i++)
+            {
+                if (i >= l_Rec.DimensionsCount && string.IsNullOrEmpty(l_Titles[i]))
+                    continue;
+                borDimension l_Dim = new borDimension { Description = l_Titles[i], DimensionCount = (enumDimensionCount)(i + 1) };
+                foreach (string l_Value in l_Rec.ClassComponents.Select(c => i == 0 ? c.Dimension1 : i == 1 ? c.Dimension2 : c.Dimension3)
+                    .Where(v => !string.IsNullOrEmpty(v)).Distinct(StringComparer.OrdinalIgnoreCase))
+                    l_Dim.DimensionAttributes.Add(new DimensionAttribute { Code = l_Value, Attribute = l_Value });
+                l_Rec.Dimensions.Add(l_Dim);
+            }
             _current = l_Rec;
             return true;
         }
 
-        /// <summary>Inserts or updates the matrix and its components; returns its ID (0 when it was not saved).</summary>
+        /// <summary>Inserts or updates the matrix and its components (new ones as new items); returns its ID (0 when it was not saved).</summary>
         public int Save(borMatrix rec, enumTargetDatabase target)
         {
             using (SqlConnection l_Cn = new SqlConnection(RecordDb.ConnectionString))
@@ -193,6 +205,10 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     rec.ID = borClassComponent.SaveClass(l_Trn, rec.ID, rec.Item.ItemLookupCode, (int)rec.ClassType, rec.Item.Description, rec.DimensionsCount,
                         rec.Title1, rec.Title2, rec.Title3, false, rec.Item);
+                    // Components made on the card (created, or from the wizard) become items first.
+                    Item l_Items = new Item();
+                    foreach (borClassComponent l_C in rec.ClassComponents.Where(c => c.Deleted == 0 && c.ItemID == 0))
+                        l_Items.Save(l_C, l_Trn);
                     borClassComponent.SaveComponents(l_Trn, rec.ID, rec.ClassComponents);
                     l_Trn.Commit();
                 }

@@ -120,13 +120,13 @@ namespace MELDADEX.APP.Core.Shared.Contracts.BO
         }
 
         /// <summary>
-        /// The dimension as edited: null when it has no name and no values. Values of the loaded
-        /// dimension that were taken out come back marked as removed.
+        /// The dimension as edited (an unused one has no name and no values; the card sets its
+        /// count and counts its values). Values of the loaded dimension that were taken out come
+        /// back marked as removed.
         /// </summary>
         public borDimension GetDetails()
         {
             List<DimensionAttribute> l_Values = ReadValues();
-            if (DimensionName.Length == 0 && l_Values.Count == 0) return null;
 
             borDimension l_Dimension = new borDimension();
             if (_loaded != null) l_Dimension.Key = _loaded.Key;

@@ -1,0 +1,240 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using MELDADEX.APP.Core.Shared.Contracts.BO;
+using MELDADEX.POP;
+using MELDADEX.RMS.AddOn;
+using MELDADEX.RMSPOP.Common;
+using POP.Tests.Db;
+using POP.Tests.OrderJobs;
+using Xunit;
+
+namespace POP.Tests.ItemJobs
+{
+    /// <summary>
+    /// The item jobs of the Database group run as a user runs them: from the explorer bar to the
+    /// item list, its cards and their dialogs; what was entered is saved, and the card opened
+    /// again shows it.
+    /// </summary>
+    public class ItemJobsTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public ItemJobsTests(StoreServer server)
+        {
+            _server = server;
+            var config = new RmsAppConfig();
+            config.Database = new DbConnectionParam { Server = "127.0.0.1," + _server.Port, Database = _server.Database, User = "sa", Password = "sa" };
+            Global.MDIController = null;
+            Assert.True(new Global().LoadAppForUtility("1", "1", config, false));
+        }
+
+        #region Helpers
+
+        private static frmMaster OpenMaster()
+        {
+            var master = new frmMaster();
+            Assert.True(master.Init());
+            master.Show();
+            Application.DoEvents();
+            return master;
+        }
+
+        /// <summary>Clicks an item of the explorer bar's Database group; the list it opens.</summary>
+        private static Form OpenFromExplorer(frmMaster master, string key)
+        {
+            var l_Bar = (UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
+            l_Bar.PerformItemClick(l_Bar.Groups["DB"].Items[key]);
+            Application.DoEvents();
+            return master.ActiveMdiChild;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private object Scalar(string sql)
+        {
+            using (var l_Cn = new SqlConnection(_server.ConnectionString))
+            {
+                l_Cn.Open();
+                return new SqlCommand(sql, l_Cn).ExecuteScalar();
+            }
+        }
+
+        private void Execute(string sql)
+        {
+            using (var l_Cn = new SqlConnection(_server.ConnectionString))
+            {
+                l_Cn.Open();
+                new SqlCommand(sql, l_Cn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Chooses the item type of the given index on the new-item dialog and presses OK.</summary>
+        private static void ChooseType(frmItemType dialog, int index)
+        {
+            Find<UltraOptionSet>(dialog, "optType").CheckedIndex = index;
+            UserDriver.Press(dialog, "cmdOK");
+        }
+
+        /// <summary>Names a dimension of the matrix card and enters its values (code, text).</summary>
+        private static void EnterDimension(Form card, string control, string name, params string[] values)
+        {
+            var l_Dim = Find<ctlDimension>(card, control);
+            l_Dim.Controls.OfType<Panel>().First().Controls.OfType<TextBox>().First().Text = name;
+            Button l_Add = l_Dim.Controls.OfType<Panel>().First().Controls.OfType<Button>().First(b => b.Text == "Add");
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                l_Add.PerformClick();
+                Application.DoEvents();
+                UltraGridRow l_Row = l_Dim.Grid.Rows[l_Dim.Grid.Rows.Count - 1];
+                l_Row.Cells["Code"].Value = values[i];
+                l_Row.Cells["Attribute"].Value = values[i + 1];
+            }
+        }
+
+        private static void SelectRow(Form list, Func<UltraGridRow, bool> which)
+        {
+            UltraGrid l_Grid = list.Controls.Find("ultraGrid1", true).OfType<UltraGrid>().FirstOrDefault() ?? MainGrid(list);
+            l_Grid.ActiveRow = l_Grid.Rows.Cast<UltraGridRow>().Single(which);
+        }
+
+        private static UltraGrid MainGrid(Control form)
+        {
+            return OtherJobs.MainWindow.All(form).OfType<UltraGrid>().First();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
+        /// component for each, Save keeps them, and the card opened again lists them.
+        /// </summary>
+        [Fact]
+        public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 1));
+                user.On<frmCreateMatrixItem>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "SHIRT";
+                    Find<Control>(card, "txtDescription").Text = "Shirt";
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    Application.DoEvents();
+                    EnterDimension(card, "ctlDimension1", "Colour", "R", "Red", "B", "Blue");
+                    user.OnMessage(DialogResult.Yes);
+                    user.On<frmCreateComponents>(f => UserDriver.Press(f, "cmdOK"));
+                    UserDriver.Press(card, "btnCreateComp");
+                    Assert.Equal(2, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                // Only the confirmation of Create Components was asked.
+                Assert.Single(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+
+                // Reopened: the filter shows the red one only, the columns dialog closes with OK
+                // (Add Items is for multi-store databases: off here), and saving keeps both.
+                string[] shown = null, filtered = null;
+                user.On<frmCreateMatrixItem>(card =>
+                {
+                    var grid = Find<UltraGrid>(card, "grdCompItem");
+                    shown = grid.Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).OrderBy(c => c).ToArray();
+                    user.On<frmCompFilter>(f =>
+                    {
+                        Find<CheckedListBox>(f, "lstDimension1").SetItemChecked(0, true);
+                        UserDriver.Press(f, "cmdOK");
+                    });
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    Application.DoEvents();
+                    UserDriver.Press(card, "btnFilter");
+                    filtered = grid.Rows.Where(r => !r.Hidden).Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<frmAddColumns>(f => UserDriver.Press(f, "cmdOK"));
+                    UserDriver.Press(card, "btnChooseColms");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Single(user.Messages);
+                Assert.Equal(new[] { "SHIRT-B", "SHIRT-R" }, shown);
+                Assert.Equal(new[] { "SHIRT-R" }, filtered);
+                int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+            }
+        }
+            /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
+        private static void PickItem(Form lookup, string code)
+        {
+            Assert.True(((MELDADEX.RMSPOP.Forms.Base.frmBaseList)lookup).FindByItemLookUpCode(code));
+            UserDriver.Press(lookup, "cmdSelect");
+        }
+
+        /// <summary>
+        /// J59, J64: a new assembly gets two existing items through New (existing item, picked on
+        /// the item lookup) and is saved; reopened it lists both, shows them on the preview (Edit),
+        /// and Delete takes one out for good.
+        /// </summary>
+        [Fact]
+        public void AssemblyComponentsAddedOnTheCardAreSavedAndOneIsRemovedAgain()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price) VALUES ('BOLT', 'Bolt', 1)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price) VALUES ('NUT', 'Nut', 0.5)");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 3));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "KIT-BN";
+                    Find<Control>(card, "txtDescription").Text = "Bolt and nut";
+                    foreach (string l_Code in new[] { "BOLT", "NUT" })
+                    {
+                        user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                        user.On<frmCreateItemList>(f => PickItem(f, l_Code));
+                        UserDriver.Click(card, "NEW");
+                    }
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                int assembly = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'KIT-BN'"));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + assembly)));
+
+                string[] shown = null;
+                int previewed = -1;
+                user.On<frmLotNAssembly>(card =>
+                {
+                    var grid = Find<UltraGrid>(card, "ultraGrid1");
+                    shown = grid.Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<frmLotMatrixItemPreiview>(f => { previewed = MainGrid(f).Rows.Count; f.Close(); });
+                    UserDriver.Click(card, "EDIT");
+                    grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "NUT");
+                    user.OnMessage(DialogResult.Yes);
+                    UserDriver.Click(card, "DELETE");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "KIT-BN");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "BOLT", "NUT" }, shown);
+                Assert.Equal(2, previewed);
+                Assert.Equal("BOLT", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID WHERE C.ItemClassID = " + assembly)));
+            }
+        }
+    }
+}
