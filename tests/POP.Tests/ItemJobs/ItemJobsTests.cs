@@ -236,5 +236,107 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal("BOLT", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID WHERE C.ItemClassID = " + assembly)));
             }
         }
+            /// <summary>Shows a tab of the item card, as a click on it does.</summary>
+        private static void ShowTab(Form card, string tab)
+        {
+            Find<UltraTabControl>(card, "TabItem").Tabs[tab].Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J59: a new standard item gets an alias (Aliases tab, New, frmAlias) and two serial
+        /// numbers (Serial tab, New, frmSerialNumber); saved and reopened, the card lists them.
+        /// </summary>
+        [Fact]
+        public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "CAM";
+                    Find<Control>(card, "txtDescription").Text = "Camera";
+                    ShowTab(card, "Aliases");
+                    user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "CAM-ALT"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    ShowTab(card, "Serial");
+                    user.On<MELDADEX.RMSPOP.Forms.frmSerialNumber>(f => { Find<Control>(f, "txtSerials").Text = "SN-1\r\nSN-2"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                string[] aliases = null, serials = null;
+                user.On<frmCreateItem>(card =>
+                {
+                    aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
+                    serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "CAM-ALT" }, aliases);
+                Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
+            }
+        }
+
+        /// <summary>
+        /// J59, J60: a new kit item gets two components from the item lookup (Kit tab, New); Build
+        /// makes two kits, and Save takes their components out of stock; reopened, Breakout puts
+        /// one kit back into its components.
+        /// </summary>
+        [Fact]
+        public void KitsBuiltAndBrokenOutOnTheItemCardMoveStockBetweenKitAndComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('SCREW', 'Screw', 10)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PLUG', 'Wall plug', 6)");
+            Func<string, double> stock = code => Convert.ToDouble(Scalar("SELECT Quantity FROM Item WHERE ItemLookupCode = '" + code + "'"));
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "SET";
+                    Find<Control>(card, "txtDescription").Text = "Screw set";
+                    Find<UltraComboEditor>(card, "cmbItemType").Value = MELDADEX.APP.Core.Shared.Contracts.ItemType.Kit;
+                    ShowTab(card, "Kit");
+                    foreach (string l_Code in new[] { "SCREW", "PLUG" })
+                    {
+                        user.On<frmCreateItemList>(f => PickItem(f, l_Code));
+                        UserDriver.Click(card, "NEW");
+                    }
+                    user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "2"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "KIT_BUILD");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { 2d, 8d, 4d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+
+                string[] components = null;
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "Kit");
+                    components = Find<UltraGrid>(card, "grdKit").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "1"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "KIT_BREAKOUT");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SET");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "SCREW", "PLUG" }, components);
+                Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+            }
+        }
     }
 }

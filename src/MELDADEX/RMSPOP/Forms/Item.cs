@@ -112,7 +112,18 @@ namespace MELDADEX.RMSPOP.Forms
         private static void Save(borRmsItem rec, SqlTransaction trn)
         {
             rec.LastUpdated = DateTime.Now;
+            // Kits built (or broken out) on the card: the kit's stock grows (shrinks) by their
+            // number and each component's by that number times its quantity in the kit.
+            double l_Kits = rec.KitToBuildBreakout <= 0d ? 0d : rec.KitAction == enumKitAction.Build ? rec.KitToBuildBreakout : -rec.KitToBuildBreakout;
+            rec.Quantity += l_Kits;
+            rec.KitToBuildBreakout = 0d;
             rec.ID = RecordDb.Save(rec, TABLE, rec.ID, trn);
+            if (l_Kits != 0d)
+            {
+                foreach (MELDADEX.POP.BO.Settings.KitComponent l_K in rec.Kit.Where(k => k.Deleted == 0))
+                    RecordDb.Execute(trn, "UPDATE Item SET Quantity = Quantity - @Q WHERE ID = @ID", new SqlParameter("@Q", l_Kits * l_K.Quantity),
+                        new SqlParameter("@ID", l_K.ComponentItemID));
+            }
             RecordDb.Execute(trn, "DELETE FROM Alias WHERE ItemID = @ID", new SqlParameter("@ID", rec.ID));
             foreach (borAlias l_Alias in rec.Aliases)
             {

@@ -115,7 +115,9 @@ namespace MELDADEX.RMSPOP.Forms
         public virtual bool ComponentItem(ILookupable lookup, DateTime timestamp, ItemType itemType, int itemId)
         {
             rrTableView l_View = new rrTableView(new rrTable("Item", "Item", "ID"));
-            rrQuery l_Query = new rrQuery("A.ID, A.ItemLookupCode, A.Description, A.ItemType, A.Price, A.Cost FROM Item A");
+            // The columns of the item list's rows the kit and lot cards read from it.
+            rrQuery l_Query = new rrQuery("A.ID, A.ID AS ItemID, A.ItemLookupCode, A.Description, A.ItemType, A.ItemType AS ItemTypeID, A.Price, A.Cost, " +
+                "A.QuantityCommitted, A.Quantity - A.QuantityCommitted AS [Available Quantity] FROM Item A");
             l_Query.Filters = "A.ID = " + Int(itemId);
             l_View.Query = l_Query;
             DataTable l_Rows = l_View.Load(GlobalRMS.DbRms.Session.ConnectionString);
