@@ -284,5 +284,41 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(MELDADEX.APP.Resources.AppResource.LBL_GENERAL + " " + MELDADEX.APP.Resources.AppResource.GRPBOX_OPTIONS, l_Explained);
             }
         }
+            /// <summary>
+        /// J88: "Register" opens the registers dialog; a register added on its card is changed
+        /// through Edit, and the dialog shows the change when it opens again, until Delete.
+        /// </summary>
+        [Fact]
+        public void RegisterAddedAndEditedInTheRegistersDialogIsListedAgainUntilDeleted()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Then(f =>
+                {
+                    MainWindow.Tool(f, "RecAdd").PerformClick();
+                    UltraGrid grid = Grid(f);
+                    grid.ActiveRow = Row(grid, "FJA");
+                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    f.Close();
+                }).Then(card => Fill(card, "FJA"))
+                  .Then(card => Fill(card, "FJB"));
+                main.ClickItem("DB", "REGISTERS");
+                string[] l_Rows = null;
+                main.Then(f =>
+                {
+                    UltraGrid grid = Grid(f);
+                    l_Rows = grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Number"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    grid.ActiveRow = Row(grid, "FJB");
+                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    f.Close();
+                }).Then(box => box.DialogResult = DialogResult.Yes);
+                main.ClickItem("DB", "REGISTERS");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Contains("7 FJB", l_Rows);
+                Assert.DoesNotContain("7 FJA", l_Rows);
+                Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Register WHERE Description = 'FJB'")));
+            }
+        }
     }
 }
