@@ -320,5 +320,75 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Register WHERE Description = 'FJB'")));
             }
         }
+
+        /// <summary>
+        /// J68, J69: the supplier list's Discounts tool opens the discounts of the chosen
+        /// supplier, where a discount on an item is added, listed when they open again, and
+        /// deleted; its Item list tool lists the items that supplier delivers (not those of
+        /// another supplier).
+        /// </summary>
+        [Fact]
+        public void SupplierListToolsOpenTheSuppliersDiscountsAndItemList()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.ClickItem("DB", "DB_VENDOR");
+                Form list = main.Master.ActiveMdiChild;
+                main.Then(f => Fill(f, "FJS"));
+                MainWindow.Tool(list, "RecAdd").PerformClick();
+                Application.DoEvents();
+                int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'FJS'"));
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-1', 'Delivered')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-2', 'Elsewhere')");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'FJ-1'");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + (l_Supplier + 100) + " FROM Item WHERE ItemLookupCode = 'FJ-2'");
+                Grid(list).ActiveRow = Row(Grid(list), "FJS");
+                string l_Discounts = null;
+                string[] l_Items = null;
+                main.Then(f =>
+                    {
+                        l_Discounts = f.GetType().Name + " " + f.Text;
+                        MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
+                        MainWindow.Tool(f, "SAVE1").PerformClick();
+                        if (f.Visible) f.Close();
+                    }).Then(add =>
+                    {
+                        OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
+                        OrderJobs.UserDriver.Enter(add, "txtCode", "FJ-1");
+                        OrderJobs.UserDriver.Enter(add, "numDiscount", 5.0);
+                        MainWindow.Tool(add, "SAVE1").PerformClick();
+                        if (add.Visible) add.Close();
+                    }).Then(f =>
+                    {
+                        l_Items = Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                        f.Close();
+                    });
+                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Application.DoEvents();
+                MainWindow.Tool(list, "ITEMLIST").PerformClick();
+                Application.DoEvents();
+
+                // Opened again, the discount is listed; Delete, confirmed and saved, removes it.
+                string[] l_Listed = null;
+                main.Then(f =>
+                {
+                    UltraGrid grid = MainWindow.Find<UltraGrid>(f, "ugDisc");
+                    l_Listed = grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["EntryCode"].Value + " " + r.Cells["Discount"].Value).ToArray();
+                    grid.ActiveRow = grid.Rows[0];
+                    MainWindow.Find<UltraButton>(f, "cmdDel").PerformClick();
+                    MainWindow.Tool(f, "SAVE1").PerformClick();
+                    if (f.Visible) f.Close();
+                }).Then(box => box.DialogResult = DialogResult.Yes);
+                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Application.DoEvents();
+                list.Close();
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(l_Discounts.StartsWith("frmSupplierDiscount ") && l_Discounts.Contains("FJS"), l_Discounts);
+                Assert.Equal(new[] { "FJ-1 5" }, l_Listed);
+                Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_SupplierDiscount WHERE SupplierID = " + l_Supplier)));
+                Assert.Equal(new[] { "FJ-1" }, l_Items);
+            }
+        }
     }
 }

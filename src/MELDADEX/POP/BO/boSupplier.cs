@@ -42,8 +42,21 @@ namespace MELDADEX.POP.BO
 
         private borSupplier _current;
 
-        /// <summary>Creates the object for a business rule.</summary>
-        public boSupplier(BusinessRule brule) : base(brule) { }
+        /// <summary>
+        /// Creates the object for a business rule, with the tables the discount card binds to
+        /// once, when it is built (loads refill them). They hold a blank supplier until then: a
+        /// binding to the discounts of the supplier reads the supplier row.
+        /// </summary>
+        public boSupplier(BusinessRule brule) : base(brule)
+        {
+            DataSet ds = Read(-1);
+            DataRow r = ds.Tables[TBL_SUPPLIER].NewRow();
+            foreach (DataColumn c in ds.Tables[TBL_SUPPLIER].Columns)
+                r[c] = boSimpleBase.DefaultOf(c);
+            ds.Tables[TBL_SUPPLIER].Rows.Add(r);
+            ds.AcceptChanges();
+            _storage = ds;
+        }
 
         #region Properties
 
@@ -126,7 +139,8 @@ namespace MELDADEX.POP.BO
 
         private void Attach(DataSet ds)
         {
-            _storage = ds;
+            Reset(ds);
+            ds = _storage;
             DataRow r = ds.Tables[TBL_SUPPLIER].Rows[0];
             if (ds.Tables[TBL_PURCH].Rows.Count == 0)
             {
