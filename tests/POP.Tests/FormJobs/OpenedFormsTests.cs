@@ -390,5 +390,96 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(new[] { "FJ-1" }, l_Items);
             }
         }
+            /// <summary>
+        /// J103: on a posted receipt's card, the buttons of the supplier, purchaser and ship via
+        /// fields open the cards of those records.
+        /// </summary>
+        [Fact]
+        public void ReceiptFieldButtonsOpenTheCardsOfTheRelatedRecords()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('RS', 'Related Supplier')");
+                main.Execute("INSERT INTO POA_Purchaser (Code, Name) VALUES ('RP', 'Related Purchaser')");
+                main.Execute("INSERT INTO POA_ShipVia (Code, Name) VALUES ('RV', 'Related Van')");
+                main.Execute("INSERT INTO POD_Order (Number, DocType, Status, SupplierID) VALUES ('PO-J103', 0, 3, (SELECT MAX(ID) FROM Supplier))");
+                main.Execute("INSERT INTO POD_Receipt (OrderID, Number, DocType, Status, SupplierID, PurchaserID, ShipViaID, DatePosted, StoreID) VALUES "
+                    + "((SELECT MAX(ID) FROM POD_Order), 'RC-J103', 0, 1, (SELECT MAX(ID) FROM Supplier), (SELECT MAX(ID) FROM POA_Purchaser), (SELECT MAX(ID) FROM POA_ShipVia), GETDATE(), 1)");
+                main.ClickItem("HIST", "HIST_RCPT");
+                Form receipts = main.Master.ActiveMdiChild;
+                UltraGrid grid = Grid(receipts);
+                grid.ActiveRow = Row(grid, "RC-J103");
+                var l_Cards = new List<string>();
+                Action<Form> l_Card = f =>
+                {
+                    l_Cards.Add(f.GetType().Name + " " + MainWindow.All(f).Select(c => c.Text).FirstOrDefault(t => t.StartsWith("Related")));
+                    f.Close();
+                };
+                main.Then(f =>
+                {
+                    foreach (string l_Field in new[] { "txtSupplier", "txtPurchaser", "txtShipVia" })
+                        MainWindow.All(MainWindow.Find<Control>(f, l_Field)).OfType<Button>().First().PerformClick();
+                    f.Close();
+                }).Then(l_Card).Then(l_Card).Then(l_Card);
+                MainWindow.Tool(receipts, "RecEdit").PerformClick();
+                Application.DoEvents();
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(new[] { "frmSupplierCard Related Supplier", "frmPurchaserCard Related Purchaser", "frmShipViaCard Related Van" }, l_Cards);
+            }
+        }
+            /// <summary>
+        /// J104: the item lookup of a supplier discount's code lists the supplier's items; its
+        /// supplier filter tool widens the list to every item, and Select hands the chosen item
+        /// back to the discount.
+        /// </summary>
+        [Fact]
+        public void ItemLookupOfADiscountWidensToAllItemsAndHandsTheItemBack()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('LKS', 'Lookup Supplier')");
+                int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'LKS'"));
+                main.Execute("INSERT INTO POA_Supplier (ID) VALUES (" + l_Supplier + ")");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied')");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'LK-1'");
+                main.ClickItem("DB", "DB_VENDOR");
+                Form list = main.Master.ActiveMdiChild;
+                Grid(list).ActiveRow = Row(Grid(list), "LKS");
+                string[] l_Supplied = null, l_All = null;
+                string l_Code = null;
+                Func<Form, string[]> l_Codes = f => Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
+                    f.Close();
+                }).Then(add =>
+                {
+                    OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
+                    MainWindow.All(MainWindow.Find<Control>(add, "txtCode")).OfType<Button>().First().PerformClick();
+                    l_Code = MainWindow.Find<Control>(add, "txtCode").Text;
+                    add.Close();
+                }).Then(lookup =>
+                {
+                    l_Supplied = l_Codes(lookup);
+                    MainWindow.Tool(lookup, "ENABLE").PerformClick();
+                    Application.DoEvents();
+                    l_All = l_Codes(lookup);
+                    Grid(lookup).ActiveRow = Row(Grid(lookup), "LK-1");
+                    MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
+                }).Then(box => box.DialogResult = DialogResult.No);
+                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Application.DoEvents();
+                list.Close();
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(new[] { "LK-1" }, l_Supplied);
+                Assert.Contains("LK-1", l_All);
+                Assert.Contains("LK-2", l_All);
+                Assert.Equal("LK-1", l_Code);
+            }
+        }
     }
 }
+

@@ -476,12 +476,22 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 _listData.Tables.Add(l_Rows);
                 return;
             }
-            // A table the form made (InitDataset) keeps its own columns and constraints and takes
-            // the query's other columns.
+            // A table the form made (InitDataset) keeps its own columns, their types and
+            // constraints, and takes the query's other columns.
             l_Rows.TableName = TableName;
             l_Table.BeginLoadData();
             l_Table.Clear();
-            l_Table.Merge(l_Rows, false, MissingSchemaAction.Add);
+            foreach (DataColumn l_Column in l_Rows.Columns)
+                if (!l_Table.Columns.Contains(l_Column.ColumnName))
+                    l_Table.Columns.Add(l_Column.ColumnName, l_Column.DataType);
+            foreach (DataRow l_Row in l_Rows.Rows)
+            {
+                DataRow l_New = l_Table.NewRow();
+                foreach (DataColumn l_Column in l_Rows.Columns)
+                    if (string.IsNullOrEmpty(l_Table.Columns[l_Column.ColumnName].Expression))
+                        l_New[l_Column.ColumnName] = l_Row[l_Column];
+                l_Table.Rows.Add(l_New);
+            }
             l_Table.EndLoadData();
             l_Table.AcceptChanges();
         }
