@@ -40,7 +40,7 @@ namespace POP.Tests.FormJobs
         {
             foreach (Control l_Field in MainWindow.All(card).Where(c => s_Fields.Contains(c.Name)))
                 l_Field.Text = l_Field.Name == "txtNumber" ? "7" : text;
-            MainWindow.Tool(card, "SAVE1").PerformClick();
+            Click(card, "SAVE1");
             if (card.DialogResult == DialogResult.None) card.Close();
         }
 
@@ -57,6 +57,15 @@ namespace POP.Tests.FormJobs
         private static UltraGrid Grid(Control form)
         {
             return MainWindow.All(form).OfType<UltraGrid>().First();
+        }
+
+        /// <summary>Clicks a tool the form offers (shown and enabled), as the user does.</summary>
+        private static void Click(Control form, string key)
+        {
+            ToolStripItem l_Tool = MainWindow.Tool(form, key);
+            if (!l_Tool.Available || !l_Tool.Enabled)
+                throw new InvalidOperationException(form.Name + " does not offer " + key);
+            l_Tool.PerformClick();
         }
 
         /// <summary>Clicks a tab's header, as the user does.</summary>
@@ -88,7 +97,7 @@ namespace POP.Tests.FormJobs
                     main.ClickItem("DB", l_Key);
                     Form list = main.Master.ActiveMdiChild;
                     main.Then(f => Fill(f, "FJA"));
-                    MainWindow.Tool(list, "RecAdd").PerformClick();
+                    Click(list, "RecAdd");
                     Application.DoEvents();
                     Grid(list).ActiveRow = Row(Grid(list), "FJA");
                     bool l_Shown = false;
@@ -97,7 +106,7 @@ namespace POP.Tests.FormJobs
                         l_Shown = MainWindow.All(f).Any(c => c.Text == "FJA");
                         Fill(f, "FJB");
                     });
-                    MainWindow.Tool(list, "RecEdit").PerformClick();
+                    Click(list, "RecEdit");
                     Application.DoEvents();
                     list.Close();
 
@@ -108,7 +117,7 @@ namespace POP.Tests.FormJobs
                     {
                         Grid(list).ActiveRow = l_Row;
                         main.Then(box => box.DialogResult = DialogResult.Yes);
-                        MainWindow.Tool(list, "RecDel").PerformClick();
+                        Click(list, "RecDel");
                         Application.DoEvents();
                         if (Row(Grid(list), "FJB") == null)
                             l_Done.Add(l_Key);
@@ -137,15 +146,15 @@ namespace POP.Tests.FormJobs
                 {
                     UltraGrid grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
                     grid.ActiveRow = Row(grid, "PAL");
-                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    Click(f, "RecEdit");
                     grid.ActiveRow = Row(grid, "CRT");
-                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    Click(f, "RecDel");
                     f.Close();
                 }).Then(card =>
                 {
                     l_Shown = MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text;
                     MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text = "Euro pallet";
-                    MainWindow.Tool(card, "SAVE1").PerformClick();
+                    Click(card, "SAVE1");
                 }).Then(box => box.DialogResult = DialogResult.Yes);
                 main.ClickTool("SetupUOM");
                 string[] l_Rows = null;
@@ -185,12 +194,12 @@ namespace POP.Tests.FormJobs
                 {
                     l_Page(f);
                     l_Grid(f).ActiveRow = Row(l_Grid(f), "PAL");
-                    MainWindow.Tool(f, "EDIT").PerformClick();
-                    MainWindow.Tool(f, "NEW").PerformClick();
+                    Click(f, "EDIT");
+                    Click(f, "NEW");
                     l_Grid(f).ActiveRow = Row(l_Grid(f), "CRT");
-                    MainWindow.Tool(f, "DELETE").PerformClick();
-                    MainWindow.Tool(f, "SAVE1").PerformClick();
-                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                    Click(f, "DELETE");
+                    Click(f, "SAVE1");
+                    Click(f, "CLOSE");
                 }).Then(edit =>
                 {
                     MainWindow.Find<UltraTextEditor>(edit, "txtName").Text = "Euro pallet";
@@ -207,7 +216,7 @@ namespace POP.Tests.FormJobs
                 {
                     l_Page(f);
                     l_Rows = l_Grid(f).Rows.Cast<UltraGridRow>().Select(r => r.Cells["Code"].Value + " " + r.Cells["Name"].Value).ToArray();
-                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                    Click(f, "CLOSE");
                 });
                 main.ClickItem("DB", "STORE_CONFIG");
 
@@ -233,12 +242,12 @@ namespace POP.Tests.FormJobs
                 {
                     UltraGrid grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
                     grid.ActiveRow = Row(grid, "5000");
-                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    Click(f, "RecEdit");
                     l_Shown = MainWindow.Find<UltraTextEditor>(f, "txtDescription").Text;
                     MainWindow.Find<UltraTextEditor>(f, "txtDescription").Text = "Stock purchases";
                     MainWindow.Find<UltraButton>(f, "cmdUpdate").PerformClick();
                     grid.ActiveRow = Row(grid, "6000");
-                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    Click(f, "RecDel");
                     f.Close();
                 }).Then(box => box.DialogResult = DialogResult.Yes);
                 main.ClickTool("SetupGL");
@@ -275,7 +284,7 @@ namespace POP.Tests.FormJobs
                     tree.Nodes["General"].Expanded = true;
                     Application.DoEvents();
                     l_Explained = MainWindow.Find<Label>(f, "lblExplanation").Text;
-                    MainWindow.Tool(f, "CLOSE").PerformClick();
+                    Click(f, "CLOSE");
                 });
                 main.ClickItem("DB", "STORE_CONFIG");
 
@@ -295,10 +304,10 @@ namespace POP.Tests.FormJobs
             {
                 main.Then(f =>
                 {
-                    MainWindow.Tool(f, "RecAdd").PerformClick();
+                    Click(f, "RecAdd");
                     UltraGrid grid = Grid(f);
                     grid.ActiveRow = Row(grid, "FJA");
-                    MainWindow.Tool(f, "RecEdit").PerformClick();
+                    Click(f, "RecEdit");
                     f.Close();
                 }).Then(card => Fill(card, "FJA"))
                   .Then(card => Fill(card, "FJB"));
@@ -309,7 +318,7 @@ namespace POP.Tests.FormJobs
                     UltraGrid grid = Grid(f);
                     l_Rows = grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Number"].Value + " " + r.Cells["Description"].Value).ToArray();
                     grid.ActiveRow = Row(grid, "FJB");
-                    MainWindow.Tool(f, "RecDel").PerformClick();
+                    Click(f, "RecDel");
                     f.Close();
                 }).Then(box => box.DialogResult = DialogResult.Yes);
                 main.ClickItem("DB", "REGISTERS");
@@ -335,7 +344,7 @@ namespace POP.Tests.FormJobs
                 main.ClickItem("DB", "DB_VENDOR");
                 Form list = main.Master.ActiveMdiChild;
                 main.Then(f => Fill(f, "FJS"));
-                MainWindow.Tool(list, "RecAdd").PerformClick();
+                Click(list, "RecAdd");
                 Application.DoEvents();
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'FJS'"));
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-1', 'Delivered')");
@@ -349,23 +358,23 @@ namespace POP.Tests.FormJobs
                     {
                         l_Discounts = f.GetType().Name + " " + f.Text;
                         MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
-                        MainWindow.Tool(f, "SAVE1").PerformClick();
+                        Click(f, "SAVE1");
                         if (f.Visible) f.Close();
                     }).Then(add =>
                     {
                         OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
                         OrderJobs.UserDriver.Enter(add, "txtCode", "FJ-1");
                         OrderJobs.UserDriver.Enter(add, "numDiscount", 5.0);
-                        MainWindow.Tool(add, "SAVE1").PerformClick();
+                        Click(add, "SAVE1");
                         if (add.Visible) add.Close();
                     }).Then(f =>
                     {
                         l_Items = Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                         f.Close();
                     });
-                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Click(list, "DISCOUNT");
                 Application.DoEvents();
-                MainWindow.Tool(list, "ITEMLIST").PerformClick();
+                Click(list, "ITEMLIST");
                 Application.DoEvents();
 
                 // Opened again, the discount is listed; Delete, confirmed and saved, removes it.
@@ -376,10 +385,10 @@ namespace POP.Tests.FormJobs
                     l_Listed = grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["EntryCode"].Value + " " + r.Cells["Discount"].Value).ToArray();
                     grid.ActiveRow = grid.Rows[0];
                     MainWindow.Find<UltraButton>(f, "cmdDel").PerformClick();
-                    MainWindow.Tool(f, "SAVE1").PerformClick();
+                    Click(f, "SAVE1");
                     if (f.Visible) f.Close();
                 }).Then(box => box.DialogResult = DialogResult.Yes);
-                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Click(list, "DISCOUNT");
                 Application.DoEvents();
                 list.Close();
 
@@ -421,7 +430,7 @@ namespace POP.Tests.FormJobs
                         MainWindow.All(MainWindow.Find<Control>(f, l_Field)).OfType<Button>().First().PerformClick();
                     f.Close();
                 }).Then(l_Card).Then(l_Card).Then(l_Card);
-                MainWindow.Tool(receipts, "RecEdit").PerformClick();
+                Click(receipts, "RecEdit");
                 Application.DoEvents();
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
@@ -463,13 +472,13 @@ namespace POP.Tests.FormJobs
                 }).Then(lookup =>
                 {
                     l_Supplied = l_Codes(lookup);
-                    MainWindow.Tool(lookup, "ENABLE").PerformClick();
+                    Click(lookup, "ENABLE");
                     Application.DoEvents();
                     l_All = l_Codes(lookup);
                     Grid(lookup).ActiveRow = Row(Grid(lookup), "LK-1");
                     MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
                 }).Then(box => box.DialogResult = DialogResult.No);
-                MainWindow.Tool(list, "DISCOUNT").PerformClick();
+                Click(list, "DISCOUNT");
                 Application.DoEvents();
                 list.Close();
 
@@ -480,6 +489,40 @@ namespace POP.Tests.FormJobs
                 Assert.Equal("LK-1", l_Code);
             }
         }
+            /// <summary>
+        /// The store lookup of a new transfer-out order's card lists the stores, and the store
+        /// chosen there becomes the order's other store.
+        /// </summary>
+        [Fact]
+        public void StoreLookupOfATransferOrderHandsTheChosenStoreBack()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Store (StoreCode, Name, City) VALUES ('ST2', 'Second Store', 'Brno')");
+                main.ClickItem("ORDER", "Transfer_Out");
+                Form list = main.Master.ActiveMdiChild;
+                string[] l_Stores = null;
+                string l_Chosen = null;
+                main.Then(card =>
+                {
+                    Control l_Field = new[] { "txtStore2", "txtStore1" }.Select(n => MainWindow.Find<Control>(card, n)).First(c => c.Visible);
+                    MainWindow.All(l_Field).OfType<Button>().First().PerformClick();
+                    l_Chosen = l_Field.Name + " " + l_Field.Text + " " + MainWindow.Find<Control>(card, "txtAddrTo").Text;
+                    card.Close();
+                }).Then(lookup =>
+                {
+                    l_Stores = Grid(lookup).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["StoreCode"].Value)).ToArray();
+                    Grid(lookup).ActiveRow = Row(Grid(lookup), "ST2");
+                    MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
+                }).Then(box => box.DialogResult = DialogResult.No);
+                Click(list, "RecAdd");
+                Application.DoEvents();
+                list.Close();
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Contains("ST2", l_Stores);
+                Assert.EndsWith("ST2 Second Store", l_Chosen);
+            }
+        }
     }
 }
-
