@@ -68,6 +68,15 @@ namespace POP.Tests.FormJobs
             l_Tool.PerformClick();
         }
 
+        /// <summary>Clicks a button the field shows (its first, or the one of the key).</summary>
+        private static void PressButton(Control field, string key = null)
+        {
+            Button l_Button = MainWindow.All(field).OfType<Button>().First(b => key == null || ((Infragistics.Win.UltraWinEditors.EditorButtonBase)b.Tag).Key == key);
+            if (!l_Button.Visible || !l_Button.Enabled)
+                throw new InvalidOperationException(field.Name + " does not offer its button");
+            l_Button.PerformClick();
+        }
+
         /// <summary>Clicks a tab's header, as the user does.</summary>
         private static void ClickTab(Infragistics.Win.UltraWinTabControl.UltraTabControl tabs, Infragistics.Win.UltraWinTabControl.UltraTab tab)
         {
@@ -427,7 +436,7 @@ namespace POP.Tests.FormJobs
                 main.Then(f =>
                 {
                     foreach (string l_Field in new[] { "txtSupplier", "txtPurchaser", "txtShipVia" })
-                        MainWindow.All(MainWindow.Find<Control>(f, l_Field)).OfType<Button>().First().PerformClick();
+                        PressButton(MainWindow.Find<Control>(f, l_Field));
                     f.Close();
                 }).Then(l_Card).Then(l_Card).Then(l_Card);
                 Click(receipts, "RecEdit");
@@ -466,7 +475,7 @@ namespace POP.Tests.FormJobs
                 }).Then(add =>
                 {
                     OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
-                    MainWindow.All(MainWindow.Find<Control>(add, "txtCode")).OfType<Button>().First().PerformClick();
+                    PressButton(MainWindow.Find<Control>(add, "txtCode"));
                     l_Code = MainWindow.Find<Control>(add, "txtCode").Text;
                     add.Close();
                 }).Then(lookup =>
@@ -506,7 +515,7 @@ namespace POP.Tests.FormJobs
                 main.Then(card =>
                 {
                     Control l_Field = new[] { "txtStore2", "txtStore1" }.Select(n => MainWindow.Find<Control>(card, n)).First(c => c.Visible);
-                    MainWindow.All(l_Field).OfType<Button>().First().PerformClick();
+                    PressButton(l_Field);
                     l_Chosen = l_Field.Name + " " + l_Field.Text + " " + MainWindow.Find<Control>(card, "txtAddrTo").Text;
                     card.Close();
                 }).Then(lookup =>
@@ -524,5 +533,48 @@ namespace POP.Tests.FormJobs
                 Assert.EndsWith("ST2 Second Store", l_Chosen);
             }
         }
+            /// <summary>
+        /// J83: the tender button on the Voucher tab of a new voucher item's card opens the tender
+        /// lookup, which offers only the tenders of the voucher kind and hands the chosen one back.
+        /// </summary>
+        [Fact]
+        public void VoucherTenderLookupOfTheItemCardOffersTheVoucherTenders()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Tender (Code, Description, AdditionalDetailType) VALUES ('TCASH', 'Cash money', 0)");
+                main.Execute("INSERT INTO Tender (Code, Description, AdditionalDetailType) VALUES ('TGC', 'Gift voucher', 8)");
+                main.ClickItem("DB", "DB_ITEM");
+                Form list = main.Master.ActiveMdiChild;
+                string[] l_Offered = null;
+                string l_Chosen = null;
+                main.Then(type => MainWindow.Find<UltraButton>(type, "cmdOK").PerformClick())
+                    .Then(card =>
+                    {
+                        // A voucher item: its Voucher tab opens.
+                        var type = MainWindow.Find<UltraComboEditor>(card, "cmbItemType");
+                        type.SelectedItem = type.Items.Cast<Infragistics.Win.ValueListItem>().First(i => Convert.ToInt32(i.DataValue) == (int)MELDADEX.APP.Core.Shared.Contracts.ItemType.Voucher);
+                        var tabs = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(card, "TabItem");
+                        ClickTab(tabs, tabs.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().First(t => t.TabPage != null && t.TabPage.Name == "ultraTabPageControl14"));
+                        Control l_Field = MainWindow.Find<Control>(card, "txtVoucherTender");
+                        PressButton(l_Field, "ADD");
+                        l_Chosen = l_Field.Text;
+                        card.Close();
+                    }).Then(lookup =>
+                    {
+                        l_Offered = Grid(lookup).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["Code"].Value)).ToArray();
+                        Grid(lookup).ActiveRow = Row(Grid(lookup), "TGC");
+                        MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
+                    }).Then(box => box.DialogResult = DialogResult.No);
+                Click(list, "RecAdd");
+                Application.DoEvents();
+                list.Close();
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(new[] { "TGC" }, l_Offered);
+                Assert.Equal("Gift voucher", l_Chosen);
+            }
+        }
     }
 }
+
