@@ -494,6 +494,15 @@ namespace SqlServer
                     if (it.Alias != null && !aliases.ContainsKey(it.Alias)) aliases[it.Alias] = marker;
                 }
             }
+            // A column named once in the list is ordered by its output name too, as SQL Server
+            // does (ORDER BY ID over SELECT A.ID ... JOIN B is not ambiguous there).
+            for (int i = 0; i < items.Count; i++)
+            {
+                var it = items[i];
+                if (!it.Star && it.Alias == null && it.IsColumnRef && !aliases.ContainsKey(it.OutName)
+                    && items.Count(o => !o.Star && string.Equals(o.OutName, it.OutName, StringComparison.OrdinalIgnoreCase)) == 1)
+                    aliases[it.OutName] = it.OutName + "\u0001" + i;
+            }
             // ORDER BY an alias: point it to the marked column.
             int depth = 0;
             for (int i = listEnd; i < t.Count; i++)
