@@ -11,6 +11,7 @@ namespace MELDADEX.POP
         private void BuildOptionNodes()
         {
             PlaceOptionsPage();
+            PlaceRoundingPage();
             string[] l_Groups = { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" };
             string[] l_Prefixes = { "Customer", "General", "Item", "POS", "PURCH", "ReasonCode", "SerialNumber" };
             int[] l_Counts = { 10, 7, 11, 18, 2, 15, 5 };

@@ -575,6 +575,42 @@ namespace POP.Tests.FormJobs
                 Assert.Equal("Gift voucher", l_Chosen);
             }
         }
+            /// <summary>
+        /// J84: the "Rounding rules" tab shows the price rounding rules; a first range rounded up
+        /// to a multiple, saved, shows again when the configuration opens again.
+        /// </summary>
+        [Fact]
+        public void RoundingRulesTabKeepsASavedRange()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                Func<Form, Infragistics.Win.UltraWinTabControl.UltraTabControl> l_Tabs = f => MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                main.Then(f =>
+                {
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs[5]);
+                    OrderJobs.UserDriver.Enter(f, "txtRangeFr1", 0.0);
+                    OrderJobs.UserDriver.Enter(f, "txtRangeTo1", 10.0);
+                    MainWindow.Find<UltraCheckEditor>(f, "chkMultiple1").Checked = true;
+                    OrderJobs.UserDriver.Enter(f, "txtMultiple1", 0.5);
+                    MainWindow.Find<RadioButton>(f, "optUp").Checked = true;
+                    Click(f, "SAVE1");
+                    Click(f, "CLOSE");
+                }).Then(box => box.DialogResult = DialogResult.OK);
+                main.ClickItem("DB", "STORE_CONFIG");
+                string l_Shown = null;
+                main.Then(f =>
+                {
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs[5]);
+                    l_Shown = string.Join(" ", new[] { "txtRangeFr1", "txtRangeTo1", "txtMultiple1" }.Select(n => Convert.ToDouble(MainWindow.Find<UltraNumericEditor>(f, n).Value)))
+                        + " " + MainWindow.Find<UltraCheckEditor>(f, "chkMultiple1").Checked + " " + MainWindow.Find<RadioButton>(f, "optUp").Checked
+                        + " " + MainWindow.Find<Control>(f, "txtRangeTo1").Visible;
+                    Click(f, "CLOSE");
+                });
+                main.ClickItem("DB", "STORE_CONFIG");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal("0 10 0.5 True True True", l_Shown);
+            }
+        }
     }
 }
-
