@@ -285,5 +285,83 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal(2d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-B'")));
             }
         }
+    
+        /// <summary>
+        /// J78: the ticked purchase request lines of a batch become one order of their supplier
+        /// and leave the batch; the unticked line stays.
+        /// </summary>
+        [Fact]
+        public void RequestLinesBecomeAnOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('RQ1', 'Request Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'RQ-A', 'Flour', ID FROM Supplier WHERE Code = 'RQ1'");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'RQ-B', 'Yeast', ID FROM Supplier WHERE Code = 'RQ1'");
+                main.Execute("INSERT INTO POH_ReqBatch (Code, Name) VALUES ('RQB', 'Bakery requests')");
+                main.Execute("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT B.ID, 0, I.ID, 6, I.SupplierID FROM POH_ReqBatch B, Item I WHERE B.Code = 'RQB' AND I.ItemLookupCode = 'RQ-A'");
+                main.Execute("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT B.ID, 0, I.ID, 3, I.SupplierID FROM POH_ReqBatch B, Item I WHERE B.Code = 'RQB' AND I.ItemLookupCode = 'RQ-B'");
+                int l_Rows = -1;
+                main.Then(f =>
+                {
+                    var l_Batch = MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtBatch");
+                    MainWindow.All(l_Batch).OfType<Button>().First().PerformClick();
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdReqBatch");
+                    Assert.Equal(2, l_Grid.Rows.Count);
+                    l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "RQ-A").Cells["Select"].Value = true;
+                    MainWindow.Find<Button>(f, "btnCreatePO").PerformClick();
+                    l_Rows = l_Grid.Rows.Count;
+                    f.Close();
+                }).Then(f =>
+                {
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Grid.ActiveRow = l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["Code"].Value) == "RQB");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                }).Then(f => f.DialogResult = DialogResult.Yes);
+                main.ClickItem("DB", "DB_REQPUR");
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(1, l_Rows);
+                Assert.Equal("0:6", OrderOf(main, "RQ-A"));
+                Assert.Equal("", OrderOf(main, "RQ-B"));
+                Assert.Equal("RQ1", Convert.ToString(main.Scalar("SELECT S.Code FROM POD_Order O JOIN Supplier S ON S.ID = O.SupplierID WHERE O.ID = (SELECT MAX(ID) FROM POD_Order)")));
+            }
+        }
+    
+        /// <summary>J24: order lines read from a tab-delimited file land on the new order.</summary>
+        [Fact]
+        public void OrderLinesAreImportedFromAFile()
+        {
+            string l_File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (var main = new MainWindow(_server))
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('IM1', 'Import Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Cost, SupplierID) SELECT 'IM-A', 'Honey', 4, ID FROM Supplier WHERE Code = 'IM1'");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 4 FROM Item I WHERE I.ItemLookupCode = 'IM-A'");
+                System.IO.File.WriteAllText(l_File, "Code\tQty On Ord\tCost\r\nIM-A\t7\t3.5\r\n");
+                Assert.True(card.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.AddNew, 0));
+                // In the main window, as the order list opens it.
+                card.MdiParent = main.Master;
+                card.Show();
+                Application.DoEvents();
+                POP.Tests.OrderJobs.UserDriver.Enter(card, "txtSupplier", "IM1");
+                var l_Tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                l_Tabs.SelectedTab = l_Tabs.Tabs["IT"];
+                Application.DoEvents();
+                string l_Message = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<Control>(f, "txtFileName").Text = l_File;
+                    MainWindow.Find<UltraButton>(f, "cmdOK").PerformClick();
+                }).Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
+                POP.Tests.OrderJobs.UserDriver.Press(card, "cmdImportItems");
+                Assert.Equal("1 Items imported.", l_Message);
+                POP.Tests.OrderJobs.UserDriver.Click(card, "SAVE3");
+                Assert.Empty(main.Unexpected);
+                Assert.Equal("0:7", OrderOf(main, "IM-A"));
+                Assert.Equal(3.5m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry E JOIN Item I ON I.ID = E.EntryID WHERE I.ItemLookupCode = 'IM-A'")));
+            }
+            System.IO.File.Delete(l_File);
+        }
     }
 }

@@ -114,8 +114,14 @@ namespace MELDADEX.POP.BO
     {
         private const string SELECT =
             "SELECT I.ID, I.ID AS ItemID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.Cost, I.Price, I.SupplierID, " +
-            "I.SerialNumberCount, I.Inactive, I.DoNotOrder, ISNULL(SL.ID, 0) AS ItemSupplierID FROM Item I " +
+            "I.SerialNumberCount, I.Inactive, I.DoNotOrder, SL.SupplierID AS ItemSupplierID FROM Item I " +
             "LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = I.SupplierID ";
+
+        /// <summary>As SELECT, one row for each supplier the item is listed with (ItemSupplierID).</summary>
+        private const string SELECT_SUPPLIERS =
+            "SELECT I.ID, I.ID AS ItemID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.Cost, I.Price, I.SupplierID, " +
+            "I.SerialNumberCount, I.Inactive, I.DoNotOrder, SL.SupplierID AS ItemSupplierID FROM Item I " +
+            "LEFT JOIN SupplierList SL ON SL.ItemID = I.ID ";
 
         /// <summary>The item with the ID.</summary>
         public DataSet GetItemByID(SqlConnection cn, int id)
@@ -130,14 +136,18 @@ namespace MELDADEX.POP.BO
                 new SqlParameter("@Code", (object)code ?? string.Empty));
         }
 
-        /// <summary>The item with the lookup code, or else the item with the alias.</summary>
+        /// <summary>
+        /// The item with the lookup code, or else the item with the alias: a row for each supplier
+        /// it is listed with (the order cards check the order's supplier among them).
+        /// </summary>
         public DataSet GetItemByItemLookupCodeOrAlias(SqlConnection cn, string code)
         {
-            DataSet ds = GetItemByItemLookupCode(cn, code);
+            DataSet ds = SqlHelper.ExecuteDataset(cn, CommandType.Text, SELECT_SUPPLIERS + "WHERE I.ItemLookupCode = @Code",
+                new SqlParameter("@Code", (object)code ?? string.Empty));
             if (ds.Tables[0].Rows.Count > 0)
                 return ds;
             return SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                SELECT + "WHERE I.ID IN (SELECT A.ItemID FROM Alias A WHERE A.Alias = @Code)", new SqlParameter("@Code", (object)code ?? string.Empty));
+                SELECT_SUPPLIERS + "WHERE I.ID IN (SELECT A.ItemID FROM Alias A WHERE A.Alias = @Code)", new SqlParameter("@Code", (object)code ?? string.Empty));
         }
     }
 
