@@ -312,15 +312,15 @@ namespace MELDADEX.POP
         public void OpenReqWksh(IMDIController parent,int ID,  PurchaseOrderType OType)
         {
             string Key = "";
-            // ID only makes the key unique per document, e.g. ID 5 gives "REQWKSH5" for a request
-            // and "WZ_TransferIN5" otherwise. Each document gets its own window.
+            // ID and type make the key unique per document, e.g. ID 5 gives "REQWKSH5" for a
+            // request and "WZ_TransferIN5_1" for transfers in. Each document gets its own window.
             if (OType == PurchaseOrderType.REQUEST)
             {
                 Key = String.Format("REQWKSH{0}", ID);
             }
             else
             {
-                Key = String.Format("WZ_TransferIN{0}", ID);
+                Key = String.Format("WZ_TransferIN{0}_{1}", ID, (int)OType);
             }
             //Check for duplicate form in MDIParent
             if (ActivateForm(parent, Key)) return;

@@ -84,7 +84,7 @@ namespace POP.Tests.WorksheetJobs
         /// Opens a requirement worksheet from its explorer item through its wizard (filtered on
         /// the supplier of the code), commits it and returns the message it ends with.
         /// </summary>
-        private static string RunReqWorksheet(MainWindow main, string item, string code)
+        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true)
         {
             RestockItem(main, code);
             main.Then(f =>
@@ -99,7 +99,7 @@ namespace POP.Tests.WorksheetJobs
             Assert.Equal(1, l_Grid.Rows.Count);
             string l_Message = Commit(main, l_Wksh, "COMMIT");
             Assert.Equal(0, l_Grid.Rows.Count);
-            l_Wksh.Close();
+            if (close) l_Wksh.Close();
             return l_Message;
         }
 
@@ -125,12 +125,16 @@ namespace POP.Tests.WorksheetJobs
             }
         }
 
-        /// <summary>J37: the transfer-in worksheet creates a transfer-in order.</summary>
+        /// <summary>
+        /// J37: the transfer-in worksheet, opened beside a purchase worksheet, is a window of its
+        /// own and creates a transfer-in order.
+        /// </summary>
         [Fact]
         public void TransferInWorksheetCreatesATransferInOrder()
         {
             using (var main = new MainWindow(_server))
             {
+                RunReqWorksheet(main, "RWKSH_0", "TP1", false);
                 string l_Message = RunReqWorksheet(main, "WZ_TransferIN", "TI1");
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
