@@ -26,8 +26,6 @@ namespace POP.Tests.WorksheetJobs
             _server = server;
         }
 
-        private static void Log(string s) { System.IO.File.AppendAllText("/tmp/wksh.log", s + "\n"); }
-
         #region Helpers
 
         /// <summary>
@@ -156,17 +154,16 @@ namespace POP.Tests.WorksheetJobs
         }
     
         /// <summary>
-        /// J44: the cost-adjustment worksheet's supplier-order task gives an open order line the
-        /// supplier's listed cost.
+        /// J44: the cost-adjustment worksheet gives an item the cost of the posted supplier
+        /// invoice of its receipt.
         /// </summary>
         [Fact]
-        public void CostAdjustmentGivesAnOpenOrderLineTheSupplierCost()
+        public void CostAdjustmentGivesTheItemItsInvoicedCost()
         {
             using (var main = new MainWindow(_server))
             {
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('CA1', 'Cost Supplier')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('CA-A', 'Oil', 0, 3, (SELECT ID FROM Supplier WHERE Code = 'CA1'))");
-                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 2.25 FROM Item I WHERE I.ItemLookupCode = 'CA-A'");
                 boOrder l_Order = Global.BRule.Activator.CreateOrder();
                 l_Order.Init(PurchaseOrderType.PurchaseOrder, false, false);
                 l_Order.Current.SetSupplierCode("CA1");
@@ -176,10 +173,25 @@ namespace POP.Tests.WorksheetJobs
                 l_Order.Current.Items.Current.SetUnitCost(3m);
                 l_Order.Current.Items.Save(true);
                 l_Order.Save(true);
+                // Received at 3, invoiced at 3.6.
+                l_Order.Release(false);
+                l_Order.Load(l_Order.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+                boReceipt l_Receipt = null;
+                l_Order.onOrderReceived += r => l_Receipt = r;
+                l_Order.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
+                l_Order.Post(boOrderPostMode.boTransferPost_Normal);
+                boInvoice l_Invoice = Global.BRule.Activator.CreateInvoice();
+                l_Invoice.Init(InvoiceType.Invoice);
+                aoInvoice.LoadReceipt(l_Invoice, new[] { l_Receipt.Current.ID }, true);
+                l_Invoice.Current.Items.First().SetUnitCost(3.6m);
+                Assert.True(l_Invoice.Post(false));
 
                 main.Then(f =>
                 {
-                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTask").Value = (int)boInvoiceWkshTask.SupplierOrder;
+                    // The receipt task, on the invoices posted today.
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    var l_Invoices = MainWindow.Find<MELDADEX.POP.FormWksh.ctlInvFilter>(f, "InvFilter2");
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(l_Invoices, "datDatePosted1").Value = DateTime.Today;
                     Finish(f);
                 });
                 main.ClickItem("ORDER", "COSTADJ");
@@ -187,10 +199,10 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
-                Assert.Equal(2.25m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + l_Order.Current.ID)));
+                Assert.Equal(3.6m, Convert.ToDecimal(main.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CA-A'")));
             }
         }
-    
+
         /// <summary>J66: the inventory worksheet marks the items of a supplier "do not order".</summary>
         [Fact]
         public void InventoryWorksheetCommitsDoNotOrder()
