@@ -79,13 +79,32 @@ namespace POP.Tests.CardJobs
             Assert.Equal(0.8, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
         }
     
-        [Fact]
-        public void MatrixQuantitiesEnteredFromTheOrderCardBecomeItsLines()
+        /// <summary>A matrix of supplier S1 by size: item 1 is S, item 2 is M.</summary>
+        private int Matrix()
         {
             _store.Exec("INSERT INTO ItemClass (ItemLookupCode, Description, Dimensions, Title1, SupplierID) VALUES ('M1', 'Fruit sizes', 1, 'Size', 1)");
             int matrix = Convert.ToInt32(_store.Scalar("SELECT MAX(ID) FROM ItemClass"));
             _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 1, 'S')");
             _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 2, 'M')");
+            return matrix;
+        }
+
+        /// <summary>Types the quantities of sizes S and M into the matrix dialog and saves.</summary>
+        private static void EnterSizes(frmOrderMatrixEdit edit, double small, double medium)
+        {
+            var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)edit.Controls.Find("ugMatrix", true)[0];
+            foreach (var row in grid.Rows)
+            {
+                grid.ActiveRow = row;
+                row.Cells["Q0"].Value = Convert.ToString(row.Cells["Detail"].Value) == "S" ? small : medium;
+            }
+            UserDriver.Click(edit, "SAVE1");
+        }
+
+        [Fact]
+        public void MatrixQuantitiesEnteredFromTheOrderCardBecomeItsLines()
+        {
+            int matrix = Matrix();
 
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
@@ -99,16 +118,7 @@ namespace POP.Tests.CardJobs
                     Assert.True(list.FindByID(matrix));
                     list.DialogResult = DialogResult.OK;
                 });
-                user.On<frmOrderMatrixEdit>(edit =>
-                {
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)edit.Controls.Find("ugMatrix", true)[0];
-                    foreach (var row in grid.Rows)
-                    {
-                        grid.ActiveRow = row;
-                        row.Cells["Q0"].Value = Convert.ToString(row.Cells["Detail"].Value) == "S" ? 4d : 6d;
-                    }
-                    UserDriver.Click(edit, "SAVE1");
-                });
+                user.On<frmOrderMatrixEdit>(edit => EnterSizes(edit, 4, 6));
                 UserDriver.Click(card, "MATRIX");
                 UserDriver.Click(card, "SAVE3");
                 Assert.Null(user.Fault);
@@ -141,15 +151,15 @@ namespace POP.Tests.CardJobs
                 if (Convert.ToInt32(button.Tag) != 1) UserDriver.Press(card, "cmdGMROI");
                 Application.DoEvents();
                 var guidance = (System.Data.DataTable)details.DataSource;
-                Assert.Equal(8d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on hand'")[0]["Value"]));
-                Assert.Equal(5d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on order'")[0]["Value"]));
+                Assert.Equal(8d, Convert.ToDouble(guidance.Select("FieldName = 'Quantity on hand'")[0]["Value"]));
+                Assert.Equal(5d, Convert.ToDouble(guidance.Select("FieldName = 'On Order'")[0]["Value"]));
 
                 // The order history view lists the order.
                 var views = (Infragistics.Win.UltraWinEditors.UltraComboEditor)card.Controls.Find("cmbGMROI", true)[0];
                 views.SelectedIndex = 2;
                 Application.DoEvents();
                 var history = (System.Data.DataTable)details.DataSource;
-                Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldCaption"]));
+                Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldName"]));
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
@@ -191,7 +201,11 @@ namespace POP.Tests.CardJobs
                 {
                     // Cost + 1.5.
                     Until(() => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbAction", true)[0]).SelectedIndex == 0);
-                    dlg.Controls.Find("cmbPriceType", true)[0].Text = "Cost";
+                    // A cost starts from the item's costs.
+                    var types = (Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbPriceType", true)[0];
+                    Assert.Equal(new[] { "Cost", "Last Cost", "Replacement Cost", "Supplier Cost" },
+                        types.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).OrderBy(t => t).ToArray());
+                    types.Text = "Cost";
                     ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)dlg.Controls.Find("txtValue", true)[0]).Value = 1.5d;
                     Until(() => dlg.AddedValue == 5.5m);
                     UserDriver.Press(dlg, "btnOK");
@@ -477,6 +491,29 @@ namespace POP.Tests.CardJobs
             }
             Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-2'")));
             Assert.Equal(0, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-1'")));
+        }
+    
+        [Fact]
+        public void MatrixQuantitiesEnteredOnTheDeliveryCardAreReceived()
+        {
+            Matrix();
+            boOrder bo = Order(1, 4, 2, 6);
+            double small = Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1"));
+            double medium = Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2"));
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                user.On<frmOrderMatrixEdit>(edit => EnterSizes(edit, 4, 3));
+                UserDriver.Click(card, "MATRIX");
+                user.OnMessage(DialogResult.No);
+                UserDriver.Click(card, "COMMIT");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages.Where(m => !m.Contains("?")));
+            }
+            Assert.Equal(small + 4, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1")));
+            Assert.Equal(medium + 3, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
         }
     }
 }

@@ -1349,6 +1349,8 @@ namespace MELDADEX.APP.Resources
         public static string LBL_FILE_TYPE { get { return ResourceManager.GetString("LBL_FILE_TYPE", _resourceCulture); } }
         /// <summary>Looks up "Filter".</summary>
         public static string LBL_FILTER { get { return ResourceManager.GetString("LBL_FILTER", _resourceCulture); } }
+        /// <summary>Looks up "Find".</summary>
+        public static string LBL_FIND { get { return ResourceManager.GetString("LBL_FIND", _resourceCulture); } }
         /// <summary>Looks up "Filter Specific a TI on".</summary>
         public static string LBL_FILTER_SPECIFICATION { get { return ResourceManager.GetString("LBL_FILTER_SPECIFICATION", _resourceCulture); } }
         /// <summary>Looks up "Finance Charge Annual Interest Rate".</summary>

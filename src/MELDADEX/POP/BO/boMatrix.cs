@@ -138,7 +138,7 @@ namespace MELDADEX.POP.BO
                     {
                         horMatrixPointer mp = GetMatrixPointer(s, rw, c);
                         double q = 0;
-                        if (mp != null && mp.Refs != null) q = mp.Refs.Quantity;
+                        if (mp != null && mp.Refs != null) q = Receiving ? mp.Refs.QtyToReceive : mp.Refs.Quantity;
                         n[QTY_PREFIX + c] = q;
                     }
                     rows.Rows.Add(n);
@@ -180,7 +180,13 @@ namespace MELDADEX.POP.BO
             horMatrixPointer mp = GetMatrixPointer(selId, rowId, colIdx);
             if (mp == null || mp.ID == 0) return;
             boOrder.borOrderItemEntry line = mp.Refs;
-            if (line != null)
+            if (Receiving)
+            {
+                // On a delivery the cells are the quantities received now, of the order's lines.
+                if (line == null && qty != 0) throw new ValidationException(boText.MSG_ITEM_NOT_ON_ORDER);
+                if (line != null) line.SetQtyToReceive(qty);
+            }
+            else if (line != null)
             {
                 if (qty < line.QtyReceived && !suppressWarnings)
                     throw new ValidationException(boText.MSG_LINE_RECEIVED);
@@ -202,6 +208,12 @@ namespace MELDADEX.POP.BO
             DataRow cell = _storage.Tables[TBL_ROWS].Rows.Cast<DataRow>()
                 .FirstOrDefault(r => (int)r["SelID"] == selId && (int)r["RowID"] == rowId);
             if (cell != null) cell[QTY_PREFIX + colIdx] = qty;
+        }
+
+        /// <summary>Whether the order is open on its delivery card (the cells are quantities to receive).</summary>
+        private bool Receiving
+        {
+            get { return _order != null && _order.BO.EditMode == boOrderEditMode.boOrderDelivery_Edit; }
         }
 
         /// <summary>Accepts the quantities (the order's totals are recalculated).</summary>

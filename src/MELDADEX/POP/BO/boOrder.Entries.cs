@@ -182,11 +182,28 @@ namespace MELDADEX.POP.BO
                 borOrderItemEntry e = Rows.Where(x => Convert.ToInt32(x["ID"]) == entryId).Select(r => _create(r)).OfType<borOrderItemEntry>().FirstOrDefault();
                 if (e == null || e.EntryID == 0) return;
                 MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
-                e.OrderingGuidance = MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance;
-                e.SalesHistory = MELDADEX.RMSPOP.DB.GMROI.SalesHistory;
-                e.OrderHistory = MELDADEX.RMSPOP.DB.GMROI.OrderHistory;
-                e.KPIData = MELDADEX.RMSPOP.DB.GMROI.KPIData;
+                e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
+                e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
+                e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderHistory);
+                e.KPIData = Figures(MELDADEX.RMSPOP.DB.GMROI.KPIData);
                 _current = e as T;
+            }
+
+            /// <summary>
+            /// The figures as the card's details grid shows them: name and value, the name the
+            /// caption except for the figures the card reads by name (On Order, Committed).
+            /// </summary>
+            private static DataTable Figures(DataTable source)
+            {
+                DataTable t = new DataTable(source.TableName);
+                t.Columns.Add("FieldName", typeof(string));
+                t.Columns.Add("Value", typeof(object));
+                foreach (DataRow r in source.Rows)
+                {
+                    string name = Convert.ToString(r["FieldName"]);
+                    t.Rows.Add(name == "On Order" || name == "Committed" ? name : Convert.ToString(r["FieldCaption"]), r["Value"]);
+                }
+                return t;
             }
 
             /// <summary>The matrix (item class) an item belongs to (0 when none).</summary>

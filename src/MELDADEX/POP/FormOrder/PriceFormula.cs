@@ -125,7 +125,9 @@ namespace MELDADEX.POP.FormOrder
         public List<PriceField> FillFieldList(string gridKey)
         {
             List<PriceField> l = new List<PriceField>();
-            bool cost = gridKey != null && gridKey.IndexOf("Cost", StringComparison.OrdinalIgnoreCase) >= 0;
+            // The order cards show the line cost as UnitAmount (net of the line discount).
+            bool cost = gridKey != null && (gridKey.IndexOf("Cost", StringComparison.OrdinalIgnoreCase) >= 0
+                || string.Equals(gridKey, "UnitAmount", StringComparison.OrdinalIgnoreCase));
             if (cost)
             {
                 l.Add(new PriceField("UnitCost", "Unit Cost"));

@@ -181,6 +181,8 @@ namespace MELDADEX.RMSPOP.DB
                 for (int i = 0; i < l_Weeks.Length; i++)
                     AddField(s, "Sales last " + l_Weeks[i] + " weeks", Math.Round(l_Sales[i], 2));
                 AddField(s, "Margin last 52 weeks", Math.Round(l_Margin, 2));
+                // Amounts up to here from row 8 on; row 14, the margin in percent, is not one.
+                AddField(s, "Average price last 52 weeks", l_Sold[3] > 0 ? Math.Round(l_Sales[3] / l_Sold[3], 2) : 0);
                 AddField(s, "Margin %", l_Sales[3] > 0 ? Math.Round(100 * l_Margin / l_Sales[3], 1) : 0);
 
                 DataTable k = l_Set.Tables["KPIData"];

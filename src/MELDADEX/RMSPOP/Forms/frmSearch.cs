@@ -28,7 +28,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         public frmSearch()
         {
-            Text = AppResource.LBL_FILTER;
+            Text = AppResource.LBL_FIND;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
