@@ -648,7 +648,7 @@ namespace MELDADEX.POP
 
             // update cell config
             UltraGridBand band;
-            horCurrency _HO = null;
+            horCurrency _HO = CBOE.Currency;
 
             if (_HO != null)
             {

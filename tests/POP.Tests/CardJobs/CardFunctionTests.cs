@@ -515,5 +515,29 @@ namespace POP.Tests.CardJobs
             Assert.Equal(small + 4, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1")));
             Assert.Equal(medium + 3, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
         }
+    
+        [Fact]
+        public void InvoiceCardTakesTheCurrentExchangeRateOfTheSuppliersCurrency()
+        {
+            _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate) VALUES ('GBP', 'Pound', 0.7)");
+            int currency = Convert.ToInt32(_store.Scalar("SELECT ID FROM Currency WHERE Code = 'GBP'"));
+            _store.Exec("INSERT INTO Supplier (Code, SupplierName, CurrencyID) VALUES ('S9', 'Supplier Nine', " + currency + ")");
+            using (var user = new UserDriver())
+            using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S9");
+                Assert.Equal(0.7, card.CBO.Current.ExchangeRate, 6);
+                _store.Exec("UPDATE Currency SET ExchangeRate = 0.75 WHERE Code = 'GBP'");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCURRENCY");
+                UserDriver.Click(card, "SAVE1");
+                Assert.Null(user.Fault);
+                Assert.Single(user.Messages);
+            }
+            Assert.Equal(0.75, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Invoice I JOIN Supplier S ON S.ID = I.SupplierID WHERE S.Code = 'S9'")), 6);
+        }
     }
 }
