@@ -526,6 +526,26 @@ namespace MELDADEX.POP.BO
                 }
             }
 
+            /// <summary>
+            /// The supplier's discount in percent that applies to the line today (null when none):
+            /// one on the item before one on its department before one on its category, the
+            /// highest of a kind, from its minimum quantity, in the line's unit or in any.
+            /// </summary>
+            internal double? LoadSupplierDiscount()
+            {
+                using (SqlConnection cn = Parent.BO.Connect())
+                {
+                    object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
+                        "SELECT TOP 1 D.Discount FROM POA_SupplierDiscount D INNER JOIN Item I ON I.ID = @ID WHERE D.SupplierID = @S " +
+                        "AND ((D.EntryType = 1 AND D.EntryID = I.ID) OR (D.EntryType = 2 AND D.EntryID = I.DepartmentID) OR (D.EntryType = 3 AND D.EntryID = I.CategoryID)) " +
+                        "AND (D.StartDate IS NULL OR D.StartDate <= @Now) AND (D.EndDate IS NULL OR D.EndDate >= @Today) " +
+                        "AND D.MinQuantity <= @Q AND (D.UOMID = 0 OR D.UOMID = @U) ORDER BY D.EntryType, D.Discount DESC",
+                        boOrder.Prm("@ID", EntryID), boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@Now", DateTime.Now),
+                        boOrder.Prm("@Today", DateTime.Today), boOrder.Prm("@Q", Quantity), boOrder.Prm("@U", GetInt("UOMID")));
+                    return v == null || v == DBNull.Value ? (double?)null : Convert.ToDouble(v);
+                }
+            }
+
             internal decimal LoadItemCost()
             {
                 using (SqlConnection cn = Parent.BO.Connect())

@@ -365,15 +365,20 @@ namespace MELDADEX.POP.BO
             }
 
             /// <summary>
-            /// Recalculates the item lines' costs from the supplier's current cost (else the item's),
-            /// their discounted extended costs and the totals.
+            /// Recalculates the item lines: their cost from the supplier's current cost (else the
+            /// item's), their discount from the supplier's discount that applies (a line none
+            /// applies to keeps its own), and the totals.
             /// </summary>
             public void CalcOrderCost()
             {
                 foreach (borOrderItemEntry e in _items)
                 {
-                    if (e.EntryID != 0 && e.IsItemEntry)
-                        e.SetUnitCost(e.LoadItemCost());
+                    if (e.EntryID == 0 || !e.IsItemEntry)
+                        continue;
+                    e.SetUnitCost(e.LoadItemCost());
+                    double? discount = e.LoadSupplierDiscount();
+                    if (discount.HasValue)
+                        e.SetLineDiscRate(discount.Value);
                 }
                 CalcTotal();
             }
