@@ -327,6 +327,8 @@ namespace Infragistics.Win.UltraWinTabControl
             SharedControls = new SharedControlsCollection(this);
             _tabControl = new TabControl { Dock = DockStyle.Fill };
             _tabControl.SelectedIndexChanged += TabControl_SelectedIndexChanged;
+            // A click on the tabs is the control's click.
+            _tabControl.Click += (s, e) => OnClick(e);
             Controls.Add(_tabControl);
         }
 

@@ -338,5 +338,134 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
             }
         }
+            /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
+        private static void ClickTab(UltraTabControl tabs, int index)
+        {
+            tabs.Tabs[index].Selected = true;
+            TabControl l_Strip = tabs.Controls.OfType<TabControl>().First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_Strip, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button of an editor (a lookup field's "...").</summary>
+        private static void PressEditorButton(Form form, string editor)
+        {
+            Find<Control>(form, editor).Controls.OfType<IButtonControl>().First().PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J85: in the advanced item setup of the store configuration, the Item Profile tab's New
+        /// opens the profile card; a profile entered there with a matrix dimension made in the
+        /// dimension dialog (new dimension, new value) is saved and listed, and Edit shows it again.
+        /// </summary>
+        [Fact]
+        public void ItemProfileWithAMatrixDimensionEnteredInTheStoreConfigurationIsKept()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                string[] listed = null;
+                string description = null, title = null;
+                user.On<frmStoreConfiguration>(config =>
+                {
+                    var tabs = Find<UltraTabControl>(config, "ultraTabControlConfiguration");
+                    tabs.Tabs["ADVITEMSETUP"].Selected = true;
+                    ClickTab(Find<UltraTabControl>(config, "utbItemCreate"), 7);
+                    user.On<frmItemProfile>(card =>
+                    {
+                        Find<Control>(card, "txtCode").Text = "TEE";
+                        Find<Control>(card, "txtDesc").Text = "T-shirts";
+                        // A matrix of one dimension: its title's field shows.
+                        Find<UltraComboEditor>(card, "cmbCreateMode").SelectedIndex = 1;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 2;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 1;
+                        user.On<frmMatrixDimension>(dims =>
+                        {
+                            user.On<frmMatrixType>(type =>
+                            {
+                                ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Size";
+                                Find<UltraComboEditor>(type, "cmbType").SelectedIndex = 0;
+                                UserDriver.Click(type, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "FN_NEW1");
+                            user.On<frmMatrixDetail>(value =>
+                            {
+                                ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "S";
+                                ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Small";
+                                ((UltraNumericEditor)Find<Control>(value, "txtSequence")).Value = 1;
+                                UserDriver.Click(value, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "NEW");
+                            UserDriver.Press(dims, "btnOK");
+                        });
+                        PressEditorButton(card, "txtMatrixTitle1");
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(config, "NEW");
+                    var grid = Find<MELDADEX.POP.UserControls.ctlItemProfile>(config, "ctlItemProfile1").UltraGrid;
+                    listed = grid.Rows.Select(r => Convert.ToString(r.Cells["Code"].Value)).ToArray();
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmItemProfile>(card =>
+                    {
+                        description = Find<Control>(card, "txtDesc").Text;
+                        title = Find<Control>(card, "txtMatrixTitle1").Text;
+                        card.Close();
+                    });
+                    UserDriver.Click(config, "EDIT");
+                    UserDriver.Click(config, "CLOSE");
+                });
+                // The configuration keeps a shared connection open on the server of the test
+                // that opened it: closed before and after, so each test's server is used.
+                ClsConnection.CloseConnection();
+                Global.FormApp.OpenStoreConfiguration(master, null, null, FormMngApp.EnumDisplayStoreDetails.AdvancedItemSetup);
+                ClsConnection.CloseConnection();
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "TEE" }, listed);
+                Assert.Equal("T-shirts", description);
+                Assert.Equal("Size", title);
+                Assert.Equal("Small", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Size'")));
+            }
+        }
+            /// <summary>
+        /// J89: Checks opens the check account list; New opens the card, the account entered is
+        /// saved and listed, Edit shows it again, and Delete takes it out.
+        /// </summary>
+        [Fact]
+        public void CheckAccountEnteredOnItsCardIsListedShownAgainAndDeleted()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "CHECKS");
+                user.On<frmChecksCard>(card =>
+                {
+                    Find<Control>(card, "txtNo").Text = "CHK-7";
+                    Find<Control>(card, "txtName").Text = "Payroll";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+
+                string name = null;
+                user.On<frmChecksCard>(card =>
+                {
+                    name = Find<Control>(card, "txtName").Text;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Equal("Payroll", name);
+
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [Check] WHERE LookupCode = 'CHK-7'")));
+                Assert.DoesNotContain(MainGrid(list).Rows, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+            }
+        }
     }
 }
