@@ -81,6 +81,10 @@ namespace POP.Tests.ReportJobs
         /// <summary>Clicks a node of the main window's report tree where the user would.</summary>
         public static void ClickNode(frmMaster master, string key)
         {
+            // The user opens the "Reports" pane of the explorer bar first.
+            var l_Bar = (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
+            l_Bar.SelectedGroup = l_Bar.Groups["REP"];
+            Application.DoEvents();
             var l_Tree = (UltraTree)typeof(frmMaster).GetField("ultraTreeRep", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
             UltraTreeNode l_Node = l_Tree.GetNodeByKey(key);
             var l_TreeNode = (TreeNode)typeof(UltraTreeNode).GetProperty("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_Node);

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.POP;
+using POP.Tests.Db;
+using POP.Tests.OtherJobs;
+using Xunit;
+
+namespace POP.Tests.ReportJobs
+{
+    /// <summary>§I: custom reports: define, design, view and delete one (J101).</summary>
+    public class CustomReportTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public CustomReportTests(StoreServer server)
+        {
+            _server = server;
+        }
+
+        private static void Press(Control button)
+        {
+            if (button is UltraButton u) u.PerformClick();
+            else ((Button)button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void ClickTool(Form form, string text)
+        {
+            MainWindow.All(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == text).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void CustomReportIsDefinedWithAFilterDesignedViewedAndDeleted()
+        {
+            const string name = "RP Lyon suppliers";
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst");
+            using (var main = new MainWindow(_server))
+            {
+                ReportStore.Seed(main);
+                main.Execute("INSERT INTO Supplier (Code, SupplierName, City) VALUES ('RPN', 'Nice Supplies', 'Nice')");
+                main.ClickTool("PrintSet1");
+                string[] viewed = null;
+                bool listed = false, gone = false;
+                string log = "";
+                main.Then(reports =>
+                {
+                    MainWindow.Tool(reports, "New").PerformClick();
+                    log += "path=" + typeof(frmAdvancedReports).GetField("_customReportsFullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(reports) + ";";
+                    MainWindow.Tool(reports, "Refresh").PerformClick();
+                    var grid = MainWindow.All(reports).OfType<UltraGrid>().First();
+                    grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.Cells[0].Text == name);
+                    listed = grid.ActiveRow != null;
+                    var before = Global.Report.LastDocument;
+                    MainWindow.Tool(reports, "View").PerformClick();
+                    if (Global.Report.LastDocument != before) viewed = ReportStore.Texts();
+                    MainWindow.Tool(reports, "Delete").PerformClick();
+                    gone = !File.Exists(file);
+                    MainWindow.Tool(reports, "Cancel").PerformClick();
+                }).Then(edit =>
+                {
+                    MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name;
+                    MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text = "SELECT Code, SupplierName, City FROM Supplier";
+                    Press(MainWindow.Find<Control>(edit, "btnDefine"));
+                    Press(MainWindow.Find<Control>(edit, "btnOK"));
+                    log += "edit=" + edit.DialogResult + ";";
+                }).Then(filter =>
+                {
+                    MainWindow.All(filter).OfType<DataGridView>().Single().Rows.Add("City", "equal to", "Lyon", null);
+                    ((Form)filter).AcceptButton.PerformClick();
+                }).Then(designer =>
+                {
+                    var tree = MainWindow.All(designer).OfType<TreeView>().Single();
+                    tree.SelectedNode = Flatten(tree.Nodes).First(n => n.Tag is PerpetuumSoft.Reporting.DOM.DataBand);
+                    log += "designer;";
+                    ClickTool(designer, "Add fields");
+                    ClickTool(designer, "Save");
+                    ClickTool(designer, "Close");
+                }).Then(confirm => confirm.DialogResult = DialogResult.Yes);
+
+                ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.True(listed, log);
+                Assert.NotNull(viewed);
+                Assert.Contains("Report Supplies", viewed);
+                Assert.DoesNotContain("Nice Supplies", viewed);
+                Assert.True(gone);
+                File.Delete(Path.Combine(Global.Report.FilterFolder, name + ".xml"));
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode inner in Flatten(node.Nodes)) yield return inner;
+            }
+        }
+    }
+}
