@@ -59,7 +59,7 @@ namespace POP.Tests.ReportJobs
             foreach (var l_Line in new[] { new { Code = "RHAM", Qty = 12d }, new { Code = "RNAIL", Qty = 500d } })
             {
                 l_Order.Current.Items.Init(0);
-                l_Order.Current.Items.Current.SetEntryCode(l_Line.Code, false);
+                l_Order.Current.Items.Current.SetEntryCode(l_Line.Code, true);
                 l_Order.Current.Items.Current.SetQuantity(l_Line.Qty);
                 l_Order.Current.Items.Save(false);
             }

@@ -31,6 +31,7 @@ namespace POP.Tests.ReportJobs
                 var reports = ReportStore.Nodes(main.Master).Where(n => n.DataKey != null && n.Key != "CUSTOM").Select(n => n.Key).ToArray();
                 Assert.Equal(new[] { "PO_LIST", "PO_OPEN", "RC_LIST", "IN_LIST", "SUP_LIST", "ITEM_REORDER", "ITEM_MOVE" }, reports);
 
+                var printed = new System.Collections.Generic.Dictionary<string, string[]>();
                 foreach (string key in reports)
                 {
                     string before = Global.Report.LastOutputFile;
@@ -43,12 +44,15 @@ namespace POP.Tests.ReportJobs
                     roBase rep = Global.Report.Broker.Create(key);
                     Assert.True(rep.GetData(), key);
                     string[] texts = ReportStore.Texts();
+                    printed[key] = texts;
                     foreach (DataRow row in rep.Data.Rows)
                         foreach (roColumn col in rep.Columns.Where(c => c.Printed && c.DataType == typeof(string)))
                             if (row[col.Name] != DBNull.Value)
                                 Assert.True(texts.Contains((string)row[col.Name]), key + " lacks " + row[col.Name]);
                 }
-                Assert.Contains("RP-REC", File.Exists(Global.Report.LastOutputFile) ? ReportStore.Texts() : new string[0]);
+                // An order's amount is its total: 12 × 1.50 + 500 × 0.20.
+                Assert.True(printed["PO_LIST"].Any(t => t.StartsWith("118")), string.Join("|", printed["PO_LIST"]));
+                Assert.Contains("RP-REC", printed["ITEM_MOVE"]);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierCode", "S.Code", "Supplier", typeof(string));
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "O.Reference", "Reference", typeof(string));
-            AddColumn("Amount", "(SELECT SUM(E.Quantity * E.Price) FROM POD_OrderEntry E WHERE E.OrderID = O.ID)", "Amount", typeof(decimal));
+            AddColumn("Amount", "O.TotalAmount", "Amount", typeof(decimal));
             AddColumn("ID", "O.ID", "ID", typeof(int)).Printed = false;
             SetLink("ORDER", "Number", "ID");
             AddParameter("@DateFrom", "Order date from", typeof(DateTime), "O.OrderDate >= @DateFrom", null);
