@@ -208,6 +208,9 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 return;
             }
+            // The page keeps its designed size until the TabControl sizes its tab page: laid out
+            // at a default tab page's size, the page's anchored controls would collapse.
+            _winPage.Size = _tabPage.Size;
             _tabPage.Dock = DockStyle.Fill;
             _winPage.Controls.Add(_tabPage);
         }

@@ -52,6 +52,8 @@ namespace POP.Tests.AppJobs
                 Application.DoEvents();
                 // The order goes to customer C1.
                 UserDriver.Enter(card, "cmbLocation", (int)OrderLocationType.Customer);
+                Control location = card.Controls.Find("txtLocation", true)[0];
+                Assert.True(location.Visible && location.Width > 0);
                 UserDriver.Enter(card, "txtLocation", "C1");
                 Control button = card.Controls.Find("cmdShipToAddress", true)[0];
                 Assert.True(button.Visible && button.Enabled);
