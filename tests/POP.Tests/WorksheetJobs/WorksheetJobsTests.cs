@@ -82,7 +82,7 @@ namespace POP.Tests.WorksheetJobs
         /// Opens a requirement worksheet from its explorer item through its wizard (filtered on
         /// the supplier of the code), commits it and returns the message it ends with.
         /// </summary>
-        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true)
+        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true, Action<frmReqWksh> look = null)
         {
             RestockItem(main, code);
             main.Then(f =>
@@ -95,6 +95,7 @@ namespace POP.Tests.WorksheetJobs
             var l_Wksh = Assert.IsType<frmReqWksh>(main.Master.ActiveMdiChild);
             var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
             Assert.Equal(1, l_Grid.Rows.Count);
+            look?.Invoke(l_Wksh);
             string l_Message = Commit(main, l_Wksh, "COMMIT");
             Assert.Equal(0, l_Grid.Rows.Count);
             if (close) l_Wksh.Close();
@@ -110,13 +111,25 @@ namespace POP.Tests.WorksheetJobs
 
         #endregion
 
-        /// <summary>J36: the purchase worksheet orders what the item lacks to its restock level.</summary>
+        /// <summary>
+        /// J36: the purchase worksheet orders what the item lacks to its restock level; its view by
+        /// item shows the item with the quantity ordered.
+        /// </summary>
         [Fact]
         public void PurchaseWorksheetCreatesAnOrder()
         {
             using (var main = new MainWindow(_server))
             {
-                string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1");
+                string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1", true, w =>
+                {
+                    var l_View = (Infragistics.Win.UltraWinToolbars.ComboBoxTool)((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(frmReqWksh)
+                        .GetField("ultraTB", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w)).Tools["VIEW"];
+                    l_View.Value = (int)boReqWkshEditMode.Item;
+                    UltraGridRow l_Item = MainWindow.Find<UltraGrid>(w, "ultraGrid").Rows[0];
+                    Assert.Equal("Rice", l_Item.Cells["ItemName"].Value);
+                    Assert.Equal(18d, Convert.ToDouble(l_Item.Cells["QtyOrder"].Value));
+                    l_View.Value = (int)boReqWkshEditMode.Entry;
+                });
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("0:18", OrderOf(main, "RW1"));

@@ -139,6 +139,10 @@ namespace MELDADEX.POP.BO
             Col(i, "ReorderPoint", typeof(double), 0d);
             Col(i, "RestockLevel", typeof(double), 0d);
             Col(i, "QtyNeeded", typeof(double), 0d);
+            Col(i, "ItemName", typeof(string), "");
+            Col(i, "QtyOrder", typeof(double), 0d);
+            Col(i, "QtyAvail", typeof(double), 0d);
+            Col(i, "LastSold", typeof(DateTime), null);
             foreach (string q in new[] { "QtyStock", "QtySales", "QtyPurchOpen", "QtyPurchReleased", "QtyPurchStanding", "QtyTransferIn", "QtyTransferOut", "QtyReturn" })
                 Col(i, q, typeof(double), 0d);
             Col(i, "SupplierID", typeof(int), 0);
@@ -390,6 +394,7 @@ namespace MELDADEX.POP.BO
                 e["QtyNeeded"] = needed; e["QtyOrder"] = qty; e["Quantity"] = qty; e["UnitCost"] = cost;
                 e["LastSold"] = it["LastSold"];
                 et.Rows.Add(e);
+                item["QtyOrder"] = Convert.ToDouble(item["QtyOrder"]) + qty;
                 new boReqWksh.borReqEntry(e).Recalc();
             }
             _result.AcceptChanges();
@@ -447,6 +452,8 @@ namespace MELDADEX.POP.BO
             r["ID"] = itemId; r["ItemID"] = itemId; r["ItemCode"] = it["ItemLookupCode"]; r["Description"] = it["Description"];
             r["ItemType"] = Convert.ToInt32(it["ItemType"]); r["QuantityonHand"] = it["Quantity"]; r["QuantityCommitted"] = it["QuantityCommitted"];
             r["ReorderPoint"] = it["ReorderPoint"]; r["RestockLevel"] = it["RestockLevel"]; r["QtyNeeded"] = needed; r["SupplierID"] = it["SupplierID"];
+            r["ItemName"] = it["Description"]; r["LastSold"] = it["LastSold"];
+            r["QtyAvail"] = Convert.ToDouble(it["Quantity"]) - Convert.ToDouble(it["QuantityCommitted"]);
             t.Rows.Add(r);
             return r;
         }
