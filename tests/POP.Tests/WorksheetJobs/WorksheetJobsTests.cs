@@ -216,7 +216,10 @@ namespace POP.Tests.WorksheetJobs
             }
         }
 
-        /// <summary>J66: the inventory worksheet marks the items of a supplier "do not order".</summary>
+        /// <summary>
+        /// J66: the inventory worksheet marks the items of a supplier "do not order"; an item
+        /// added from the item lookup keeps its own value.
+        /// </summary>
         [Fact]
         public void InventoryWorksheetCommitsDoNotOrder()
         {
@@ -236,7 +239,17 @@ namespace POP.Tests.WorksheetJobs
                 });
                 main.ClickItem("DB", "DB_INVTWKSH");
                 var l_Wksh = Assert.IsType<frmInvtWksh>(main.Master.ActiveMdiChild);
-                Assert.Equal(2, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(2, l_Grid.Rows.Count);
+                // An item added from the item lookup joins the worksheet as it is.
+                main.Then(f =>
+                {
+                    var l_Items = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Items.ActiveRow = l_Items.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "IW-C");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                });
+                MainWindow.Tool(l_Wksh, "RecAdd").PerformClick();
+                Assert.Equal(3, l_Grid.Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(2, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'IW-%' AND DoNotOrder <> 0")));

@@ -479,6 +479,21 @@ namespace MELDADEX.RMSPOP.Forms.Base
             // A table the form made (InitDataset) keeps its own columns and constraints and takes
             // the query's other columns.
             l_Rows.TableName = TableName;
+            // A query may type a column otherwise than the table holds it (ROW_NUMBER() is a
+            // bigint where an earlier select gave an int): its values come in the table's type.
+            foreach (DataColumn l_Col in l_Rows.Columns.Cast<DataColumn>().ToList())
+            {
+                DataColumn l_Own = l_Table.Columns[l_Col.ColumnName];
+                if (l_Own == null || l_Own.DataType == l_Col.DataType) continue;
+                l_Rows.PrimaryKey = new DataColumn[0];
+                DataColumn l_Typed = l_Rows.Columns.Add(l_Col.ColumnName + "\u0001", l_Own.DataType);
+                foreach (DataRow l_Row in l_Rows.Rows)
+                    l_Row[l_Typed] = l_Row[l_Col] == DBNull.Value ? DBNull.Value : Convert.ChangeType(l_Row[l_Col], l_Own.DataType, System.Globalization.CultureInfo.InvariantCulture);
+                int l_Ordinal = l_Col.Ordinal;
+                l_Rows.Columns.Remove(l_Col);
+                l_Typed.ColumnName = l_Own.ColumnName;
+                l_Typed.SetOrdinal(l_Ordinal);
+            }
             l_Table.BeginLoadData();
             l_Table.Clear();
             l_Table.Merge(l_Rows, false, MissingSchemaAction.Add);
