@@ -257,7 +257,10 @@ namespace POP.Tests.WorksheetJobs
             }
         }
 
-        /// <summary>J73: the supplier worksheet gives a typed supplier a minimum order amount.</summary>
+        /// <summary>
+        /// J73: the supplier worksheet gives a typed supplier a minimum order amount; a supplier
+        /// added from the supplier lookup keeps its own.
+        /// </summary>
         [Fact]
         public void SupplierWorksheetCommitsAMinimumOrderAmount()
         {
@@ -280,7 +283,18 @@ namespace POP.Tests.WorksheetJobs
                 });
                 main.ClickItem("DB", "DB_VENDWKSH");
                 var l_Wksh = Assert.IsType<frmVendWksh>(main.Master.ActiveMdiChild);
-                Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(1, l_Grid.Rows.Count);
+                // A supplier added from the supplier lookup (one the host made: no row of the
+                // program's own yet) joins the worksheet as it is.
+                main.Then(f =>
+                {
+                    var l_Suppliers = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Suppliers.ActiveRow = l_Suppliers.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["Code"].Value) == "VW2");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                });
+                MainWindow.Tool(l_Wksh, "RecAdd").PerformClick();
+                Assert.Equal(2, l_Grid.Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(80m, Convert.ToDecimal(main.Scalar("SELECT MinOrderValue FROM POA_Supplier P JOIN Supplier S ON S.ID = P.ID WHERE S.Code = 'VW1'")));

@@ -219,6 +219,9 @@ namespace MELDADEX.RMSPOP.DB
                         DateTime d = (DateTime)l_Value;
                         l_Sql = expression + " >= " + AddParameter(cmd, d) + " AND " + expression + " < " + AddParameter(cmd, d.AddDays(1));
                     }
+                    else if (Column != null && Column.IsBoolean)
+                        // A flag that is not set (no row in a joined table) reads as false.
+                        l_Sql = "ISNULL(" + expression + ", 0) " + OperatorSql + " " + AddParameter(cmd, l_Value);
                     else
                         l_Sql = expression + " " + OperatorSql + " " + AddParameter(cmd, l_Value);
                     break;
