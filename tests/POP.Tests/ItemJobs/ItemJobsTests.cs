@@ -467,5 +467,84 @@ namespace POP.Tests.ItemJobs
                 Assert.DoesNotContain(MainGrid(list).Rows, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
             }
         }
+            /// <summary>
+        /// Opens a list the way the program's dispatcher does, adds a record on the card its New
+        /// opens, and opens the listed record again with Edit: what the card shows then.
+        /// </summary>
+        private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard> fill, string column, string value, Func<TCard, string> shown)
+            where TCard : Form
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                open(master);
+                Form list = master.ActiveMdiChild;
+                user.On<TCard>(card => { fill(card); UserDriver.Click(card, "SAVE1"); });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells[column].Value) == value);
+                string l_Shown = null;
+                user.On<TCard>(card => { l_Shown = shown(card); UserDriver.Click(card, "CLOSE"); });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                return l_Shown;
+            }
+        }
+
+        /// <summary>Tares: a tare added on the card from the tare list is listed and shown again.</summary>
+        [Fact]
+        public void TareAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("0.3", AddThroughListAndReopen<frmTareCard>(m => Global.FormApp.OpenTares(m),
+                card => { Find<Control>(card, "txtLabel").Text = "Tray"; ((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value = 0.3m; },
+                "Code", "Tray", card => Convert.ToString(((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Panels: a panel added on the card from the panel list is listed and shown again.</summary>
+        [Fact]
+        public void PanelAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Drinks", AddThroughListAndReopen<frmPanelCard>(m => Global.FormApp.OpenPanels(m),
+                card => { Find<Control>(card, "txtData").Text = "Drinks"; Find<Control>(card, "txtDesc").Text = "Drinks counter"; Find<Control>(card, "txtVersion").Text = "1"; },
+                "Description", "Drinks counter", card => Find<Control>(card, "txtData").Text));
+        }
+
+        /// <summary>Layouts: a layout added on the card from the layout list is listed and shown again.</summary>
+        [Fact]
+        public void LayoutAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Sales", AddThroughListAndReopen<frmLayoutCard>(m => Global.FormApp.OpenLayouts(m),
+                card => { Find<Control>(card, "txtData").Text = "Sales"; Find<Control>(card, "txtDesc").Text = "Sales screen"; },
+                "Description", "Sales screen", card => Find<Control>(card, "txtData").Text));
+        }
+            /// <summary>User roles: a POS role added on the card from the POS role list is listed and shown again.</summary>
+        [Fact]
+        public void PosUserRoleAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Cashier", AddThroughListAndReopen<frmUserRoles>(m => Global.FormApp.OpenPOSUserRoles(m),
+                card => { Find<Control>(card, "txtCode").Text = "CSH"; Find<Control>(card, "txtName").Text = "Cashier"; },
+                "Code", "CSH", card => Find<Control>(card, "txtName").Text));
+        }
+
+        /// <summary>
+        /// User roles: a manager role added from the manager role list in the privileges editor
+        /// keeps the right checked there when Edit opens it again.
+        /// </summary>
+        [Fact]
+        public void ManagerRoleAddedFromItsListKeepsItsRights()
+        {
+            Func<Form, TreeNode[]> rights = editor => Find<TreeView>(editor, "tvRights").Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).ToArray();
+            string right = MELDADEX.APP.Common.ManagerRights.InventoryAndPurchase.INV_PURCHASE_ORDERS;
+            string[] checkedRights = AddThroughListAndReopen<frmPrivilegesEditor>(m => Global.FormApp.OpenManagerUserRoles(m),
+                card =>
+                {
+                    Find<Control>(card, "txtCode").Text = "BUY";
+                    Find<Control>(card, "txtName").Text = "Buyer";
+                    rights(card).Single(n => n.Name == right).Checked = true;
+                },
+                "Code", "BUY", card => string.Join(",", rights(card).Where(n => n.Checked).Select(n => n.Name))).Split(',');
+            Assert.Equal(new[] { right }, checkedRights);
+        }
     }
 }
