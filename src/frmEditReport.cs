@@ -71,10 +71,10 @@ namespace MELDADEX.POP
             newReport = !fullName.Contains(".rst");
             if (!newReport)
             {
-                // The text is split at the last backslash. "C:\Reports\Sales.rst" gives the folder
+                // The path is split at its last separator. "C:\Reports\Sales.rst" gives the folder
                 // "C:\Reports" and the name "Sales.rst", which keeps its extension.
-                fullPath = fullName.Substring(0, fullName.LastIndexOf('\\'));
-                txtReportName.Text = fullName.Substring(fullName.LastIndexOf('\\') + 1);
+                fullPath = Path.GetDirectoryName(fullName);
+                txtReportName.Text = Path.GetFileName(fullName);
                 txtDataSource.Text = reportQry;
             }
             else

@@ -40,6 +40,8 @@ namespace POP.Tests.ReportJobs
         {
             const string name = "RP Lyon suppliers";
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst");
+            // A report of that name left by an earlier run would be replaced after a question.
+            if (File.Exists(file)) File.Delete(file);
             using (var main = new MainWindow(_server))
             {
                 ReportStore.Seed(main);
@@ -59,6 +61,7 @@ namespace POP.Tests.ReportJobs
                     var before = Global.Report.LastDocument;
                     MainWindow.Tool(reports, "View").PerformClick();
                     if (Global.Report.LastDocument != before) viewed = ReportStore.Texts();
+                    MainWindow.Tool(reports, "Redesign").PerformClick();
                     MainWindow.Tool(reports, "Delete").PerformClick();
                     gone = !File.Exists(file);
                     MainWindow.Tool(reports, "Cancel").PerformClick();
@@ -81,12 +84,22 @@ namespace POP.Tests.ReportJobs
                     ClickTool(designer, "Add fields");
                     ClickTool(designer, "Save");
                     ClickTool(designer, "Close");
+                }).Then(edit =>
+                {
+                    // Redesign: the report's name and query come back in the editor.
+                    log += MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text + ":" + MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text + ";";
+                    Press(MainWindow.Find<Control>(edit, "btnOK"));
+                }).Then(designer =>
+                {
+                    log += "fields:" + MainWindow.All(designer).OfType<TreeView>().Single().GetNodeCount(true) + ";";
+                    ClickTool(designer, "Close");
                 }).Then(confirm => confirm.DialogResult = DialogResult.Yes);
 
                 ReportStore.ClickNode(main.Master, "CUSTOM");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.True(listed, log);
+                Assert.Contains(name + ".rst:SELECT Code, SupplierName, City FROM Supplier;", log);
                 Assert.NotNull(viewed);
                 Assert.Contains("Report Supplies", viewed);
                 Assert.DoesNotContain("Nice Supplies", viewed);
