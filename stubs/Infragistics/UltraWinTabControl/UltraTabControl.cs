@@ -208,6 +208,9 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 return;
             }
+            // The page keeps its designed size until the TabControl sizes its tab page: laid out
+            // at a default tab page's size, the page's anchored controls would collapse.
+            _winPage.Size = _tabPage.Size;
             _tabPage.Dock = DockStyle.Fill;
             _winPage.Controls.Add(_tabPage);
         }
@@ -327,6 +330,8 @@ namespace Infragistics.Win.UltraWinTabControl
             SharedControls = new SharedControlsCollection(this);
             _tabControl = new TabControl { Dock = DockStyle.Fill };
             _tabControl.SelectedIndexChanged += TabControl_SelectedIndexChanged;
+            // A click on the tabs is the control's click.
+            _tabControl.Click += (s, e) => OnClick(e);
             Controls.Add(_tabControl);
         }
 

@@ -69,12 +69,31 @@ namespace MELDADEX.RMSPOP.Forms
                 "A.CustomerID = " + Int(l_Customer), "Name", "Company", lookup);
         }
 
-        /// <summary>Lookup on the serial numbers of the item <paramref name="itemId"/>.</summary>
+        /// <summary>
+        /// Lookup on the serial numbers of the item <paramref name="itemId"/> (with
+        /// <paramref name="available"/>, those in stock): the chosen rows come back as lists, their
+        /// IDs comma-separated in Code and their serial numbers in Name, ID the first one.
+        /// </summary>
         public virtual bool Serial(ILookupable lookup, DateTime timestamp, int itemId, bool available)
         {
-            return Show("Serial", "Serial Number",
+            if (lookup == null)
+                return false;
+            using (frmLookupList l_List = new frmLookupList("Serial Number",
                 "A.ID, A.SerialNumber, A.SerialNumber2, A.SerialNumber3, A.Status FROM Serial A",
-                "A.ItemID = " + Int(itemId) + (available ? " AND A.Status = 0" : string.Empty), "SerialNumber", "SerialNumber2", lookup);
+                "A.ItemID = " + Int(itemId) + (available ? " AND A.Status = 0" : string.Empty), "SerialNumber", "SerialNumber2"))
+            {
+                if (!l_List.Initialize(new rrTable("Serial", "Serial", "ID"), true) || !l_List.Open())
+                    return false;
+                if (l_List.ShowDialog() != DialogResult.OK)
+                    return false;
+                DataRowView[] l_Rows = l_List.GetRows();
+                if (l_Rows.Length == 0)
+                    return false;
+                lookup.ID = Convert.ToInt32(l_Rows[0]["ID"]);
+                lookup.Code = string.Join(",", Array.ConvertAll(l_Rows, r => Convert.ToString(r["ID"], CultureInfo.InvariantCulture)));
+                lookup.Name = string.Join(",", Array.ConvertAll(l_Rows, r => Convert.ToString(r["SerialNumber"])));
+                return true;
+            }
         }
 
         /// <summary>
@@ -115,7 +134,9 @@ namespace MELDADEX.RMSPOP.Forms
         public virtual bool ComponentItem(ILookupable lookup, DateTime timestamp, ItemType itemType, int itemId)
         {
             rrTableView l_View = new rrTableView(new rrTable("Item", "Item", "ID"));
-            rrQuery l_Query = new rrQuery("A.ID, A.ItemLookupCode, A.Description, A.ItemType, A.Price, A.Cost FROM Item A");
+            // The columns of the item list's rows the kit and lot cards read from it.
+            rrQuery l_Query = new rrQuery("A.ID, A.ID AS ItemID, A.ItemLookupCode, A.Description, A.ItemType, A.ItemType AS ItemTypeID, A.Price, A.Cost, " +
+                "A.QuantityCommitted, A.Quantity - A.QuantityCommitted AS [Available Quantity] FROM Item A");
             l_Query.Filters = "A.ID = " + Int(itemId);
             l_View.Query = l_Query;
             DataTable l_Rows = l_View.Load(GlobalRMS.DbRms.Session.ConnectionString);

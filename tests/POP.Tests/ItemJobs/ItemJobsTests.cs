@@ -1,0 +1,471 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using MELDADEX.APP.Core.Shared.Contracts.BO;
+using MELDADEX.POP;
+using MELDADEX.RMS.AddOn;
+using MELDADEX.RMSPOP.Common;
+using POP.Tests.Db;
+using POP.Tests.OrderJobs;
+using Xunit;
+
+namespace POP.Tests.ItemJobs
+{
+    /// <summary>
+    /// The item jobs of the Database group run as a user runs them: from the explorer bar to the
+    /// item list, its cards and their dialogs; what was entered is saved, and the card opened
+    /// again shows it.
+    /// </summary>
+    public class ItemJobsTests : IClassFixture<StoreServer>
+    {
+        private readonly StoreServer _server;
+
+        public ItemJobsTests(StoreServer server)
+        {
+            _server = server;
+            var config = new RmsAppConfig();
+            config.Database = new DbConnectionParam { Server = "127.0.0.1," + _server.Port, Database = _server.Database, User = "sa", Password = "sa" };
+            Global.MDIController = null;
+            Assert.True(new Global().LoadAppForUtility("1", "1", config, false));
+        }
+
+        #region Helpers
+
+        private static frmMaster OpenMaster()
+        {
+            var master = new frmMaster();
+            Assert.True(master.Init());
+            master.Show();
+            Application.DoEvents();
+            return master;
+        }
+
+        /// <summary>Clicks an item of the explorer bar's Database group; the list it opens.</summary>
+        private static Form OpenFromExplorer(frmMaster master, string key)
+        {
+            var l_Bar = (UltraExplorerBar)typeof(frmMaster).GetField("ultraEB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
+            l_Bar.PerformItemClick(l_Bar.Groups["DB"].Items[key]);
+            Application.DoEvents();
+            return master.ActiveMdiChild;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private object Scalar(string sql)
+        {
+            using (var l_Cn = new SqlConnection(_server.ConnectionString))
+            {
+                l_Cn.Open();
+                return new SqlCommand(sql, l_Cn).ExecuteScalar();
+            }
+        }
+
+        private void Execute(string sql)
+        {
+            using (var l_Cn = new SqlConnection(_server.ConnectionString))
+            {
+                l_Cn.Open();
+                new SqlCommand(sql, l_Cn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Chooses the item type of the given index on the new-item dialog and presses OK.</summary>
+        private static void ChooseType(frmItemType dialog, int index)
+        {
+            Find<UltraOptionSet>(dialog, "optType").CheckedIndex = index;
+            UserDriver.Press(dialog, "cmdOK");
+        }
+
+        /// <summary>Names a dimension of the matrix card and enters its values (code, text).</summary>
+        private static void EnterDimension(Form card, string control, string name, params string[] values)
+        {
+            var l_Dim = Find<ctlDimension>(card, control);
+            l_Dim.Controls.OfType<Panel>().First().Controls.OfType<TextBox>().First().Text = name;
+            Button l_Add = l_Dim.Controls.OfType<Panel>().First().Controls.OfType<Button>().First(b => b.Text == "Add");
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                l_Add.PerformClick();
+                Application.DoEvents();
+                UltraGridRow l_Row = l_Dim.Grid.Rows[l_Dim.Grid.Rows.Count - 1];
+                l_Row.Cells["Code"].Value = values[i];
+                l_Row.Cells["Attribute"].Value = values[i + 1];
+            }
+        }
+
+        private static void SelectRow(Form list, Func<UltraGridRow, bool> which)
+        {
+            UltraGrid l_Grid = list.Controls.Find("ultraGrid1", true).OfType<UltraGrid>().FirstOrDefault() ?? MainGrid(list);
+            l_Grid.ActiveRow = l_Grid.Rows.Cast<UltraGridRow>().Single(which);
+        }
+
+        private static UltraGrid MainGrid(Control form)
+        {
+            return OtherJobs.MainWindow.All(form).OfType<UltraGrid>().First();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
+        /// component for each, Save keeps them, and the card opened again lists them.
+        /// </summary>
+        [Fact]
+        public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 1));
+                user.On<frmCreateMatrixItem>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "SHIRT";
+                    Find<Control>(card, "txtDescription").Text = "Shirt";
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    Application.DoEvents();
+                    EnterDimension(card, "ctlDimension1", "Colour", "R", "Red", "B", "Blue");
+                    user.OnMessage(DialogResult.Yes);
+                    user.On<frmCreateComponents>(f => UserDriver.Press(f, "cmdOK"));
+                    UserDriver.Press(card, "btnCreateComp");
+                    Assert.Equal(2, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                // Only the confirmation of Create Components was asked.
+                Assert.Single(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+
+                // Reopened: the filter shows the red one only, the columns dialog closes with OK
+                // (Add Items is for multi-store databases: off here), and saving keeps both.
+                string[] shown = null, filtered = null;
+                user.On<frmCreateMatrixItem>(card =>
+                {
+                    var grid = Find<UltraGrid>(card, "grdCompItem");
+                    shown = grid.Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).OrderBy(c => c).ToArray();
+                    user.On<frmCompFilter>(f =>
+                    {
+                        Find<CheckedListBox>(f, "lstDimension1").SetItemChecked(0, true);
+                        UserDriver.Press(f, "cmdOK");
+                    });
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    Application.DoEvents();
+                    UserDriver.Press(card, "btnFilter");
+                    filtered = grid.Rows.Where(r => !r.Hidden).Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<frmAddColumns>(f => UserDriver.Press(f, "cmdOK"));
+                    UserDriver.Press(card, "btnChooseColms");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Single(user.Messages);
+                Assert.Equal(new[] { "SHIRT-B", "SHIRT-R" }, shown);
+                Assert.Equal(new[] { "SHIRT-R" }, filtered);
+                int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+            }
+        }
+            /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
+        private static void PickItem(Form lookup, string code)
+        {
+            Assert.True(((MELDADEX.RMSPOP.Forms.Base.frmBaseList)lookup).FindByItemLookUpCode(code));
+            UserDriver.Press(lookup, "cmdSelect");
+        }
+
+        /// <summary>
+        /// J59, J64: a new assembly gets two existing items through New (existing item, picked on
+        /// the item lookup) and is saved; reopened it lists both, shows them on the preview (Edit),
+        /// and Delete takes one out for good.
+        /// </summary>
+        [Fact]
+        public void AssemblyComponentsAddedOnTheCardAreSavedAndOneIsRemovedAgain()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price) VALUES ('BOLT', 'Bolt', 1)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price) VALUES ('NUT', 'Nut', 0.5)");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 3));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "KIT-BN";
+                    Find<Control>(card, "txtDescription").Text = "Bolt and nut";
+                    foreach (string l_Code in new[] { "BOLT", "NUT" })
+                    {
+                        user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                        user.On<frmCreateItemList>(f => PickItem(f, l_Code));
+                        UserDriver.Click(card, "NEW");
+                    }
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                int assembly = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'KIT-BN'"));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + assembly)));
+
+                string[] shown = null;
+                int previewed = -1;
+                user.On<frmLotNAssembly>(card =>
+                {
+                    var grid = Find<UltraGrid>(card, "ultraGrid1");
+                    shown = grid.Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<frmLotMatrixItemPreiview>(f => { previewed = MainGrid(f).Rows.Count; f.Close(); });
+                    UserDriver.Click(card, "EDIT");
+                    grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "NUT");
+                    user.OnMessage(DialogResult.Yes);
+                    UserDriver.Click(card, "DELETE");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "KIT-BN");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "BOLT", "NUT" }, shown);
+                Assert.Equal(2, previewed);
+                Assert.Equal("BOLT", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID WHERE C.ItemClassID = " + assembly)));
+            }
+        }
+            /// <summary>Shows a tab of the item card, as a click on it does.</summary>
+        private static void ShowTab(Form card, string tab)
+        {
+            Find<UltraTabControl>(card, "TabItem").Tabs[tab].Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J59: a new standard item gets an alias (Aliases tab, New, frmAlias) and two serial
+        /// numbers (Serial tab, New, frmSerialNumber); saved and reopened, the card lists them.
+        /// </summary>
+        [Fact]
+        public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "CAM";
+                    Find<Control>(card, "txtDescription").Text = "Camera";
+                    ShowTab(card, "Aliases");
+                    user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "CAM-ALT"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    ShowTab(card, "Serial");
+                    user.On<MELDADEX.RMSPOP.Forms.frmSerialNumber>(f => { Find<Control>(f, "txtSerials").Text = "SN-1\r\nSN-2"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                string[] aliases = null, serials = null;
+                user.On<frmCreateItem>(card =>
+                {
+                    aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
+                    serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "CAM-ALT" }, aliases);
+                Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
+            }
+        }
+
+        /// <summary>
+        /// J59, J60: a new kit item gets two components from the item lookup (Kit tab, New); Build
+        /// makes two kits, and Save takes their components out of stock; reopened, Breakout puts
+        /// one kit back into its components.
+        /// </summary>
+        [Fact]
+        public void KitsBuiltAndBrokenOutOnTheItemCardMoveStockBetweenKitAndComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('SCREW', 'Screw', 10)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PLUG', 'Wall plug', 6)");
+            Func<string, double> stock = code => Convert.ToDouble(Scalar("SELECT Quantity FROM Item WHERE ItemLookupCode = '" + code + "'"));
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "SET";
+                    Find<Control>(card, "txtDescription").Text = "Screw set";
+                    Find<UltraComboEditor>(card, "cmbItemType").Value = MELDADEX.APP.Core.Shared.Contracts.ItemType.Kit;
+                    ShowTab(card, "Kit");
+                    foreach (string l_Code in new[] { "SCREW", "PLUG" })
+                    {
+                        user.On<frmCreateItemList>(f => PickItem(f, l_Code));
+                        UserDriver.Click(card, "NEW");
+                    }
+                    user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "2"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "KIT_BUILD");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { 2d, 8d, 4d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+
+                string[] components = null;
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "Kit");
+                    components = Find<UltraGrid>(card, "grdKit").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "1"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "KIT_BREAKOUT");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SET");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "SCREW", "PLUG" }, components);
+                Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+            }
+        }
+            /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
+        private static void ClickTab(UltraTabControl tabs, int index)
+        {
+            tabs.Tabs[index].Selected = true;
+            TabControl l_Strip = tabs.Controls.OfType<TabControl>().First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_Strip, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button of an editor (a lookup field's "...").</summary>
+        private static void PressEditorButton(Form form, string editor)
+        {
+            Find<Control>(form, editor).Controls.OfType<IButtonControl>().First().PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J85: in the advanced item setup of the store configuration, the Item Profile tab's New
+        /// opens the profile card; a profile entered there with a matrix dimension made in the
+        /// dimension dialog (new dimension, new value) is saved and listed, and Edit shows it again.
+        /// </summary>
+        [Fact]
+        public void ItemProfileWithAMatrixDimensionEnteredInTheStoreConfigurationIsKept()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                string[] listed = null;
+                string description = null, title = null;
+                user.On<frmStoreConfiguration>(config =>
+                {
+                    var tabs = Find<UltraTabControl>(config, "ultraTabControlConfiguration");
+                    tabs.Tabs["ADVITEMSETUP"].Selected = true;
+                    ClickTab(Find<UltraTabControl>(config, "utbItemCreate"), 7);
+                    user.On<frmItemProfile>(card =>
+                    {
+                        Find<Control>(card, "txtCode").Text = "TEE";
+                        Find<Control>(card, "txtDesc").Text = "T-shirts";
+                        // A matrix of one dimension: its title's field shows.
+                        Find<UltraComboEditor>(card, "cmbCreateMode").SelectedIndex = 1;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 2;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 1;
+                        user.On<frmMatrixDimension>(dims =>
+                        {
+                            user.On<frmMatrixType>(type =>
+                            {
+                                ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Size";
+                                Find<UltraComboEditor>(type, "cmbType").SelectedIndex = 0;
+                                UserDriver.Click(type, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "FN_NEW1");
+                            user.On<frmMatrixDetail>(value =>
+                            {
+                                ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "S";
+                                ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Small";
+                                ((UltraNumericEditor)Find<Control>(value, "txtSequence")).Value = 1;
+                                UserDriver.Click(value, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "NEW");
+                            UserDriver.Press(dims, "btnOK");
+                        });
+                        PressEditorButton(card, "txtMatrixTitle1");
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(config, "NEW");
+                    var grid = Find<MELDADEX.POP.UserControls.ctlItemProfile>(config, "ctlItemProfile1").UltraGrid;
+                    listed = grid.Rows.Select(r => Convert.ToString(r.Cells["Code"].Value)).ToArray();
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmItemProfile>(card =>
+                    {
+                        description = Find<Control>(card, "txtDesc").Text;
+                        title = Find<Control>(card, "txtMatrixTitle1").Text;
+                        card.Close();
+                    });
+                    UserDriver.Click(config, "EDIT");
+                    UserDriver.Click(config, "CLOSE");
+                });
+                // The configuration keeps a shared connection open on the server of the test
+                // that opened it: closed before and after, so each test's server is used.
+                ClsConnection.CloseConnection();
+                Global.FormApp.OpenStoreConfiguration(master, null, null, FormMngApp.EnumDisplayStoreDetails.AdvancedItemSetup);
+                ClsConnection.CloseConnection();
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "TEE" }, listed);
+                Assert.Equal("T-shirts", description);
+                Assert.Equal("Size", title);
+                Assert.Equal("Small", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Size'")));
+            }
+        }
+            /// <summary>
+        /// J89: Checks opens the check account list; New opens the card, the account entered is
+        /// saved and listed, Edit shows it again, and Delete takes it out.
+        /// </summary>
+        [Fact]
+        public void CheckAccountEnteredOnItsCardIsListedShownAgainAndDeleted()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "CHECKS");
+                user.On<frmChecksCard>(card =>
+                {
+                    Find<Control>(card, "txtNo").Text = "CHK-7";
+                    Find<Control>(card, "txtName").Text = "Payroll";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+
+                string name = null;
+                user.On<frmChecksCard>(card =>
+                {
+                    name = Find<Control>(card, "txtName").Text;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Equal("Payroll", name);
+
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [Check] WHERE LookupCode = 'CHK-7'")));
+                Assert.DoesNotContain(MainGrid(list).Rows, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+            }
+        }
+    }
+}
