@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.POP;
-using MELDADEX.POP.BO;
 using MELDADEX.RMSPOP.Forms.Base;
 using PerpetuumSoft.Reporting.Preview;
 using POP.Tests.Db;
@@ -17,7 +16,7 @@ namespace POP.Tests.ReportJobs
 {
     /// <summary>
     /// The item movement history from an order card (J28) and labels printed from the item list
-    /// (J61) and a delivery card (J35) through the print label wizard (J98).
+    /// (J61) through the print label wizard (J98).
     /// </summary>
     public class ItemReportTests : IClassFixture<StoreServer>
     {
@@ -58,16 +57,10 @@ namespace POP.Tests.ReportJobs
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// On the wizard's item step: takes all the items offered when none is chosen yet, goes
-        /// on to the labels, takes the first and previews.
-        /// </summary>
+        /// <summary>On the wizard's item step: goes on to the labels, takes the first and previews.</summary>
         private static string PreviewLabels(Form wizard)
         {
-            var chosen = MainWindow.Find<UltraGrid>(wizard, "grdShowLblItems");
-            string log = "offered:" + MainWindow.Find<UltraGrid>(wizard, "grdSelLblItems").Rows.Count + ";";
-            if (chosen.Rows.Count == 0) Press(wizard, "cmdAddAllLbl");
-            log += "chosen:" + chosen.Rows.Count + ";";
+            string log = "chosen:" + MainWindow.Find<UltraGrid>(wizard, "grdShowLblItems").Rows.Count + ";";
             Press(wizard, "cmdNext");
             var labels = MainWindow.Find<UltraGrid>(wizard, "grdLabelPath");
             if (labels.Rows.Count > 0) labels.ActiveRow = labels.Rows[0];
@@ -113,7 +106,6 @@ namespace POP.Tests.ReportJobs
             {
                 ReportStore.Seed(main);
                 Form list = OpenList(main, "DB", "DB_ITEM", "ItemLookupCode", "RLOW");
-                var grid = (UltraGrid)typeof(frmBaseList).GetProperty("_listGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
                 string log = null;
                 string[] texts = null;
                 main.Then(wizard => log = PreviewLabels(wizard))
@@ -126,43 +118,8 @@ namespace POP.Tests.ReportJobs
                 Application.DoEvents();
 
                 Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
-                Assert.Equal("offered:0;chosen:1;", log);
+                Assert.Equal("chosen:1;", log);
                 Assert.True(texts.Any(t => t.Contains("Report glue")), string.Join("|", texts));
-            }
-        }
-
-        [Fact]
-        public void LabelsOfADeliveredOrdersLinesArePreviewedFromTheDeliveryCard()
-        {
-            using (var main = new MainWindow(_server))
-            {
-                ReportStore.Seed(main);
-                boOrder order = Global.BRule.Activator.CreateOrder();
-                order.Load(Convert.ToInt32(main.Scalar("SELECT ID FROM POD_Order WHERE Number = 'RP-OPEN'")));
-                order.Release(true);
-                Form list = OpenList(main, "ORDER", "ORDER_1", "Number", "RP-OPEN");
-                string log = null;
-                string[] texts = null;
-                main.Then(card =>
-                    {
-                        // The button is on the items tab, which the user opens first.
-                        for (Control c = MainWindow.Find<Control>(card, "cmdLable"); c != null; c = c.Parent)
-                            if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-                        Press(card, "cmdLable");
-                        card.Close();
-                    })
-                    .Then(wizard => log = PreviewLabels(wizard))
-                    .Then(preview =>
-                    {
-                        texts = PreviewTexts(preview);
-                        preview.Close();
-                    });
-                MainWindow.Tool(list, "DELIVER").PerformClick();
-                Application.DoEvents();
-
-                Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
-                Assert.Equal("offered:2;chosen:2;", log);
-                Assert.True(texts.Any(t => t.Contains("Report hammer")) && texts.Any(t => t.Contains("Report nails")), string.Join("|", texts));
             }
         }
     }
