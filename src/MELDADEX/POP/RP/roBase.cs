@@ -211,6 +211,22 @@ namespace MELDADEX.POP.RP
             _parameters.Add(l_Param);
             return l_Param;
         }
+
+        /// <summary>
+        /// Adds the options of a period, "@DateFrom" and "@DateTo", on a date column: the rows of
+        /// the whole last day are taken.
+        /// </summary>
+        protected void AddPeriod(string dateExpression, string fromCaption, string toCaption)
+        {
+            AddParameter("@DateFrom", fromCaption, typeof(DateTime), dateExpression + " >= @DateFrom", null);
+            AddParameter("@DateTo", toCaption, typeof(DateTime), dateExpression + " < DATEADD(dd, 1, @DateTo)", null);
+        }
+
+        /// <summary>Adds the option "@Supplier": the code of the supplier joined as S.</summary>
+        protected void AddSupplierCode()
+        {
+            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+        }
         #endregion
 
         #region Filters

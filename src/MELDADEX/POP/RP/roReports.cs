@@ -19,9 +19,8 @@ namespace MELDADEX.POP.RP
             AddColumn("Amount", "O.TotalAmount", "Amount", typeof(decimal));
             AddColumn("ID", "O.ID", "ID", typeof(int)).Printed = false;
             SetLink("ORDER", "Number", "ID");
-            AddParameter("@DateFrom", "Order date from", typeof(DateTime), "O.OrderDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Order date to", typeof(DateTime), "O.OrderDate < DATEADD(dd, 1, @DateTo)", null);
-            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+            AddPeriod("O.OrderDate", "Order date from", "Order date to");
+            AddSupplierCode();
         }
 
         /// <inheritdoc/>
@@ -51,7 +50,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Quantity", "E.Quantity", "Ordered", typeof(double));
             AddColumn("QtyReceived", "E.QtyReceived", "Received", typeof(double));
             AddColumn("Outstanding", "E.Quantity - E.QtyReceived", "Outstanding", typeof(double));
-            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+            AddSupplierCode();
             AddParameter("@Order", "Order number", typeof(string), "O.Number = @Order", null);
         }
 
@@ -92,9 +91,8 @@ namespace MELDADEX.POP.RP
             AddColumn("Reference", "R.Reference", "Reference", typeof(string));
             AddColumn("ID", "R.ID", "ID", typeof(int)).Printed = false;
             SetLink("RECEIPT", "Number", "ID");
-            AddParameter("@DateFrom", "Posted from", typeof(DateTime), "R.DatePosted >= @DateFrom", null);
-            AddParameter("@DateTo", "Posted to", typeof(DateTime), "R.DatePosted < DATEADD(dd, 1, @DateTo)", null);
-            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+            AddPeriod("R.DatePosted", "Posted from", "Posted to");
+            AddSupplierCode();
         }
 
         /// <inheritdoc/>
@@ -124,9 +122,8 @@ namespace MELDADEX.POP.RP
             AddColumn("SupplierCode", "S.Code", "Supplier", typeof(string));
             AddColumn("SupplierName", "S.SupplierName", "Name", typeof(string));
             AddColumn("Reference", "N.Reference", "Reference", typeof(string));
-            AddParameter("@DateFrom", "Invoice date from", typeof(DateTime), "N.SupplierInvDate >= @DateFrom", null);
-            AddParameter("@DateTo", "Invoice date to", typeof(DateTime), "N.SupplierInvDate < DATEADD(dd, 1, @DateTo)", null);
-            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+            AddPeriod("N.SupplierInvDate", "Invoice date from", "Invoice date to");
+            AddSupplierCode();
         }
 
         /// <inheritdoc/>
@@ -188,7 +185,7 @@ namespace MELDADEX.POP.RP
             AddColumn("ReorderPoint", "I.ReorderPoint", "Reorder point", typeof(double));
             AddColumn("RestockLevel", "I.RestockLevel", "Restock level", typeof(double));
             AddColumn("SupplierCode", "S.Code", "Supplier", typeof(string));
-            AddParameter("@Supplier", "Supplier code", typeof(string), "S.Code = @Supplier", null);
+            AddSupplierCode();
         }
 
         /// <inheritdoc/>
@@ -224,8 +221,7 @@ namespace MELDADEX.POP.RP
             AddColumn("PONumber", "A.PONumber", "Document", typeof(string));
             AddColumn("Quantity", "A.Quantity", "Quantity", typeof(double));
             AddColumn("CashierName", "A.CashierName", "Cashier", typeof(string));
-            AddParameter("@DateFrom", "Date from", typeof(DateTime), "A.[Date] >= @DateFrom", null);
-            AddParameter("@DateTo", "Date to", typeof(DateTime), "A.[Date] < DATEADD(dd, 1, @DateTo)", null);
+            AddPeriod("A.[Date]", "Date from", "Date to");
             AddParameter("@Item", "Item lookup code", typeof(string), "I.ItemLookupCode = @Item", null);
         }
 
@@ -259,8 +255,7 @@ namespace MELDADEX.POP.RP
             AddColumn("Returns", "B.Returns", "Returns", typeof(decimal));
             AddColumn("Tax", "B.Tax", "Tax", typeof(decimal));
             AddColumn("ClosingTotal", "B.ClosingTotal", "Closing total", typeof(decimal));
-            AddParameter("@DateFrom", "Opened from", typeof(DateTime), "B.OpeningTime >= @DateFrom", null);
-            AddParameter("@DateTo", "Opened to", typeof(DateTime), "B.OpeningTime < DATEADD(dd, 1, @DateTo)", null);
+            AddPeriod("B.OpeningTime", "Opened from", "Opened to");
         }
 
         /// <inheritdoc/>
