@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using MELDADEX.APP.BO;
 using MELDADEX.APP.Core.Shared;
@@ -46,11 +45,14 @@ namespace POP.Tests.AppJobs
             int matrix = matrices.Save(matrices.Current, MELDADEX.RMS.CardControls.enumTargetDatabase.RMS);
             Assert.NotEqual(0, matrix);
 
-            // The user's own settings are put back afterwards.
-            string[] files = { UserSettings.GetFileName(app), FormIni.GetFileName(app) };
-            string[] kept = files.Select(f => File.Exists(f) ? File.ReadAllText(f) : null).ToArray();
+            // The settings go to a folder of the test's own (Mono takes the user's application
+            // data folder from XDG_CONFIG_HOME), not to the user's.
+            string home = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string folder = Path.Combine(Path.GetTempPath(), "popcfg-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
             try
             {
+                Assert.StartsWith(folder, UserSettings.GetFileName(app));
                 _store.Master.Show();
                 Application.DoEvents();
                 UserDriver.Click(_store.Master, "PrintSet2");
@@ -70,7 +72,7 @@ namespace POP.Tests.AppJobs
 
                 // The program ends (silently) and starts again.
                 new Startup.RRApplicationContext().Exit(true);
-                Assert.Contains("=37;41;", File.ReadAllText(files[1]));
+                Assert.Contains("=37;41;", File.ReadAllText(FormIni.GetFileName(app)));
                 Global.Report.Output = ReportEngineOutput.Preview;
                 _store.Load();
 
@@ -86,8 +88,8 @@ namespace POP.Tests.AppJobs
             }
             finally
             {
-                for (int i = 0; i < files.Length; i++)
-                    if (kept[i] == null) File.Delete(files[i]); else File.WriteAllText(files[i], kept[i]);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
                 FormIni.Read(app);
                 Global.Session.UserSet.Read(app);
             }
