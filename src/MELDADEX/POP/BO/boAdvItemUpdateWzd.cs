@@ -209,10 +209,16 @@ namespace MELDADEX.POP.BO
 
         private static IEnumerable<int> IdsOf(SqlConnection cn, rrFilterQuery filter)
         {
-            using (SqlCommand cmd = filter.CreateCommand(cn, "ID"))
-            using (SqlDataReader rd = cmd.ExecuteReader())
-                while (rd.Read())
-                    yield return Convert.ToInt32(rd[0]);
+            using (SqlCommand cmd = new SqlCommand(string.Empty, cn))
+            {
+                string where = filter.GetWhere(cmd);
+                // The wizard's primary-supplier choice reads the item's own supplier as Supplier.
+                cmd.CommandText = "SELECT A.ID FROM Item A" + (where.Contains("Supplier.ID") ? " LEFT JOIN Supplier ON Supplier.ID = A.SupplierID" : string.Empty)
+                    + (where.Length > 0 ? " WHERE " + where : string.Empty);
+                using (SqlDataReader rd = cmd.ExecuteReader())
+                    while (rd.Read())
+                        yield return Convert.ToInt32(rd[0]);
+            }
         }
 
         /// <summary>
