@@ -159,7 +159,8 @@ namespace MELDADEX.POP
 
         private void InitCardForm()
         {
-            Dispose();
+            // Closed once the click is handled (its date, time and choices are still read below).
+            Close();
 
             // The field is nulled here, so AddRow always builds a fresh count form with the
             // current parameter.

@@ -474,12 +474,19 @@ namespace POP.Tests.ItemJobs
         private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard> fill, string column, string value, Func<TCard, string> shown)
             where TCard : Form
         {
+            return AddThroughListAndReopen<TCard>(open, (card, user) => fill(card), column, value, shown);
+        }
+
+        /// <summary>As above, the card's dialogs answered by the same user.</summary>
+        private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard, UserDriver> fill, string column, string value, Func<TCard, string> shown)
+            where TCard : Form
+        {
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
                 open(master);
                 Form list = master.ActiveMdiChild;
-                user.On<TCard>(card => { fill(card); UserDriver.Click(card, "SAVE1"); });
+                user.On<TCard>(card => { fill(card, user); UserDriver.Click(card, "SAVE1"); });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
@@ -545,6 +552,89 @@ namespace POP.Tests.ItemJobs
                 },
                 "Code", "BUY", card => string.Join(",", rights(card).Where(n => n.Checked).Select(n => n.Name))).Split(',');
             Assert.Equal(new[] { right }, checkedRights);
+        }
+            /// <summary>
+        /// Purchase limits: a limit added from the purchase limit list with a customer as its
+        /// holder and a department it is based on (both picked on their lookups with New) keeps
+        /// them when Edit opens it again.
+        /// </summary>
+        [Fact]
+        public void PurchaseLimitAddedFromItsListKeepsItsHolderAndDepartment()
+        {
+            Execute("INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES ('C-9', 'Ann', 'Lee')");
+            Execute("INSERT INTO Department (Code, Name) VALUES ('DAI', 'Dairy')");
+            int customer = Convert.ToInt32(Scalar("SELECT ID FROM Customer WHERE AccountNumber = 'C-9'"));
+            int department = Convert.ToInt32(Scalar("SELECT ID FROM Department WHERE Code = 'DAI'"));
+            Func<Form, string, string[]> rows = (card, grid) => Find<UltraGrid>(card, grid).Rows.Select(r => Convert.ToString(r.Cells[grid == "grdLimitHolder" ? "AccountNumber" : "Code"].Value)).ToArray();
+            string[][] shown = null;
+            string description = AddThroughListAndReopen<frmPurchaseLimit>(m => Global.FormApp.OpenPurchaseLimit(m),
+                (card, user) =>
+                {
+                    Find<Control>(card, "txtCode").Text = "WEEK";
+                    Find<Control>(card, "txtDescription").Text = "Weekly limit";
+                    Find<RadioButton>(card, "rdLimitUnit").Checked = true;
+                    Find<Control>(card, "txtTotalUnit").Text = "5";
+                    Find<RadioButton>(card, "rdCustomers").Checked = true;
+                    user.On<MELDADEX.RMSPOP.Forms.frmPurchaseCustomerList>(f => { Assert.True(f.FindByID(customer)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                    ClickTab(Find<UltraTabControl>(card, "ultraTC"), 1);
+                    Find<RadioButton>(card, "rdDepartment").Checked = true;
+                    user.On<MELDADEX.RMSPOP.Forms.frmCrDepartmentList>(f => { Assert.True(f.FindByID(department)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                },
+                "LimitCode", "WEEK",
+                card =>
+                {
+                    shown = new[] { rows(card, "grdLimitHolder"), rows(card, "grdLimitBase") };
+                    return Find<Control>(card, "txtDescription").Text;
+                });
+            Assert.Equal("Weekly limit", description);
+            Assert.Equal(new[] { "C-9" }, shown[0]);
+            Assert.Equal(new[] { "DAI" }, shown[1]);
+        }
+            /// <summary>
+        /// Physical inventory: New on the physical inventory list opens a count of all items; the
+        /// count entered for an item is saved with the count's description, and Edit shows both
+        /// again.
+        /// </summary>
+        [Fact]
+        public void PhysicalInventoryCountStartedFromItsListKeepsTheCountedQuantity()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PEN', 'Pen', 4)");
+            Func<Form, UltraGridRow> pen = card => Find<UltraGrid>(card, "grdPhysicalInventoryCount").Rows.Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "PEN");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Global.FormApp.OpenPhysicalInventory(master);
+                Form list = master.ActiveMdiChild;
+                user.On<frmCreatePhysicalInventoryCount>(f =>
+                {
+                    user.On<frmPhysicalInventoryCount>(card =>
+                    {
+                        Find<Control>(card, "txtRefnumber").Text = "PI-1";
+                        Find<Control>(card, "txtDescription").Text = "Year end";
+                        pen(card).Cells["QuantityCounted"].Value = 6d;
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Press(f, "btnOk");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["Description"].Value) == "Year end");
+                string description = null;
+                double counted = 0;
+                user.On<frmPhysicalInventoryCount>(card =>
+                {
+                    description = Find<Control>(card, "txtDescription").Text;
+                    counted = Convert.ToDouble(pen(card).Cells["QuantityCounted"].Value);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal("Year end", description);
+                Assert.Equal(6d, counted);
+            }
         }
     }
 }

@@ -17,7 +17,7 @@ namespace MELDADEX.RMSPOP.Forms
     public class borPhysicalInventory
     {
         // The columns of a count line as the count card's grid shows them.
-        private const string LINE_COLUMNS = "0 AS StoreID, {0} AS PhysicalInventoryID, 0 AS ReasonCodeID, '' AS Code, Item.ID AS ItemID, Item.BinLocation, " +
+        private const string LINE_COLUMNS = "0 AS StoreID, {0} AS PhysicalInventoryID, 0 AS ReasonCodeID, {3} AS Code, Item.ID AS ItemID, Item.BinLocation, " +
             "Item.Price, Item.Cost, {1}, Item.ItemLookupCode, Item.Description, ISNULL(Department.Name, '') AS Department, " +
             "ISNULL(Category.Name, '') AS Category, Item.CategoryID, Item.DepartmentID, Item.SupplierID, {2}, Item.ItemType ";
         private const string NEW_QUANTITIES = "CAST(0 AS float) AS QuantitySold, CAST(0 AS float) AS QuantityReturned, CAST(0 AS float) AS QuantityXferIn, " +
@@ -97,7 +97,10 @@ namespace MELDADEX.RMSPOP.Forms
             if (param == "EditInv")
                 return RecordDb.SelectSet("SELECT E.ID, " + string.Format(LINE_COLUMNS, "E.PhysicalInventoryID", "E.QuantitySold, E.QuantityReturned, E.QuantityXferIn, " +
                     "E.QuantityXferOut, E.QuantityAdjusted, CAST(0 AS float) AS QuantityToOffline, CAST(0 AS float) AS QuantityFromOffline, E.QuantityRefreshed",
-                    "E.QuantityCounted, E.CountTime, E.Quantity, E.Status") + "FROM PhysicalInventoryEntry E INNER JOIN Item ON Item.ID = E.ItemID " +
+                    "E.QuantityCounted, E.CountTime, E.Quantity, E.Status", "P.Code") +
+                    // The count's own description and times beside each line, as the count card shows them.
+                    ", P.Description AS DESCR, P.OpenTime, P.LastRefresh, P.CloseTime FROM PhysicalInventoryEntry E INNER JOIN Item ON Item.ID = E.ItemID " +
+                    "INNER JOIN PhysicalInventory P ON P.ID = E.PhysicalInventoryID " +
                     "LEFT OUTER JOIN Department ON Item.DepartmentID = Department.ID LEFT OUTER JOIN Category ON Item.CategoryID = Category.ID " +
                     "WHERE E.PhysicalInventoryID = @ID ORDER BY E.ID", new SqlParameter("@ID", id));
             DateTime l_When;
@@ -131,7 +134,7 @@ namespace MELDADEX.RMSPOP.Forms
                     break;
             }
             return RecordDb.SelectSet("SELECT 0 AS ID, " + string.Format(LINE_COLUMNS, "0", NEW_QUANTITIES,
-                "CAST(0 AS float) AS QuantityCounted, @When AS CountTime, Item.Quantity, 0 AS Status") + ITEM_JOINS + l_Where +
+                "CAST(0 AS float) AS QuantityCounted, @When AS CountTime, Item.Quantity, 0 AS Status", "''") + ITEM_JOINS + l_Where +
                 " ORDER BY Item.ItemLookupCode", l_Params.ToArray());
         }
 
