@@ -182,11 +182,28 @@ namespace MELDADEX.POP.BO
                 borOrderItemEntry e = Rows.Where(x => Convert.ToInt32(x["ID"]) == entryId).Select(r => _create(r)).OfType<borOrderItemEntry>().FirstOrDefault();
                 if (e == null || e.EntryID == 0) return;
                 MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
-                e.OrderingGuidance = MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance;
-                e.SalesHistory = MELDADEX.RMSPOP.DB.GMROI.SalesHistory;
-                e.OrderHistory = MELDADEX.RMSPOP.DB.GMROI.OrderHistory;
-                e.KPIData = MELDADEX.RMSPOP.DB.GMROI.KPIData;
+                e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
+                e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
+                e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderHistory);
+                e.KPIData = Figures(MELDADEX.RMSPOP.DB.GMROI.KPIData);
                 _current = e as T;
+            }
+
+            /// <summary>
+            /// The figures as the card's details grid shows them: name and value, the name the
+            /// caption except for the figures the card reads by name (On Order, Committed).
+            /// </summary>
+            private static DataTable Figures(DataTable source)
+            {
+                DataTable t = new DataTable(source.TableName);
+                t.Columns.Add("FieldName", typeof(string));
+                t.Columns.Add("Value", typeof(object));
+                foreach (DataRow r in source.Rows)
+                {
+                    string name = Convert.ToString(r["FieldName"]);
+                    t.Rows.Add(name == "On Order" || name == "Committed" ? name : Convert.ToString(r["FieldCaption"]), r["Value"]);
+                }
+                return t;
             }
 
             /// <summary>The matrix (item class) an item belongs to (0 when none).</summary>
@@ -506,6 +523,26 @@ namespace MELDADEX.POP.BO
                     Set("EntryCode", Convert.ToString(r["ItemLookupCode"]));
                     Set("Description", Convert.ToString(r["Description"]));
                     return true;
+                }
+            }
+
+            /// <summary>
+            /// The supplier's discount in percent that applies to the line today (null when none):
+            /// one on the item before one on its department before one on its category, the
+            /// highest of a kind, from its minimum quantity, in the line's unit or in any.
+            /// </summary>
+            internal double? LoadSupplierDiscount()
+            {
+                using (SqlConnection cn = Parent.BO.Connect())
+                {
+                    object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
+                        "SELECT TOP 1 D.Discount FROM POA_SupplierDiscount D INNER JOIN Item I ON I.ID = @ID WHERE D.SupplierID = @S " +
+                        "AND ((D.EntryType = 1 AND D.EntryID = I.ID) OR (D.EntryType = 2 AND D.EntryID = I.DepartmentID) OR (D.EntryType = 3 AND D.EntryID = I.CategoryID)) " +
+                        "AND (D.StartDate IS NULL OR D.StartDate <= @Now) AND (D.EndDate IS NULL OR D.EndDate >= @Today) " +
+                        "AND D.MinQuantity <= @Q AND (D.UOMID = 0 OR D.UOMID = @U) ORDER BY D.EntryType, D.Discount DESC",
+                        boOrder.Prm("@ID", EntryID), boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@Now", DateTime.Now),
+                        boOrder.Prm("@Today", DateTime.Today), boOrder.Prm("@Q", Quantity), boOrder.Prm("@U", GetInt("UOMID")));
+                    return v == null || v == DBNull.Value ? (double?)null : Convert.ToDouble(v);
                 }
             }
 
