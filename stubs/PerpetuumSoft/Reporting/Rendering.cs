@@ -300,7 +300,7 @@ namespace PerpetuumSoft.Reporting.Rendering
 
         private void RenderDataBand(DataBand band, double x)
         {
-            IList l_Rows = ResolveRows(band.DataSource);
+            IList l_Rows = ChildRows(ResolveRows(band.DataSource));
             List<ReportControl> l_Children = band.Controls.Where(c => c.Visible).OrderBy(c => c.Location.Y).ToList();
 
             foreach (DataBandHeader l_Header in l_Children.OfType<DataBandHeader>())
@@ -349,6 +349,25 @@ namespace PerpetuumSoft.Reporting.Rendering
 
             foreach (DataBandFooter l_Footer in l_Children.OfType<DataBandFooter>())
                 FlowBand(l_Footer, x + l_Footer.Location.X);
+        }
+
+        /// <summary>
+        /// The rows of a band nested in another band's record: when its table is the child of a
+        /// relation whose parent is the record of an enclosing band, only that record's child rows
+        /// (in the order of the rows given); else all the rows.
+        /// </summary>
+        private IList ChildRows(IList rows)
+        {
+            DataView l_View = rows as DataView;
+            if (l_View == null || l_View.Table == null) return rows;
+            foreach (DataRelation l_Relation in l_View.Table.ParentRelations)
+            {
+                DataRow l_Parent = _currentRows.Values.Select(r => r is DataRowView v ? v.Row : r as DataRow)
+                    .LastOrDefault(r => r != null && r.Table == l_Relation.ParentTable);
+                if (l_Parent != null)
+                    return l_View.Cast<DataRowView>().Where(r => r.Row.GetParentRow(l_Relation) == l_Parent).ToList();
+            }
+            return rows;
         }
 
         private void RenderRecord(List<ReportControl> controls, double x)

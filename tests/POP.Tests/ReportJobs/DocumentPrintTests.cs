@@ -84,7 +84,20 @@ namespace POP.Tests.ReportJobs
                     Assert.Contains("RP-OPEN", texts);
                     Assert.Contains("RHAM", texts);
                     Assert.Contains("Report nails", texts);
+                    Assert.DoesNotContain("RLOW", texts);
                 }
+
+                // Two orders selected in the list print one after the other, each with its lines.
+                Form list = main.Master.ActiveMdiChild;
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(frmBaseList).GetProperty("_listGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                    row.Selected = true;
+                MainWindow.Tool(list, "PRINT").PerformClick();
+                Application.DoEvents();
+                var printed = ReportStore.Texts().ToList();
+                int open1 = printed.IndexOf("RP-OPEN"), glue = printed.IndexOf("RP-GLUE"), ham = printed.IndexOf("RHAM"), low = printed.IndexOf("RLOW");
+                // Each order's line follows its number, on the same side of the other order's number.
+                Assert.True(open1 < ham && glue < low && (ham < glue) == (open1 < glue) && (low < open1) == (glue < open1), string.Join("|", printed));
             }
         }
 

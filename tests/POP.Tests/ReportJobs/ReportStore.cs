@@ -14,8 +14,8 @@ namespace POP.Tests.ReportJobs
 {
     /// <summary>
     /// Documents put into the store database the way the program's cards save them: a supplier,
-    /// three items (one below its reorder point), an order received in full (its receipt and item movements), an open order and
-    /// an invoice.
+    /// three items (one below its reorder point), an order received in full (its receipt and
+    /// item movements), two open orders and an invoice.
     /// </summary>
     internal static class ReportStore
     {
@@ -28,11 +28,12 @@ namespace POP.Tests.ReportJobs
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, ReorderPoint, Cost, SupplierID) VALUES ('RHAM', 'Report hammer', 2, 5, 1.5, (SELECT ID FROM Supplier WHERE Code = 'RPS'))");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, ReorderPoint, Cost, SupplierID) VALUES ('RNAIL', 'Report nails', 40, 5, 0.2, (SELECT ID FROM Supplier WHERE Code = 'RPS'))");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, ReorderPoint, Cost) VALUES ('RLOW', 'Report glue', 1, 5, 3)");
-                boOrder l_Received = NewOrder("RP-REC");
+                boOrder l_Received = NewOrder("RP-REC", "RHAM", "RNAIL");
                 l_Received.Release(true);
                 l_Received.Post(boOrderPostMode.boDelivery_Post);
                 l_Received.Post(boOrderPostMode.boTransferPost_Normal);
-                NewOrder("RP-OPEN").Save(true);
+                NewOrder("RP-OPEN", "RHAM", "RNAIL");
+                NewOrder("RP-GLUE", "RLOW");
 
                 boInvoice l_Invoice = Global.BRule.Activator.CreateInvoice();
                 l_Invoice.Init(InvoiceType.Invoice);
@@ -49,14 +50,14 @@ namespace POP.Tests.ReportJobs
             return l_Order;
         }
 
-        /// <summary>A new order to RPS for 12 RHAM and 500 RNAIL, as the order card builds it.</summary>
-        private static boOrder NewOrder(string number)
+        /// <summary>A new order to RPS for 12 of the first item and 500 of the second, as the order card builds it.</summary>
+        private static boOrder NewOrder(string number, params string[] items)
         {
             boOrder l_Order = Global.BRule.Activator.CreateOrder();
             l_Order.Init(PurchaseOrderType.Purchase, false, false);
             l_Order.Current.SetNumber(number);
             l_Order.Current.SetSupplierCode("RPS");
-            foreach (var l_Line in new[] { new { Code = "RHAM", Qty = 12d }, new { Code = "RNAIL", Qty = 500d } })
+            foreach (var l_Line in items.Select((c, i) => new { Code = c, Qty = i == 0 ? 12d : 500d }))
             {
                 l_Order.Current.Items.Init(0);
                 l_Order.Current.Items.Current.SetEntryCode(l_Line.Code, true);

@@ -189,9 +189,28 @@ namespace MELDADEX.POP.RP
             string l_File = TemplateFile(templateName);
             if (!File.Exists(l_File))
                 SaveTemplate(ReportTemplate.Print(templateName, storage), l_File);
+            RelateLines(storage);
             Dictionary<string, object> l_Sources = new Dictionary<string, object>();
             l_Sources[ReportTemplate.PRINT_SOURCE] = storage;
             return CreateSlot(l_File, l_Sources);
+        }
+
+        /// <summary>
+        /// Relates the lines (second table) of a print object to its documents (first table) by
+        /// the document's ID ("OrderID" of "OrderEntry" to "ID" of "Order"), so that each
+        /// document prints its own lines; left unrelated when a line has no document of its ID
+        /// (one unsaved document prints all lines).
+        /// </summary>
+        private static void RelateLines(DataSet storage)
+        {
+            if (storage.Tables.Count < 2 || storage.Relations.Count > 0) return;
+            DataTable l_Header = storage.Tables[0];
+            DataTable l_Lines = storage.Tables[1];
+            string l_Key = l_Header.TableName + "ID";
+            if (!l_Header.Columns.Contains("ID") || !l_Lines.Columns.Contains(l_Key) || l_Header.Columns["ID"].DataType != l_Lines.Columns[l_Key].DataType) return;
+            HashSet<object> l_Ids = new HashSet<object>(l_Header.Rows.Cast<DataRow>().Select(r => r["ID"]));
+            if (l_Lines.Rows.Cast<DataRow>().Any(r => !l_Ids.Contains(r[l_Key]))) return;
+            storage.Relations.Add(l_Header.TableName + "Lines", l_Header.Columns["ID"], l_Lines.Columns[l_Key], false);
         }
         #endregion
 

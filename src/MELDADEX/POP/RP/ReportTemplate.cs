@@ -47,9 +47,9 @@ namespace MELDADEX.POP.RP
         }
 
         /// <summary>
-        /// A document template over a print object's data set: the title, the header fields of its
-        /// first table (the document, e.g. "Order"; caption and value side by side) and its second
-        /// table (the lines, e.g. "OrderEntry") as a list.
+        /// A document template over a print object's data set: the title, then per row of its first
+        /// table (the document, e.g. "Order") its header fields (caption and value side by side)
+        /// and its second table (the lines, e.g. "OrderEntry") as a list.
         /// </summary>
         /// <param name="title">Document title.</param>
         /// <param name="storage">The print object's tables; the columns printed are those found there.</param>
@@ -75,13 +75,15 @@ namespace MELDADEX.POP.RP
                 l_HeaderDetail.Controls.Add(l_Value);
             }
             l_HeaderBand.Location = Cm(0D, l_Y);
-            l_HeaderBand.Size = l_HeaderDetail.Size;
             l_HeaderBand.Controls.Add(l_HeaderDetail);
             l_Page.Controls.Add(l_HeaderBand);
-            l_Y += LINE_HEIGHT * Math.Max(1, l_Fields.Count) + 0.5D;
+            double l_LinesY = LINE_HEIGHT * Math.Max(1, l_Fields.Count) + 0.5D;
 
+            // The lines print under each document's header (those of the document when the print
+            // object relates them to it, see ReportMgt).
             DataTable l_Lines = storage.Tables.Count > 1 ? storage.Tables[1] : null;
-            AddLines(l_Page, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_Y);
+            AddLines(l_HeaderBand, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_LinesY);
+            l_HeaderBand.Size = Cm(PAGE_WIDTH, l_LinesY + LINE_HEIGHT * 3);
             return l_Doc;
         }
 
@@ -193,9 +195,9 @@ namespace MELDADEX.POP.RP
             page.Controls.Add(l_Header);
         }
 
-        private static void AddLines(Page page, string source, IList<KeyValuePair<string, string>> columns, DataTable table, double y)
+        private static void AddLines(ContainerReportControl parent, string source, IList<KeyValuePair<string, string>> columns, DataTable table, double y)
         {
-            string l_BandName = "dataBand" + (page.Controls.OfType<DataBand>().Count() + 1);
+            string l_BandName = "dataBand" + (parent.Controls.OfType<DataBand>().Count() + 1);
             DataBand l_Band = new DataBand { Name = l_BandName, DataSource = source };
             l_Band.Location = Cm(0D, y);
             l_Band.Size = Cm(PAGE_WIDTH, LINE_HEIGHT * 2);
@@ -225,7 +227,7 @@ namespace MELDADEX.POP.RP
             }
             l_Band.Controls.Add(l_Captions);
             l_Band.Controls.Add(l_Detail);
-            page.Controls.Add(l_Band);
+            parent.Controls.Add(l_Band);
         }
 
         private static PerpetuumSoft.Reporting.DOM.TextBox Text(string name, string text, double x, double y, double width, bool bold)
