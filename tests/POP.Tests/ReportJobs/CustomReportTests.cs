@@ -38,10 +38,9 @@ namespace POP.Tests.ReportJobs
         [Fact]
         public void CustomReportIsDefinedWithAFilterDesignedViewedAndDeleted()
         {
-            const string name = "RP Lyon suppliers";
+            // The saved filters go to a folder of the machine: a name of this run's own.
+            string name = "RP Lyon suppliers " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst");
-            // A report of that name left by an earlier run would be replaced after a question.
-            if (File.Exists(file)) File.Delete(file);
             using (var main = new MainWindow(_server))
             {
                 ReportStore.Seed(main);

@@ -98,6 +98,8 @@ namespace POP.Tests.ReportJobs
                 int open1 = printed.IndexOf("RP-OPEN"), glue = printed.IndexOf("RP-GLUE"), ham = printed.IndexOf("RHAM"), low = printed.IndexOf("RLOW");
                 // Each order's line follows its number, on the same side of the other order's number.
                 Assert.True(open1 < ham && glue < low && (ham < glue) == (open1 < glue) && (low < open1) == (glue < open1), string.Join("|", printed));
+                // Each with its total: 12 × 1.50 + 500 × 0.20.
+                Assert.Contains(printed, t => t.StartsWith("118"));
             }
         }
 

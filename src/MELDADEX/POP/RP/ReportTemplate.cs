@@ -83,7 +83,22 @@ namespace MELDADEX.POP.RP
             // object relates them to it, see ReportMgt).
             DataTable l_Lines = storage.Tables.Count > 1 ? storage.Tables[1] : null;
             AddLines(l_HeaderBand, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_LinesY);
-            l_HeaderBand.Size = Cm(PAGE_WIDTH, l_LinesY + LINE_HEIGHT * 3);
+            // Under the lines: the document's total, and a blank line that sets the next document apart.
+            DataBand l_LinesBand = l_HeaderBand.Controls.OfType<DataBand>().Single();
+            DataBandFooter l_Footer = new DataBandFooter { Name = l_LinesBand.Name + "Footer", Location = Cm(0D, LINE_HEIGHT * 2), Size = Cm(PAGE_WIDTH, LINE_HEIGHT * 2) };
+            if (l_Header != null && l_Header.Columns.Contains("TotalAmount"))
+            {
+                PerpetuumSoft.Reporting.DOM.TextBox l_Caption = Text("totalCaption", "Total", PAGE_WIDTH - 6D, 0D, 3D, true);
+                PerpetuumSoft.Reporting.DOM.TextBox l_Total = Text("totalValue", null, PAGE_WIDTH - 3D, 0D, 3D, true);
+                l_Total.DataBindings.Add(new ReportDataBinding("Value", "headerBand[\"TotalAmount\"]"));
+                l_Total.TextFormat = FormatOf(l_Header.Columns["TotalAmount"].DataType);
+                l_Caption.TextAlign = ContentAlignment.MiddleRight;
+                l_Total.TextAlign = ContentAlignment.MiddleRight;
+                l_Footer.Controls.Add(l_Caption);
+                l_Footer.Controls.Add(l_Total);
+            }
+            l_LinesBand.Controls.Add(l_Footer);
+            l_HeaderBand.Size = Cm(PAGE_WIDTH, l_LinesY + LINE_HEIGHT * 5);
             return l_Doc;
         }
 
