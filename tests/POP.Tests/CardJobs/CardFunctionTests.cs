@@ -358,6 +358,7 @@ namespace POP.Tests.CardJobs
         {
             boOrder bo = Order(1, 2, 2, 5);
             int receipt = Receive(bo);
+            var seen = new System.Collections.Generic.List<string>();
             using (var user = new UserDriver())
             // As the invoice list's RecAdd builds and opens it.
             using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
@@ -371,7 +372,17 @@ namespace POP.Tests.CardJobs
                 {
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
                         .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lines);
-                    // The delivery's row: all its lines.
+                    // A line (under its delivery's row) shows the invoices it is on and opens its receipt.
+                    var delivery = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
+                    var line = ((System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>)typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)
+                        .GetProperty("ChildRows", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(delivery))[0];
+                    grid.ActiveRow = line;
+                    user.On<frmInvoiceLines>(inv => { seen.Add(inv.GetType().Name); inv.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(lines, "INVOICE");
+                    grid.ActiveRow = line;
+                    user.On<frmReceiptCard>(rcpt => { seen.Add("receipt " + rcpt.RecordID); rcpt.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(lines, "RecEdit");
+                    // The delivery's row (the list was read again): all its lines.
                     grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
                     UserDriver.Press(lines, "cmdSelect");
                 });
@@ -381,6 +392,7 @@ namespace POP.Tests.CardJobs
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
+            Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
         }
     
         [Fact]

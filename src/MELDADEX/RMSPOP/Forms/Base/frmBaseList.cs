@@ -462,8 +462,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 return;
             }
             // A table the form made (InitDataset) keeps its own columns and constraints and takes
-            // the query's other columns.
+            // the query's other columns. The form's other tables (headers built from the rows)
+            // are emptied with it, for the form to build again.
             l_Rows.TableName = TableName;
+            foreach (DataTable l_Other in _listData.Tables)
+                if (l_Other != l_Table) l_Other.Clear();
             l_Table.BeginLoadData();
             l_Table.Clear();
             l_Table.Merge(l_Rows, false, MissingSchemaAction.Add);
