@@ -338,5 +338,213 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
             }
         }
+            /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
+        private static void ClickTab(UltraTabControl tabs, int index)
+        {
+            tabs.Tabs[index].Selected = true;
+            TabControl l_Strip = tabs.Controls.OfType<TabControl>().First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_Strip, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button of an editor (a lookup field's "...").</summary>
+        private static void PressEditorButton(Form form, string editor)
+        {
+            Find<Control>(form, editor).Controls.OfType<IButtonControl>().First().PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J85: in the advanced item setup of the store configuration, the Item Profile tab's New
+        /// opens the profile card; a profile entered there with a matrix dimension made in the
+        /// dimension dialog (new dimension, new value) is saved and listed, and Edit shows it again.
+        /// </summary>
+        [Fact]
+        public void ItemProfileWithAMatrixDimensionEnteredInTheStoreConfigurationIsKept()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                string[] listed = null;
+                string description = null, title = null;
+                user.On<frmStoreConfiguration>(config =>
+                {
+                    var tabs = Find<UltraTabControl>(config, "ultraTabControlConfiguration");
+                    tabs.Tabs["ADVITEMSETUP"].Selected = true;
+                    ClickTab(Find<UltraTabControl>(config, "utbItemCreate"), 7);
+                    user.On<frmItemProfile>(card =>
+                    {
+                        Find<Control>(card, "txtCode").Text = "TEE";
+                        Find<Control>(card, "txtDesc").Text = "T-shirts";
+                        // A matrix of one dimension: its title's field shows.
+                        Find<UltraComboEditor>(card, "cmbCreateMode").SelectedIndex = 1;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 2;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 1;
+                        user.On<frmMatrixDimension>(dims =>
+                        {
+                            user.On<frmMatrixType>(type =>
+                            {
+                                ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Size";
+                                Find<UltraComboEditor>(type, "cmbType").SelectedIndex = 0;
+                                UserDriver.Click(type, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "FN_NEW1");
+                            user.On<frmMatrixDetail>(value =>
+                            {
+                                ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "S";
+                                ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Small";
+                                ((UltraNumericEditor)Find<Control>(value, "txtSequence")).Value = 1;
+                                UserDriver.Click(value, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "NEW");
+                            UserDriver.Press(dims, "btnOK");
+                        });
+                        PressEditorButton(card, "txtMatrixTitle1");
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(config, "NEW");
+                    var grid = Find<MELDADEX.POP.UserControls.ctlItemProfile>(config, "ctlItemProfile1").UltraGrid;
+                    listed = grid.Rows.Select(r => Convert.ToString(r.Cells["Code"].Value)).ToArray();
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmItemProfile>(card =>
+                    {
+                        description = Find<Control>(card, "txtDesc").Text;
+                        title = Find<Control>(card, "txtMatrixTitle1").Text;
+                        card.Close();
+                    });
+                    UserDriver.Click(config, "EDIT");
+                    UserDriver.Click(config, "CLOSE");
+                });
+                // The configuration keeps a shared connection open on the server of the test
+                // that opened it: closed before and after, so each test's server is used.
+                ClsConnection.CloseConnection();
+                Global.FormApp.OpenStoreConfiguration(master, null, null, FormMngApp.EnumDisplayStoreDetails.AdvancedItemSetup);
+                ClsConnection.CloseConnection();
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "TEE" }, listed);
+                Assert.Equal("T-shirts", description);
+                Assert.Equal("Size", title);
+                Assert.Equal("Small", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Size'")));
+            }
+        }
+            /// <summary>
+        /// J89: Checks opens the check account list; New opens the card, the account entered is
+        /// saved and listed, Edit shows it again, and Delete takes it out.
+        /// </summary>
+        [Fact]
+        public void CheckAccountEnteredOnItsCardIsListedShownAgainAndDeleted()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "CHECKS");
+                user.On<frmChecksCard>(card =>
+                {
+                    Find<Control>(card, "txtNo").Text = "CHK-7";
+                    Find<Control>(card, "txtName").Text = "Payroll";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+
+                string name = null;
+                user.On<frmChecksCard>(card =>
+                {
+                    name = Find<Control>(card, "txtName").Text;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Equal("Payroll", name);
+
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [Check] WHERE LookupCode = 'CHK-7'")));
+                Assert.DoesNotContain(MainGrid(list).Rows, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+            }
+        }
+            /// <summary>
+        /// Opens a list the way the program's dispatcher does, adds a record on the card its New
+        /// opens, and opens the listed record again with Edit: what the card shows then.
+        /// </summary>
+        private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard> fill, string column, string value, Func<TCard, string> shown)
+            where TCard : Form
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                open(master);
+                Form list = master.ActiveMdiChild;
+                user.On<TCard>(card => { fill(card); UserDriver.Click(card, "SAVE1"); });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells[column].Value) == value);
+                string l_Shown = null;
+                user.On<TCard>(card => { l_Shown = shown(card); UserDriver.Click(card, "CLOSE"); });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                return l_Shown;
+            }
+        }
+
+        /// <summary>Tares: a tare added on the card from the tare list is listed and shown again.</summary>
+        [Fact]
+        public void TareAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("0.3", AddThroughListAndReopen<frmTareCard>(m => Global.FormApp.OpenTares(m),
+                card => { Find<Control>(card, "txtLabel").Text = "Tray"; ((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value = 0.3m; },
+                "Code", "Tray", card => Convert.ToString(((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Panels: a panel added on the card from the panel list is listed and shown again.</summary>
+        [Fact]
+        public void PanelAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Drinks", AddThroughListAndReopen<frmPanelCard>(m => Global.FormApp.OpenPanels(m),
+                card => { Find<Control>(card, "txtData").Text = "Drinks"; Find<Control>(card, "txtDesc").Text = "Drinks counter"; Find<Control>(card, "txtVersion").Text = "1"; },
+                "Description", "Drinks counter", card => Find<Control>(card, "txtData").Text));
+        }
+
+        /// <summary>Layouts: a layout added on the card from the layout list is listed and shown again.</summary>
+        [Fact]
+        public void LayoutAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Sales", AddThroughListAndReopen<frmLayoutCard>(m => Global.FormApp.OpenLayouts(m),
+                card => { Find<Control>(card, "txtData").Text = "Sales"; Find<Control>(card, "txtDesc").Text = "Sales screen"; },
+                "Description", "Sales screen", card => Find<Control>(card, "txtData").Text));
+        }
+            /// <summary>User roles: a POS role added on the card from the POS role list is listed and shown again.</summary>
+        [Fact]
+        public void PosUserRoleAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Cashier", AddThroughListAndReopen<frmUserRoles>(m => Global.FormApp.OpenPOSUserRoles(m),
+                card => { Find<Control>(card, "txtCode").Text = "CSH"; Find<Control>(card, "txtName").Text = "Cashier"; },
+                "Code", "CSH", card => Find<Control>(card, "txtName").Text));
+        }
+
+        /// <summary>
+        /// User roles: a manager role added from the manager role list in the privileges editor
+        /// keeps the right checked there when Edit opens it again.
+        /// </summary>
+        [Fact]
+        public void ManagerRoleAddedFromItsListKeepsItsRights()
+        {
+            Func<Form, TreeNode[]> rights = editor => Find<TreeView>(editor, "tvRights").Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).ToArray();
+            string right = MELDADEX.APP.Common.ManagerRights.InventoryAndPurchase.INV_PURCHASE_ORDERS;
+            string[] checkedRights = AddThroughListAndReopen<frmPrivilegesEditor>(m => Global.FormApp.OpenManagerUserRoles(m),
+                card =>
+                {
+                    Find<Control>(card, "txtCode").Text = "BUY";
+                    Find<Control>(card, "txtName").Text = "Buyer";
+                    rights(card).Single(n => n.Name == right).Checked = true;
+                },
+                "Code", "BUY", card => string.Join(",", rights(card).Where(n => n.Checked).Select(n => n.Name))).Split(',');
+            Assert.Equal(new[] { right }, checkedRights);
+        }
     }
 }
