@@ -494,6 +494,10 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 l_Typed.ColumnName = l_Own.ColumnName;
                 l_Typed.SetOrdinal(l_Ordinal);
             }
+            // The form's other tables (headers built from the rows) are emptied with it, for the
+            // form to build again.
+            foreach (DataTable l_Other in _listData.Tables)
+                if (l_Other != l_Table) l_Other.Clear();
             l_Table.BeginLoadData();
             l_Table.Clear();
             foreach (DataColumn l_Column in l_Rows.Columns)
