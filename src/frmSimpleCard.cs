@@ -185,9 +185,9 @@ namespace MELDADEX.POP
             else
                 _values = new Dictionary<string, object>();
 
-            // A new card opened on an existing ID is a copy: it keeps the values but not the ID
-            // nor the code, which must be entered again.
-            if (action == CardFormAction.New)
+            // A new card opened on an existing ID, or a copy, keeps the values but not the ID nor
+            // the code, which must be entered again.
+            if (action == CardFormAction.New || action == CardFormAction.Copy)
             {
                 _RecordID = 0;
                 _values[_fields[0].Column] = null;

@@ -212,6 +212,19 @@ namespace POP.Tests.OrderJobs
                 Assert.Null(user.Fault);
                 int id = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Invoice WHERE SupplierID = 1"));
 
+                // Edit opens the open invoice itself (the list opens it with Copy), not a blank one.
+                string supplier = null;
+                Select(list, id);
+                user.On<frmInvoiceCard>(card =>
+                {
+                    supplier = card.Controls.Find("txtSupplier", true)[0].Text;
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal("S1", supplier);
+                Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Invoice")));
+
                 // J41: Post, confirmed.
                 Select(list, id);
                 user.OnMessage(DialogResult.OK);

@@ -198,8 +198,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
         public bool OpenRecord(CardFormAction action, int ID = 0)
         {
             bool l_ReadOnly = action == CardFormAction.View || HasViewOnlyAccess();
-            if (action == CardFormAction.Copy)
-                action = CardFormAction.New;
             try
             {
                 _readOnly = l_ReadOnly;
