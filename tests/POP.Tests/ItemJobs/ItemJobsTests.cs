@@ -636,5 +636,54 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(6d, counted);
             }
         }
+            /// <summary>
+        /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
+        /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
+        /// again shows it, the supplier marked primary.
+        /// </summary>
+        [Fact]
+        public void SupplierCostChangedFromTheSuppliersItemListIsKept()
+        {
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-P', 'Paper mill')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Cost) VALUES ('PAD', 'Note pad', 2, 1)");
+            int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-P'"));
+            int item = Convert.ToInt32(Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'PAD'"));
+            Execute("INSERT INTO POA_Supplier (ID, Inactive, TaxExempt, MinOrderValue) VALUES (" + supplier + ", 0, 0, 0)");
+            Execute("UPDATE Item SET SupplierID = " + supplier + " WHERE ID = " + item);
+            Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost, ReorderNumber) VALUES (" + item + ", " + supplier + ", 1, 'PAD-1')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form suppliers = OpenFromExplorer(master, "DB_VENDOR");
+                SelectRow(suppliers, r => Convert.ToString(r.Cells["Code"].Value) == "SUP-P");
+                decimal shown = 0m;
+                bool primary = false;
+                user.On<frmSupplierItem>(items =>
+                {
+                    SelectRow(items, r => Convert.ToInt32(r.Cells["ItemID"].Value) == item);
+                    user.On<frmItemPrice>(card =>
+                    {
+                        Application.DoEvents();
+                        Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    user.On<frmItemPrice>(card =>
+                    {
+                        shown = Convert.ToDecimal(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value);
+                        primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
+                        UserDriver.Click(card, "CLOSE");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    UserDriver.Click(items, "Close");
+                });
+                UserDriver.Click(suppliers, "ITEMLIST");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Cost FROM SupplierList WHERE ItemID = " + item)));
+                Assert.Equal(1.4m, shown);
+                Assert.True(primary);
+            }
+        }
     }
 }

@@ -36,7 +36,12 @@ namespace MELDADEX.POP.BO
         private readonly List<clsSuppUp> _suppArray = new List<clsSuppUp>();
 
         /// <summary>Creates the object for a business rule.</summary>
-        public boItem(BusinessRule brule) : base(brule) { }
+        public boItem(BusinessRule brule) : base(brule)
+        {
+            // Cards bind their grids to the storage before an item is loaded: it is there, with a
+            // blank item, from the start, and each load refills it.
+            InitRec();
+        }
 
         #region Properties
 
@@ -112,7 +117,7 @@ namespace MELDADEX.POP.BO
                     "FROM Item I LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category C ON C.ID = I.CategoryID LEFT JOIN ItemTax T ON T.ID = I.TaxID WHERE I.ID = @ID", id);
                 Add(ds, cn, TBL_PURCH, "SELECT * FROM POA_Item WHERE ID = @ID", id);
                 Add(ds, cn, TBL_SUPPL, "SELECT L.ID, L.ItemID, L.SupplierID, S.Code AS SupplierCode, S.SupplierName, S.CurrencyID, L.ReorderNumber, L.MinimumOrder AS MinimumOrder2, " +
-                    "L.MasterPackQuantity AS MasterPackQuantity2, L.TaxRate, L.Cost AS Cost2, L.Cost AS CostLC2, CAST(0 AS bit) AS [Primary], '' AS CurrencyCode " +
+                    "L.MasterPackQuantity AS MasterPackQuantity2, L.TaxRate, L.Cost AS Cost2, L.Cost AS CostLC2, CAST(0 AS bit) AS IsPrimary, '' AS CurrencyCode " +
                     "FROM SupplierList L INNER JOIN Supplier S ON S.ID = L.SupplierID WHERE L.ItemID = @ID ORDER BY S.Code", id);
                 Add(ds, cn, TBL_COST, "SELECT C.ID, C.ItemID, C.SupplierID, S.Code AS SupplierCode, C.UOMID, '' AS UOMCode, C.CurrencyID, '' AS CurrencyCode, C.MinQuantity, " +
                     "C.UnitCost, C.UnitCost AS UnitCostLC, C.StartingDate, C.EndingDate FROM POA_ItemSupplCost C LEFT JOIN Supplier S ON S.ID = C.SupplierID WHERE C.ItemID = @ID", id);
@@ -137,7 +142,6 @@ namespace MELDADEX.POP.BO
 
         private void Attach(DataSet ds)
         {
-            _storage = ds;
             DataRow r = ds.Tables[TBL_ITEM].Rows[0];
             if (ds.Tables[TBL_PURCH].Rows.Count == 0)
             {
@@ -148,7 +152,7 @@ namespace MELDADEX.POP.BO
             }
             foreach (DataRow s in ds.Tables[TBL_SUPPL].Rows)
             {
-                s["Primary"] = Convert.ToInt32(s["SupplierID"]) == Convert.ToInt32(r["SupplierID"]);
+                s["IsPrimary"] = Convert.ToInt32(s["SupplierID"]) == Convert.ToInt32(r["SupplierID"]);
                 s["CurrencyCode"] = CurrencyCode(Convert.ToInt32(s["CurrencyID"]));
             }
             foreach (DataRow c in ds.Tables[TBL_COST].Rows)
@@ -158,6 +162,20 @@ namespace MELDADEX.POP.BO
                 c["UOMCode"] = u == null ? "" : u.Code;
             }
             ds.AcceptChanges();
+            if (_storage == null)
+                _storage = ds;
+            else
+            {
+                // The item's row stays the one the cards' bindings follow; its lists are refilled.
+                DataRow l_Item = _storage.Tables[TBL_ITEM].Rows[0];
+                foreach (DataTable t in _storage.Tables)
+                    if (t.TableName != TBL_ITEM) t.Clear();
+                l_Item.ItemArray = r.ItemArray;
+                foreach (DataTable t in ds.Tables)
+                    if (t.TableName != TBL_ITEM) _storage.Tables[t.TableName].Merge(t);
+                _storage.AcceptChanges();
+                r = l_Item;
+            }
             _current = new borItem(r, this);
         }
 
@@ -474,7 +492,7 @@ namespace MELDADEX.POP.BO
                 r["ItemID"] = _item.ID; r["SupplierID"] = supplierId; r["SupplierCode"] = s["Code"]; r["SupplierName"] = s["SupplierName"];
                 r["CurrencyID"] = s["CurrencyID"]; r["CurrencyCode"] = _item.Parent.CurrencyCode(Convert.ToInt32(s["CurrencyID"]));
                 r["ReorderNumber"] = ""; r["MinimumOrder2"] = 0d; r["MasterPackQuantity2"] = 1; r["TaxRate"] = 0d; r["Cost2"] = 0m; r["CostLC2"] = 0m;
-                r["Primary"] = false;
+                r["IsPrimary"] = false;
                 Table.Rows.Add(r);
                 _current = new borSupplierItem(r, _item);
                 if (_item.SupplierID == 0) _current.SetPrimary();
@@ -515,7 +533,7 @@ namespace MELDADEX.POP.BO
             public int CurrencyID { get { return GetInt("CurrencyID"); } }
             public string ReorderNumber { get { return GetStr("ReorderNumber"); } set { Set("ReorderNumber", borSimple.Cut(value ?? "", 25)); } }
             public decimal Cost { get { return GetDec("Cost2"); } }
-            public bool Primary { get { return GetBool("Primary"); } }
+            public bool Primary { get { return GetBool("IsPrimary"); } }
 
             public void SetCost(decimal cost) { Set("Cost2", cost); Set("CostLC2", cost); }
             public void SetCostLC(decimal cost) { Set("CostLC2", cost); Set("Cost2", cost); }
@@ -526,7 +544,7 @@ namespace MELDADEX.POP.BO
             public void SetPrimary()
             {
                 foreach (DataRow r in Row.Table.Rows)
-                    if (r.RowState != DataRowState.Deleted) r["Primary"] = r == Row;
+                    if (r.RowState != DataRowState.Deleted) r["IsPrimary"] = r == Row;
                 _item.Row["SupplierID"] = SupplierID;
             }
         }
