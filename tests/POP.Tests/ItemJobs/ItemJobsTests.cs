@@ -685,5 +685,44 @@ namespace POP.Tests.ItemJobs
                 Assert.True(primary);
             }
         }
+            /// <summary>
+        /// J59, J64: a lot matrix made from the item list's New is saved as a lot matrix (class
+        /// type 2) and Edit opens it again on the lot card with its component.
+        /// </summary>
+        [Fact]
+        public void LotMatrixSavedFromTheItemListOpensAgainOnTheLotCard()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('EGG', 'Egg')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 2));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-6";
+                    Find<Control>(card, "txtDescription").Text = "Six eggs";
+                    user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                    user.On<frmCreateItemList>(f => PickItem(f, "EGG"));
+                    UserDriver.Click(card, "NEW");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ClassType FROM ItemClass WHERE ItemLookupCode = 'EGG-6'")));
+
+                string[] shown = null;
+                user.On<frmLotNAssembly>(card =>
+                {
+                    shown = Find<UltraGrid>(card, "ultraGrid1").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "EGG" }, shown);
+            }
+        }
     }
 }

@@ -51,8 +51,8 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         Voucher = 9,
         /// <summary>Same as Voucher.</summary>
         SavingsVoucher = Voucher,
-        /// <summary>Lot.</summary>
-        Lot = 10,
+        /// <summary>Same as LotMatrix (the item list gives a lot matrix this type).</summary>
+        Lot = LotMatrix,
         /// <summary>Item class.</summary>
         Class = 11,
         /// <summary>Combo.</summary>
