@@ -687,7 +687,8 @@ namespace POP.Tests.ItemJobs
         }
             /// <summary>
         /// J59, J64: a lot matrix made from the item list's New is saved as a lot matrix (class
-        /// type 2) and Edit opens it again on the lot card with its component.
+        /// type 2), Edit opens it again on the lot card with its component, and Copy saves a new
+        /// lot with it.
         /// </summary>
         [Fact]
         public void LotMatrixSavedFromTheItemListOpensAgainOnTheLotCard()
@@ -722,6 +723,18 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "EGG" }, shown);
+
+                // Copy opens a new lot with the same components, saved under its own code.
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-12";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecCopy");
+                Assert.Null(user.Fault);
+                Assert.Equal("EGG", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID " +
+                    "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
             }
         }
     }

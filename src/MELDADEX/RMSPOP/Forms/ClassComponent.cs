@@ -19,8 +19,8 @@ namespace MELDADEX.RMSPOP.Forms
         public int ID { get; set; }
         /// <summary>ID of the component item.</summary>
         public int ItemID { get; set; }
-        /// <summary>ID of a component item (as the lot card names it).</summary>
-        public int ComponentID { get { return ItemID; } set { ItemID = value; } }
+        /// <summary>ID of the component's row of the class (0 until saved; a copied lot's start at 0).</summary>
+        public int ComponentID { get; set; }
         /// <summary>The key the cards find the component by.</summary>
         public string Key { get; set; } = Guid.NewGuid().ToString();
         /// <summary>Lookup code of the component item.</summary>
@@ -123,6 +123,7 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 ID = Convert.ToInt32(row["ItemID"]),
                 ItemID = Convert.ToInt32(row["ItemID"]),
+                ComponentID = Convert.ToInt32(row["ID"]),
                 ItemLookupCode = Convert.ToString(row["ItemLookupCode"]),
                 Description = Convert.ToString(row["Description"]),
                 ItemType = (ItemType)Convert.ToInt32(row["ItemType"]),
