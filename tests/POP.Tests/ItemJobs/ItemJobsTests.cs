@@ -116,7 +116,8 @@ namespace POP.Tests.ItemJobs
 
         /// <summary>
         /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
-        /// component for each, Save keeps them, and the card opened again lists them.
+        /// component for each, Save keeps them, the card opened again lists and filters them, and
+        /// Delete takes the matrix out of the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -173,6 +174,14 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "SHIRT-R" }, filtered);
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+
+                // Delete takes the matrix out; its components stay items.
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'SHIRT'")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
             }
         }
             /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
