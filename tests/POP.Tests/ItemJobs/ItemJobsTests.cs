@@ -746,5 +746,51 @@ namespace POP.Tests.ItemJobs
                     "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
             }
         }
+            /// <summary>
+        /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
+        /// card; the item saved using it shows it used when it opens again.
+        /// </summary>
+        [Fact]
+        public void TareMadeOnAPresetTareItemIsUsedByTheItem()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "CHEESE";
+                    Find<Control>(card, "txtDescription").Text = "Cheese";
+                    Find<UltraComboEditor>(card, "cmbItemType").Value = MELDADEX.APP.Core.Shared.Contracts.ItemType.PresetTare;
+                    ShowTab(card, "WAM");
+                    user.On<frmTareCard>(tare =>
+                    {
+                        Find<Control>(tare, "txtLabel").Text = "Box";
+                        ((UltraNumericEditor)Find<Control>(tare, "txtWeight")).Value = 0.05m;
+                        UserDriver.Click(tare, "SAVE1");
+                    });
+                    UserDriver.Click(card, "NEW");
+                    Application.DoEvents();
+                    Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value = true;
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                bool used = false;
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "WAM");
+                    used = Convert.ToBoolean(Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CHEESE");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.True(used);
+            }
+        }
     }
 }
