@@ -116,7 +116,8 @@ namespace POP.Tests.ItemJobs
 
         /// <summary>
         /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
-        /// component for each, Save keeps them, and the card opened again lists them.
+        /// component for each, Save keeps them, the card opened again lists and filters them, and
+        /// Delete takes the matrix out of the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -173,6 +174,14 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "SHIRT-R" }, filtered);
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+
+                // Delete takes the matrix out; its components stay items.
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'SHIRT'")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
             }
         }
             /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
@@ -634,6 +643,153 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Equal("Year end", description);
                 Assert.Equal(6d, counted);
+            }
+        }
+            /// <summary>
+        /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
+        /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
+        /// again shows it, the supplier marked primary.
+        /// </summary>
+        [Fact]
+        public void SupplierCostChangedFromTheSuppliersItemListIsKept()
+        {
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-P', 'Paper mill')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Cost) VALUES ('PAD', 'Note pad', 2, 1)");
+            int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-P'"));
+            int item = Convert.ToInt32(Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'PAD'"));
+            Execute("INSERT INTO POA_Supplier (ID, Inactive, TaxExempt, MinOrderValue) VALUES (" + supplier + ", 0, 0, 0)");
+            Execute("UPDATE Item SET SupplierID = " + supplier + " WHERE ID = " + item);
+            Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost, ReorderNumber) VALUES (" + item + ", " + supplier + ", 1, 'PAD-1')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form suppliers = OpenFromExplorer(master, "DB_VENDOR");
+                SelectRow(suppliers, r => Convert.ToString(r.Cells["Code"].Value) == "SUP-P");
+                decimal shown = 0m;
+                bool primary = false;
+                user.On<frmSupplierItem>(items =>
+                {
+                    SelectRow(items, r => Convert.ToInt32(r.Cells["ItemID"].Value) == item);
+                    user.On<frmItemPrice>(card =>
+                    {
+                        Application.DoEvents();
+                        Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    user.On<frmItemPrice>(card =>
+                    {
+                        shown = Convert.ToDecimal(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value);
+                        primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
+                        UserDriver.Click(card, "CLOSE");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    UserDriver.Click(items, "Close");
+                });
+                UserDriver.Click(suppliers, "ITEMLIST");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Cost FROM SupplierList WHERE ItemID = " + item)));
+                Assert.Equal(1.4m, shown);
+                Assert.True(primary);
+            }
+        }
+            /// <summary>
+        /// J59, J64: a lot matrix made from the item list's New is saved as a lot matrix (class
+        /// type 2), Edit opens it again on the lot card with its component, and Copy saves a new
+        /// lot with it.
+        /// </summary>
+        [Fact]
+        public void LotMatrixSavedFromTheItemListOpensAgainOnTheLotCard()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('EGG', 'Egg')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 2));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-6";
+                    Find<Control>(card, "txtDescription").Text = "Six eggs";
+                    user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                    user.On<frmCreateItemList>(f => PickItem(f, "EGG"));
+                    UserDriver.Click(card, "NEW");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ClassType FROM ItemClass WHERE ItemLookupCode = 'EGG-6'")));
+
+                string[] shown = null;
+                user.On<frmLotNAssembly>(card =>
+                {
+                    shown = Find<UltraGrid>(card, "ultraGrid1").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "EGG" }, shown);
+
+                // Copy opens a new lot with the same components, saved under its own code.
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-12";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecCopy");
+                Assert.Null(user.Fault);
+                Assert.Equal("EGG", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID " +
+                    "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
+            }
+        }
+            /// <summary>
+        /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
+        /// card; the item saved using it shows it used when it opens again.
+        /// </summary>
+        [Fact]
+        public void TareMadeOnAPresetTareItemIsUsedByTheItem()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "CHEESE";
+                    Find<Control>(card, "txtDescription").Text = "Cheese";
+                    Find<UltraComboEditor>(card, "cmbItemType").Value = MELDADEX.APP.Core.Shared.Contracts.ItemType.PresetTare;
+                    ShowTab(card, "WAM");
+                    user.On<frmTareCard>(tare =>
+                    {
+                        Find<Control>(tare, "txtLabel").Text = "Box";
+                        ((UltraNumericEditor)Find<Control>(tare, "txtWeight")).Value = 0.05m;
+                        UserDriver.Click(tare, "SAVE1");
+                    });
+                    UserDriver.Click(card, "NEW");
+                    Application.DoEvents();
+                    Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value = true;
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                bool used = false;
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "WAM");
+                    used = Convert.ToBoolean(Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CHEESE");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.True(used);
             }
         }
     }
