@@ -59,6 +59,9 @@ namespace POP.Tests.CardJobs
             Assert.Equal(0.9, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
             _store.Exec("UPDATE Currency SET ExchangeRate = 0.8 WHERE Code = 'EUR'");
             _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
+            // The supplier's discount on the item from 2 pieces on, and one from 10 that does not apply yet.
+            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 2, 10)");
+            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 10, 20)");
 
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
@@ -75,17 +78,39 @@ namespace POP.Tests.CardJobs
                 Assert.Equal(2, user.Messages.Count);
             }
             _store.Exec("UPDATE Item SET Cost = 2 WHERE ID = 1");
+            _store.Exec("DELETE FROM POA_SupplierDiscount");
             Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
+            Assert.Equal(10d, Convert.ToDouble(_store.Scalar("SELECT LineDiscRate FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
+            Assert.Equal(13.5m, Convert.ToDecimal(_store.Scalar("SELECT ExtendedCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
             Assert.Equal(0.8, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
         }
     
-        [Fact]
-        public void MatrixQuantitiesEnteredFromTheOrderCardBecomeItsLines()
+        /// <summary>A matrix of supplier S1 by size: item 1 is S, item 2 is M.</summary>
+        private int Matrix()
         {
             _store.Exec("INSERT INTO ItemClass (ItemLookupCode, Description, Dimensions, Title1, SupplierID) VALUES ('M1', 'Fruit sizes', 1, 'Size', 1)");
             int matrix = Convert.ToInt32(_store.Scalar("SELECT MAX(ID) FROM ItemClass"));
             _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 1, 'S')");
             _store.Exec("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) VALUES (" + matrix + ", 2, 'M')");
+            return matrix;
+        }
+
+        /// <summary>Types the quantities of sizes S and M into the matrix dialog and saves.</summary>
+        private static void EnterSizes(frmOrderMatrixEdit edit, double small, double medium)
+        {
+            var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)edit.Controls.Find("ugMatrix", true)[0];
+            foreach (var row in grid.Rows)
+            {
+                grid.ActiveRow = row;
+                row.Cells["Q0"].Value = Convert.ToString(row.Cells["Detail"].Value) == "S" ? small : medium;
+            }
+            UserDriver.Click(edit, "SAVE1");
+        }
+
+        [Fact]
+        public void MatrixQuantitiesEnteredFromTheOrderCardBecomeItsLines()
+        {
+            int matrix = Matrix();
 
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
@@ -99,16 +124,7 @@ namespace POP.Tests.CardJobs
                     Assert.True(list.FindByID(matrix));
                     list.DialogResult = DialogResult.OK;
                 });
-                user.On<frmOrderMatrixEdit>(edit =>
-                {
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)edit.Controls.Find("ugMatrix", true)[0];
-                    foreach (var row in grid.Rows)
-                    {
-                        grid.ActiveRow = row;
-                        row.Cells["Q0"].Value = Convert.ToString(row.Cells["Detail"].Value) == "S" ? 4d : 6d;
-                    }
-                    UserDriver.Click(edit, "SAVE1");
-                });
+                user.On<frmOrderMatrixEdit>(edit => EnterSizes(edit, 4, 6));
                 UserDriver.Click(card, "MATRIX");
                 UserDriver.Click(card, "SAVE3");
                 Assert.Null(user.Fault);
@@ -141,15 +157,15 @@ namespace POP.Tests.CardJobs
                 if (Convert.ToInt32(button.Tag) != 1) UserDriver.Press(card, "cmdGMROI");
                 Application.DoEvents();
                 var guidance = (System.Data.DataTable)details.DataSource;
-                Assert.Equal(8d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on hand'")[0]["Value"]));
-                Assert.Equal(5d, Convert.ToDouble(guidance.Select("FieldCaption = 'Quantity on order'")[0]["Value"]));
+                Assert.Equal(8d, Convert.ToDouble(guidance.Select("FieldName = 'Quantity on hand'")[0]["Value"]));
+                Assert.Equal(5d, Convert.ToDouble(guidance.Select("FieldName = 'On Order'")[0]["Value"]));
 
                 // The order history view lists the order.
                 var views = (Infragistics.Win.UltraWinEditors.UltraComboEditor)card.Controls.Find("cmbGMROI", true)[0];
                 views.SelectedIndex = 2;
                 Application.DoEvents();
                 var history = (System.Data.DataTable)details.DataSource;
-                Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldCaption"]));
+                Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldName"]));
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
@@ -191,7 +207,11 @@ namespace POP.Tests.CardJobs
                 {
                     // Cost + 1.5.
                     Until(() => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbAction", true)[0]).SelectedIndex == 0);
-                    dlg.Controls.Find("cmbPriceType", true)[0].Text = "Cost";
+                    // A cost starts from the item's costs.
+                    var types = (Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbPriceType", true)[0];
+                    Assert.Equal(new[] { "Cost", "Last Cost", "Replacement Cost", "Supplier Cost" },
+                        types.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).OrderBy(t => t).ToArray());
+                    types.Text = "Cost";
                     ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)dlg.Controls.Find("txtValue", true)[0]).Value = 1.5d;
                     Until(() => dlg.AddedValue == 5.5m);
                     UserDriver.Press(dlg, "btnOK");
@@ -338,6 +358,7 @@ namespace POP.Tests.CardJobs
         {
             boOrder bo = Order(1, 2, 2, 5);
             int receipt = Receive(bo);
+            var seen = new System.Collections.Generic.List<string>();
             using (var user = new UserDriver())
             // As the invoice list's RecAdd builds and opens it.
             using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
@@ -351,7 +372,17 @@ namespace POP.Tests.CardJobs
                 {
                     var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
                         .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lines);
-                    // The delivery's row: all its lines.
+                    // A line (under its delivery's row) shows the invoices it is on and opens its receipt.
+                    var delivery = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
+                    var line = ((System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>)typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)
+                        .GetProperty("ChildRows", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(delivery))[0];
+                    grid.ActiveRow = line;
+                    user.On<frmInvoiceLines>(inv => { seen.Add(inv.GetType().Name); inv.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(lines, "INVOICE");
+                    grid.ActiveRow = line;
+                    user.On<frmReceiptCard>(rcpt => { seen.Add("receipt " + rcpt.RecordID); rcpt.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(lines, "RecEdit");
+                    // The delivery's row (the list was read again): all its lines.
                     grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
                     UserDriver.Press(lines, "cmdSelect");
                 });
@@ -361,6 +392,7 @@ namespace POP.Tests.CardJobs
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
+            Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
         }
     
         [Fact]
@@ -477,6 +509,53 @@ namespace POP.Tests.CardJobs
             }
             Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-2'")));
             Assert.Equal(0, Convert.ToInt32(_store.Scalar("SELECT Status FROM Serial WHERE SerialNumber = 'PH-1'")));
+        }
+    
+        [Fact]
+        public void MatrixQuantitiesEnteredOnTheDeliveryCardAreReceived()
+        {
+            Matrix();
+            boOrder bo = Order(1, 4, 2, 6);
+            double small = Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1"));
+            double medium = Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2"));
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                lines.ActiveRow = lines.Rows[0];
+                user.On<frmOrderMatrixEdit>(edit => EnterSizes(edit, 4, 3));
+                UserDriver.Click(card, "MATRIX");
+                user.OnMessage(DialogResult.No);
+                UserDriver.Click(card, "COMMIT");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages.Where(m => !m.Contains("?")));
+            }
+            Assert.Equal(small + 4, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 1")));
+            Assert.Equal(medium + 3, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
+        }
+    
+        [Fact]
+        public void InvoiceCardTakesTheCurrentExchangeRateOfTheSuppliersCurrency()
+        {
+            _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate) VALUES ('GBP', 'Pound', 0.7)");
+            int currency = Convert.ToInt32(_store.Scalar("SELECT ID FROM Currency WHERE Code = 'GBP'"));
+            _store.Exec("INSERT INTO Supplier (Code, SupplierName, CurrencyID) VALUES ('S9', 'Supplier Nine', " + currency + ")");
+            using (var user = new UserDriver())
+            using (var card = new frmInvoiceCard(null, InvoiceType.Purchase))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S9");
+                Assert.Equal(0.7, card.CBO.Current.ExchangeRate, 6);
+                _store.Exec("UPDATE Currency SET ExchangeRate = 0.75 WHERE Code = 'GBP'");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCURRENCY");
+                UserDriver.Click(card, "SAVE1");
+                Assert.Null(user.Fault);
+                Assert.Single(user.Messages);
+            }
+            Assert.Equal(0.75, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Invoice I JOIN Supplier S ON S.ID = I.SupplierID WHERE S.Code = 'S9'")), 6);
         }
     }
 }

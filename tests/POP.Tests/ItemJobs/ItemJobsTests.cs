@@ -116,7 +116,8 @@ namespace POP.Tests.ItemJobs
 
         /// <summary>
         /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
-        /// component for each, Save keeps them, and the card opened again lists them.
+        /// component for each, Save keeps them, the card opened again lists and filters them, and
+        /// Delete takes the matrix out of the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -173,6 +174,14 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "SHIRT-R" }, filtered);
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+
+                // Delete takes the matrix out; its components stay items.
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'SHIRT'")));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
             }
         }
             /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
@@ -336,6 +345,451 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "SCREW", "PLUG" }, components);
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+            }
+        }
+            /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
+        private static void ClickTab(UltraTabControl tabs, int index)
+        {
+            tabs.Tabs[index].Selected = true;
+            TabControl l_Strip = tabs.Controls.OfType<TabControl>().First();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_Strip, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button of an editor (a lookup field's "...").</summary>
+        private static void PressEditorButton(Form form, string editor)
+        {
+            Find<Control>(form, editor).Controls.OfType<IButtonControl>().First().PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// J85: in the advanced item setup of the store configuration, the Item Profile tab's New
+        /// opens the profile card; a profile entered there with a matrix dimension made in the
+        /// dimension dialog (new dimension, new value) is saved and listed, and Edit shows it again.
+        /// </summary>
+        [Fact]
+        public void ItemProfileWithAMatrixDimensionEnteredInTheStoreConfigurationIsKept()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                string[] listed = null;
+                string description = null, title = null;
+                user.On<frmStoreConfiguration>(config =>
+                {
+                    var tabs = Find<UltraTabControl>(config, "ultraTabControlConfiguration");
+                    tabs.Tabs["ADVITEMSETUP"].Selected = true;
+                    ClickTab(Find<UltraTabControl>(config, "utbItemCreate"), 7);
+                    user.On<frmItemProfile>(card =>
+                    {
+                        Find<Control>(card, "txtCode").Text = "TEE";
+                        Find<Control>(card, "txtDesc").Text = "T-shirts";
+                        // A matrix of one dimension: its title's field shows.
+                        Find<UltraComboEditor>(card, "cmbCreateMode").SelectedIndex = 1;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 2;
+                        ((UltraNumericEditor)Find<Control>(card, "numChieldQty")).Value = 1;
+                        user.On<frmMatrixDimension>(dims =>
+                        {
+                            user.On<frmMatrixType>(type =>
+                            {
+                                ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Size";
+                                Find<UltraComboEditor>(type, "cmbType").SelectedIndex = 0;
+                                UserDriver.Click(type, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "FN_NEW1");
+                            user.On<frmMatrixDetail>(value =>
+                            {
+                                ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "S";
+                                ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Small";
+                                ((UltraNumericEditor)Find<Control>(value, "txtSequence")).Value = 1;
+                                UserDriver.Click(value, "SAVE1");
+                            });
+                            UserDriver.Click(dims, "NEW");
+                            UserDriver.Press(dims, "btnOK");
+                        });
+                        PressEditorButton(card, "txtMatrixTitle1");
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(config, "NEW");
+                    var grid = Find<MELDADEX.POP.UserControls.ctlItemProfile>(config, "ctlItemProfile1").UltraGrid;
+                    listed = grid.Rows.Select(r => Convert.ToString(r.Cells["Code"].Value)).ToArray();
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmItemProfile>(card =>
+                    {
+                        description = Find<Control>(card, "txtDesc").Text;
+                        title = Find<Control>(card, "txtMatrixTitle1").Text;
+                        card.Close();
+                    });
+                    UserDriver.Click(config, "EDIT");
+                    UserDriver.Click(config, "CLOSE");
+                });
+                // The configuration keeps a shared connection open on the server of the test
+                // that opened it: closed before and after, so each test's server is used.
+                ClsConnection.CloseConnection();
+                Global.FormApp.OpenStoreConfiguration(master, null, null, FormMngApp.EnumDisplayStoreDetails.AdvancedItemSetup);
+                ClsConnection.CloseConnection();
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "TEE" }, listed);
+                Assert.Equal("T-shirts", description);
+                Assert.Equal("Size", title);
+                Assert.Equal("Small", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Size'")));
+            }
+        }
+            /// <summary>
+        /// J89: Checks opens the check account list; New opens the card, the account entered is
+        /// saved and listed, Edit shows it again, and Delete takes it out.
+        /// </summary>
+        [Fact]
+        public void CheckAccountEnteredOnItsCardIsListedShownAgainAndDeleted()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "CHECKS");
+                user.On<frmChecksCard>(card =>
+                {
+                    Find<Control>(card, "txtNo").Text = "CHK-7";
+                    Find<Control>(card, "txtName").Text = "Payroll";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+
+                string name = null;
+                user.On<frmChecksCard>(card =>
+                {
+                    name = Find<Control>(card, "txtName").Text;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Equal("Payroll", name);
+
+                SelectRow(list, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+                user.OnMessage(DialogResult.Yes);
+                UserDriver.Click(list, "RecDel");
+                Assert.Null(user.Fault);
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [Check] WHERE LookupCode = 'CHK-7'")));
+                Assert.DoesNotContain(MainGrid(list).Rows, r => Convert.ToString(r.Cells["LookupCode"].Value) == "CHK-7");
+            }
+        }
+            /// <summary>
+        /// Opens a list the way the program's dispatcher does, adds a record on the card its New
+        /// opens, and opens the listed record again with Edit: what the card shows then.
+        /// </summary>
+        private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard> fill, string column, string value, Func<TCard, string> shown)
+            where TCard : Form
+        {
+            return AddThroughListAndReopen<TCard>(open, (card, user) => fill(card), column, value, shown);
+        }
+
+        /// <summary>As above, the card's dialogs answered by the same user.</summary>
+        private string AddThroughListAndReopen<TCard>(Action<frmMaster> open, Action<TCard, UserDriver> fill, string column, string value, Func<TCard, string> shown)
+            where TCard : Form
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                open(master);
+                Form list = master.ActiveMdiChild;
+                user.On<TCard>(card => { fill(card, user); UserDriver.Click(card, "SAVE1"); });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells[column].Value) == value);
+                string l_Shown = null;
+                user.On<TCard>(card => { l_Shown = shown(card); UserDriver.Click(card, "CLOSE"); });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                return l_Shown;
+            }
+        }
+
+        /// <summary>Tares: a tare added on the card from the tare list is listed and shown again.</summary>
+        [Fact]
+        public void TareAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("0.3", AddThroughListAndReopen<frmTareCard>(m => Global.FormApp.OpenTares(m),
+                card => { Find<Control>(card, "txtLabel").Text = "Tray"; ((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value = 0.3m; },
+                "Code", "Tray", card => Convert.ToString(((UltraNumericEditor)Find<Control>(card, "txtWeight")).Value, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Panels: a panel added on the card from the panel list is listed and shown again.</summary>
+        [Fact]
+        public void PanelAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Drinks", AddThroughListAndReopen<frmPanelCard>(m => Global.FormApp.OpenPanels(m),
+                card => { Find<Control>(card, "txtData").Text = "Drinks"; Find<Control>(card, "txtDesc").Text = "Drinks counter"; Find<Control>(card, "txtVersion").Text = "1"; },
+                "Description", "Drinks counter", card => Find<Control>(card, "txtData").Text));
+        }
+
+        /// <summary>Layouts: a layout added on the card from the layout list is listed and shown again.</summary>
+        [Fact]
+        public void LayoutAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Sales", AddThroughListAndReopen<frmLayoutCard>(m => Global.FormApp.OpenLayouts(m),
+                card => { Find<Control>(card, "txtData").Text = "Sales"; Find<Control>(card, "txtDesc").Text = "Sales screen"; },
+                "Description", "Sales screen", card => Find<Control>(card, "txtData").Text));
+        }
+            /// <summary>User roles: a POS role added on the card from the POS role list is listed and shown again.</summary>
+        [Fact]
+        public void PosUserRoleAddedFromItsListIsShownAgain()
+        {
+            Assert.Equal("Cashier", AddThroughListAndReopen<frmUserRoles>(m => Global.FormApp.OpenPOSUserRoles(m),
+                card => { Find<Control>(card, "txtCode").Text = "CSH"; Find<Control>(card, "txtName").Text = "Cashier"; },
+                "Code", "CSH", card => Find<Control>(card, "txtName").Text));
+        }
+
+        /// <summary>
+        /// User roles: a manager role added from the manager role list in the privileges editor
+        /// keeps the right checked there when Edit opens it again.
+        /// </summary>
+        [Fact]
+        public void ManagerRoleAddedFromItsListKeepsItsRights()
+        {
+            Func<Form, TreeNode[]> rights = editor => Find<TreeView>(editor, "tvRights").Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).ToArray();
+            string right = MELDADEX.APP.Common.ManagerRights.InventoryAndPurchase.INV_PURCHASE_ORDERS;
+            string[] checkedRights = AddThroughListAndReopen<frmPrivilegesEditor>(m => Global.FormApp.OpenManagerUserRoles(m),
+                card =>
+                {
+                    Find<Control>(card, "txtCode").Text = "BUY";
+                    Find<Control>(card, "txtName").Text = "Buyer";
+                    rights(card).Single(n => n.Name == right).Checked = true;
+                },
+                "Code", "BUY", card => string.Join(",", rights(card).Where(n => n.Checked).Select(n => n.Name))).Split(',');
+            Assert.Equal(new[] { right }, checkedRights);
+        }
+            /// <summary>
+        /// Purchase limits: a limit added from the purchase limit list with a customer as its
+        /// holder and a department it is based on (both picked on their lookups with New) keeps
+        /// them when Edit opens it again.
+        /// </summary>
+        [Fact]
+        public void PurchaseLimitAddedFromItsListKeepsItsHolderAndDepartment()
+        {
+            Execute("INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES ('C-9', 'Ann', 'Lee')");
+            Execute("INSERT INTO Department (Code, Name) VALUES ('DAI', 'Dairy')");
+            int customer = Convert.ToInt32(Scalar("SELECT ID FROM Customer WHERE AccountNumber = 'C-9'"));
+            int department = Convert.ToInt32(Scalar("SELECT ID FROM Department WHERE Code = 'DAI'"));
+            Func<Form, string, string[]> rows = (card, grid) => Find<UltraGrid>(card, grid).Rows.Select(r => Convert.ToString(r.Cells[grid == "grdLimitHolder" ? "AccountNumber" : "Code"].Value)).ToArray();
+            string[][] shown = null;
+            string description = AddThroughListAndReopen<frmPurchaseLimit>(m => Global.FormApp.OpenPurchaseLimit(m),
+                (card, user) =>
+                {
+                    Find<Control>(card, "txtCode").Text = "WEEK";
+                    Find<Control>(card, "txtDescription").Text = "Weekly limit";
+                    Find<RadioButton>(card, "rdLimitUnit").Checked = true;
+                    Find<Control>(card, "txtTotalUnit").Text = "5";
+                    Find<RadioButton>(card, "rdCustomers").Checked = true;
+                    user.On<MELDADEX.RMSPOP.Forms.frmPurchaseCustomerList>(f => { Assert.True(f.FindByID(customer)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                    ClickTab(Find<UltraTabControl>(card, "ultraTC"), 1);
+                    Find<RadioButton>(card, "rdDepartment").Checked = true;
+                    user.On<MELDADEX.RMSPOP.Forms.frmCrDepartmentList>(f => { Assert.True(f.FindByID(department)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                },
+                "LimitCode", "WEEK",
+                card =>
+                {
+                    shown = new[] { rows(card, "grdLimitHolder"), rows(card, "grdLimitBase") };
+                    return Find<Control>(card, "txtDescription").Text;
+                });
+            Assert.Equal("Weekly limit", description);
+            Assert.Equal(new[] { "C-9" }, shown[0]);
+            Assert.Equal(new[] { "DAI" }, shown[1]);
+        }
+            /// <summary>
+        /// Physical inventory: New on the physical inventory list opens a count of all items; the
+        /// count entered for an item is saved with the count's description, and Edit shows both
+        /// again.
+        /// </summary>
+        [Fact]
+        public void PhysicalInventoryCountStartedFromItsListKeepsTheCountedQuantity()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PEN', 'Pen', 4)");
+            Func<Form, UltraGridRow> pen = card => Find<UltraGrid>(card, "grdPhysicalInventoryCount").Rows.Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "PEN");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Global.FormApp.OpenPhysicalInventory(master);
+                Form list = master.ActiveMdiChild;
+                user.On<frmCreatePhysicalInventoryCount>(f =>
+                {
+                    user.On<frmPhysicalInventoryCount>(card =>
+                    {
+                        Find<Control>(card, "txtRefnumber").Text = "PI-1";
+                        Find<Control>(card, "txtDescription").Text = "Year end";
+                        pen(card).Cells["QuantityCounted"].Value = 6d;
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Press(f, "btnOk");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                SelectRow(list, r => Convert.ToString(r.Cells["Description"].Value) == "Year end");
+                string description = null;
+                double counted = 0;
+                user.On<frmPhysicalInventoryCount>(card =>
+                {
+                    description = Find<Control>(card, "txtDescription").Text;
+                    counted = Convert.ToDouble(pen(card).Cells["QuantityCounted"].Value);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal("Year end", description);
+                Assert.Equal(6d, counted);
+            }
+        }
+            /// <summary>
+        /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
+        /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
+        /// again shows it, the supplier marked primary.
+        /// </summary>
+        [Fact]
+        public void SupplierCostChangedFromTheSuppliersItemListIsKept()
+        {
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-P', 'Paper mill')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Cost) VALUES ('PAD', 'Note pad', 2, 1)");
+            int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-P'"));
+            int item = Convert.ToInt32(Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'PAD'"));
+            Execute("INSERT INTO POA_Supplier (ID, Inactive, TaxExempt, MinOrderValue) VALUES (" + supplier + ", 0, 0, 0)");
+            Execute("UPDATE Item SET SupplierID = " + supplier + " WHERE ID = " + item);
+            Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost, ReorderNumber) VALUES (" + item + ", " + supplier + ", 1, 'PAD-1')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form suppliers = OpenFromExplorer(master, "DB_VENDOR");
+                SelectRow(suppliers, r => Convert.ToString(r.Cells["Code"].Value) == "SUP-P");
+                decimal shown = 0m;
+                bool primary = false;
+                user.On<frmSupplierItem>(items =>
+                {
+                    SelectRow(items, r => Convert.ToInt32(r.Cells["ItemID"].Value) == item);
+                    user.On<frmItemPrice>(card =>
+                    {
+                        Application.DoEvents();
+                        Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        UserDriver.Click(card, "SAVE1");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    user.On<frmItemPrice>(card =>
+                    {
+                        shown = Convert.ToDecimal(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value);
+                        primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
+                        UserDriver.Click(card, "CLOSE");
+                    });
+                    UserDriver.Click(items, "RecEdit");
+                    UserDriver.Click(items, "Close");
+                });
+                UserDriver.Click(suppliers, "ITEMLIST");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Cost FROM SupplierList WHERE ItemID = " + item)));
+                Assert.Equal(1.4m, shown);
+                Assert.True(primary);
+            }
+        }
+            /// <summary>
+        /// J59, J64: a lot matrix made from the item list's New is saved as a lot matrix (class
+        /// type 2), Edit opens it again on the lot card with its component, and Copy saves a new
+        /// lot with it.
+        /// </summary>
+        [Fact]
+        public void LotMatrixSavedFromTheItemListOpensAgainOnTheLotCard()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('EGG', 'Egg')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 2));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-6";
+                    Find<Control>(card, "txtDescription").Text = "Six eggs";
+                    user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                    user.On<frmCreateItemList>(f => PickItem(f, "EGG"));
+                    UserDriver.Click(card, "NEW");
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ClassType FROM ItemClass WHERE ItemLookupCode = 'EGG-6'")));
+
+                string[] shown = null;
+                user.On<frmLotNAssembly>(card =>
+                {
+                    shown = Find<UltraGrid>(card, "ultraGrid1").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "EGG" }, shown);
+
+                // Copy opens a new lot with the same components, saved under its own code.
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "EGG-12";
+                    UserDriver.Click(card, "SAVE1");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "EGG-6");
+                UserDriver.Click(list, "RecCopy");
+                Assert.Null(user.Fault);
+                Assert.Equal("EGG", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID " +
+                    "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
+            }
+        }
+            /// <summary>
+        /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
+        /// card; the item saved using it shows it used when it opens again.
+        /// </summary>
+        [Fact]
+        public void TareMadeOnAPresetTareItemIsUsedByTheItem()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "CHEESE";
+                    Find<Control>(card, "txtDescription").Text = "Cheese";
+                    Find<UltraComboEditor>(card, "cmbItemType").Value = MELDADEX.APP.Core.Shared.Contracts.ItemType.PresetTare;
+                    ShowTab(card, "WAM");
+                    user.On<frmTareCard>(tare =>
+                    {
+                        Find<Control>(tare, "txtLabel").Text = "Box";
+                        ((UltraNumericEditor)Find<Control>(tare, "txtWeight")).Value = 0.05m;
+                        UserDriver.Click(tare, "SAVE1");
+                    });
+                    UserDriver.Click(card, "NEW");
+                    Application.DoEvents();
+                    Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value = true;
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                bool used = false;
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "WAM");
+                    used = Convert.ToBoolean(Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CHEESE");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.True(used);
             }
         }
     }

@@ -26,8 +26,6 @@ namespace POP.Tests.WorksheetJobs
             _server = server;
         }
 
-        private static void Log(string s) { System.IO.File.AppendAllText("/tmp/wksh.log", s + "\n"); }
-
         #region Helpers
 
         /// <summary>
@@ -84,7 +82,7 @@ namespace POP.Tests.WorksheetJobs
         /// Opens a requirement worksheet from its explorer item through its wizard (filtered on
         /// the supplier of the code), commits it and returns the message it ends with.
         /// </summary>
-        private static string RunReqWorksheet(MainWindow main, string item, string code)
+        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true, Action<frmReqWksh> look = null)
         {
             RestockItem(main, code);
             main.Then(f =>
@@ -97,9 +95,10 @@ namespace POP.Tests.WorksheetJobs
             var l_Wksh = Assert.IsType<frmReqWksh>(main.Master.ActiveMdiChild);
             var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
             Assert.Equal(1, l_Grid.Rows.Count);
+            look?.Invoke(l_Wksh);
             string l_Message = Commit(main, l_Wksh, "COMMIT");
             Assert.Equal(0, l_Grid.Rows.Count);
-            l_Wksh.Close();
+            if (close) l_Wksh.Close();
             return l_Message;
         }
 
@@ -112,25 +111,41 @@ namespace POP.Tests.WorksheetJobs
 
         #endregion
 
-        /// <summary>J36: the purchase worksheet orders what the item lacks to its restock level.</summary>
+        /// <summary>
+        /// J36: the purchase worksheet orders what the item lacks to its restock level; its view by
+        /// item shows the item with the quantity ordered.
+        /// </summary>
         [Fact]
         public void PurchaseWorksheetCreatesAnOrder()
         {
             using (var main = new MainWindow(_server))
             {
-                string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1");
+                string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1", true, w =>
+                {
+                    var l_View = (Infragistics.Win.UltraWinToolbars.ComboBoxTool)((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(frmReqWksh)
+                        .GetField("ultraTB", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w)).Tools["VIEW"];
+                    l_View.Value = (int)boReqWkshEditMode.Item;
+                    UltraGridRow l_Item = MainWindow.Find<UltraGrid>(w, "ultraGrid").Rows[0];
+                    Assert.Equal("Rice", l_Item.Cells["ItemName"].Value);
+                    Assert.Equal(18d, Convert.ToDouble(l_Item.Cells["QtyOrder"].Value));
+                    l_View.Value = (int)boReqWkshEditMode.Entry;
+                });
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("0:18", OrderOf(main, "RW1"));
             }
         }
 
-        /// <summary>J37: the transfer-in worksheet creates a transfer-in order.</summary>
+        /// <summary>
+        /// J37: the transfer-in worksheet, opened beside a purchase worksheet, is a window of its
+        /// own and creates a transfer-in order.
+        /// </summary>
         [Fact]
         public void TransferInWorksheetCreatesATransferInOrder()
         {
             using (var main = new MainWindow(_server))
             {
+                RunReqWorksheet(main, "RWKSH_0", "TP1", false);
                 string l_Message = RunReqWorksheet(main, "WZ_TransferIN", "TI1");
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
@@ -152,17 +167,16 @@ namespace POP.Tests.WorksheetJobs
         }
     
         /// <summary>
-        /// J44: the cost-adjustment worksheet's supplier-order task gives an open order line the
-        /// supplier's listed cost.
+        /// J44: the cost-adjustment worksheet gives an item the cost of the posted supplier
+        /// invoice of its receipt.
         /// </summary>
         [Fact]
-        public void CostAdjustmentGivesAnOpenOrderLineTheSupplierCost()
+        public void CostAdjustmentGivesTheItemItsInvoicedCost()
         {
             using (var main = new MainWindow(_server))
             {
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('CA1', 'Cost Supplier')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('CA-A', 'Oil', 0, 3, (SELECT ID FROM Supplier WHERE Code = 'CA1'))");
-                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 2.25 FROM Item I WHERE I.ItemLookupCode = 'CA-A'");
                 boOrder l_Order = Global.BRule.Activator.CreateOrder();
                 l_Order.Init(PurchaseOrderType.PurchaseOrder, false, false);
                 l_Order.Current.SetSupplierCode("CA1");
@@ -172,10 +186,25 @@ namespace POP.Tests.WorksheetJobs
                 l_Order.Current.Items.Current.SetUnitCost(3m);
                 l_Order.Current.Items.Save(true);
                 l_Order.Save(true);
+                // Received at 3, invoiced at 3.6.
+                l_Order.Release(false);
+                l_Order.Load(l_Order.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
+                boReceipt l_Receipt = null;
+                l_Order.onOrderReceived += r => l_Receipt = r;
+                l_Order.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
+                l_Order.Post(boOrderPostMode.boTransferPost_Normal);
+                boInvoice l_Invoice = Global.BRule.Activator.CreateInvoice();
+                l_Invoice.Init(InvoiceType.Invoice);
+                aoInvoice.LoadReceipt(l_Invoice, new[] { l_Receipt.Current.ID }, true);
+                l_Invoice.Current.Items.First().SetUnitCost(3.6m);
+                Assert.True(l_Invoice.Post(false));
 
                 main.Then(f =>
                 {
-                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTask").Value = (int)boInvoiceWkshTask.SupplierOrder;
+                    // The receipt task, on the invoices posted today.
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    var l_Invoices = MainWindow.Find<MELDADEX.POP.FormWksh.ctlInvFilter>(f, "InvFilter2");
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(l_Invoices, "datDatePosted1").Value = DateTime.Today;
                     Finish(f);
                 });
                 main.ClickItem("ORDER", "COSTADJ");
@@ -183,11 +212,14 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
-                Assert.Equal(2.25m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + l_Order.Current.ID)));
+                Assert.Equal(3.6m, Convert.ToDecimal(main.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CA-A'")));
             }
         }
-    
-        /// <summary>J66: the inventory worksheet marks the items of a supplier "do not order".</summary>
+
+        /// <summary>
+        /// J66: the inventory worksheet marks the items of a supplier "do not order"; an item
+        /// added from the item lookup keeps its own value.
+        /// </summary>
         [Fact]
         public void InventoryWorksheetCommitsDoNotOrder()
         {
@@ -207,7 +239,17 @@ namespace POP.Tests.WorksheetJobs
                 });
                 main.ClickItem("DB", "DB_INVTWKSH");
                 var l_Wksh = Assert.IsType<frmInvtWksh>(main.Master.ActiveMdiChild);
-                Assert.Equal(2, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(2, l_Grid.Rows.Count);
+                // An item added from the item lookup joins the worksheet as it is.
+                main.Then(f =>
+                {
+                    var l_Items = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Items.ActiveRow = l_Items.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "IW-C");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                });
+                MainWindow.Tool(l_Wksh, "RecAdd").PerformClick();
+                Assert.Equal(3, l_Grid.Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(2, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'IW-%' AND DoNotOrder <> 0")));
@@ -215,7 +257,10 @@ namespace POP.Tests.WorksheetJobs
             }
         }
 
-        /// <summary>J73: the supplier worksheet gives a typed supplier a minimum order amount.</summary>
+        /// <summary>
+        /// J73: the supplier worksheet gives a typed supplier a minimum order amount; a supplier
+        /// added from the supplier lookup keeps its own.
+        /// </summary>
         [Fact]
         public void SupplierWorksheetCommitsAMinimumOrderAmount()
         {
@@ -238,7 +283,18 @@ namespace POP.Tests.WorksheetJobs
                 });
                 main.ClickItem("DB", "DB_VENDWKSH");
                 var l_Wksh = Assert.IsType<frmVendWksh>(main.Master.ActiveMdiChild);
-                Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(1, l_Grid.Rows.Count);
+                // A supplier added from the supplier lookup (one the host made: no row of the
+                // program's own yet) joins the worksheet as it is.
+                main.Then(f =>
+                {
+                    var l_Suppliers = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Suppliers.ActiveRow = l_Suppliers.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["Code"].Value) == "VW2");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                });
+                MainWindow.Tool(l_Wksh, "RecAdd").PerformClick();
+                Assert.Equal(2, l_Grid.Rows.Count);
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(80m, Convert.ToDecimal(main.Scalar("SELECT MinOrderValue FROM POA_Supplier P JOIN Supplier S ON S.ID = P.ID WHERE S.Code = 'VW1'")));
@@ -284,6 +340,84 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal(15d, Convert.ToDouble(main.Scalar("SELECT ReorderPoint FROM Item WHERE ItemLookupCode = 'AW-A'")));
                 Assert.Equal(2d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-B'")));
             }
+        }
+    
+        /// <summary>
+        /// J78: the ticked purchase request lines of a batch become one order of their supplier
+        /// and leave the batch; the unticked line stays.
+        /// </summary>
+        [Fact]
+        public void RequestLinesBecomeAnOrder()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('RQ1', 'Request Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'RQ-A', 'Flour', ID FROM Supplier WHERE Code = 'RQ1'");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, SupplierID) SELECT 'RQ-B', 'Yeast', ID FROM Supplier WHERE Code = 'RQ1'");
+                main.Execute("INSERT INTO POH_ReqBatch (Code, Name) VALUES ('RQB', 'Bakery requests')");
+                main.Execute("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT B.ID, 0, I.ID, 6, I.SupplierID FROM POH_ReqBatch B, Item I WHERE B.Code = 'RQB' AND I.ItemLookupCode = 'RQ-A'");
+                main.Execute("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity, SupplierID) SELECT B.ID, 0, I.ID, 3, I.SupplierID FROM POH_ReqBatch B, Item I WHERE B.Code = 'RQB' AND I.ItemLookupCode = 'RQ-B'");
+                int l_Rows = -1;
+                main.Then(f =>
+                {
+                    var l_Batch = MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtBatch");
+                    MainWindow.All(l_Batch).OfType<Button>().First().PerformClick();
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdReqBatch");
+                    Assert.Equal(2, l_Grid.Rows.Count);
+                    l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "RQ-A").Cells["Select"].Value = true;
+                    MainWindow.Find<Button>(f, "btnCreatePO").PerformClick();
+                    l_Rows = l_Grid.Rows.Count;
+                    f.Close();
+                }).Then(f =>
+                {
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Grid.ActiveRow = l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["Code"].Value) == "RQB");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                }).Then(f => f.DialogResult = DialogResult.Yes);
+                main.ClickItem("DB", "DB_REQPUR");
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(1, l_Rows);
+                Assert.Equal("0:6", OrderOf(main, "RQ-A"));
+                Assert.Equal("", OrderOf(main, "RQ-B"));
+                Assert.Equal("RQ1", Convert.ToString(main.Scalar("SELECT S.Code FROM POD_Order O JOIN Supplier S ON S.ID = O.SupplierID WHERE O.ID = (SELECT MAX(ID) FROM POD_Order)")));
+            }
+        }
+    
+        /// <summary>J24: order lines read from a tab-delimited file land on the new order.</summary>
+        [Fact]
+        public void OrderLinesAreImportedFromAFile()
+        {
+            string l_File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (var main = new MainWindow(_server))
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('IM1', 'Import Supplier')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Cost, SupplierID) SELECT 'IM-A', 'Honey', 4, ID FROM Supplier WHERE Code = 'IM1'");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 4 FROM Item I WHERE I.ItemLookupCode = 'IM-A'");
+                System.IO.File.WriteAllText(l_File, "Code\tQty On Ord\tCost\r\nIM-A\t7\t3.5\r\n");
+                Assert.True(card.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.AddNew, 0));
+                // In the main window, as the order list opens it.
+                card.MdiParent = main.Master;
+                card.Show();
+                Application.DoEvents();
+                POP.Tests.OrderJobs.UserDriver.Enter(card, "txtSupplier", "IM1");
+                var l_Tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                l_Tabs.SelectedTab = l_Tabs.Tabs["IT"];
+                Application.DoEvents();
+                string l_Message = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<Control>(f, "txtFileName").Text = l_File;
+                    MainWindow.Find<UltraButton>(f, "cmdOK").PerformClick();
+                }).Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
+                POP.Tests.OrderJobs.UserDriver.Press(card, "cmdImportItems");
+                Assert.Equal("1 Items imported.", l_Message);
+                POP.Tests.OrderJobs.UserDriver.Click(card, "SAVE3");
+                Assert.Empty(main.Unexpected);
+                Assert.Equal("0:7", OrderOf(main, "IM-A"));
+                Assert.Equal(3.5m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry E JOIN Item I ON I.ID = E.EntryID WHERE I.ItemLookupCode = 'IM-A'")));
+            }
+            System.IO.File.Delete(l_File);
         }
     }
 }
