@@ -612,5 +612,52 @@ namespace POP.Tests.FormJobs
                 Assert.Equal("0 10 0.5 True True True", l_Shown);
             }
         }
+            /// <summary>
+        /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
+        /// show when that tab is clicked) take an account added through New; after Save it is
+        /// listed when the configuration opens again.
+        /// </summary>
+        [Fact]
+        public void StoreConfigurationGlAccountAddedIsListedAgain()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("DELETE FROM POE_Accounting");
+                var l_Said = new List<string>();
+                Func<Form, Infragistics.Win.UltraWinTabControl.UltraTabControl> l_Tabs = f => MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                main.Then(f =>
+                {
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
+                    var l_Gl = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraGLAccount");
+                    ClickTab(l_Gl, l_Gl.Tabs["INVOICE"]);
+                    Click(f, "NEW");
+                    Click(f, "SAVE1");
+                    Click(f, "CLOSE");
+                }).Then(add =>
+                {
+                    MainWindow.Find<UltraComboEditor>(add, "cmbAccType").SelectedIndex = 0;
+                    MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = "7000";
+                    MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = "Freight in";
+                    MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
+                }).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                  // Under Mono the reused dialog cancelled still answers its last OK, so the
+                  // duplicate check speaks before the save's message.
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; })
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
+                main.ClickItem("DB", "STORE_CONFIG");
+                string[] l_Rows = null;
+                main.Then(f =>
+                {
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    Click(f, "CLOSE");
+                });
+                main.ClickItem("DB", "STORE_CONFIG");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(new[] { "7000 Freight in" }, l_Rows);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, l_Said.Last());
+            }
+        }
     }
 }

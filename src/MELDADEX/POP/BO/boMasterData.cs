@@ -180,12 +180,25 @@ namespace MELDADEX.POP.BO
         /// <summary>All accounts (filled by <see cref="LoadData"/>).</summary>
         public DataSet dsSelectGLAcc { get; set; }
 
-        /// <summary>Reads all accounts into <see cref="dsSelectGLAcc"/>.</summary>
+        /// <summary>
+        /// Reads all accounts into <see cref="dsSelectGLAcc"/>: the type as an int (the store
+        /// configuration reads it back as a NominalAccountType) and its text in Type as the
+        /// configuration's GL grid shows and writes it ("Non Stock", "Stock Adj.", else the
+        /// type's name).
+        /// </summary>
         public void LoadData()
         {
             using (SqlConnection cn = OpenConnection())
                 dsSelectGLAcc = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                    "SELECT ID, AccountType, AccountNo, Description FROM POE_Accounting ORDER BY AccountType, AccountNo");
+                    "SELECT ID, CAST(AccountType AS int) AS AccountType, AccountNo, Description FROM POE_Accounting ORDER BY AccountType, AccountNo");
+            DataTable l_Accounts = dsSelectGLAcc.Tables[0];
+            l_Accounts.Columns.Add("Type", typeof(string)).SetOrdinal(1);
+            foreach (DataRow l_Row in l_Accounts.Rows)
+            {
+                NominalAccountType l_Type = (NominalAccountType)Convert.ToInt32(l_Row["AccountType"]);
+                l_Row["Type"] = l_Type == NominalAccountType.NonStock ? "Non Stock" : l_Type == NominalAccountType.StockAdjustment ? "Stock Adj." : l_Type.ToString();
+            }
+            l_Accounts.AcceptChanges();
         }
 
         /// <summary>An account needs a number.</summary>
