@@ -163,7 +163,7 @@ namespace MELDADEX.APP.Resources
         public static string BTN_CHIELD_DESC { get { return ResourceManager.GetString("BTN_CHIELD_DESC", _resourceCulture); } }
         /// <summary>Looks up "Child Lookup Code".</summary>
         public static string BTN_CHILED_LOOKUP_CODE { get { return ResourceManager.GetString("BTN_CHILED_LOOKUP_CODE", _resourceCulture); } }
-        /// <summary>Looks up "Choose Cols".</summary>
+        /// <summary>Looks up "Choose Columns".</summary>
         public static string BTN_CHOOSE_COLS { get { return ResourceManager.GetString("BTN_CHOOSE_COLS", _resourceCulture); } }
         /// <summary>Looks up "Copy".</summary>
         public static string BTN_COPY { get { return ResourceManager.GetString("BTN_COPY", _resourceCulture); } }
@@ -1369,7 +1369,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_GEN_SELECTION { get { return ResourceManager.GetString("LBL_GEN_SELECTION", _resourceCulture); } }
         /// <summary>Looks up "General".</summary>
         public static string LBL_GENERAL { get { return ResourceManager.GetString("LBL_GENERAL", _resourceCulture); } }
-        /// <summary>Looks up "General Description".</summary>
+        /// <summary>Looks up "Description".</summary>
         public static string LBL_GENERAL_DESCRIPTION { get { return ResourceManager.GetString("LBL_GENERAL_DESCRIPTION", _resourceCulture); } }
         /// <summary>Looks up "Generation Selection Opt 1".</summary>
         public static string LBL_GENERATION_SELECTION_OPT1 { get { return ResourceManager.GetString("LBL_GENERATION_SELECTION_OPT1", _resourceCulture); } }
@@ -2057,7 +2057,7 @@ namespace MELDADEX.APP.Resources
         public static string MARK_JOURNAL_RECPT_AS_DUPLICATE { get { return ResourceManager.GetString("MARK_JOURNAL_RECPT_AS_DUPLICATE", _resourceCulture); } }
         /// <summary>Looks up "Mask Child Quantity".</summary>
         public static string MASK_CHILD_QTY { get { return ResourceManager.GetString("MASK_CHILD_QTY", _resourceCulture); } }
-        /// <summary>Looks up "Mask Department".</summary>
+        /// <summary>Looks up "Department".</summary>
         public static string MASK_DEPARTMENT { get { return ResourceManager.GetString("MASK_DEPARTMENT", _resourceCulture); } }
         /// <summary>Looks up "Mask".</summary>
         public static string MASK_FORM_CAPTION { get { return ResourceManager.GetString("MASK_FORM_CAPTION", _resourceCulture); } }
@@ -2125,7 +2125,7 @@ namespace MELDADEX.APP.Resources
         public static string MNU_ITEM_SETUP { get { return ResourceManager.GetString("MNU_ITEM_SETUP", _resourceCulture); } }
         /// <summary>Looks up "Ordering Rules".</summary>
         public static string MNU_ORDERING_RULES { get { return ResourceManager.GetString("MNU_ORDERING_RULES", _resourceCulture); } }
-        /// <summary>Looks up "Rec Add".</summary>
+        /// <summary>Looks up "Add".</summary>
         public static string MNU_REC_ADD { get { return ResourceManager.GetString("MNU_REC_ADD", _resourceCulture); } }
         /// <summary>Looks up "Rec Delete".</summary>
         public static string MNU_REC_DEL { get { return ResourceManager.GetString("MNU_REC_DEL", _resourceCulture); } }
@@ -3071,7 +3071,7 @@ namespace MELDADEX.APP.Resources
         public static string TBL_ITEM_ITEMTYPE_OPTION { get { return ResourceManager.GetString("TBL_ITEM_ITEMTYPE_OPTION", _resourceCulture); } }
         /// <summary>Looks up "Tender Column Description".</summary>
         public static string TENDER_COLUMN_DESC { get { return ResourceManager.GetString("TENDER_COLUMN_DESC", _resourceCulture); } }
-        /// <summary>Looks up "Tender Column Item Lookup".</summary>
+        /// <summary>Looks up "Item Lookup Code".</summary>
         public static string TENDER_COLUMN_ITEMLOOKUP { get { return ResourceManager.GetString("TENDER_COLUMN_ITEMLOOKUP", _resourceCulture); } }
         /// <summary>Looks up "Cashier Name".</summary>
         public static string TIMECLOCK_LBL_CASHIERNAME { get { return ResourceManager.GetString("TIMECLOCK_LBL_CASHIERNAME", _resourceCulture); } }
@@ -3089,7 +3089,7 @@ namespace MELDADEX.APP.Resources
         public static string TOVALCANNOTBELESSTHENFORMVAL { get { return ResourceManager.GetString("TOVALCANNOTBELESSTHENFORMVAL", _resourceCulture); } }
         /// <summary>Looks up "Action None".</summary>
         public static string TXT_ACTION_NONE { get { return ResourceManager.GetString("TXT_ACTION_NONE", _resourceCulture); } }
-        /// <summary>Looks up "Action Re Move".</summary>
+        /// <summary>Looks up "Remove".</summary>
         public static string TXT_ACTION_REMOVE { get { return ResourceManager.GetString("TXT_ACTION_REMOVE", _resourceCulture); } }
         /// <summary>Looks up "List None".</summary>
         public static string TXT_LIST_NONE { get { return ResourceManager.GetString("TXT_LIST_NONE", _resourceCulture); } }
@@ -3151,7 +3151,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_CODEBLANCK { get { return ResourceManager.GetString("VAL_CODEBLANCK", _resourceCulture); } }
         /// <summary>Looks up "Confirm Delete".</summary>
         public static string VAL_CONFIRMDELETE { get { return ResourceManager.GetString("VAL_CONFIRMDELETE", _resourceCulture); } }
-        /// <summary>Looks up "Confirms Create Compitems".</summary>
+        /// <summary>Looks up "Create the component items now?".</summary>
         public static string VAL_CONFIRMSCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_CONFIRMSCREATECOMPITEMS", _resourceCulture); } }
         /// <summary>Looks up "Dimension Unique".</summary>
         public static string VAL_DIMENSIONUNIQUE { get { return ResourceManager.GetString("VAL_DIMENSIONUNIQUE", _resourceCulture); } }
@@ -3207,7 +3207,7 @@ namespace MELDADEX.APP.Resources
         public static string VAL_MAX_LENGTH_SERIAL_NO { get { return ResourceManager.GetString("VAL_MAX_LENGTH_SERIAL_NO", _resourceCulture); } }
         /// <summary>Looks up "Non Inventory Item".</summary>
         public static string VAL_MSG_NON_INVENTORY_ITEM { get { return ResourceManager.GetString("VAL_MSG_NON_INVENTORY_ITEM", _resourceCulture); } }
-        /// <summary>Looks up "Create Compitems".</summary>
+        /// <summary>Looks up "A component item is made for each combination of the chosen attributes.".</summary>
         public static string VAL_MSGCREATECOMPITEMS { get { return ResourceManager.GetString("VAL_MSGCREATECOMPITEMS", _resourceCulture); } }
         /// <summary>Looks up "Not Found Picture Path".</summary>
         public static string VAL_NOTFOUND_PICTURE_PATH { get { return ResourceManager.GetString("VAL_NOTFOUND_PICTURE_PATH", _resourceCulture); } }
