@@ -63,6 +63,41 @@ namespace POP.Tests.OtherJobs
             }
         }
 
+        /// <summary>
+        /// J98: the wizard's filter option asks for a filter, and the items it finds are the ones
+        /// offered for labels.
+        /// </summary>
+        [Fact]
+        public void PrintLabelWizardFilterOffersTheItemsItFinds()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES ('FLT1', 'Filtered Plum', 2, 1)");
+                string[] items = null;
+                string log = "";
+                main.Then(f =>
+                {
+                    MainWindow.Find<RadioButton>(f, "optFilter").Checked = true;
+                    MainWindow.All(MainWindow.Find<UltraTextEditor>(f, "cmbFilter")).OfType<Button>().First().PerformClick();
+                    log += "filter:" + MainWindow.Find<UltraTextEditor>(f, "cmbFilter").Text + ";";
+                    Click((Form)f, "cmdNext");
+                    items = MainWindow.Find<UltraGrid>(f, "grdSelLblItems").Rows.Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
+                    f.Close();
+                }).Then(filter =>
+                {
+                    var ctl = MainWindow.All(filter).OfType<MELDADEX.RMSPOP.Forms.RrAdvFilter>().Single();
+                    ctl.AddCondition("ItemLookupCode", MELDADEX.RMSPOP.DB.rrFilterComparisionOperator.Equal, "FLT1", false);
+                    filter.AcceptButton.PerformClick();
+                });
+                main.ClickItem("Utility", "PL");
+                main.Execute("DELETE FROM Item WHERE ItemLookupCode = 'FLT1'");
+
+                Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
+                Assert.Equal("filter:Item Lookup Code = FLT1;", log);
+                Assert.Equal(new[] { "FLT1" }, items);
+            }
+        }
+
         [Fact]
         public void LabelDesignerSavesANewLabelLayoutAndOpensItInTheDesigner()
         {

@@ -74,6 +74,19 @@ namespace POP.Tests.Reports
         }
 
         [Fact]
+        public void PrintingTheSameReportAgainKeepsTheEarlierPdf()
+        {
+            roBase rep = _db.Report.Broker.Create("SUP_LIST");
+            Assert.True(rep.GetData());
+            rep.PrintOut();
+            string first = _db.Report.LastOutputFile;
+            rep.PrintOut();
+
+            Assert.NotEqual(first, _db.Report.LastOutputFile);
+            Assert.True(File.Exists(first) && File.Exists(_db.Report.LastOutputFile));
+        }
+
+        [Fact]
         public void ColumnFiltersNarrowTheQuery()
         {
             roBase rep = _db.Report.Broker.Create("SUP_LIST");

@@ -347,7 +347,11 @@ namespace MELDADEX.POP.RP
                     break;
                 default:
                     if (!Directory.Exists(OutputFolder)) Directory.CreateDirectory(OutputFolder);
-                    string l_File = Path.Combine(OutputFolder, FileName(title) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".pdf");
+                    string l_Stem = Path.Combine(OutputFolder, FileName(title) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                    string l_File = l_Stem + ".pdf";
+                    // A second print within the same second gets a number instead of writing over the first.
+                    for (int n = 2; File.Exists(l_File); n++)
+                        l_File = l_Stem + "_" + n + ".pdf";
                     if (_mdi != null)
                     {
                         // In the main window the user names the file (PDF, or CSV for the rows).

@@ -773,10 +773,40 @@ namespace MELDADEX.RMSPOP.Forms.Base
             pnlSearch.Visible = false;
         }
 
-        /// <summary>The user's filter as SQL text (for saving it).</summary>
+        /// <summary>
+        /// The list's SELECT under the user's filter as SQL text with the values written in (for
+        /// saving it and running it later): all its rows, in the list's order.
+        /// </summary>
         protected string GetfilterNew()
         {
-            return _listView == null ? string.Empty : _listView.UserFilters.ToString();
+            if (_listView == null)
+                return string.Empty;
+            bool l_Limit = _listView.WithLimit;
+            _listView.WithLimit = false;
+            try
+            {
+                using (System.Data.SqlClient.SqlCommand l_Cmd = _listView.CreateCommand(null))
+                {
+                    string l_Sql = l_Cmd.CommandText;
+                    // Longest names first, so that @f1 does not replace the start of @f10.
+                    foreach (System.Data.SqlClient.SqlParameter l_P in l_Cmd.Parameters.Cast<System.Data.SqlClient.SqlParameter>().OrderByDescending(p => p.ParameterName.Length))
+                        l_Sql = l_Sql.Replace(l_P.ParameterName, SqlLiteral(l_P.Value));
+                    return l_Sql;
+                }
+            }
+            finally
+            {
+                _listView.WithLimit = l_Limit;
+            }
+        }
+
+        private static string SqlLiteral(object value)
+        {
+            if (value == null || value is DBNull) return "NULL";
+            if (value is bool) return (bool)value ? "1" : "0";
+            if (value is DateTime) return "'" + ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
+            if (value is string || value is char || value is Guid) return "N'" + Convert.ToString(value).Replace("'", "''") + "'";
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private string SearchColumn()
@@ -997,17 +1027,23 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Shows the rows under the given user filter (e.g. the one a lookup kept from its last
-        /// use): a copy of it becomes the list's filter and the rows reload. No conditions leave
-        /// the list's own filter.
+        /// Asks the user for the filter of a list opened to choose one (e.g. a lookup), starting
+        /// from the given conditions (the ones kept from its last use): on OK they become the
+        /// list's filter, the rows reload and the list closes with OK; Cancel closes it with Cancel.
         /// </summary>
         protected void ShowFilter(rrFilterConditions filters)
         {
-            if (_listView == null || filters == null || filters.Count == 0)
+            if (_listView == null)
                 return;
-            _listView.UserFilters = filters.Copy();
-            _userflt = _listView.UserFilters;
+            if (filters != null && filters.Count > 0)
+                _listView.UserFilters = filters.Copy();
+            if (!AskFilter())
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             RefreshData(false);
+            DialogResult = DialogResult.OK;
         }
         #endregion
 
@@ -1122,10 +1158,13 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Tells the derived list the rows are shown.
+        /// Tells the derived list the rows are shown. A dialog already answered while it loaded
+        /// (its filter chosen by ShowFilter) closes without being shown.
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
+            if (Modal && DialogResult != DialogResult.None)
+                return;
             base.OnShown(e);
             ApplySecurity();
             onFormLoadFinished();
