@@ -143,6 +143,23 @@ namespace POP.Tests.OrderJobs
             }
         }
 
+        /// <summary>J14: the supplier code typed on the card puts the supplier's name and address into its address box.</summary>
+        [Fact]
+        public void SupplierCodeShowsTheSupplierAddressOnTheCard()
+        {
+            _store.Exec("UPDATE Supplier SET Address1 = '1 Dock Road', City = 'Leeds' WHERE Code = 'S1'");
+            using (var user = new UserDriver())
+            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            {
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
+                card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
+                Assert.Equal("Supplier One\r\n1 Dock Road\r\nLeeds", card.Controls.Find("txtAddrTo", true)[0].Text);
+                Assert.Null(user.Fault);
+            }
+        }
+
         /// <summary>Puts the list on the row of the order (as a click on its row does).</summary>
         private static void Select(Form list, int id)
         {

@@ -254,7 +254,8 @@ namespace MELDADEX.POP.BO
                 using (SqlConnection cn = _bo.OpenConnection())
                 {
                     DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                        "SELECT S.ID, S.Code, S.SupplierName, S.CurrencyID, ISNULL(A.MinOrderValue, 0) AS MinOrderValue FROM Supplier S " +
+                        "SELECT S.ID, S.Code, S.SupplierName, S.CurrencyID, ISNULL(A.MinOrderValue, 0) AS MinOrderValue, S.ContactName, S.Address1, S.Address2, " +
+                        "S.City, S.State, S.Zip, S.Country FROM Supplier S " +
                         "LEFT JOIN POA_Supplier A ON A.ID = S.ID WHERE S.ID = @ID", P("@ID", id));
                     if (ds.Tables[0].Rows.Count == 0)
                         return false;
@@ -262,6 +263,10 @@ namespace MELDADEX.POP.BO
                     Set("SupplierID", id);
                     Set("SupplierCode", Convert.ToString(r["Code"]));
                     Set("SupplierName", Convert.ToString(r["SupplierName"]));
+                    // The card shows the supplier through its address-to box (the AddrTo column).
+                    string[] lines = { "Address1", "Address2", "City", "State", "Zip", "Country" };
+                    AddrTo = Format.Address(Convert.ToString(r["SupplierName"]), Convert.ToString(r["ContactName"]),
+                        string.Join("\r\n", lines.Select(c => Convert.ToString(r[c]).Trim()).Where(v => v.Length > 0).ToArray()));
                     SupplierMinValue = Convert.ToDecimal(r["MinOrderValue"]);
                     SetCurrencyID(Convert.ToInt32(r["CurrencyID"]));
                     return true;
