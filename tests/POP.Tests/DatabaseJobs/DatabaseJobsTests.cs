@@ -215,6 +215,26 @@ namespace POP.Tests.DatabaseJobs
         }
 
         /// <summary>
+        /// J59: the standard item card opened by New is placed on the screen (the card is wider
+        /// than the main window it is centred on).
+        /// </summary>
+        [Fact]
+        public void NewStandardItemCardOpensOnTheScreen()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
+                System.Drawing.Rectangle l_Card = System.Drawing.Rectangle.Empty, l_Screen = System.Drawing.Rectangle.Empty;
+                driver.Then("frmItemType", f => ClickButton(f, "OK"))
+                      .Then("frmCreateItem", f => { l_Card = f.Bounds; l_Screen = Screen.FromControl(f).WorkingArea; f.Close(); });
+                ClickTool(master.ActiveMdiChild, "RecAdd");
+                Assert.True(driver.Done);
+                Assert.True(l_Screen.Contains(l_Card), l_Card + " outside " + l_Screen);
+            }
+        }
+
+        /// <summary>
         /// J59, J63, J64: the item types Matrix, Lot and Assembly of the new-item dialog open the
         /// matrix card and the lot and assembly card, with their component grids laid out.
         /// </summary>
@@ -287,6 +307,23 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Empty(driver.Messages);
             }
             Assert.Equal(l_Keys, l_Added);
+        }
+
+        /// <summary>
+        /// J67: a new supplier card closed at once, nothing typed, closes without asking to save.
+        /// </summary>
+        [Fact]
+        public void NewSupplierCardClosedUntouchedAsksNothing()
+        {
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_VENDOR"]);
+                driver.Then("frmSupplierCard", f => ClickTool(f, "CLOSE"));
+                ClickTool(master.ActiveMdiChild, "RecAdd");
+                Assert.True(driver.Done);
+                Assert.Empty(driver.Messages);
+            }
         }
 
         /// <summary>

@@ -148,6 +148,8 @@ namespace MELDADEX.POP.BO
                 p["ID"] = r["ID"]; p["MinOrderValue"] = 0m; p["Inactive"] = false; p["TaxExempt"] = false;
                 ds.Tables[TBL_PURCH].Rows.Add(p);
             }
+            // A record as loaded or started holds no changes yet (Save writes a new one by its ID 0).
+            ds.AcceptChanges();
             _current = new borSupplier(r, this);
         }
 

@@ -574,10 +574,18 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
         #region Form events
         /// <summary>
-        /// Tells the derived card the form is shown.
+        /// Keeps the card on the screen (a card centred on a smaller parent may start above or
+        /// left of it), then tells the derived card the form is shown.
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
+            if (TopLevel && WindowState == FormWindowState.Normal)
+            {
+                System.Drawing.Rectangle l_Area = Screen.FromControl(this).WorkingArea;
+                Size = new System.Drawing.Size(Math.Min(Width, l_Area.Width), Math.Min(Height, l_Area.Height));
+                Location = new System.Drawing.Point(Math.Max(l_Area.Left, Math.Min(Left, l_Area.Right - Width)),
+                    Math.Max(l_Area.Top, Math.Min(Top, l_Area.Bottom - Height)));
+            }
             base.OnShown(e);
             OnFormLoadFinished();
         }
