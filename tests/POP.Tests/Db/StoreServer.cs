@@ -101,6 +101,8 @@ namespace POP.Tests.Db
         /// </summary>
         public void Dispose()
         {
+            // Pooled connections to this stand-in die with it; a later stand-in may get the same port.
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
             try
             {
                 if (!_process.HasExited)
