@@ -6,7 +6,7 @@ namespace MELDADEX.RMSPOP.Forms
     /// <summary>
     /// A check account of the host table [Check]: account number, name and status code.
     /// </summary>
-    public class borChecks
+    public class borChecks : IRecordID
     {
         /// <summary>ID of the row (0 until saved).</summary>
         public int ID { get; set; }
@@ -39,45 +39,13 @@ namespace MELDADEX.RMSPOP.Forms
     /// <summary>
     /// Loads, saves and deletes the check accounts (host table [Check]).
     /// </summary>
-    public class Checks
+    public class Checks : RecordStore<borChecks>
     {
         internal const string TABLE = "Check";
-        private borChecks _current = new borChecks();
 
-        /// <summary>The check the card shows.</summary>
-        public borChecks current
+        /// <summary>The check accounts.</summary>
+        public Checks() : base(TABLE)
         {
-            get { return _current; }
-        }
-
-        /// <summary>Starts a new, empty check.</summary>
-        public bool InitRec()
-        {
-            _current = new borChecks();
-            return true;
-        }
-
-        /// <summary>Loads the check with the ID; false when there is none.</summary>
-        public bool Load(int id)
-        {
-            borChecks l_Rec = new borChecks();
-            if (!RecordDb.Load(l_Rec, TABLE, id))
-                return false;
-            _current = l_Rec;
-            return true;
-        }
-
-        /// <summary>Inserts or updates the check; its ID is set after an insert.</summary>
-        public void Save(borChecks rec)
-        {
-            rec.ID = RecordDb.Save(rec, TABLE, rec.ID);
-            _current = rec;
-        }
-
-        /// <summary>Deletes the check with the ID.</summary>
-        public bool Delete(int id)
-        {
-            return RecordDb.Delete(TABLE, id);
         }
     }
 }

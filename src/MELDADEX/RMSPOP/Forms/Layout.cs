@@ -1,87 +1,26 @@
-using MELDADEX.APP.Resources;
-using MELDADEX.RMSPOP.Forms.CommonEvents;
-
 namespace MELDADEX.RMSPOP.Forms
 {
     /// <summary>
-    /// A layout of the program's table MELDADEX_Layout: name, description, its data (the file's content) and
-    /// version.
+    /// A layout of the program's table MELDADEX_Layout.
     /// </summary>
-    public class borLayout
+    public class borLayout : borNamedData
     {
-        /// <summary>ID of the row (0 until saved).</summary>
-        public int ID { get; set; }
-
-        /// <summary>The name (unique).</summary>
-        public string Name { get; set; } = string.Empty;
-
-        /// <summary>The description.</summary>
-        public string Description { get; set; } = string.Empty;
-
-        /// <summary>The data of the layout.</summary>
-        public string Data { get; set; } = string.Empty;
-
-        /// <summary>The version, as the card shows it.</summary>
-        public string Version { get; set; } = string.Empty;
-
-        /// <summary>Receives the outcome of <see cref="Validate"/> (status 0: name).</summary>
-        public ValidatonResultHandler ValidationResult { get; set; }
-
-        /// <summary>
-        /// The name must be given and no other layout may have it.
-        /// </summary>
-        public bool Validate()
+        /// <summary>A new, empty layout.</summary>
+        public borLayout() : base(Layout.TABLE)
         {
-            if (string.IsNullOrEmpty(Name))
-                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.LBL_NAME), 0);
-            if (RecordDb.Exists(Layout.TABLE, "Name", Name, ID))
-                return RecordDb.Fail(ValidationResult, AppResource.VAL_UNIQUEMSG, 0);
-            return true;
         }
     }
 
     /// <summary>
     /// Loads, saves and deletes the layouts (table MELDADEX_Layout).
     /// </summary>
-    public class Layout
+    public class Layout : RecordStore<borLayout>
     {
         internal const string TABLE = "MELDADEX_Layout";
-        private borLayout _current = new borLayout();
 
-        /// <summary>The layout the card shows.</summary>
-        public borLayout current
+        /// <summary>The layouts.</summary>
+        public Layout() : base(TABLE)
         {
-            get { return _current; }
-        }
-
-        /// <summary>Starts a new, empty layout.</summary>
-        public bool InitRec()
-        {
-            _current = new borLayout();
-            return true;
-        }
-
-        /// <summary>Loads the layout with the ID; false when there is none.</summary>
-        public bool Load(int id)
-        {
-            borLayout l_Rec = new borLayout();
-            if (!RecordDb.Load(l_Rec, TABLE, id))
-                return false;
-            _current = l_Rec;
-            return true;
-        }
-
-        /// <summary>Inserts or updates the layout; its ID is set after an insert.</summary>
-        public void Save(borLayout rec)
-        {
-            rec.ID = RecordDb.Save(rec, TABLE, rec.ID);
-            _current = rec;
-        }
-
-        /// <summary>Deletes the layout with the ID.</summary>
-        public bool Delete(int id)
-        {
-            return RecordDb.Delete(TABLE, id);
         }
     }
 }
