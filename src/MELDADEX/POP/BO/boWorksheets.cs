@@ -95,17 +95,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Adds a supplier to the worksheet with its current values as new values.</summary>
         public bool AddSupplier(int id)
         {
-            if (_storage.Tables[TBL].Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["ID"]) == id))
-                return false;
-            using (SqlConnection cn = OpenConnection())
-            {
-                DataTable t = joSupplierWksh.Read(cn, new[] { id });
-                if (t.Rows.Count == 0)
-                    return false;
-                _storage.Tables[TBL].ImportRow(t.Rows[0]);
-            }
-            _storage.AcceptChanges();
-            return true;
+            return AddRow(TBL, id, joSupplierWksh.Read);
         }
 
         /// <summary>A supplier of the worksheet.</summary>
@@ -322,17 +312,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Adds an item to the worksheet with its current values as new values.</summary>
         public bool AddItem(int id)
         {
-            if (_storage.Tables[TBL].Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["ID"]) == id))
-                return false;
-            using (SqlConnection cn = OpenConnection())
-            {
-                DataTable t = joInvtWksh.Read(cn, new[] { id });
-                if (t.Rows.Count == 0)
-                    return false;
-                _storage.Tables[TBL].ImportRow(t.Rows[0]);
-            }
-            _storage.AcceptChanges();
-            return true;
+            return AddRow(TBL, id, joInvtWksh.Read);
         }
 
         /// <summary>An item of the worksheet.</summary>

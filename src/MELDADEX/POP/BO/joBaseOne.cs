@@ -98,6 +98,25 @@ namespace MELDADEX.POP.BO
         }
 
         internal DataSet Data { get { return _storage; } set { _storage = value; } }
+
+        /// <summary>
+        /// Adds the row with the ID to the worksheet table, with its current values as new values
+        /// (as the job reads them); false when it is there already or not found.
+        /// </summary>
+        protected bool AddRow(string table, int id, Func<SqlConnection, int[], DataTable> read)
+        {
+            if (_storage.Tables[table].Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["ID"]) == id))
+                return false;
+            using (SqlConnection cn = OpenConnection())
+            {
+                DataTable t = read(cn, new[] { id });
+                if (t.Rows.Count == 0)
+                    return false;
+                _storage.Tables[table].ImportRow(t.Rows[0]);
+            }
+            _storage.AcceptChanges();
+            return true;
+        }
     }
 
     /// <summary>
