@@ -8,13 +8,13 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         /// <summary>Standard item.</summary>
         Standard = 0,
         /// <summary>Same as Standard.</summary>
-        Stock = Standard,
-        /// <summary>Same as Standard.</summary>
-        Inventory = Standard,
-        /// <summary>Same as Standard.</summary>
         Item = Standard,
         /// <summary>Serialized item.</summary>
         Serialized = 1,
+        /// <summary>Same as Serialized (the item card gives it and vouchers serial numbers).</summary>
+        Inventory = Serialized,
+        /// <summary>Same as Serialized (the delivery card asks a stock line's serial numbers).</summary>
+        Stock = Serialized,
         /// <summary>Same as Serialized.</summary>
         Serial = Serialized,
         /// <summary>Same as Serialized.</summary>

@@ -15,7 +15,7 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         Two = 2,
         /// <summary>Three.</summary>
         Three = 3,
-        /// <summary>Several.</summary>
-        Multiple = 4
+        /// <summary>Same as One (the count the item card gives an item made serialized).</summary>
+        Multiple = One
     }
 }
