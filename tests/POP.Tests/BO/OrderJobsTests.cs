@@ -35,8 +35,9 @@ namespace POP.Tests.BO
                 new SqlCommand("INSERT INTO Supplier (Code, SupplierName) VALUES ('S1', 'Supplier One')", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('A1', 'Apple', 10, 2)", cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost) VALUES ('B1', 'Banana', 0, 0)", cn).ExecuteNonQuery();
-                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SerialNumberCount) VALUES ('P1', 'Phone', 0, 0, 1)", cn).ExecuteNonQuery();
-                new SqlCommand("INSERT INTO POP_Config (Name, Value) VALUES ('EnableSerialNumber', '1')", cn).ExecuteNonQuery();
+                new SqlCommand("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, ItemType, SerialNumberCount) VALUES ('P1', 'Phone', 0, 0, 1, 1)", cn).ExecuteNonQuery();
+                // The store option "require serial numbers when receiving inventory" (bit 18 of Options3).
+                new SqlCommand("INSERT INTO POP_Config (Name, Value) VALUES ('Options3', '262144')", cn).ExecuteNonQuery();
             }
         }
 
@@ -248,7 +249,7 @@ namespace POP.Tests.BO
             bo.Load(bo.Current.ID, boOrderEditMode.boOrderDelivery_Edit);
             bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
 
-            Assert.False(bo.Post(boOrderPostMode.boTransferPost_Normal));
+            Assert.Throws<ValidationException>(() => bo.Post(boOrderPostMode.boTransferPost_Normal));
             Assert.True(bo.Current.serialNumCountNotEqualToQnt);
 
             boSerialNumber serials = rule.Activator.CreateSerialNumber();

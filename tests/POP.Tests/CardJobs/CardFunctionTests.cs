@@ -263,11 +263,49 @@ namespace POP.Tests.CardJobs
             }
         }
     
+        /// <summary>
+        /// J34: with the store configuration's option "serial numbers required when receiving
+        /// inventory" ticked, an item made serialized on its card keeps its serial count; its
+        /// delivery line asks one serial number a unit (Add, Delete), Commit refuses a missing one
+        /// and the numbers go with the receipt, which shows them again.
+        /// </summary>
         [Fact]
         public void SerialNumbersEnteredOnTheDeliveryCardGoWithTheReceipt()
         {
-            _store.Exec("INSERT INTO Item (ItemLookupCode, Description, ItemType, SerialNumberCount, Cost, SupplierID) VALUES ('SR1', 'Radio', 1, 1, 10, 1)");
+            // Store configuration, Serial number options: required when receiving inventory.
+            using (var user = new UserDriver())
+            {
+                user.On<frmStoreConfiguration>(f =>
+                {
+                    var tree = (Infragistics.Win.UltraWinTree.UltraTree)f.Controls.Find("ultraTreeOptions", true)[0];
+                    tree.Nodes["SerialNumber"].Nodes["SerialNumber4"].CheckedState = CheckState.Checked;
+                    UserDriver.Click(f, "SAVE1");
+                    UserDriver.Click(f, "CLOSE");
+                });
+                Global.FormApp.OpenStoreConfiguration(_store.Master);
+                Assert.Null(user.Fault);
+            }
+            using (var card = new frmCreateItem())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                card.Show();
+                card.Controls.Find("txtItemlookupcode", true)[0].Text = "SR1";
+                card.Controls.Find("txtDescription", true)[0].Text = "Radio";
+                ((Infragistics.Win.UltraWinEditors.UltraComboEditor)card.Controls.Find("cmbItemType", true)[0]).Value = ItemType.Serialized;
+                Assert.True(((UltraTabControl)card.Controls.Find("TabItem", true)[0]).Tabs["Serial"].Enabled);
+                Assert.Equal(1, Convert.ToInt32(((Infragistics.Win.UltraWinEditors.UltraOptionSet)card.Controls.Find("optSerialCount", true)[0]).Value));
+                UserDriver.Click(card, "SAVE1");
+            }
             int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'SR1'"));
+            // Opened and saved again, it keeps its count.
+            using (var card = new frmCreateItem())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, item));
+                card.Show();
+                UserDriver.Click(card, "SAVE1");
+            }
+            Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT SerialNumberCount FROM Item WHERE ID = " + item)));
+
             boOrder bo = Order(item, 2);
             using (var user = new UserDriver())
             using (frmOrderDelCard card = Delivery(bo))
@@ -277,20 +315,39 @@ namespace POP.Tests.CardJobs
                 var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
                 lines.ActiveRow = lines.Rows[0];
                 lines.ActiveCell = lines.Rows[0].Cells["QtyToReceive"];
+                Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton, lines.ActiveCell.Style);
+                string total = null;
                 user.On<frmOrderSerialEdit>(dlg =>
                 {
-                    foreach (string number in new[] { "SN-1", "SN-2" })
+                    foreach (string number in new[] { "SN-1", "SN-9" })
                     {
                         dlg.Controls.Find("txtSerial1", true)[0].Text = number;
                         UserDriver.Press(dlg, "cmdAdd");
                     }
+                    UserDriver.Press(dlg, "cmdDelete");
+                    total = dlg.Controls.Find("txtTotal", true)[0].Text;
                     UserDriver.Press(dlg, "cmdOK");
                 });
                 // The space bar on a serial line's quantity opens its serial numbers.
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(lines, new object[] { new KeyEventArgs(Keys.Space) });
                 Application.DoEvents();
+                Assert.Equal("1/2", total);
                 user.OnMessage(DialogResult.No);
+                user.OnMessage(DialogResult.OK);
+                user.On<frmOrderSerialEdit>(dlg => UserDriver.Press(dlg, "cmdOK"));
+                // Commit asks for the missing one; without it, it refuses.
+                UserDriver.Click(card, "COMMIT");
+                Assert.Equal(0, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt WHERE OrderID = " + bo.Current.ID)));
+                Assert.Equal("A serialized line needs one serial number for each unit it receives.", user.Messages.Last());
+                user.OnMessage(DialogResult.No);
+                user.OnMessage(DialogResult.OK);
+                user.On<frmOrderSerialEdit>(dlg =>
+                {
+                    dlg.Controls.Find("txtSerial1", true)[0].Text = "SN-2";
+                    UserDriver.Press(dlg, "cmdAdd");
+                    UserDriver.Press(dlg, "cmdOK");
+                });
                 UserDriver.Click(card, "COMMIT");
                 Assert.Null(user.Fault);
             }

@@ -155,6 +155,7 @@ namespace MELDADEX.POP.BO
         public const string MSG_ITEM_NOT_ON_ORDER = "The item is not on the order.";
         public const string MSG_SERIAL_EMPTY = "The serial number is empty.";
         public const string MSG_SERIAL_DUPLICATE = "The serial number is already used.";
+        public const string MSG_SERIAL_MISSING = "A serialized line needs one serial number for each unit it receives.";
         public const string MSG_NO_ITEM = "The item does not exist.";
         public const string MSG_RECEIPT_INVOICED = "The receipt has been invoiced.";
     }

@@ -48,12 +48,13 @@ namespace MELDADEX.POP.BO
                     throw new ValidationException(boText.MSG_OVER_RECEIVED);
             }
 
-            // With serial numbers enabled, an incoming serialized line needs one serial number per
-            // unit; otherwise the card is told (serialNumCountNotEqualToQnt) and nothing is posted.
+            // With serial numbers required, an incoming serialized line needs one serial number per
+            // unit; otherwise nothing is posted and the card is told (serialNumCountNotEqualToQnt),
+            // which then asks for the missing serial numbers.
             if (BRule.Configuration.EnableSerialNumber && !IsOutgoing(_current.DocType) && !SerialsComplete(lines))
             {
                 _current.serialNumCountNotEqualToQnt = true;
-                return false;
+                throw new ValidationException(boText.MSG_SERIAL_MISSING);
             }
 
             bool outgoing = IsOutgoing(_current.DocType);
@@ -99,7 +100,7 @@ namespace MELDADEX.POP.BO
         {
             using (SqlConnection cn = OpenConnection())
             {
-                foreach (borOrderItemEntry e in lines.Where(l => l.QtyToReceive > 0 && Convert.ToInt32(l.Row["SerialNumberCount"]) > 0))
+                foreach (borOrderItemEntry e in lines.Where(l => l.QtyToReceive > 0 && l.ItemType == ItemType.Serialized))
                 {
                     object n = Scalar(cn, null, "SELECT COUNT(*) FROM POD_SerialNumber WHERE OrderEntryID = @E AND ReceiptID = 0", P("@E", e.ID));
                     if (Convert.ToInt32(n) < e.QtyToReceive)

@@ -100,7 +100,8 @@ namespace MELDADEX.POP.BO
         {
             _source = source;
             _transType = transType;
-            _storage = CreateStorage();
+            // The same storage is refilled: the editor keeps its position (CurrencyManager) on it.
+            _storage.Clear();
             if (source == null)
                 return false;
             using (SqlConnection cn = OpenConnection())
@@ -188,7 +189,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Empties the list (the editor is done with it).</summary>
         public void Clear()
         {
-            _storage = CreateStorage();
+            _storage.Clear();
             _source = null;
             _item = null;
         }
