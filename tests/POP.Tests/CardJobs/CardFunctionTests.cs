@@ -450,6 +450,25 @@ namespace POP.Tests.CardJobs
             }
         }
 
+        /// <summary>J53: Functions > Complete on the receipt card, opened as the receipt list opens it, asks and closes the receipt.</summary>
+        [Fact]
+        public void ReceiptCardCompletesTheReceipt()
+        {
+            int receipt = Receive(Order(1, 1));
+            using (var user = new UserDriver())
+            using (var card = new frmReceiptCard())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.View, receipt));
+                card.Show();
+                Application.DoEvents();
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCOMPLETE");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "Do you want to complete this Posted Receipt?" }, user.Messages.ToArray());
+            }
+            Assert.Equal(boOrder.RECEIPT_CLOSED, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Receipt WHERE ID = " + receipt)));
+        }
+
         [Fact]
         public void CreateItemToolOfTheOrderCardIsHiddenAndOpensNothing()
         {

@@ -280,7 +280,7 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Click(list, key);
                 }
                 Assert.Null(user.Fault);
-                Assert.Equal(new[] { "PreviewForm: Preview - Order", "frmReceiptList: Hist Posted Rcpts", "frmSendEmail: E-mail" }, seen.ToArray());
+                Assert.Equal(new[] { "PreviewForm: Preview - Order", "frmReceiptList: Posted Receipts", "frmSendEmail: E-mail" }, seen.ToArray());
             }
         }
 

@@ -112,8 +112,8 @@ namespace POP.Tests.WorksheetJobs
         #endregion
 
         /// <summary>
-        /// J36: the purchase worksheet orders what the item lacks to its restock level; its view by
-        /// item shows the item with the quantity ordered.
+        /// J36: the purchase worksheet orders what the item lacks to its restock level; its views,
+        /// chosen in the View combo, show the item with the quantity ordered and its supplier.
         /// </summary>
         [Fact]
         public void PurchaseWorksheetCreatesAnOrder()
@@ -122,13 +122,17 @@ namespace POP.Tests.WorksheetJobs
             {
                 string l_Message = RunReqWorksheet(main, "RWKSH_0", "RW1", true, w =>
                 {
-                    var l_View = (Infragistics.Win.UltraWinToolbars.ComboBoxTool)((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(frmReqWksh)
-                        .GetField("ultraTB", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w)).Tools["VIEW"];
-                    l_View.Value = (int)boReqWkshEditMode.Item;
-                    UltraGridRow l_Item = MainWindow.Find<UltraGrid>(w, "ultraGrid").Rows[0];
+                    var l_View = (ToolStripComboBox)MainWindow.Tool(w, "VIEW");
+                    UltraGridRow Choose(string view)
+                    {
+                        l_View.SelectedIndex = Enumerable.Range(0, l_View.Items.Count).First(i => l_View.Items[i].ToString() == view);
+                        return MainWindow.Find<UltraGrid>(w, "ultraGrid").Rows[0];
+                    }
+                    UltraGridRow l_Item = Choose("By item");
                     Assert.Equal("Rice", l_Item.Cells["ItemName"].Value);
                     Assert.Equal(18d, Convert.ToDouble(l_Item.Cells["QtyOrder"].Value));
-                    l_View.Value = (int)boReqWkshEditMode.Entry;
+                    Assert.Equal("RW1", Choose("By supplier").Cells["SupplierCode"].Value);
+                    Choose("By line");
                 });
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);

@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Forms
         public bool ValidateItemLookupCode()
         {
             if (string.IsNullOrEmpty(ItemLookupCode))
-                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.VAL_ITEMLOOKUPCODE), 0);
+                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.ITEM_COLCAP_ITEMLC), 0);
             object l_N = RecordDb.Scalar("SELECT (SELECT COUNT(*) FROM Item WHERE ItemLookupCode = @C) + (SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = @C)",
                 new SqlParameter("@C", ItemLookupCode));
             if (Convert.ToInt32(l_N) > 0)
@@ -274,7 +274,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             if (string.IsNullOrEmpty(ItemLookupCode))
             {
-                RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.VAL_ITEMLOOKUPCODE), 0);
+                RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.ITEM_COLCAP_ITEMLC), 0);
                 return 1;
             }
             object l_N = RecordDb.Scalar("SELECT (SELECT COUNT(*) FROM Item WHERE ItemLookupCode = @C) + (SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = @C AND ID <> @ID)",

@@ -63,7 +63,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             string l_Code = Item.ItemLookupCode;
             if (string.IsNullOrEmpty(l_Code))
-                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.VAL_ITEMLOOKUPCODE), 0);
+                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.ITEM_COLCAP_ITEMLC), 0);
             if (RecordDb.Exists("ItemClass", "ItemLookupCode", l_Code, ID) ||
                 Convert.ToInt32(RecordDb.Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode = @C", new SqlParameter("@C", l_Code))) > 0)
                 return RecordDb.Fail(ValidationResult, AppResource.VAL_ITEMLOOKUPCODEUNIQUE, 0);

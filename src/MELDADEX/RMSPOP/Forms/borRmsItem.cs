@@ -439,7 +439,7 @@ namespace MELDADEX.RMSPOP.Forms
         public bool Validate()
         {
             if (string.IsNullOrEmpty(ItemLookupCode))
-                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.VAL_ITEMLOOKUPCODE), 0);
+                return RecordDb.Fail(ValidationResult, string.Format(AppResource.MSG_NOT_BLANK, AppResource.ITEM_COLCAP_ITEMLC), 0);
             if (RecordDb.Exists(Item.TABLE, "ItemLookupCode", ItemLookupCode, ID) ||
                 Convert.ToInt32(RecordDb.Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = @C", new SqlParameter("@C", ItemLookupCode))) > 0)
                 return RecordDb.Fail(ValidationResult, AppResource.VAL_ITEMLOOKUPCODEUNIQUE, 0);
