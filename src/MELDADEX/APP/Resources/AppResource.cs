@@ -1627,7 +1627,7 @@ namespace MELDADEX.APP.Resources
         public static string LBL_ORDER_NO { get { return ResourceManager.GetString("LBL_ORDER_NO", _resourceCulture); } }
         /// <summary>Looks up "Order Settings".</summary>
         public static string LBL_ORDER_SETTING { get { return ResourceManager.GetString("LBL_ORDER_SETTING", _resourceCulture); } }
-        /// <summary>Looks up "Order Open/Released/Standing".</summary>
+        /// <summary>Looks up "Order Open/Rel./Standing".</summary>
         public static string LBL_ORDER_STANDING { get { return ResourceManager.GetString("LBL_ORDER_STANDING", _resourceCulture); } }
         /// <summary>Looks up "Order Type".</summary>
         public static string LBL_ORDER_TYPE { get { return ResourceManager.GetString("LBL_ORDER_TYPE", _resourceCulture); } }
