@@ -19,8 +19,8 @@ namespace MELDADEX.RMSPOP.Common
             { "ERR_CONCURRENCY", "The record was changed by another user. Reload it and try again." },
             { "MSG_NOT_BLANK", "{0} must not be blank." },
             { "MSG_VAL_DUPLICATE", "This value already exists." },
-            { "TBL_ITEM_ITEMTYPE_OPTION", "0;Standard|1;Serialized|2;Matrix|3;Kit|4;Lot Matrix|5;Gasoline|6;Weighed|7;Non-inventory|8;Assembly|9;Voucher|10;Lot|11;Class|12;Combo|13;Movie|14;Open Tare|15;Preset Tare|16;Percent of Sales" },
-            { "TBL_ITEM_ITEMTYPE_OPTION2", "0; |1;S/N|2;M|3;K|4;LM|5;G|6;W|7;NI|8;A|9;V|10;L|11;C|12;CB|13;MV|14;OT|15;PT|16;PS" },
+            { "TBL_ITEM_ITEMTYPE_OPTION", "0;Standard|1;Serialized|2;Matrix|3;Kit|4;Lot Matrix|5;Gift Card|6;Weighed|7;Non-inventory|8;Assembly|9;Voucher|11;Class|12;Combo|13;Movie|14;Open Tare|15;Preset Tare|16;Percent of Sales|17;Gasoline" },
+            { "TBL_ITEM_ITEMTYPE_OPTION2", "0; |1;S/N|2;M|3;K|4;LM|5;GC|6;W|7;NI|8;A|9;V|11;C|12;CB|13;MV|14;OT|15;PT|16;PS|17;G" },
             { "TBL_MATRIX_CLASSTYPE_OPTION", "0;Matrix|1;Assembly|2;Lot Matrix" },
             { "TBL_MATRIX_CLASSTYPE_OPTION2", "0;M|1;A|2;LM" }
         };
