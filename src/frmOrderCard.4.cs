@@ -27,14 +27,14 @@ namespace MELDADEX.POP
 
             if (Action == CardFormAction.New)
             {
-                // On a new card whose business object already carries an ID, the number is blanked
-                // and both dates reset to today instead of being taken from that record.
+                // On a new card whose business object already carries an ID, the number is blanked.
+                // Both dates start at today, as the new order's.
                 if (BO.Current.ID != 0)
                 {
                     txtOrderNo.Text = string.Empty;
-                    this.txtOrderDate.Value = DateTime.Today;
-                    this.txtRequiredDate.Value = DateTime.Today;
                 }
+                this.txtOrderDate.Value = DateTime.Today;
+                this.txtRequiredDate.Value = DateTime.Today;
             }
             else
             {

@@ -222,8 +222,6 @@ namespace MELDADEX.POP
 
         private void InitItem(recItemPO item)
         {
-            FormatQuantity(item);
-
             this.errPRV.Clear();
             // An ID of 0 counts as not found. _item is not set on this path.
             if (item == null || item.ID == 0)
@@ -232,6 +230,8 @@ namespace MELDADEX.POP
             }
             else
             {
+                FormatQuantity(item);
+
                 _item = item;
 
                 //HL72049

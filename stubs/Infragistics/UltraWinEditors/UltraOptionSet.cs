@@ -152,10 +152,7 @@ namespace Infragistics.Win.UltraWinEditors
                 _buttons.Add(l_Button);
                 Controls.Add(l_Button);
             }
-            if (_checkedIndex >= Items.Count)
-            {
-                _checkedIndex = -1;
-            }
+            // The checked position outlives a refill of the items (CheckedIndex checks the range).
             ShowChecked();
             ResumeLayout(true);
         }

@@ -120,6 +120,10 @@ namespace POP.Tests.OrderJobs
                     Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
                     card.Show();
                     Application.DoEvents();
+                    // A new order starts at today, kept as shown when the user passes the date.
+                    var orderDate = (Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)card.Controls.Find("txtOrderDate", true)[0];
+                    Assert.Equal(DateTime.Today, Convert.ToDateTime(orderDate.Value));
+                    UserDriver.Enter(card, "txtOrderDate", orderDate.Value);
                     UserDriver.Enter(card, "txtSupplier", "S1");
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(1, card.CBO.Current.SupplierID);
@@ -136,9 +140,32 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Press(card, "cmdItemAdd");
                     Assert.Null(user.Fault);
                     UserDriver.Click(card, "SAVE3");
+                    int id = card.CBO.Current.ID;
+                    // The typed item's line has the item's cost.
+                    Assert.Equal(2m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + id)));
+                    Assert.Equal(DateTime.Today, Convert.ToDateTime(_store.Scalar("SELECT OrderDate FROM POD_Order WHERE ID = " + id)));
+
+                    // J19 on the card: Release, Open and Release again, each confirmed.
+                    foreach (POAndTransferOrderStatus status in new[] { POAndTransferOrderStatus.Released, POAndTransferOrderStatus.Open, POAndTransferOrderStatus.Released })
+                    {
+                        user.OnMessage(DialogResult.OK);
+                        UserDriver.Click(card, "STATUS");
+                        Assert.Equal((int)status, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
+                    }
+                    // Two of the five received, Complete closes the order.
+                    boOrder bo = Global.BRule.Activator.CreateOrder();
+                    Assert.True(bo.Load(id));
+                    bo.Current.Items.Cast<boOrder.borOrderItemEntry>().Single().SetQtyToReceive(2);
+                    Assert.True(bo.Post(boOrderPostMode.boTransferPost_Normal));
+                    UserDriver.Click(card, "REFRESH");
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(card, "STATUS");
+                    Assert.Null(user.Fault);
+                    Assert.Equal((int)POAndTransferOrderStatus.Complete, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
                 }
-                // Saved only once it had a line.
-                Assert.Equal(new[] { "The document has no lines." }, user.Messages.ToArray());
+                // Saved only once it had a line; only Release asks whether the order is correct.
+                Assert.Equal("The document has no lines.", user.Messages[0]);
+                Assert.Equal(new[] { true, false, true, false }, user.Messages.Skip(1).Select(m => m.StartsWith(MELDADEX.APP.Resources.AppResource.ASK_CORRECT_ORDER_MSG)).ToArray());
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_OrderEntry E JOIN POD_Order O ON O.ID = E.OrderID WHERE O.SupplierID = 1 AND E.EntryID = 1 AND E.Quantity = 5")));
             }
         }
@@ -295,6 +322,12 @@ namespace POP.Tests.OrderJobs
             src.Current.Items.Current.SetQuantity(7);
             src.Current.Items.Save(true);
             src.Save(true);
+            // A completed order of the supplier, which the lookup of open orders leaves out.
+            boOrder done = Global.BRule.Activator.CreateOrder();
+            done.Init(PurchaseOrderType.Purchase, false, false);
+            done.Current.SetSupplierCode("S1");
+            done.Save(false);
+            _store.Exec("UPDATE POD_Order SET Status = " + (int)POAndTransferOrderStatus.Complete + " WHERE ID = " + done.Current.ID);
 
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
@@ -303,15 +336,26 @@ namespace POP.Tests.OrderJobs
                 card.Show();
                 Application.DoEvents();
                 UserDriver.Enter(card, "txtSupplier", "S1");
+                int[] listed = null;
                 user.On<frmOrderCopy>(copy =>
                 {
-                    copy.Controls.Find("txtOrderNo", true)[0].Text = src.Current.Number;
+                    // The order number's lookup offers the supplier's open orders.
+                    copy.Controls.Find("txtOrderNo", true)[0].Controls.OfType<IButtonControl>().First().PerformClick();
                     UserDriver.Press(copy, "cmdOK");
+                });
+                user.On<frmOrderList>(list =>
+                {
+                    var cm = (CurrencyManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList).GetField("_listMng", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                    listed = ((System.Data.DataView)cm.List).Cast<System.Data.DataRowView>().Select(r => Convert.ToInt32(r["ID"])).ToArray();
+                    Select(list, src.Current.ID);
+                    UserDriver.Press(list, "cmdSelect");
                 });
                 UserDriver.Click(card, "FCOPYORDER");
                 UserDriver.Click(card, "SAVE3");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
+                Assert.Contains(src.Current.ID, listed);
+                Assert.DoesNotContain(done.Current.ID, listed);
                 Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 2 AND OrderID = " + card.CBO.Current.ID)));
             }
         }
@@ -400,8 +444,14 @@ namespace POP.Tests.OrderJobs
                 var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
                 tabs.SelectedTab = tabs.Tabs["IT"];
                 Application.DoEvents();
+                string unknown = null;
                 user.On<frmOrderQuickScan>(scan =>
                 {
+                    // An unknown code is marked as such and adds nothing.
+                    UserDriver.Enter(scan, "txtCode", "9999");
+                    UserDriver.Press(scan, "cmdAccept");
+                    var error = (ErrorProvider)typeof(frmOrderQuickScan).GetField("errPRV", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scan);
+                    unknown = error.GetError(scan.Controls.Find("txtCode", true)[0]);
                     UserDriver.Enter(scan, "txtCode", "A1");
                     UserDriver.Enter(scan, "numQuantity", 2m);
                     UserDriver.Press(scan, "cmdAccept");
@@ -411,6 +461,8 @@ namespace POP.Tests.OrderJobs
                 UserDriver.Click(card, "SAVE3");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
+                Assert.Contains("9999", unknown);
+                Assert.Equal(1, card.CBO.Current.Items.Count);
                 Assert.Equal(2d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 1 AND OrderID = " + card.CBO.Current.ID)));
             }
         }

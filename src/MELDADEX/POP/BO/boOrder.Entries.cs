@@ -485,25 +485,23 @@ namespace MELDADEX.POP.BO
             }
 
             /// <summary>Sets the line to an item code (item lookup code or alias).</summary>
-            public void SetEntryCode(string code, bool withCost)
+            public void SetEntryCode(string code, bool isOffInventory)
             {
                 int id = Parent.BO.LookupId(
                     "SELECT I.ID FROM Item I WHERE I.ItemLookupCode = @Code UNION SELECT A.ItemID FROM Alias A WHERE A.Alias = @Code", code);
                 if (id == 0)
                     throw new ValidationException(boText.MSG_NO_ITEM);
-                SetItemID(id, null, withCost, false, false);
+                SetItemID(id, null, isOffInventory, false, false);
             }
 
             /// <summary>
-            /// Sets the line's item: code, description, type, tax, and (with
-            /// <paramref name="withCost"/>) the supplier's cost.
+            /// Sets the line's item: code, description, type, tax and the supplier's cost (the
+            /// cards refuse gift card items themselves where <paramref name="noGift"/>).
             /// </summary>
-            public bool SetItemID(int id, object tag, bool withCost, bool keepDescription, bool keepQuantity)
+            public bool SetItemID(int id, object tag, bool noGift, bool keepDescription, bool keepQuantity)
             {
                 if (!Parent.BO.FillFromItem(this, id))
                     return false;
-                if (!withCost)
-                    Set("UnitCost", 0m);
                 Recalc();
                 return true;
             }

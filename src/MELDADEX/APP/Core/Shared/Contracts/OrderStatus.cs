@@ -1,15 +1,15 @@
 namespace MELDADEX.APP.Core.Shared.Contracts
 {
     /// <summary>
-    /// Target status that an order card's status button sets.
+    /// Target status that an order card's status button sets; the values are the card's save actions (1 reopen, 2 release, 3 complete).
     /// </summary>
     public enum OrderStatus
     {
         /// <summary>Reopen the order.</summary>
-        APR = 0,
+        APR = 1,
         /// <summary>Release the order.</summary>
-        MGL = 1,
+        MGL = 2,
         /// <summary>Complete the order.</summary>
-        REJ = 2
+        REJ = 3
     }
 }
