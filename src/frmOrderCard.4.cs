@@ -307,6 +307,9 @@ namespace MELDADEX.POP
             // default formats.
             UpdateFieldCurrencyCached(this.chkLocCurrency.Checked ? 0 : currencyid);
             this.UpdateTotalsCached(this.chkLocCurrency.Checked ? 0 : currencyid);
+            // The currency function follows the order's currency, also while local formats are
+            // shown (their cache key 0 is also that of no currency).
+            tbbFuncCurrency.SharedProps.Enabled = CBOE.Currency != null;
             
             UpdateFieldExchRate();
         }
@@ -332,10 +335,6 @@ namespace MELDADEX.POP
                 band                                                = this.ugCharge.DisplayLayout.Bands[0];
                 band.Columns["UnitCost"].FormatInfo                 = this.chkLocCurrency.Checked ? null : currency.Culture;
                 band.Columns["ExtendedCost"].FormatInfo             = this.chkLocCurrency.Checked ? null : currency.Culture;
-
-                // The currency function stays enabled whenever a currency object exists, even when
-                // local formats are shown.
-                tbbFuncCurrency.SharedProps.Enabled    = true;
             }
             else
             {
@@ -347,8 +346,6 @@ namespace MELDADEX.POP
                 band                                                = this.ugCharge.DisplayLayout.Bands[0];
                 band.Columns["UnitCost"].FormatInfo                 = null;
                 band.Columns["ExtendedCost"].FormatInfo             = null;
-
-                tbbFuncCurrency.SharedProps.Enabled    = false;
             }
         }
 

@@ -362,9 +362,9 @@ namespace MELDADEX.POP
 				return;
 			// Detach chkLocCurrencyEH while setting Checked from code, so the change does not run
 			// that handler. It is reattached right after.
-			chkLocCurrency.CheckedChanged -= new System.EventHandler(this.chkLocCurrencyEH);
+			chkLocCurrency.CheckedChanged -= this.chkLocCurrencyEH;
 			chkLocCurrency.Checked = value;
-			chkLocCurrency.CheckedChanged += new System.EventHandler(this.chkLocCurrencyEH);
+			chkLocCurrency.CheckedChanged += this.chkLocCurrencyEH;
 		}
 
 		private void numSubTotal_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)

@@ -54,35 +54,61 @@ namespace POP.Tests.CardJobs
         {
             _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate) VALUES ('EUR', 'Euro', 0.9)");
             _store.Exec("UPDATE Supplier SET CurrencyID = 2 WHERE Code = 'S1'");
-            boOrder bo = Order(1, 3);
-            _store.Exec("UPDATE Supplier SET CurrencyID = 0 WHERE Code = 'S1'");
-            Assert.Equal(0.9, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
-            _store.Exec("UPDATE Currency SET ExchangeRate = 0.8 WHERE Code = 'EUR'");
-            _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
-            // The supplier's discount on the item from 2 pieces on, and one from 10 that does not apply yet.
-            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 2, 10)");
-            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 10, 20)");
-
+            int id;
             using (var user = new UserDriver())
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
             {
-                Assert.True(card.OpenRecord(CardFormAction.Edit, bo.Current.ID));
+                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
                 card.Show();
+                Application.DoEvents();
+                UserDriver.Enter(card, "txtSupplier", "S1");
                 ShowTab(card, "IT");
-                user.OnMessage(DialogResult.OK);
-                UserDriver.Click(card, "FCALCCOST");
+                user.On<frmOrderItemCard>(line =>
+                {
+                    UserDriver.Enter(line, "txtCode", "A1");
+                    UserDriver.Enter(line, "numQuantity", 3m);
+                    UserDriver.Click(line, "SAVE1");
+                });
+                UserDriver.Press(card, "cmdItemAdd");
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                Func<decimal> shown = () => Convert.ToDecimal(lines.Rows[0].Cells["UnitCost"].Value);
+                Assert.Equal(2m, shown());
+
+                // Shown in local currency, the order takes the currency's new rate.
+                _store.Exec("UPDATE Currency SET ExchangeRate = 0.8 WHERE Code = 'EUR'");
                 user.OnMessage(DialogResult.OK);
                 UserDriver.Click(card, "FCURRENCY");
+                // Shown in the supplier's currency: the cost converted once, and saved as the order's own.
+                ((CheckBox)card.Controls.Find("chkLocCurrency", true)[0]).Checked = false;
+                Assert.Equal(1.6m, shown());
+                UserDriver.Click(card, "SAVE3");
+                Assert.Equal(1.6m, shown());
+                id = card.CBO.Current.ID;
+                Assert.Equal(2m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + id)));
+
+                // A new rate converts the costs shown anew; recalculating takes the item's cost.
+                _store.Exec("UPDATE Currency SET ExchangeRate = 0.5 WHERE Code = 'EUR'");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCURRENCY");
+                Assert.Equal(1m, shown());
+                _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
+                // The supplier's discount on the item from 2 pieces on, and one from 10 that does not apply yet.
+                _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 2, 10)");
+                _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 10, 20)");
+                user.OnMessage(DialogResult.OK);
+                UserDriver.Click(card, "FCALCCOST");
+                Assert.Equal(2.5m, shown());
                 UserDriver.Click(card, "SAVE3");
                 Assert.Null(user.Fault);
-                Assert.Equal(2, user.Messages.Count);
+                Assert.Equal(3, user.Messages.Count);
             }
+            _store.Exec("UPDATE Supplier SET CurrencyID = 0 WHERE Code = 'S1'");
             _store.Exec("UPDATE Item SET Cost = 2 WHERE ID = 1");
             _store.Exec("DELETE FROM POA_SupplierDiscount");
-            Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
-            Assert.Equal(10d, Convert.ToDouble(_store.Scalar("SELECT LineDiscRate FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
-            Assert.Equal(13.5m, Convert.ToDecimal(_store.Scalar("SELECT ExtendedCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
-            Assert.Equal(0.8, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
+            Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + id)));
+            Assert.Equal(10d, Convert.ToDouble(_store.Scalar("SELECT LineDiscRate FROM POD_OrderEntry WHERE OrderID = " + id)));
+            Assert.Equal(13.5m, Convert.ToDecimal(_store.Scalar("SELECT ExtendedCost FROM POD_OrderEntry WHERE OrderID = " + id)));
+            Assert.Equal(0.5, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + id)), 6);
         }
     
         /// <summary>A matrix of supplier S1 by size: item 1 is S, item 2 is M.</summary>

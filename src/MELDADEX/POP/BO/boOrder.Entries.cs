@@ -551,7 +551,7 @@ namespace MELDADEX.POP.BO
                     object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
                         "SELECT ISNULL(SL.Cost, I.Cost) FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
                         boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@ID", EntryID));
-                    return v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+                    return Parent.ShownCost(v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v));
                 }
             }
         }
@@ -580,8 +580,8 @@ namespace MELDADEX.POP.BO
                 r["EntryCode"] = Convert.ToString(i["ItemLookupCode"]);
                 r["Description"] = Convert.ToString(i["Description"]);
                 r["OrderNumber"] = Convert.ToString(i["ReorderNumber"]);
-                r["UnitCost"] = i["SupplierCost"] != DBNull.Value ? Convert.ToDecimal(i["SupplierCost"])
-                    : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"]));
+                r["UnitCost"] = e.Parent.ShownCost(i["SupplierCost"] != DBNull.Value ? Convert.ToDecimal(i["SupplierCost"])
+                    : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"])));
                 if (r.Table.Columns.Contains("ItemType"))
                 {
                     if (Convert.ToInt32(r["EntryType"]) == 0 || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)

@@ -388,12 +388,18 @@ namespace MELDADEX.POP.BO
                 CalcTotal();
             }
 
-            /// <summary>Takes the current exchange rate of the order's currency.</summary>
+            /// <summary>
+            /// Takes the current exchange rate of the order's currency; costs shown in that currency
+            /// are recalculated at it.
+            /// </summary>
             public void UpdateExchRate()
             {
                 _bo.BRule.Shared.InitCurrency();
                 horCurrency c = Currency;
+                bool l_InOrderCurrency = InOrderCurrency;
+                if (l_InOrderCurrency) ReCalcUnitCost(true, true);
                 Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
+                if (l_InOrderCurrency) ReCalcUnitCost(false, true);
                 CalcTotal();
             }
 
@@ -428,7 +434,17 @@ namespace MELDADEX.POP.BO
                     decimal c = e.UnitCost;
                     e.Row["UnitCost"] = toLocal ? Math.Round(c / (decimal)rate, 4) : Math.Round(c * (decimal)rate, 4);
                 }
+                InOrderCurrency = !toLocal;
                 CalcTotal();
+            }
+
+            /// <summary>True while the unit costs are converted to the order's currency (its own are local).</summary>
+            internal bool InOrderCurrency { get; private set; }
+
+            /// <summary>A local cost as the lines hold it (in the order's currency while they are converted).</summary>
+            internal decimal ShownCost(decimal cost)
+            {
+                return InOrderCurrency ? Math.Round(cost * (decimal)ExchangeRate, 4) : cost;
             }
 
             /// <summary>

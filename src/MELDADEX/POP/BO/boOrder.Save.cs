@@ -80,25 +80,35 @@ namespace MELDADEX.POP.BO
         internal void SaveInternal(SqlTransaction trn)
         {
             DataRow h = _current.Row;
-            _current.CalcTotal();
-            if (StoreId != 0)
-                h["StoreID"] = StoreId;
-            if (_current.ID <= 0)
+            // Costs shown in the order's currency are written as the order's own (local) costs.
+            bool l_InOrderCurrency = _current.InOrderCurrency;
+            if (l_InOrderCurrency) _current.ReCalcUnitCost(true, true);
+            try
             {
-                if (string.IsNullOrEmpty(Convert.ToString(h["Number"])))
-                    h["Number"] = BRule.Configuration.TakeNumber(trn, BusinessRule.MaskTypeOf(_current.DocType));
-                h["DateCreated"] = DateTime.Now;
-                h["ViewLocalCurrency"] = _viewInLocalCurrency;
-                int id = Insert(trn, BuildInsert("POD_Order", HeaderColumns), HeaderParams(h));
-                h["ID"] = id;
+                _current.CalcTotal();
+                if (StoreId != 0)
+                    h["StoreID"] = StoreId;
+                if (_current.ID <= 0)
+                {
+                    if (string.IsNullOrEmpty(Convert.ToString(h["Number"])))
+                        h["Number"] = BRule.Configuration.TakeNumber(trn, BusinessRule.MaskTypeOf(_current.DocType));
+                    h["DateCreated"] = DateTime.Now;
+                    h["ViewLocalCurrency"] = _viewInLocalCurrency;
+                    int id = Insert(trn, BuildInsert("POD_Order", HeaderColumns), HeaderParams(h));
+                    h["ID"] = id;
+                }
+                else
+                {
+                    h["ViewLocalCurrency"] = _viewInLocalCurrency;
+                    Exec(trn, BuildUpdate("POD_Order", HeaderColumns), HeaderParams(h).Concat(new[] { P("@ID", _current.ID) }).ToArray());
+                }
+                SaveEntries(trn, _storage.Tables[TBL_ITEM], true);
+                SaveEntries(trn, _storage.Tables[TBL_CHARGE], false);
             }
-            else
+            finally
             {
-                h["ViewLocalCurrency"] = _viewInLocalCurrency;
-                Exec(trn, BuildUpdate("POD_Order", HeaderColumns), HeaderParams(h).Concat(new[] { P("@ID", _current.ID) }).ToArray());
+                if (l_InOrderCurrency) _current.ReCalcUnitCost(false, true);
             }
-            SaveEntries(trn, _storage.Tables[TBL_ITEM], true);
-            SaveEntries(trn, _storage.Tables[TBL_CHARGE], false);
         }
 
         private SqlParameter[] HeaderParams(DataRow h)
