@@ -292,10 +292,27 @@ namespace PerpetuumSoft.Reporting.Rendering
 
         private void FlowBand(ReportBand band, double x)
         {
-            double l_Height = band.Size.Y;
+            Dictionary<ReportControl, double> l_Growth = Growth(band);
+            double l_Height = band.Size.Y + l_Growth.Values.Sum();
             if (_cursor + l_Height > _bodyBottom && _cursor > _bodyTop) NewPage();
-            RenderBandContent(_page, band, x, _cursor);
+            RenderBandContent(_page, band, x, _cursor, l_Growth);
             _cursor += l_Height;
+        }
+
+        /// <summary>
+        /// In a band that can grow, the height each text box of several lines needs beyond its
+        /// own (its height per further line).
+        /// </summary>
+        private Dictionary<ReportControl, double> Growth(ReportBand band)
+        {
+            Dictionary<ReportControl, double> l_Growth = new Dictionary<ReportControl, double>();
+            if (!band.CanGrow) return l_Growth;
+            foreach (DOM.TextBox l_Text in band.Controls.OfType<DOM.TextBox>().Where(c => c.Visible))
+            {
+                int l_Lines = TextOf(l_Text).Split('\n').Length;
+                if (l_Lines > 1) l_Growth[l_Text] = (l_Lines - 1) * l_Text.Size.Y;
+            }
+            return l_Growth;
         }
 
         private void RenderDataBand(DataBand band, double x)
@@ -393,17 +410,27 @@ namespace PerpetuumSoft.Reporting.Rendering
             }
         }
 
-        private void RenderBandContent(RenderedPage page, ContainerReportControl band, double x, double y)
+        private void RenderBandContent(RenderedPage page, ContainerReportControl band, double x, double y, Dictionary<ReportControl, double> growth = null)
         {
             foreach (ReportControl l_Control in band.Controls.Where(c => c.Visible))
             {
                 if (l_Control is DataBand l_Inner)
                     continue;
-                RenderControl(page, l_Control, x, y);
+                // Below a grown text box, the controls move down by its growth.
+                double l_Shift = growth == null ? 0D : growth.Where(g => g.Key.Location.Y + g.Key.Size.Y <= l_Control.Location.Y).Sum(g => g.Value);
+                double l_Grown;
+                RenderControl(page, l_Control, x, y + l_Shift, growth != null && growth.TryGetValue(l_Control, out l_Grown) ? l_Grown : 0D);
             }
         }
 
-        private void RenderControl(RenderedPage page, ReportControl control, double x, double y)
+        /// <summary>The text a text box shows: its bound value formatted, else its own text.</summary>
+        private string TextOf(DOM.TextBox text)
+        {
+            ReportDataBinding l_Binding = text.DataBindings["Value"] ?? text.DataBindings["Text"];
+            return (l_Binding != null ? Format(Evaluate(l_Binding.Expression), text.TextFormat) : text.Text) ?? string.Empty;
+        }
+
+        private void RenderControl(RenderedPage page, ReportControl control, double x, double y, double growth = 0D)
         {
             if (!control.Visible) return;
             double l_X = x + control.Location.X;
@@ -418,14 +445,7 @@ namespace PerpetuumSoft.Reporting.Rendering
             RenderedItem l_Item = null;
             if (control is DOM.TextBox l_Text)
             {
-                string l_Value = l_Text.Text;
-                ReportDataBinding l_Binding = l_Text.DataBindings["Value"] ?? l_Text.DataBindings["Text"];
-                if (l_Binding != null)
-                {
-                    object l_Result = Evaluate(l_Binding.Expression);
-                    l_Value = Format(l_Result, l_Text.TextFormat);
-                }
-                l_Item = new RenderedText { Text = l_Value ?? string.Empty, Font = l_Text.Font, Color = l_Text.TextColor, Align = l_Text.TextAlign, WordWrap = l_Text.WordWrap, Border = l_Text.Border };
+                l_Item = new RenderedText { Text = TextOf(l_Text), Font = l_Text.Font, Color = l_Text.TextColor, Align = l_Text.TextAlign, WordWrap = l_Text.WordWrap, Border = l_Text.Border };
             }
             else if (control is Picture l_Picture)
             {
@@ -451,7 +471,7 @@ namespace PerpetuumSoft.Reporting.Rendering
             l_Item.X = l_X;
             l_Item.Y = l_Y;
             l_Item.Width = control.Size.X;
-            l_Item.Height = control.Size.Y;
+            l_Item.Height = control.Size.Y + growth;
             page.Items.Add(l_Item);
         }
         #endregion

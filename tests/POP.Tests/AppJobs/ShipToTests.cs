@@ -71,9 +71,22 @@ namespace POP.Tests.AppJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "Back door", "Front door" }, listed);
                 Assert.Equal(3, card.CBO.Current.ShipToID);
+                // The card shows the address picked, and shows it again once saved and read back.
+                const string address = "Front door\r\nCorner Shop\r\n2 Lane\r\nTown";
+                Control shipTo = card.Controls.Find("txtShipTo", true)[0];
+                Assert.Equal(address, shipTo.Text);
 
                 UserDriver.Click(card, "SAVE3");
                 Assert.Empty(user.Messages);
+                Assert.Equal(address, shipTo.Text);
+                Assert.Equal(address, Convert.ToString(_store.Scalar("SELECT ShipTo FROM POD_Order WHERE ID = " + id)));
+
+                // Printed from the card (the order template written anew), the address has room for its four lines.
+                System.IO.File.Delete(Global.Report.TemplateFile("Order"));
+                user.On<Form>(preview => preview.DialogResult = DialogResult.Cancel);
+                UserDriver.Click(card, "PRINT");
+                var texts = Global.Report.LastDocument.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().ToList();
+                Assert.Equal(4 * texts.Single(t => t.Text == "Ship to").Height, texts.Single(t => t.Text == address).Height, 6);
             }
             Assert.Equal(3, Convert.ToInt32(_store.Scalar("SELECT ShipToID FROM POD_Order WHERE ID = " + id)));
             Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT LocationID FROM POD_Order WHERE ID = " + id)));

@@ -221,7 +221,21 @@ namespace MELDADEX.POP.BO
             public void SetNumber(string number) { Set("Number", (number ?? "").Trim()); }
             public void SetStoreId(int id) { Set("StoreID", id); }
             public void SetCustomerID(int id) { Set("CustomerID", id); }
-            public void SetShippingAddressID(int id) { Set("ShipToID", id); }
+            /// <summary>Sets the customer's ship-to address the order goes to, with its address block (ShipTo).</summary>
+            public void SetShippingAddressID(int id)
+            {
+                Set("ShipToID", id);
+                using (SqlConnection cn = _bo.OpenConnection())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT Name, Company, Address, City FROM ShipTo WHERE ID = @ID", P("@ID", id));
+                    if (ds.Tables[0].Rows.Count == 0)
+                        return;
+                    DataRow r = ds.Tables[0].Rows[0];
+                    ShipTo = Format.Address(Convert.ToString(r["Name"]), Convert.ToString(r["Company"]),
+                        string.Join("\r\n", new[] { Convert.ToString(r["Address"]).Trim(), Convert.ToString(r["City"]).Trim() }.Where(v => v.Length > 0).ToArray()));
+                }
+            }
             public void SetLocationType(OrderLocationType t) { Set("LocationType", (int)t); }
             /// <summary>
             /// Sets the location's code. For a customer location the code is the customer's account

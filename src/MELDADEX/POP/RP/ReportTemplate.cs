@@ -63,7 +63,8 @@ namespace MELDADEX.POP.RP
             List<KeyValuePair<string, string>> l_Fields = Pick(l_Header, HEADER_FIELDS, 8);
             double l_Y = 1.5D;
             DataBand l_HeaderBand = new DataBand { Name = "headerBand", DataSource = PRINT_SOURCE + "." + (l_Header == null ? "Header" : l_Header.TableName) };
-            Detail l_HeaderDetail = new Detail { Name = "headerDetail" };
+            // A value of several lines (an address) grows the header.
+            Detail l_HeaderDetail = new Detail { Name = "headerDetail", CanGrow = true };
             l_HeaderDetail.Location = Cm(0D, 0D);
             l_HeaderDetail.Size = Cm(PAGE_WIDTH, LINE_HEIGHT * Math.Max(1, l_Fields.Count));
             for (int i = 0; i < l_Fields.Count; i++)
