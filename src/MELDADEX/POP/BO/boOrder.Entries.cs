@@ -485,25 +485,23 @@ namespace MELDADEX.POP.BO
             }
 
             /// <summary>Sets the line to an item code (item lookup code or alias).</summary>
-            public void SetEntryCode(string code, bool withCost)
+            public void SetEntryCode(string code, bool isOffInventory)
             {
                 int id = Parent.BO.LookupId(
                     "SELECT I.ID FROM Item I WHERE I.ItemLookupCode = @Code UNION SELECT A.ItemID FROM Alias A WHERE A.Alias = @Code", code);
                 if (id == 0)
                     throw new ValidationException(boText.MSG_NO_ITEM);
-                SetItemID(id, null, withCost, false, false);
+                SetItemID(id, null, isOffInventory, false, false);
             }
 
             /// <summary>
-            /// Sets the line's item: code, description, type, tax, and (with
-            /// <paramref name="withCost"/>) the supplier's cost.
+            /// Sets the line's item: code, description, type, tax and the supplier's cost (the
+            /// cards refuse gift card items themselves where <paramref name="noGift"/>).
             /// </summary>
-            public bool SetItemID(int id, object tag, bool withCost, bool keepDescription, bool keepQuantity)
+            public bool SetItemID(int id, object tag, bool noGift, bool keepDescription, bool keepQuantity)
             {
                 if (!Parent.BO.FillFromItem(this, id))
                     return false;
-                if (!withCost)
-                    Set("UnitCost", 0m);
                 Recalc();
                 return true;
             }
@@ -553,7 +551,7 @@ namespace MELDADEX.POP.BO
                     object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
                         "SELECT ISNULL(SL.Cost, I.Cost) FROM Item I LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = @S WHERE I.ID = @ID",
                         boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@ID", EntryID));
-                    return v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+                    return Parent.ShownCost(v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v));
                 }
             }
         }
@@ -582,8 +580,8 @@ namespace MELDADEX.POP.BO
                 r["EntryCode"] = Convert.ToString(i["ItemLookupCode"]);
                 r["Description"] = Convert.ToString(i["Description"]);
                 r["OrderNumber"] = Convert.ToString(i["ReorderNumber"]);
-                r["UnitCost"] = i["SupplierCost"] != DBNull.Value ? Convert.ToDecimal(i["SupplierCost"])
-                    : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"]));
+                r["UnitCost"] = e.Parent.ShownCost(i["SupplierCost"] != DBNull.Value ? Convert.ToDecimal(i["SupplierCost"])
+                    : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"])));
                 if (r.Table.Columns.Contains("ItemType"))
                 {
                     if (Convert.ToInt32(r["EntryType"]) == 0 || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)

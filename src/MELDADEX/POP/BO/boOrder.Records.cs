@@ -221,7 +221,21 @@ namespace MELDADEX.POP.BO
             public void SetNumber(string number) { Set("Number", (number ?? "").Trim()); }
             public void SetStoreId(int id) { Set("StoreID", id); }
             public void SetCustomerID(int id) { Set("CustomerID", id); }
-            public void SetShippingAddressID(int id) { Set("ShipToID", id); }
+            /// <summary>Sets the customer's ship-to address the order goes to, with its address block (ShipTo).</summary>
+            public void SetShippingAddressID(int id)
+            {
+                Set("ShipToID", id);
+                using (SqlConnection cn = _bo.OpenConnection())
+                {
+                    DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
+                        "SELECT Name, Company, Address, City FROM ShipTo WHERE ID = @ID", P("@ID", id));
+                    if (ds.Tables[0].Rows.Count == 0)
+                        return;
+                    DataRow r = ds.Tables[0].Rows[0];
+                    ShipTo = Format.Address(Convert.ToString(r["Name"]), Convert.ToString(r["Company"]),
+                        string.Join("\r\n", new[] { Convert.ToString(r["Address"]).Trim(), Convert.ToString(r["City"]).Trim() }.Where(v => v.Length > 0).ToArray()));
+                }
+            }
             public void SetLocationType(OrderLocationType t) { Set("LocationType", (int)t); }
             /// <summary>
             /// Sets the location's code. For a customer location the code is the customer's account
@@ -388,12 +402,18 @@ namespace MELDADEX.POP.BO
                 CalcTotal();
             }
 
-            /// <summary>Takes the current exchange rate of the order's currency.</summary>
+            /// <summary>
+            /// Takes the current exchange rate of the order's currency; costs shown in that currency
+            /// are recalculated at it.
+            /// </summary>
             public void UpdateExchRate()
             {
                 _bo.BRule.Shared.InitCurrency();
                 horCurrency c = Currency;
+                bool l_InOrderCurrency = InOrderCurrency;
+                if (l_InOrderCurrency) ReCalcUnitCost(true, true);
                 Set("ExchangeRate", c != null && c.ExchangeRate > 0 ? c.ExchangeRate : 1d);
+                if (l_InOrderCurrency) ReCalcUnitCost(false, true);
                 CalcTotal();
             }
 
@@ -428,7 +448,17 @@ namespace MELDADEX.POP.BO
                     decimal c = e.UnitCost;
                     e.Row["UnitCost"] = toLocal ? Math.Round(c / (decimal)rate, 4) : Math.Round(c * (decimal)rate, 4);
                 }
+                InOrderCurrency = !toLocal;
                 CalcTotal();
+            }
+
+            /// <summary>True while the unit costs are converted to the order's currency (its own are local).</summary>
+            internal bool InOrderCurrency { get; private set; }
+
+            /// <summary>A local cost as the lines hold it (in the order's currency while they are converted).</summary>
+            internal decimal ShownCost(decimal cost)
+            {
+                return InOrderCurrency ? Math.Round(cost * (decimal)ExchangeRate, 4) : cost;
             }
 
             /// <summary>
