@@ -681,7 +681,7 @@ namespace MELDADEX.POP
                     case "PrintSet1": Global.Report.Output = ReportEngineOutput.PdfXps; break;
                     case "PrintSet2": Global.Report.Output = ReportEngineOutput.PdfViewer; break;
                     case "PrintSet3": Global.Report.Output = ReportEngineOutput.Preview; break;
-                    case "HelpAbout": break;
+                    case "HelpAbout": Global.About(); break;
                 }
             }
             catch (ValidationException E)
@@ -730,6 +730,9 @@ namespace MELDADEX.POP
                         break;
                     case "CHECKS":
                         Global.FormApp.OpenChecks(this);
+                        break;
+                    case "REGLIST":
+                        Global.FormApp.OpenRegister(this);
                         break;
                    case "QTYDISC":
                         Global.FormApp.OpenQuantityDiscount(this);

@@ -219,7 +219,7 @@ namespace MELDADEX.POP
                         ((UltraCheckEditor)l_Editor).Checked = l_Value != null && Convert.ToBoolean(l_Value);
                         break;
                     case FieldKind.Number:
-                        l_Editor.Text = l_Value == null ? "0" : Convert.ToDouble(l_Value).ToString(CultureInfo.CurrentCulture);
+                        l_Editor.Text = l_Value == null ? (l_Field == _fields[0] ? string.Empty : "0") : Convert.ToDouble(l_Value).ToString(CultureInfo.CurrentCulture);
                         break;
                     default:
                         l_Editor.Text = l_Value == null ? string.Empty : Convert.ToString(l_Value);
@@ -263,7 +263,7 @@ namespace MELDADEX.POP
             }
 
             string l_Code = Convert.ToString(l_Values[_fields[0].Column]);
-            if (_fields[0].Kind == FieldKind.Text && l_Code.Length == 0)
+            if (_editors[_fields[0].Column].Text.Trim().Length == 0)
             {
                 _editors[_fields[0].Column].Focus();
                 GlobalRMS.HandleValidation(string.Format(MELDADEX.POP.BO.mdText.MSG_CODE_REQUIRED, _title));
