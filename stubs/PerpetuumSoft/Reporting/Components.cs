@@ -379,9 +379,10 @@ namespace PerpetuumSoft.Reporting.Components
                 e.HasMorePages = false;
                 return;
             }
-            // Printer surfaces measure in hundredths of an inch.
-            e.Graphics.PageUnit = GraphicsUnit.Display;
-            GdiPagePainter.Paint(e.Graphics, _document.Pages[_next], 100f / 300f, 1f);
+            // Drawn in points: Mono's GDI+ clips text on a printer surface measured in hundredths
+            // of an inch to a smaller box than given (the text of a line is left out).
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            GdiPagePainter.Paint(e.Graphics, _document.Pages[_next], 72f / 300f, 1f);
             _next++;
             e.HasMorePages = _next < _document.Pages.Count;
         }

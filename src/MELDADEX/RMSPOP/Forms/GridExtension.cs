@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
@@ -181,6 +182,18 @@ namespace MELDADEX.RMSPOP.Forms
                 l_Print.PrintPage += (s, e) => l_Next = PrintPage(e, l_Table, l_Next, l_Font);
                 l_Preview.Document = l_Print;
                 l_Preview.Text = AppResource.ATN_Print;
+                // Mono's preview dialog has a tool bar whose Print button (the first) prints
+                // nothing: it prints the rows shown to the default printer here (the preview
+                // left its own print controller on the document).
+                foreach (ToolBar l_Bar in l_Preview.Controls.OfType<ToolBar>())
+                    l_Bar.ButtonClick += (s, e) =>
+                    {
+                        if (e.Button != l_Bar.Buttons[0]) return;
+                        PrintController l_Shown = l_Print.PrintController;
+                        l_Print.PrintController = new StandardPrintController();
+                        l_Print.Print();
+                        l_Print.PrintController = l_Shown;
+                    };
                 l_Preview.ShowDialog(grid == null ? null : grid.FindForm());
             }
         }
@@ -208,11 +221,16 @@ namespace MELDADEX.RMSPOP.Forms
 
         private static void DrawRow(Graphics g, string[] values, List<int> widths, float scale, float x, float y, float height, Font font)
         {
-            for (int i = 0; i < values.Length; i++)
+            // Mono's GDI+ clips text on a printer page to a smaller box than given (rows printed
+            // empty): the cells' text is not clipped.
+            using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip))
             {
-                RectangleF l_Cell = new RectangleF(x, y, widths[i] * scale, height);
-                g.DrawString(values[i] ?? string.Empty, font, Brushes.Black, l_Cell);
-                x += l_Cell.Width;
+                for (int i = 0; i < values.Length; i++)
+                {
+                    RectangleF l_Cell = new RectangleF(x, y, widths[i] * scale, height);
+                    g.DrawString(values[i] ?? string.Empty, font, Brushes.Black, l_Cell, l_Format);
+                    x += l_Cell.Width;
+                }
             }
         }
         #endregion
