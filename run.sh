@@ -12,6 +12,12 @@ mkdir -p "$data"
 # Mono takes the regional settings from LANG; the C locale has no currency sign ("¤"): use US English there.
 case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 
+# The printer stand-in (README): CUPS with the cups-pdf printer PDF as the default printer.
+if command -v lpadmin >/dev/null && ! lpstat -p PDF >/dev/null 2>&1; then
+    [ "$(LC_ALL=C lpstat -r 2>/dev/null)" = "scheduler is running" ] || cupsd 2>/dev/null || true
+    lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF 2>/dev/null || true
+fi
+
 dotnet build POP.sln -v q -nologo -clp:ErrorsOnly
 
 server=""
