@@ -89,7 +89,7 @@ namespace POP.Tests.FormJobs
         #endregion
 
         /// <summary>
-        /// J65, J67, J71, J72, J74, J77, J80-J83, J87, J91: Edit on a record of each master-data
+        /// J65, J67, J71, J72, J74, J77, J80-J83, J87, J90, J91: Edit on a record of each master-data
         /// list opens its card on the record; the change saved there shows when the list opens
         /// again, and Delete takes the record off.
         /// </summary>
@@ -97,7 +97,7 @@ namespace POP.Tests.FormJobs
         public void MasterDataRecordEditedOnItsCardShowsChangedWhenTheListReopens()
         {
             string[] l_Keys = { "DB_CHARGE", "DB_VENDOR", "DB_SHIPVIA", "DB_PAYTERM", "DB_PURCHASER", "DB_BATCH", "QTYDISC",
-                "SHIPCAR", "SALESREP", "TENDER", "POLE_DISPLAY", "RECEIPT_FORMATS" };
+                "SHIPCAR", "SALESREP", "TENDER", "POLE_DISPLAY", "RECEIPT_FORMATS", "REGLIST" };
             var l_Done = new List<string>();
             using (var main = new MainWindow(_server))
             {
@@ -303,14 +303,16 @@ namespace POP.Tests.FormJobs
             }
         }
             /// <summary>
-        /// J88: "Register" opens the registers dialog; a register added on its card is changed
-        /// through Edit, and the dialog shows the change when it opens again, until Delete.
+        /// J88, J90: "Register" opens the registers dialog; a register added on its card (not
+        /// saved while its number is blank) is changed through Edit, and the dialog shows the
+        /// change when it opens again, until Delete.
         /// </summary>
         [Fact]
         public void RegisterAddedAndEditedInTheRegistersDialogIsListedAgainUntilDeleted()
         {
             using (var main = new MainWindow(_server))
             {
+                string l_Refused = null;
                 main.Then(f =>
                 {
                     Click(f, "RecAdd");
@@ -318,8 +320,16 @@ namespace POP.Tests.FormJobs
                     grid.ActiveRow = Row(grid, "FJA");
                     Click(f, "RecEdit");
                     f.Close();
-                }).Then(card => Fill(card, "FJA"))
-                  .Then(card => Fill(card, "FJB"));
+                }).Then(card =>
+                {
+                    MainWindow.Find<UltraTextEditor>(card, "txtDescription").Text = "FJA";
+                    Click(card, "SAVE1");
+                    Fill(card, "FJA");
+                }).Then(box =>
+                {
+                    l_Refused = MainWindow.Describe(box);
+                    box.Close();
+                }).Then(card => Fill(card, "FJB"));
                 main.ClickItem("DB", "REGISTERS");
                 string[] l_Rows = null;
                 main.Then(f =>
@@ -333,6 +343,7 @@ namespace POP.Tests.FormJobs
                 main.ClickItem("DB", "REGISTERS");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal("Register: a code must be entered.", l_Refused);
                 Assert.Contains("7 FJB", l_Rows);
                 Assert.DoesNotContain("7 FJA", l_Rows);
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Register WHERE Description = 'FJB'")));

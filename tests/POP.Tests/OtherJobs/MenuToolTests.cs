@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -8,7 +9,7 @@ using Xunit;
 
 namespace POP.Tests.OtherJobs
 {
-    /// <summary>§B: the application menu's tools of the main window (J07–J11).</summary>
+    /// <summary>§B: the application menu's tools of the main window (J07–J11, J13).</summary>
     public class MenuToolTests : IClassFixture<StoreServer>
     {
         private readonly StoreServer _server;
@@ -118,6 +119,29 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(1, rows);
                 Assert.Equal("Box of 12", main.Scalar("SELECT Description FROM POA_UOM WHERE Code = 'BOX'"));
+            }
+        }
+
+        /// <summary>J13: About shows the program, its version, the store and the unregistered state.</summary>
+        [Fact]
+        public void AboutShowsTheProgramItsVersionTheStoreAndTheUnregisteredState()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                string about = null;
+                main.Then(f =>
+                {
+                    about = f.Text + "\n" + string.Join("\n", MainWindow.All(f).Select(c => c.Text));
+                    f.Close();
+                });
+                main.ClickTool("HelpAbout");
+
+                Assert.Empty(main.Unexpected);
+                Assert.NotNull(about);
+                Assert.Contains("About " + MELDADEX.POP.Global.AppName, about);
+                Assert.Contains("Version 2.0.0.0", about);
+                Assert.Contains("Store: " + MELDADEX.POP.Global.Session.Store.Name, about);
+                Assert.Contains("Unregistered copy", about);
             }
         }
 
