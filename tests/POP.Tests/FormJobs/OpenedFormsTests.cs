@@ -305,7 +305,7 @@ namespace POP.Tests.FormJobs
             /// <summary>
         /// J88, J90: "Register" opens the registers dialog; a register added on its card (not
         /// saved while its number is blank) is changed through Edit, and the dialog shows the
-        /// change when it opens again, until Delete.
+        /// change when it opens again (its list prints as shown), until Delete.
         /// </summary>
         [Fact]
         public void RegisterAddedAndEditedInTheRegistersDialogIsListedAgainUntilDeleted()
@@ -332,17 +332,27 @@ namespace POP.Tests.FormJobs
                 }).Then(card => Fill(card, "FJB"));
                 main.ClickItem("DB", "REGISTERS");
                 string[] l_Rows = null;
+                DateTime l_Since = DateTime.UtcNow;
                 main.Then(f =>
                 {
                     UltraGrid grid = Grid(f);
                     l_Rows = grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Number"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    Click(f, "GridPrint");
                     grid.ActiveRow = Row(grid, "FJB");
                     Click(f, "RecDel");
                     f.Close();
+                }).Then(preview =>
+                {
+                    // The list's print preview: its Print button prints the rows shown.
+                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
+                    preview.Close();
                 }).Then(box => box.DialogResult = DialogResult.Yes);
                 main.ClickItem("DB", "REGISTERS");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Contains("Register 1", MainWindow.Printed(l_Since, "FJB"));
                 Assert.Equal("Register: a code must be entered.", l_Refused);
                 Assert.Contains("7 FJB", l_Rows);
                 Assert.DoesNotContain("7 FJA", l_Rows);

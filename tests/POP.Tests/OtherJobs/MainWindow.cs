@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -135,6 +137,32 @@ namespace POP.Tests.OtherJobs
                 }
             }
             return All(form).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Name == key);
+        }
+
+        /// <summary>
+        /// The text of the PDF that the printer stand-in (cups-pdf, README) wrote after
+        /// <paramref name="since"/> (UTC) for a print holding <paramref name="marker"/>; waits up
+        /// to 30 s, null when none comes. cups-pdf writes to PDF in the printing user's home.
+        /// </summary>
+        public static string Printed(DateTime since, string marker)
+        {
+            string l_Home = File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
+            string l_Folder = Path.Combine(l_Home, "PDF");
+            for (int i = 0; i < 60; i++)
+            {
+                foreach (string l_File in Directory.Exists(l_Folder) ? Directory.GetFiles(l_Folder, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTimeUtc(l_File) < since) continue;
+                    using (Process l_Run = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + l_File + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    {
+                        string l_Text = l_Run.StandardOutput.ReadToEnd();
+                        l_Run.WaitForExit();
+                        if (l_Text.Contains(marker)) return l_Text;
+                    }
+                }
+                System.Threading.Thread.Sleep(500);
+            }
+            return null;
         }
 
         public object Scalar(string sql)

@@ -37,6 +37,7 @@ namespace POP.Tests.OtherJobs
             Application.DoEvents();
         }
 
+        /// <summary>The supplier list goes to the chosen file, and to the printer from its preview's Print.</summary>
         [Fact]
         public void SupplierListFromTheTreePrintsTheSuppliersToTheChosenFile()
         {
@@ -51,6 +52,20 @@ namespace POP.Tests.OtherJobs
                 Assert.True(File.Exists(Global.Report.LastOutputFile));
                 string[] texts = Global.Report.LastDocument.Pages.SelectMany(p => p.Items).OfType<RenderedText>().Select(t => t.Text).ToArray();
                 Assert.Contains("Acme Tools", texts);
+
+                DateTime since = DateTime.UtcNow;
+                main.ClickTool("PrintSet3");
+                main.Then(f => ((Form)f).AcceptButton.PerformClick())
+                    .Then(preview =>
+                    {
+                        MainWindow.All(preview).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Print").PerformClick();
+                        preview.Close();
+                    })
+                    .Then(print => MainWindow.All(print).OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                ClickNode(main.Master, "SUP_LIST");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Contains("Acme Tools", MainWindow.Printed(since, "Supplier list") ?? "");
             }
         }
     }

@@ -27,6 +27,7 @@ namespace POP.Tests.OtherJobs
             Application.DoEvents();
         }
 
+        /// <summary>J98: the label of the item chosen shows in the preview and prints directly.</summary>
         [Fact]
         public void PrintLabelWizardPreviewsLabelsOfTheItemsChosen()
         {
@@ -47,19 +48,25 @@ namespace POP.Tests.OtherJobs
                     log += "labels:" + (labels.Rows.Count > 0) + ";";
                     if (labels.Rows.Count > 0) labels.ActiveRow = labels.Rows[0];
                     Click((Form)f, "cmdPreview");
-                    f.Close();
+                    // Direct Print, then Finish: the print dialog asks for the printer.
+                    MainWindow.Find<RadioButton>(f, "OptPrint").Checked = true;
+                    Click((Form)f, "cmdNext");
+                    if (!f.IsDisposed && f.Visible) f.Close();
                 }).Then(preview =>
                 {
                     var view = MainWindow.All(preview).OfType<PerpetuumSoft.Reporting.Preview.ReportPreviewControl>().Single();
                     texts = view.Document.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().Select(t => t.Text).ToArray();
                     preview.Close();
-                });
+                }).Then(print => MainWindow.All(print).OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                DateTime since = DateTime.UtcNow;
                 main.ClickItem("Utility", "PL");
 
                 Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
-                // One item of the store found, chosen, one label template, and its label in the preview.
+                // One item of the store found, chosen, one label template, and its label in the
+                // preview and on the printer.
                 Assert.Equal("items:1;chosen:1;labels:True;", log);
                 Assert.True(texts.Any(t => t.Contains("Labelled Pear")), string.Join("|", texts));
+                Assert.NotNull(MainWindow.Printed(since, "Labelled Pear"));
             }
         }
 
