@@ -801,7 +801,7 @@ namespace MELDADEX.POP.FormDlg
             {
                 MessageBox.Show($"{imports.Count} Items imported.", AppResource.STORE_OPR_MANAGER, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            if (File.Exists(savedLogFilePath)) Process.Start(savedLogFilePath);
+            if (File.Exists(savedLogFilePath)) FormHelper.OpenDocument(savedLogFilePath);
             return true;
         }
 
@@ -880,7 +880,7 @@ namespace MELDADEX.POP.FormDlg
             {
                 MessageBox.Show($"{imports.Count} Items imported.", AppResource.STORE_OPR_MANAGER, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            if (File.Exists(savedLogFilePath)) Process.Start(savedLogFilePath);
+            if (File.Exists(savedLogFilePath)) FormHelper.OpenDocument(savedLogFilePath);
             return true;
         }
 

@@ -387,18 +387,27 @@ namespace POP.Tests.WorksheetJobs
             }
         }
     
-        /// <summary>J24: order lines read from a tab-delimited file land on the new order.</summary>
+        /// <summary>
+        /// J24: order lines read from a tab-delimited file land on the new order; the log of the
+        /// line it rejects opens (handed to the desktop's opener, here a script of the test).
+        /// </summary>
         [Fact]
         public void OrderLinesAreImportedFromAFile()
         {
             string l_File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".txt");
+            string l_Bin = System.IO.Directory.CreateDirectory(l_File + ".bin").FullName;
+            string l_Opened = System.IO.Path.Combine(l_Bin, "opened");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(l_Bin, "xdg-open"), "#!/bin/sh\ncp \"$1\" \"" + l_Opened + ".part\" && mv \"" + l_Opened + ".part\" \"" + l_Opened + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + System.IO.Path.Combine(l_Bin, "xdg-open") + "\"").WaitForExit();
+            string l_Path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", l_Bin + ":" + l_Path);
             using (var main = new MainWindow(_server))
             using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
             {
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('IM1', 'Import Supplier')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Cost, SupplierID) SELECT 'IM-A', 'Honey', 4, ID FROM Supplier WHERE Code = 'IM1'");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT I.ID, I.SupplierID, 4 FROM Item I WHERE I.ItemLookupCode = 'IM-A'");
-                System.IO.File.WriteAllText(l_File, "Code\tQty On Ord\tCost\r\nIM-A\t7\t3.5\r\n");
+                System.IO.File.WriteAllText(l_File, "Code\tQty On Ord\tCost\r\nIM-A\t7\t3.5\r\nIM-NONE\t1\t1\r\n");
                 Assert.True(card.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.AddNew, 0));
                 // In the main window, as the order list opens it.
                 card.MdiParent = main.Master;
@@ -415,13 +424,17 @@ namespace POP.Tests.WorksheetJobs
                     MainWindow.Find<UltraButton>(f, "cmdOK").PerformClick();
                 }).Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
                 POP.Tests.OrderJobs.UserDriver.Press(card, "cmdImportItems");
-                Assert.Equal("1 Items imported.", l_Message);
+                Assert.StartsWith("1 Items imported successfully!", l_Message);
+                for (int i = 0; i < 50 && !System.IO.File.Exists(l_Opened); i++) System.Threading.Thread.Sleep(100);
+                Assert.Contains("IM-NONE", System.IO.File.ReadAllText(l_Opened));
                 POP.Tests.OrderJobs.UserDriver.Click(card, "SAVE3");
                 Assert.Empty(main.Unexpected);
                 Assert.Equal("0:7", OrderOf(main, "IM-A"));
                 Assert.Equal(3.5m, Convert.ToDecimal(main.Scalar("SELECT UnitCost FROM POD_OrderEntry E JOIN Item I ON I.ID = E.EntryID WHERE I.ItemLookupCode = 'IM-A'")));
             }
+            Environment.SetEnvironmentVariable("PATH", l_Path);
             System.IO.File.Delete(l_File);
+            System.IO.Directory.Delete(l_Bin, true);
         }
     }
 }

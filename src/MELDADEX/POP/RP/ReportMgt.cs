@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -338,7 +337,7 @@ namespace MELDADEX.POP.RP
                     LastOutputFile = l_Temp;
                     try
                     {
-                        Process.Start(l_Temp);
+                        MELDADEX.RMSPOP.Forms.FormHelper.OpenDocument(l_Temp);
                     }
                     catch (Exception)
                     {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Globalization;
 using Infragistics.Win;
 using AppFormHelper = MELDADEX.APP.Forms.FormHelper;
@@ -158,6 +160,26 @@ namespace MELDADEX.RMSPOP.Forms
                     l_List.Add(new KeyValuePair<int, string>(i, l_Entry));
             }
             return l_List;
+        }
+        #endregion
+
+        #region Documents
+        /// <summary>
+        /// Opens a document with the program the system gives its type, as the shell does. Mono
+        /// (6.8) tries to run the document itself and answers "Access denied" instead of handing
+        /// it to the desktop's opener: there it is handed to xdg-open (with '/' for '\\', which
+        /// MONO_IOMAP reads for the program's own file calls).
+        /// </summary>
+        public static void OpenDocument(string path)
+        {
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            }
         }
         #endregion
     }
