@@ -468,9 +468,9 @@ namespace MELDADEX.POP
             sb.AppendLine("   { ");
             sb.AppendLine("     nav.MoveNext(); ");
             sb.AppendLine("        ");
-            // Each gap is the step between label origins, multiplied by the row or column index.
-            // It is not a space added after the label size. For example, a row step of 3 with
-            // rowNumber 2 gives a UsedHeight of 6.
+            // Each gap is the margin between labels, multiplied by the row or column index; the
+            // engine steps each label by its own size besides. For example, a row margin of 3
+            // with rowNumber 2 gives a UsedHeight of 6.
             sb.AppendLine("     Engine.UsedHeight = rowNumber  * " + strRowGap + "; ");
             sb.AppendLine("     Engine.ColumnDX = columnNumber * " + strColGap + "; ");
             sb.AppendLine("      ");

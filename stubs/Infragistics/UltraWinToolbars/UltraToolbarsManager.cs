@@ -531,7 +531,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     p_Item.Image = l_Props.DisplayStyle == ToolDisplayStyle.TextOnlyAlways || (p_InMenu && l_Props.DisplayStyle == ToolDisplayStyle.TextOnlyInMenus) ? null : l_Image;
                     p_Item.ImageScaling = p_Large ? ToolStripItemImageScaling.SizeToFit : ToolStripItemImageScaling.None;
                     p_Item.DisplayStyle = p_Item.Image == null ? ToolStripItemDisplayStyle.Text
-                        : !p_InMenu && l_Props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars ? ToolStripItemDisplayStyle.Image
+                        : !p_InMenu && !p_Large && l_Props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars ? ToolStripItemDisplayStyle.Image
                         : ToolStripItemDisplayStyle.ImageAndText;
                     p_Item.TextImageRelation = p_Large && !p_InMenu ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
                     if (p_Large && !p_InMenu && p_Item.Image != null)

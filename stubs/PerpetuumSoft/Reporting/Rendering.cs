@@ -210,8 +210,9 @@ namespace PerpetuumSoft.Reporting.Rendering
 
         /// <summary>
         /// Manual build scripts are not run. A page whose script walks a data source
-        /// (StartNavigator("source")) and places its detail bands by row and column steps
-        /// (UsedHeight = rowNumber * step, ColumnDX = columnNumber * step) is laid out as that grid:
+        /// (StartNavigator("source")) and places its detail bands by row and column gaps
+        /// (UsedHeight = rowNumber * gap, ColumnDX = columnNumber * gap) is laid out as that grid,
+        /// each label a step of its own size and the gap from the one before:
         /// the parameters startRow and startColumn give the first page's first cell, rowLength + 1
         /// cells make a row and rowLimit rows a page. Returns false for any other page.
         /// </summary>
@@ -225,8 +226,8 @@ namespace PerpetuumSoft.Reporting.Rendering
             List<ReportBand> l_Details = template.Controls.OfType<ReportBand>().Where(b => b.Visible && !(b is PageHeader) && !(b is PageFooter)).ToList();
             if (!l_Source.Success || !l_RowStep.Success || !l_ColumnStep.Success || l_Details.Count == 0) return false;
 
-            double l_RowGap = ParseNumber(l_RowStep.Groups[1].Value);
-            double l_ColumnGap = ParseNumber(l_ColumnStep.Groups[1].Value);
+            double l_RowGap = l_Details.Sum(d => d.Size.Y) + ParseNumber(l_RowStep.Groups[1].Value);
+            double l_ColumnGap = l_Details.Max(d => d.Size.X) + ParseNumber(l_ColumnStep.Groups[1].Value);
             int l_StartRow = ParameterNumber("startRow", 0);
             int l_StartColumn = ParameterNumber("startColumn", 0);
             int l_RowLength = ParameterNumber("rowLength", 0);

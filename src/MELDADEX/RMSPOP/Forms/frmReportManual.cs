@@ -30,12 +30,16 @@ namespace MELDADEX.RMSPOP.Forms
             _manager = new ReportManager(components);
             _slot = new FileReportSlot(components);
             _manager.Reports.Add(_slot);
+            _manager.GetReportParameter += Manager_GetReportParameter;
             _viewer = new ManualViewer(this) { Location = new Point(0, 0) };
             Panel l_Scroll = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
             l_Scroll.Controls.Add(_viewer);
             ToolStrip l_Tools = new ToolStrip();
+            l_Tools.Items.Add(new ToolStripButton(AppResource.ATN_Print, null, (o, e) => PrintLabels()));
+            l_Tools.Items.Add(new ToolStripButton(AppResource.LBL_EXPORT_TO_PDF, null, (o, e) => SaveLabels()));
             l_Tools.Items.Add(new ToolStripButton("<", null, (o, e) => _viewer.PageIndex--));
             l_Tools.Items.Add(new ToolStripButton(">", null, (o, e) => _viewer.PageIndex++));
+            l_Tools.Items.Add(new ToolStripButton(AppResource.CMD_CLOSE, null, (o, e) => Close()));
             Controls.Add(l_Scroll);
             Controls.Add(l_Tools);
             Text = AppResource.LBL_PREVIEW ?? "Preview";
@@ -90,6 +94,20 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
+        /// A label laid out by its script (the label designer's) takes the sheet's labels a row
+        /// and rows a sheet; it starts in the first place, the places skipped being blank labels.
+        /// </summary>
+        private void Manager_GetReportParameter(object sender, GetReportParameterEventArgs e)
+        {
+            if (e.Parameters["rowLength"] == null || e.Parameters["rowLimit"] == null)
+                return;
+            e.Parameters["startRow"].Value = 0;
+            e.Parameters["startColumn"].Value = 0;
+            e.Parameters["rowLength"].Value = _labelsPerRow - 1;
+            e.Parameters["rowLimit"].Value = _rowsPerSheet;
+        }
+
+        /// <summary>
         /// Renders the template: the label rows get as many blank rows before them as there are
         /// places to skip.
         /// </summary>
@@ -117,6 +135,29 @@ namespace MELDADEX.RMSPOP.Forms
             }
             else
                 _slot.RenderDocument();
+        }
+
+        /// <summary>Prints the labels shown on the printer chosen in the print dialog.</summary>
+        private void PrintLabels()
+        {
+            using (PrintDialog l_Dialog = new PrintDialog())
+            using (ReportPrintDocument l_Print = new ReportPrintDocument { Source = _slot })
+            {
+                l_Dialog.Document = l_Print;
+                l_Dialog.UseEXDialog = true;
+                if (l_Dialog.ShowDialog(this) == DialogResult.OK)
+                    l_Print.Print();
+            }
+        }
+
+        /// <summary>Saves the labels shown as a PDF file chosen in the save dialog.</summary>
+        private void SaveLabels()
+        {
+            using (SaveFileDialog l_Dialog = new SaveFileDialog { Filter = "PDF (*.pdf)|*.pdf", FileName = Text + ".pdf" })
+            {
+                if (_viewer.Document != null && l_Dialog.ShowDialog(this) == DialogResult.OK)
+                    PerpetuumSoft.Reporting.Export.ExportFilter.ForFile(l_Dialog.FileName).Export(_viewer.Document, l_Dialog.FileName);
+            }
         }
 
         protected override void Dispose(bool disposing)
