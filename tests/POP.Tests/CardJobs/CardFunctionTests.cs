@@ -197,10 +197,9 @@ namespace POP.Tests.CardJobs
                 card.Show();
                 ShowTab(card, "IT");
                 var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
-                lines.ActiveRow = lines.Rows[0];
-                // The cost the grid shows (net of the line discount).
-                lines.ActiveCell = lines.Rows[0].Cells["UnitAmount"];
-                Application.DoEvents();
+                // A click on the cost the grid shows (net of the line discount) makes it the active cell.
+                UserDriver.ClickCell(lines, 0, "UnitAmount");
+                Assert.Equal("UnitAmount", lines.ActiveCell.Column.Key);
                 Assert.True(card.Controls.Find("cmdformula", true)[0].Enabled);
                 bool answered = false;
                 user.On<MELDADEX.POP.FormOrder.frmFormulaDetail>(dlg =>

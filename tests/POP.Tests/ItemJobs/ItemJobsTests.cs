@@ -674,6 +674,10 @@ namespace POP.Tests.ItemJobs
                     {
                         Application.DoEvents();
                         Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        // The grid clicked, then a minimum order typed in its cell.
+                        UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "ReorderNumber");
+                        UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "MinimumOrder2");
+                        UserDriver.TypeInCell(Find<UltraGrid>(card, "ugSupl"), "6");
                         UserDriver.Click(card, "SAVE1");
                     });
                     UserDriver.Click(items, "RecEdit");
@@ -690,6 +694,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
                 Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Cost FROM SupplierList WHERE ItemID = " + item)));
+                Assert.Equal(6d, Convert.ToDouble(Scalar("SELECT MinimumOrder FROM SupplierList WHERE ItemID = " + item)));
+                Assert.Equal("PAD-1", Convert.ToString(Scalar("SELECT ReorderNumber FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal(1.4m, shown);
                 Assert.True(primary);
             }

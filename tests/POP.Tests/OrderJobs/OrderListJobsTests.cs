@@ -194,21 +194,30 @@ namespace POP.Tests.OrderJobs
                 UserDriver.Click(list, "STATUS");
                 Assert.Equal((int)POAndTransferOrderStatus.Released, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
 
-                // J20: Receive: the delivery card takes all lines and commits them.
+                // J20: Receive: the quantity typed in the delivery card's line is committed; a
+                // negative one is refused.
                 Select(list, id);
+                string[] captions = null;
                 user.On<frmOrderDelCard>(card =>
                 {
-                    user.OnMessage(DialogResult.Yes);
-                    UserDriver.Click(card, "SELALL");
+                    captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
+                        .Select(t => t.DisplayStyle == ToolStripItemDisplayStyle.Image ? "" : t.Text).ToArray();
+                    var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.ClickCell(lines, 0, "QtyToReceive");
+                    UserDriver.TypeInCell(lines, "-3");
+                    UserDriver.ClickCell(lines, 0, "QtyToReceive");
+                    UserDriver.TypeInCell(lines, "3");
                     // Commit; no receipt printed.
                     user.OnMessage(DialogResult.No);
                     UserDriver.Click(card, "COMMIT");
                 });
                 UserDriver.Click(list, "DELIVER");
                 Assert.Null(user.Fault);
-                Assert.Equal(4d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
+                Assert.Equal(new[] { "Commit", "ReceiveAll" }, captions);
+                Assert.Contains(user.Messages, m => m.Contains("negative"));
+                Assert.Equal(3d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt")));
-                Assert.Equal((int)POAndTransferOrderStatus.Complete, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
             }
         }
 

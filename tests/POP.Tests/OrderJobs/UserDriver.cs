@@ -103,11 +103,18 @@ namespace POP.Tests.OrderJobs
         /// <summary>Clicks the tool of the given key on the form's toolbars, ribbon or menus.</summary>
         public static void Click(Control form, string key)
         {
-            ToolStripItem l_Item = Items(form).FirstOrDefault(i => i.Name == key);
-            if (l_Item == null) throw new InvalidOperationException("No tool " + key + " on " + form.Name);
+            ToolStripItem l_Item = Tool(form, key);
             if (!l_Item.Enabled) throw new InvalidOperationException("Tool " + key + " is disabled on " + form.Name);
             l_Item.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>The tool of the given key as the form shows it.</summary>
+        public static ToolStripItem Tool(Control form, string key)
+        {
+            ToolStripItem l_Item = Items(form).FirstOrDefault(i => i.Name == key);
+            if (l_Item == null) throw new InvalidOperationException("No tool " + key + " on " + form.Name);
+            return l_Item;
         }
 
         private static IEnumerable<ToolStripItem> Items(Control parent)
@@ -152,6 +159,38 @@ namespace POP.Tests.OrderJobs
             Control l_Button = form.Controls.Find(button, true)[0];
             l_Button.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(l_Button, null);
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clicks a cell of a grid with the left mouse button: the window messages of a click go
+        /// through the grid's own handling (focus, Enter, mouse down and up).
+        /// </summary>
+        public static void ClickCell(Control grid, int row, string column)
+        {
+            DataGridView l_View = (DataGridView)grid;
+            int l_Column = l_View.Columns[column].Index;
+            System.Drawing.Rectangle l_Cell = l_View.GetCellDisplayRectangle(l_Column, row, false);
+            IntPtr l_At = (IntPtr)(((l_Cell.Top + l_Cell.Height / 2) << 16) | (l_Cell.Left + l_Cell.Width / 2));
+            Send(grid, 0x0201, (IntPtr)1, l_At);
+            Send(grid, 0x0202, IntPtr.Zero, l_At);
+            Application.DoEvents();
+        }
+
+        /// <summary>Types text into the grid's cell being edited and presses Tab.</summary>
+        public static void TypeInCell(Control grid, string text)
+        {
+            Control l_Editor = ((DataGridView)grid).EditingControl;
+            if (l_Editor == null) throw new InvalidOperationException("No cell is being edited on " + grid.Name);
+            l_Editor.Text = text;
+            Message l_Tab = Message.Create(l_Editor.Handle, 0x0100, (IntPtr)Keys.Tab, IntPtr.Zero);
+            l_Editor.PreProcessMessage(ref l_Tab);
+            Application.DoEvents();
+        }
+
+        private static void Send(Control control, int message, IntPtr wParam, IntPtr lParam)
+        {
+            Message l_Message = Message.Create(control.Handle, message, wParam, lParam);
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { l_Message });
         }
 
         public void Dispose()
