@@ -35,6 +35,8 @@ namespace POP.Tests.OtherJobs
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES ('LB1', 'Labelled Pear', 3, 4)");
                 string log = "";
                 string[] texts = null;
+                string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "labels-" + Guid.NewGuid() + ".pdf");
+                bool closed = false;
                 main.Then(f =>
                 {
                     MainWindow.Find<RadioButton>(f, "optItemType").Checked = true;
@@ -52,9 +54,22 @@ namespace POP.Tests.OtherJobs
                 {
                     var view = MainWindow.All(preview).OfType<PerpetuumSoft.Reporting.Preview.ReportPreviewControl>().Single();
                     texts = view.Document.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().Select(t => t.Text).ToArray();
-                    preview.Close();
+                    // The labels shown are saved as a PDF, and the preview closed with its tools.
+                    ToolStripItem[] tools = MainWindow.All(preview).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
+                    tools.Single(t => t.Text == "Export TO PDF").PerformClick();
+                    tools.Single(t => t.Text == "Close").PerformClick();
+                    closed = !preview.Visible;
+                }).Then(save =>
+                {
+                    var dialog = MainWindow.All(save).OfType<ComboBox>().First(c => c.Name == "fileNameComboBox" || c.DropDownStyle == ComboBoxStyle.DropDown);
+                    dialog.Text = pdf;
+                    MainWindow.All(save).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 });
                 main.ClickItem("Utility", "PL");
+                Assert.True(System.IO.File.Exists(pdf), string.Join("|", main.Unexpected));
+                Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf));
+                System.IO.File.Delete(pdf);
+                Assert.True(closed);
 
                 Assert.True(main.Unexpected.Count == 0, log + string.Join("|", main.Unexpected));
                 // One item of the store found, chosen, one label template, and its label in the preview.
@@ -110,6 +125,11 @@ namespace POP.Tests.OtherJobs
                 {
                     MainWindow.Find<RadioButton>(f, "optNew").Checked = true;
                     MainWindow.Find<UltraTextEditor>(f, "txtLableName").Text = "Test Shelf Label";
+                    // Labels of 5 x 3 cm, three a row, half a centimetre apart.
+                    MainWindow.Find<UltraNumericEditor>(f, "txtLabelWidth").Value = 5;
+                    MainWindow.Find<UltraNumericEditor>(f, "txtlLabelHeight").Value = 3;
+                    MainWindow.Find<UltraNumericEditor>(f, "txtCols").Value = 3;
+                    MainWindow.Find<UltraNumericEditor>(f, "txtColMargin").Value = 0.5;
                     MainWindow.Tool(f, "SAVE1").PerformClick();
                 }).Then(d =>
                 {
@@ -122,8 +142,34 @@ namespace POP.Tests.OtherJobs
                 Assert.NotNull(designer);
                 Assert.True(System.IO.File.Exists(file));
                 string text = System.IO.File.ReadAllText(file);
-                System.IO.File.Delete(file);
                 Assert.Contains("Test Shelf Label", text);
+
+                // A text put on the label in the designer; four labels previewed as the print label
+                // wizard previews them lie three a row side by side, the fourth below the first.
+                var slot = new PerpetuumSoft.Reporting.Components.FileReportSlot { FilePath = file };
+                var layout = slot.LoadReport();
+                var label = layout.Pages[0].Controls.OfType<PerpetuumSoft.Reporting.DOM.Detail>().Single();
+                label.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Name = "code", Text = "Pear", Size = label.Size, Visible = true });
+                slot.SaveReport(layout);
+                var items = new System.Data.DataSet("NewDataset");
+                items.Tables.Add("Table").Columns.Add("ItemLookupCode");
+                for (int i = 0; i < 4; i++) items.Tables[0].Rows.Add("P" + i);
+                PerpetuumSoft.Reporting.Rendering.RenderedItem[] shown;
+                using (var preview = new MELDADEX.RMSPOP.Forms.frmReportManual())
+                {
+                    preview.GetManager().DataSources.Add("NewDataset", items);
+                    preview.SetPath(file);
+                    preview.SetParameters(3, 4, 1, 1);
+                    preview.GetViewer().RefreshReport();
+                    shown = preview.GetViewer().Document.Pages[0].Items.OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().ToArray();
+                }
+                System.IO.File.Delete(file);
+                Assert.Equal(4, shown.Length);
+                Assert.Equal(new[] { shown[0].Y, shown[0].Y }, new[] { shown[1].Y, shown[2].Y });
+                Assert.Equal(shown[0].X + 5.5 / 2.54 * 300, shown[1].X, 3);
+                Assert.Equal(shown[0].X + 11 / 2.54 * 300, shown[2].X, 3);
+                Assert.Equal(shown[0].X, shown[3].X, 3);
+                Assert.Equal(shown[0].Y + 3 / 2.54 * 300, shown[3].Y, 3);
             }
         }
     }
