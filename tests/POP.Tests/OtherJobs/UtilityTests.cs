@@ -60,7 +60,7 @@ namespace POP.Tests.OtherJobs
                     texts = view.Document.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().Select(t => t.Text).ToArray();
                     // The labels shown are saved as a PDF, and the preview closed with its tools.
                     ToolStripItem[] tools = MainWindow.All(preview).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
-                    tools.Single(t => t.Text == "Export TO PDF").PerformClick();
+                    tools.Single(t => t.Text == "Export to PDF").PerformClick();
                     tools.Single(t => t.Text == "Close").PerformClick();
                     closed = !preview.Visible;
                 }).Then(save =>
