@@ -83,6 +83,7 @@ namespace POP.Tests.AppJobs
 
                 // Printed from the card (the order template written anew), the address has room for its four lines.
                 System.IO.File.Delete(Global.Report.TemplateFile("Order"));
+                Global.Report.Output = MELDADEX.APP.BO.ReportEngineOutput.Preview;
                 user.On<Form>(preview => preview.DialogResult = DialogResult.Cancel);
                 UserDriver.Click(card, "PRINT");
                 var texts = Global.Report.LastDocument.Pages.SelectMany(p => p.Items).OfType<PerpetuumSoft.Reporting.Rendering.RenderedText>().ToList();
