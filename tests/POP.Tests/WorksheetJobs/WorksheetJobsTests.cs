@@ -69,22 +69,46 @@ namespace POP.Tests.WorksheetJobs
             return l_Message;
         }
 
-        /// <summary>An item below its reorder point (2 on hand, restock 20) of a supplier of its own (its primary and listed supplier).</summary>
-        private static void RestockItem(MainWindow main, string code)
+        /// <summary>
+        /// Items below their reorder point (2 on hand, restock 20) of a supplier of their own (their
+        /// primary and listed supplier): one of the supplier's code, and one more when named.
+        /// </summary>
+        private static void RestockItem(MainWindow main, string code, string other = null)
         {
             main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('" + code + "', 'Supplier " + code + "')");
-            main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, ReorderPoint, RestockLevel, SupplierID) VALUES ('" + code
-                + "', 'Rice', 2, 1.5, 5, 20, (SELECT ID FROM Supplier WHERE Code = '" + code + "'))");
-            main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT MAX(I.ID), MAX(S.ID), 1.5 FROM Item I, Supplier S");
+            foreach (string l_Item in new[] { code, other }.Where(c => c != null))
+            {
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, ReorderPoint, RestockLevel, SupplierID) VALUES ('" + l_Item
+                    + "', 'Rice', 2, 1.5, 5, 20, (SELECT ID FROM Supplier WHERE Code = '" + code + "'))");
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT MAX(I.ID), MAX(S.ID), 1.5 FROM Item I, Supplier S");
+            }
+        }
+
+        /// <summary>
+        /// Clicks a check box cell of a row as the mouse does (pressed and released on the box) and
+        /// returns the state the box then shows: the state it holds while edited, else its value.
+        /// </summary>
+        internal static bool ClickCheck(UltraGrid grid, UltraGridRow row, string column)
+        {
+            grid.ActiveRow = row;
+            var l_Grid = (DataGridView)grid;
+            DataGridViewCell l_Cell = l_Grid.Rows[l_Grid.CurrentCellAddress.Y].Cells[column];
+            System.Drawing.Rectangle l_Box = l_Grid.GetCellDisplayRectangle(l_Cell.ColumnIndex, l_Cell.RowIndex, false);
+            var l_Click = new MouseEventArgs(MouseButtons.Left, 1, l_Box.X + l_Box.Width / 2, l_Box.Y + l_Box.Height / 2, 0);
+            foreach (string l_Event in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                typeof(Control).GetMethod(l_Event, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_Grid, new object[] { l_Click });
+            Application.DoEvents();
+            var l_Editing = (IDataGridViewEditingCell)l_Cell;
+            return Convert.ToBoolean(l_Editing.EditingCellValueChanged ? l_Editing.GetEditingCellFormattedValue(DataGridViewDataErrorContexts.Display) : l_Cell.FormattedValue);
         }
 
         /// <summary>
         /// Opens a requirement worksheet from its explorer item through its wizard (filtered on
         /// the supplier of the code), commits it and returns the message it ends with.
         /// </summary>
-        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true, Action<frmReqWksh> look = null)
+        private static string RunReqWorksheet(MainWindow main, string item, string code, bool close = true, Action<frmReqWksh> look = null, string other = null)
         {
-            RestockItem(main, code);
+            RestockItem(main, code, other);
             main.Then(f =>
             {
                 MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
@@ -94,10 +118,11 @@ namespace POP.Tests.WorksheetJobs
             main.ClickItem("ORDER", item);
             var l_Wksh = Assert.IsType<frmReqWksh>(main.Master.ActiveMdiChild);
             var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
-            Assert.Equal(1, l_Grid.Rows.Count);
+            Assert.Equal(other == null ? 1 : 2, l_Grid.Rows.Count);
             look?.Invoke(l_Wksh);
             string l_Message = Commit(main, l_Wksh, "COMMIT");
-            Assert.Equal(0, l_Grid.Rows.Count);
+            // A line left unaccepted stays on the worksheet.
+            Assert.Equal(other == null ? 0 : 1, l_Grid.Rows.Count);
             if (close) l_Wksh.Close();
             return l_Message;
         }
@@ -112,8 +137,9 @@ namespace POP.Tests.WorksheetJobs
         #endregion
 
         /// <summary>
-        /// J36: the purchase worksheet orders what the item lacks to its restock level; its view by
-        /// item shows the item with the quantity ordered.
+        /// J36: the purchase worksheet orders what the items lack to their restock level; its view by
+        /// item shows an item with the quantity ordered; a line whose Accept box is unticked with a
+        /// click shows unticked and is not ordered.
         /// </summary>
         [Fact]
         public void PurchaseWorksheetCreatesAnOrder()
@@ -129,10 +155,13 @@ namespace POP.Tests.WorksheetJobs
                     Assert.Equal("Rice", l_Item.Cells["ItemName"].Value);
                     Assert.Equal(18d, Convert.ToDouble(l_Item.Cells["QtyOrder"].Value));
                     l_View.Value = (int)boReqWkshEditMode.Entry;
-                });
+                    var l_Lines = MainWindow.Find<UltraGrid>(w, "ultraGrid");
+                    Assert.False(ClickCheck(l_Lines, l_Lines.Rows.First(r => Convert.ToString(r.Cells["ItemCode"].Value) == "RW1-B"), "Accepted"));
+                }, "RW1-B");
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("0:18", OrderOf(main, "RW1"));
+                Assert.Equal("", OrderOf(main, "RW1-B"));
             }
         }
 
@@ -364,7 +393,7 @@ namespace POP.Tests.WorksheetJobs
                     MainWindow.All(l_Batch).OfType<Button>().First().PerformClick();
                     var l_Grid = MainWindow.Find<UltraGrid>(f, "grdReqBatch");
                     Assert.Equal(2, l_Grid.Rows.Count);
-                    l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "RQ-A").Cells["Select"].Value = true;
+                    Assert.True(ClickCheck(l_Grid, l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "RQ-A"), "Select"));
                     MainWindow.Find<Button>(f, "btnCreatePO").PerformClick();
                     l_Rows = l_Grid.Rows.Count;
                     f.Close();
