@@ -281,7 +281,7 @@ namespace POP.Tests.BO
                 " AND DocType = 0 AND Status = 0 AND EntryType = 2 AND Quantity <> QtyInvoiced AND Correction = 0")));
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
-            Assert.Equal(2, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
+            Assert.Equal(2, aoInvoice.LoadReceipt(inv, receipt.Current.Items.Select(e => e.ID), true));
             Assert.Equal("S1", inv.Current.SupplierCode);
             Assert.Equal(21m, inv.Current.TotalAmount);
             Assert.True(inv.Post(false));
@@ -310,7 +310,7 @@ namespace POP.Tests.BO
             Assert.True(card.Current.IsClosed);
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
-            Assert.Equal(0, aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true));
+            Assert.Equal(0, aoInvoice.LoadReceipt(inv, receipt.Current.Items.Select(e => e.ID), true));
         }
 
         [Fact]
@@ -327,7 +327,7 @@ namespace POP.Tests.BO
 
             boInvoice inv = rule.Activator.CreateInvoice();
             inv.Init(InvoiceType.Invoice);
-            aoInvoice.LoadReceipt(inv, new[] { receipt.Current.ID }, true);
+            aoInvoice.LoadReceipt(inv, receipt.Current.Items.Select(e => e.ID), true);
             inv.Current.Items.First().SetQuantity(3);
             Assert.Throws<ValidationException>(() => inv.Post(false));
             Assert.Equal(0d, Convert.ToDouble(_db.Scalar("SELECT QtyInvoiced FROM POD_ReceiptEntry WHERE ReceiptID = " + receipt.Current.ID)));

@@ -382,7 +382,19 @@ namespace POP.Tests.CardJobs
                     grid.ActiveRow = line;
                     user.On<frmReceiptCard>(rcpt => { seen.Add("receipt " + rcpt.RecordID); rcpt.DialogResult = DialogResult.Cancel; });
                     UserDriver.Click(lines, "RecEdit");
-                    // The delivery's row (the list was read again): all its lines.
+                    // The line chosen (the list was read again): just that line.
+                    delivery = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
+                    grid.ActiveRow = ((System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>)typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)
+                        .GetProperty("ChildRows", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(delivery))[0];
+                    UserDriver.Press(lines, "cmdSelect");
+                });
+                UserDriver.Press(card, "cmdMatch");
+                Assert.Equal(new[] { 2d }, card.CBO.Current.Items.Select(i => i.Quantity).ToArray());
+                // The delivery's row: its open lines, the one taken already once.
+                user.On<frmReceiptLines>(lines =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
+                        .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lines);
                     grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
                     UserDriver.Press(lines, "cmdSelect");
                 });
@@ -402,7 +414,7 @@ namespace POP.Tests.CardJobs
             int receipt = Receive(bo);
             boInvoice invoice = Global.BRule.Activator.CreateInvoice();
             Assert.True(invoice.Init(InvoiceType.Purchase));
-            Assert.Equal(1, aoInvoice.LoadReceipt(invoice, new[] { receipt }, true));
+            Assert.Equal(1, aoInvoice.LoadReceipt(invoice, new[] { _store.Scalar("SELECT ID FROM POD_ReceiptEntry WHERE ReceiptID = " + receipt) }, true));
             invoice.Save();
 
             using (var user = new UserDriver())

@@ -224,7 +224,7 @@ namespace POP.Tests.WorksheetJobs
                 l_Order.Post(boOrderPostMode.boTransferPost_Normal);
                 boInvoice l_Invoice = Global.BRule.Activator.CreateInvoice();
                 l_Invoice.Init(InvoiceType.Invoice);
-                aoInvoice.LoadReceipt(l_Invoice, new[] { l_Receipt.Current.ID }, true);
+                aoInvoice.LoadReceipt(l_Invoice, l_Receipt.Current.Items.Select(e => e.ID), true);
                 l_Invoice.Current.Items.First().SetUnitCost(3.6m);
                 Assert.True(l_Invoice.Post(false));
 

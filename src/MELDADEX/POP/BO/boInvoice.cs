@@ -715,14 +715,14 @@ namespace MELDADEX.POP.BO
     public static class aoInvoice
     {
         /// <summary>
-        /// Adds the receipt lines with the given IDs (with <paramref name="all"/>, every open line
-        /// of the receipts with those IDs) to the invoice; returns the number of lines added.
+        /// Adds the open receipt lines with the given IDs to the invoice (<paramref name="all"/>: the
+        /// lines were chosen one by one, else they are the lines of the chosen deliveries); returns
+        /// the number of lines added.
         /// </summary>
         public static int LoadReceipt(boInvoice invoice, System.Collections.IEnumerable ids, bool all)
         {
             List<int> list = ids.Cast<object>().Select(o => Convert.ToInt32(o)).ToList();
             if (list.Count == 0) return 0;
-            string key = all ? "E.ReceiptID" : "E.ID";
             DataTable rows = null;
             using (SqlConnection cn = new SqlConnection(((SessionRMS)invoice.BRule.Session).ConnectionString))
             {
@@ -732,7 +732,7 @@ namespace MELDADEX.POP.BO
                     DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
                         "SELECT E.*, R.Number AS ReceiptNumber, R.SupplierID, R.CurrencyID, O.Number AS OrderNumberDoc, I.ItemLookupCode, I.ItemType, I.Cost AS ItemCost " +
                         "FROM POD_ReceiptEntry E INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_Order O ON O.ID = E.OrderID " +
-                        "LEFT JOIN Item I ON I.ID = E.EntryID WHERE " + key + " = @Key AND R.Status = @RcpOpen AND E.Quantity > E.QtyInvoiced " +
+                        "LEFT JOIN Item I ON I.ID = E.EntryID WHERE E.ID = @Key AND R.Status = @RcpOpen AND E.Quantity > E.QtyInvoiced " +
                         "ORDER BY E.ReceiptID, E.LineNumber", new SqlParameter("@Key", id), new SqlParameter("@RcpOpen", (object)boOrder.RECEIPT_OPEN));
                     if (rows == null) rows = ds.Tables[0].Clone();
                     foreach (DataRow r in ds.Tables[0].Rows) rows.ImportRow(r);
