@@ -196,6 +196,20 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Raises ToolClick for a tool.</summary>
         internal void OnToolClick(ToolBase p_Tool)
         {
+            // a tool causes validation: the cell being edited in the grid that has the focus is stored first
+            Control l_Focus = _dockWithinContainer == null ? null : _dockWithinContainer.FindForm();
+            while (l_Focus is ContainerControl && ((ContainerControl)l_Focus).ActiveControl != null)
+            {
+                l_Focus = ((ContainerControl)l_Focus).ActiveControl;
+            }
+            for (; l_Focus != null; l_Focus = l_Focus.Parent)
+            {
+                if (l_Focus is UltraWinGrid.UltraGrid)
+                {
+                    ((UltraWinGrid.UltraGrid)l_Focus).PerformAction(UltraWinGrid.UltraGridAction.ExitEditMode);
+                    break;
+                }
+            }
             ToolClick?.Invoke(this, new ToolClickEventArgs(p_Tool));
         }
 

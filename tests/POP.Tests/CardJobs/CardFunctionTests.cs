@@ -353,10 +353,19 @@ namespace POP.Tests.CardJobs
             return Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Receipt WHERE OrderID = " + bo.Current.ID));
         }
 
+        /// <summary>
+        /// J40, J39: Match takes a line chosen alone, then the delivery's other open line; the tax
+        /// typed on the tax card (the button right of Sales Tax) is the invoice's tax.
+        /// </summary>
         [Fact]
         public void MatchTakesTheReceivedLinesOfADeliveryIntoTheInvoice()
         {
+            _store.Exec("UPDATE Item SET TaxID = 1 WHERE ID IN (1, 2)");
+            _store.Exec("UPDATE Tax SET Percentage = 10 WHERE ID = 1");
+            _store.Load();
             boOrder bo = Order(1, 2, 2, 5);
+            _store.Exec("UPDATE Item SET TaxID = 0 WHERE ID IN (1, 2)");
+            _store.Exec("UPDATE Tax SET Percentage = 0 WHERE ID = 1");
             int receipt = Receive(bo);
             var seen = new System.Collections.Generic.List<string>();
             using (var user = new UserDriver())
@@ -399,11 +408,25 @@ namespace POP.Tests.CardJobs
                     UserDriver.Press(lines, "cmdSelect");
                 });
                 UserDriver.Press(card, "cmdMatch");
+                user.On<frmInvoiceTaxCard>(tax =>
+                {
+                    var taxes = (Infragistics.Win.UltraWinGrid.UltraGrid)tax.Controls.Find("ugTax", true)[0];
+                    Assert.Equal("ST", taxes.Rows.Single().Cells["Code"].Value);
+                    taxes.ActiveCell = taxes.Rows.Single().Cells["Amount"];
+                    taxes.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
+                    // 10% of 9, shown to the cent.
+                    Assert.Equal(0.9m, decimal.Parse(taxes.EditingControl.Text));
+                    taxes.EditingControl.Text = "1.50";
+                    UserDriver.Click(tax, "SAVE1");
+                });
+                card.Controls.Find("numTax", true)[0].Controls.OfType<Button>().First().PerformClick();
+                Application.DoEvents();
                 UserDriver.Click(card, "SAVE1");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
+            Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = (SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt + ")")));
             Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
         }
     

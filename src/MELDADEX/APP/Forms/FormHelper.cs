@@ -140,11 +140,12 @@ namespace MELDADEX.APP.Forms
 
         #region Formats
         /// <summary>
-        /// Display format for an amount with <paramref name="decimals"/> decimals.
+        /// Display format for an amount with <paramref name="decimals"/> decimals, at least the
+        /// currency's.
         /// </summary>
         public static string GetCurrencyFormat(int decimals)
         {
-            return GetDoubleFormat(decimals);
+            return GetDoubleFormat(Math.Max(decimals, NumberOfDigitsAfterDecimal(false)));
         }
 
         /// <summary>

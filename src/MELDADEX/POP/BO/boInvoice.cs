@@ -730,9 +730,9 @@ namespace MELDADEX.POP.BO
                 foreach (int id in list.Distinct())
                 {
                     DataSet ds = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                        "SELECT E.*, R.Number AS ReceiptNumber, R.SupplierID, R.CurrencyID, O.Number AS OrderNumberDoc, I.ItemLookupCode, I.ItemType, I.Cost AS ItemCost " +
+                        "SELECT E.*, R.Number AS ReceiptNumber, R.SupplierID, R.CurrencyID, O.Number AS OrderNumberDoc, I.ItemLookupCode, I.ItemType, I.Cost AS ItemCost, X.Code AS ItemTaxCode " +
                         "FROM POD_ReceiptEntry E INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_Order O ON O.ID = E.OrderID " +
-                        "LEFT JOIN Item I ON I.ID = E.EntryID WHERE E.ID = @Key AND R.Status = @RcpOpen AND E.Quantity > E.QtyInvoiced " +
+                        "LEFT JOIN Item I ON I.ID = E.EntryID LEFT JOIN ItemTax X ON X.ID = E.ItemTaxID WHERE E.ID = @Key AND R.Status = @RcpOpen AND E.Quantity > E.QtyInvoiced " +
                         "ORDER BY E.ReceiptID, E.LineNumber", new SqlParameter("@Key", id), new SqlParameter("@RcpOpen", (object)boOrder.RECEIPT_OPEN));
                     if (rows == null) rows = ds.Tables[0].Clone();
                     foreach (DataRow r in ds.Tables[0].Rows) rows.ImportRow(r);
@@ -767,6 +767,7 @@ namespace MELDADEX.POP.BO
                 e["LineDiscRate"] = r["LineDiscRate"];
                 e["BIDPrice"] = r["BIDPrice"];
                 e["ItemTaxID"] = r["ItemTaxID"];
+                e["ItemTaxCode"] = Convert.ToString(r["ItemTaxCode"]);
                 e["TaxRate"] = r["TaxRate"];
                 n++;
             }
