@@ -197,7 +197,8 @@ namespace POP.Tests.WorksheetJobs
     
         /// <summary>
         /// J44: the cost-adjustment worksheet gives an item the cost of the posted supplier
-        /// invoice of its receipt.
+        /// invoice of its receipt, and an open order's lines the supplier's cost (with the order's
+        /// total).
         /// </summary>
         [Fact]
         public void CostAdjustmentGivesTheItemItsInvoicedCost()
@@ -242,6 +243,28 @@ namespace POP.Tests.WorksheetJobs
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(3.6m, Convert.ToDecimal(main.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CA-A'")));
+                l_Wksh.Close();
+
+                // An open order's lines take the supplier's listed cost, and its total follows them.
+                main.Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost) SELECT ID, SupplierID, 4 FROM Item WHERE ItemLookupCode = 'CA-A'");
+                boOrder l_Open = Global.BRule.Activator.CreateOrder();
+                l_Open.Init(PurchaseOrderType.PurchaseOrder, false, false);
+                l_Open.Current.SetSupplierCode("CA1");
+                l_Open.Current.Items.Init(0);
+                l_Open.Current.Items.Current.SetItemID(Convert.ToInt32(main.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'CA-A'")), null, true, false, false);
+                l_Open.Current.Items.Current.SetQuantity(2);
+                l_Open.Current.Items.Current.SetUnitCost(3m);
+                l_Open.Current.Items.Save(true);
+                l_Open.Save(true);
+                main.Then(f =>
+                {
+                    MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTask").Value = (int)boInvoiceWkshTask.SupplierOrder;
+                    Finish(f);
+                });
+                main.ClickItem("ORDER", "COSTADJ");
+                Commit(main, Assert.IsType<frmInvWksh>(main.Master.ActiveMdiChild), "COMMIT", false);
+                Assert.Empty(main.Unexpected);
+                Assert.Equal(8m, Convert.ToDecimal(main.Scalar("SELECT TotalAmount FROM POD_Order WHERE ID = " + l_Open.Current.ID)));
             }
         }
 

@@ -258,6 +258,7 @@ namespace MELDADEX.POP.BO
         {
             DataSet ds = _wksh.Data;
             int changed = 0, n = 0;
+            HashSet<int> orders = new HashSet<int>();
             List<DataRow> items = ds.Tables[boInvoiceWksh.TBL_ITEM].Rows.Cast<DataRow>().Where(r => (bool)r["Accepted"]).ToList();
             using (SqlConnection cn = Open())
             using (SqlTransaction trn = cn.BeginTransaction())
@@ -280,9 +281,16 @@ namespace MELDADEX.POP.BO
                             SqlHelper.ExecuteNonQuery(trn, CommandType.Text, "UPDATE POD_OrderEntry SET UnitCost = @C, ExtendedCost = Quantity * @C WHERE ID = @ID",
                                 new SqlParameter("@C", e["AdjCost"]), new SqlParameter("@ID", e["ID"]));
                             e["UnitCost"] = e["AdjCost"];
+                            orders.Add(Convert.ToInt32(e["DocumentID"]));
                             changed++;
                         }
                     }
+                }
+                // The orders are saved again, so their totals follow their lines.
+                foreach (int id in orders)
+                {
+                    boOrder order = BRule.Activator.CreateOrder();
+                    if (order.Load(cn, trn, id, boOrderEditMode.Normal)) order.SaveInternal(trn);
                 }
                 trn.Commit();
             }
