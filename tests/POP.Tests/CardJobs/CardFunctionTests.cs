@@ -59,8 +59,9 @@ namespace POP.Tests.CardJobs
             Assert.Equal(0.9, Convert.ToDouble(_store.Scalar("SELECT ExchangeRate FROM POD_Order WHERE ID = " + bo.Current.ID)), 6);
             _store.Exec("UPDATE Currency SET ExchangeRate = 0.8 WHERE Code = 'EUR'");
             _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
-            // The supplier's discount on the item from 2 pieces on, and one from 10 that does not apply yet.
-            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 2, 10)");
+            // The supplier's discount on the item's category from 2 pieces on, and one on the item from 10 that does not apply yet.
+            _store.Exec("UPDATE Item SET CategoryID = 7 WHERE ID = 1");
+            _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 5, 7, 2, 10)");
             _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 10, 20)");
 
             using (var user = new UserDriver())
@@ -77,7 +78,7 @@ namespace POP.Tests.CardJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(2, user.Messages.Count);
             }
-            _store.Exec("UPDATE Item SET Cost = 2 WHERE ID = 1");
+            _store.Exec("UPDATE Item SET Cost = 2, CategoryID = 0 WHERE ID = 1");
             _store.Exec("DELETE FROM POA_SupplierDiscount");
             Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
             Assert.Equal(10d, Convert.ToDouble(_store.Scalar("SELECT LineDiscRate FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));

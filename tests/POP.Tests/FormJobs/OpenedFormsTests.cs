@@ -341,7 +341,7 @@ namespace POP.Tests.FormJobs
 
         /// <summary>
         /// J68, J69: the supplier list's Discounts tool opens the discounts of the chosen
-        /// supplier, where a discount on an item is added, listed when they open again, and
+        /// supplier, where a discount on a category is added, listed when they open again, and
         /// deleted; its Item list tool lists the items that supplier delivers (not those of
         /// another supplier).
         /// </summary>
@@ -356,6 +356,7 @@ namespace POP.Tests.FormJobs
                 Click(list, "RecAdd");
                 Application.DoEvents();
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'FJS'"));
+                main.Execute("INSERT INTO Category (Code, Name) VALUES ('FJC', 'Fresh juice')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-1', 'Delivered')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-2', 'Elsewhere')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'FJ-1'");
@@ -371,8 +372,8 @@ namespace POP.Tests.FormJobs
                         if (f.Visible) f.Close();
                     }).Then(add =>
                     {
-                        OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
-                        OrderJobs.UserDriver.Enter(add, "txtCode", "FJ-1");
+                        OrderJobs.UserDriver.Enter(add, "cmbEntryType", 5); // Category, as the card lists the types
+                        OrderJobs.UserDriver.Enter(add, "txtCode", "FJC");
                         OrderJobs.UserDriver.Enter(add, "numDiscount", 5.0);
                         Click(add, "SAVE1");
                         if (add.Visible) add.Close();
@@ -403,7 +404,7 @@ namespace POP.Tests.FormJobs
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.True(l_Discounts.StartsWith("frmSupplierDiscount ") && l_Discounts.Contains("FJS"), l_Discounts);
-                Assert.Equal(new[] { "FJ-1 5" }, l_Listed);
+                Assert.Equal(new[] { "FJC 5" }, l_Listed);
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_SupplierDiscount WHERE SupplierID = " + l_Supplier)));
                 Assert.Equal(new[] { "FJ-1" }, l_Items);
             }

@@ -537,7 +537,7 @@ namespace MELDADEX.POP.BO
                 {
                     object v = MELDADEX.RMSPOP.DB.SqlHelper.ExecuteScalar(cn, CommandType.Text,
                         "SELECT TOP 1 D.Discount FROM POA_SupplierDiscount D INNER JOIN Item I ON I.ID = @ID WHERE D.SupplierID = @S " +
-                        "AND ((D.EntryType = 1 AND D.EntryID = I.ID) OR (D.EntryType = 2 AND D.EntryID = I.DepartmentID) OR (D.EntryType = 3 AND D.EntryID = I.CategoryID)) " +
+                        "AND ((D.EntryType = 1 AND D.EntryID = I.ID) OR (D.EntryType = 2 AND D.EntryID = I.DepartmentID) OR (D.EntryType = 5 AND D.EntryID = I.CategoryID)) " +
                         "AND (D.StartDate IS NULL OR D.StartDate <= @Now) AND (D.EndDate IS NULL OR D.EndDate >= @Today) " +
                         "AND D.MinQuantity <= @Q AND (D.UOMID = 0 OR D.UOMID = @U) ORDER BY D.EntryType, D.Discount DESC",
                         boOrder.Prm("@ID", EntryID), boOrder.Prm("@S", Parent.SupplierID), boOrder.Prm("@Now", DateTime.Now),

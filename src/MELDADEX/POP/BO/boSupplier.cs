@@ -25,7 +25,7 @@ namespace MELDADEX.POP.BO
         None = 0,
         Item = 1,
         Department = 2,
-        Category = 3
+        Category = 5
     }
 
     /// <summary>
@@ -123,7 +123,7 @@ namespace MELDADEX.POP.BO
                     "ISNULL(I.Description, ISNULL(DP.Name, ISNULL(C.Name, ''))) AS EntryName, D.UOMID, ISNULL(U.Code, '') AS UOMCode, D.MinQuantity, D.Discount, " +
                     "D.StartDate AS StartingDate, D.EndDate AS EndingDate FROM POA_SupplierDiscount D LEFT JOIN POA_UOM U ON U.ID = D.UOMID " +
                     "LEFT JOIN Item I ON D.EntryType = 1 AND I.ID = D.EntryID LEFT JOIN Department DP ON D.EntryType = 2 AND DP.ID = D.EntryID " +
-                    "LEFT JOIN Category C ON D.EntryType = 3 AND C.ID = D.EntryID WHERE D.SupplierID = @ID ORDER BY D.EntryType, D.ID",
+                    "LEFT JOIN Category C ON D.EntryType = 5 AND C.ID = D.EntryID WHERE D.SupplierID = @ID ORDER BY D.EntryType, D.ID",
                     P("@ID", id)).Tables[0];
                 dis.TableName = TBL_DISCOUNT;
                 foreach (DataTable t in new[] { sup, pur, dis })
