@@ -48,6 +48,8 @@ namespace MELDADEX.POP
         /// </summary>
         public void ClearGLAcc()
         {
+            // Shown again, the dialog starts without an answer (Mono keeps the last one, so Cancel answered OK).
+            this.DialogResult = System.Windows.Forms.DialogResult.None;
             this.txtAccNumber.Text = String.Empty;
             this.txtDescription.Text = String.Empty;
             this.cmbAccType.Value = string.Empty;

@@ -657,9 +657,9 @@ CREATE TABLE [Journal] (
     [Text] nvarchar(4000) NOT NULL DEFAULT ('')
 )
 GO
--- One store, its configuration row, a local currency, a tax and one cashier (number 1, password 1).
+-- One store, its configuration row (tax system 1: tax exclusive), a local currency, a tax and one cashier (number 1, password 1).
 INSERT INTO [Store] ([StoreCode], [Name], [Address1], [City], [State], [Zip], [Country], [PhoneNumber]) VALUES (N'1', N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100')
-INSERT INTO [Configuration] ([StoreID], [StoreName], [StoreAddress1], [StoreCity], [StoreState], [StoreZip], [StoreCountry], [StorePhone], [LocalCurrencyID]) VALUES (1, N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 1)
+INSERT INTO [Configuration] ([StoreID], [StoreName], [StoreAddress1], [StoreCity], [StoreState], [StoreZip], [StoreCountry], [StorePhone], [LocalCurrencyID], [TaxSystem]) VALUES (1, N'Main Store', N'1 Market Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 1, 1)
 INSERT INTO [Currency] ([Code], [Description], [ExchangeRate], [LocaleID]) VALUES (N'USD', N'US Dollar', 1, 1033)
 INSERT INTO [Tax] ([Code], [Description], [Percentage]) VALUES (N'ST', N'Sales Tax', 0)
 INSERT INTO [ItemTax] ([Code], [Description], [TaxID01]) VALUES (N'ST', N'Sales Tax', 1)

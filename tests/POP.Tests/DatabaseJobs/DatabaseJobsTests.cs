@@ -363,7 +363,7 @@ namespace POP.Tests.DatabaseJobs
         /// <summary>
         /// J84: Store configuration opens from the explorer bar with its option groups; an option
         /// checked and saved (the units of measure grid saved with it) is checked again when it
-        /// reopens.
+        /// reopens; the tax system, not touched, is saved as it was.
         /// </summary>
         [Fact]
         public void StoreConfigurationKeepsASavedOption()
@@ -371,6 +371,7 @@ namespace POP.Tests.DatabaseJobs
             using (var master = OpenMaster())
             using (var driver = new DialogDriver())
             {
+                object l_TaxSystem = Scalar("SELECT TaxSystem FROM Configuration");
                 string[] l_Groups = null;
                 driver.Then("frmStoreConfiguration", f =>
                 {
@@ -385,6 +386,7 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(driver.Messages));
                 driver.Messages.Clear();
                 Assert.Equal(new[] { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" }, l_Groups);
+                Assert.Equal(l_TaxSystem, Scalar("SELECT TaxSystem FROM Configuration"));
                 CheckState l_State = CheckState.Indeterminate;
                 driver.Then("frmStoreConfiguration", f =>
                 {

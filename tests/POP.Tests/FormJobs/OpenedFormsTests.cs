@@ -615,8 +615,9 @@ namespace POP.Tests.FormJobs
         }
             /// <summary>
         /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
-        /// show when that tab is clicked) take an account added through New; after Save it is
-        /// listed when the configuration opens again.
+        /// show when that tab is clicked) take an account added through New (of a type the dialog
+        /// offers; it opens again for the next until Cancel); after Save it is listed with its
+        /// type when the configuration opens again.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -636,28 +637,26 @@ namespace POP.Tests.FormJobs
                     Click(f, "CLOSE");
                 }).Then(add =>
                 {
-                    MainWindow.Find<UltraComboEditor>(add, "cmbAccType").SelectedIndex = 0;
+                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
+                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == "Stock Adj.");
                     MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = "7000";
                     MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = "Freight in";
                     MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
                 }).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
-                  // Under Mono the reused dialog cancelled still answers its last OK, so the
-                  // duplicate check speaks before the save's message.
-                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; })
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Rows = null;
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
-                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
                     Click(f, "CLOSE");
                 });
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal(new[] { "7000 Freight in" }, l_Rows);
-                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, l_Said.Last());
+                Assert.Equal(new[] { "Stock Adj. 7000 Freight in" }, l_Rows);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(l_Said));
             }
         }
     }

@@ -16,7 +16,7 @@ namespace MELDADEX.APP.Core.Shared
         #region Fields
         private static readonly Dictionary<string, string> _lists = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "TBL_ACCOUNT_TYPE", "0;Asset|1;Liability|2;Equity|3;Income|4;Expense" },
+            { "TBL_ACCOUNT_TYPE", "0;Stock|1;Non Stock|2;Stock Adj.|3;AdministrationExpenses" },
             { "TBL_INVOICE_DOCTYPE_OPTION2", "0;Invoice|1;Credit Note" },
             { "TBL_INVOICE_STATUS_OPTION2", "0;New|1;Posted" },
             { "TBL_ORDERENTRY_ENTRYTYPE_OPTION", "0;Unassigned|1;Comment|2;Item|3;Charge|4;Matrix|5;Free Item" },
