@@ -92,8 +92,9 @@ namespace POP.Tests.CardJobs
                 UserDriver.Click(card, "FCURRENCY");
                 Assert.Equal(1m, shown());
                 _store.Exec("UPDATE Item SET Cost = 5 WHERE ID = 1");
-                // The supplier's discount on the item from 2 pieces on, and one from 10 that does not apply yet.
-                _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 2, 10)");
+                // The supplier's discount on the item's category from 2 pieces on, and one on the item from 10 that does not apply yet.
+                _store.Exec("UPDATE Item SET CategoryID = 7 WHERE ID = 1");
+                _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 5, 7, 2, 10)");
                 _store.Exec("INSERT INTO POA_SupplierDiscount (SupplierID, EntryType, EntryID, MinQuantity, Discount) VALUES (1, 1, 1, 10, 20)");
                 user.OnMessage(DialogResult.OK);
                 UserDriver.Click(card, "FCALCCOST");
@@ -103,7 +104,7 @@ namespace POP.Tests.CardJobs
                 Assert.Equal(3, user.Messages.Count);
             }
             _store.Exec("UPDATE Supplier SET CurrencyID = 0 WHERE Code = 'S1'");
-            _store.Exec("UPDATE Item SET Cost = 2 WHERE ID = 1");
+            _store.Exec("UPDATE Item SET Cost = 2, CategoryID = 0 WHERE ID = 1");
             _store.Exec("DELETE FROM POA_SupplierDiscount");
             Assert.Equal(5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + id)));
             Assert.Equal(10d, Convert.ToDouble(_store.Scalar("SELECT LineDiscRate FROM POD_OrderEntry WHERE OrderID = " + id)));
@@ -435,10 +436,19 @@ namespace POP.Tests.CardJobs
             return Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Receipt WHERE OrderID = " + bo.Current.ID));
         }
 
+        /// <summary>
+        /// J40, J39: Match takes a line chosen alone, then the delivery's other open line; the tax
+        /// typed on the tax card (the button right of Sales Tax) is the invoice's tax.
+        /// </summary>
         [Fact]
         public void MatchTakesTheReceivedLinesOfADeliveryIntoTheInvoice()
         {
+            _store.Exec("UPDATE Item SET TaxID = 1 WHERE ID IN (1, 2)");
+            _store.Exec("UPDATE Tax SET Percentage = 10 WHERE ID = 1");
+            _store.Load();
             boOrder bo = Order(1, 2, 2, 5);
+            _store.Exec("UPDATE Item SET TaxID = 0 WHERE ID IN (1, 2)");
+            _store.Exec("UPDATE Tax SET Percentage = 0 WHERE ID = 1");
             int receipt = Receive(bo);
             var seen = new System.Collections.Generic.List<string>();
             using (var user = new UserDriver())
@@ -464,16 +474,42 @@ namespace POP.Tests.CardJobs
                     grid.ActiveRow = line;
                     user.On<frmReceiptCard>(rcpt => { seen.Add("receipt " + rcpt.RecordID); rcpt.DialogResult = DialogResult.Cancel; });
                     UserDriver.Click(lines, "RecEdit");
-                    // The delivery's row (the list was read again): all its lines.
+                    // The line chosen (the list was read again): just that line.
+                    delivery = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
+                    grid.ActiveRow = ((System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>)typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)
+                        .GetProperty("ChildRows", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(delivery))[0];
+                    UserDriver.Press(lines, "cmdSelect");
+                });
+                UserDriver.Press(card, "cmdMatch");
+                Assert.Equal(new[] { 2d }, card.CBO.Current.Items.Select(i => i.Quantity).ToArray());
+                // The delivery's row: its open lines, the one taken already once.
+                user.On<frmReceiptLines>(lines =>
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList)
+                        .GetProperty("_listGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lines);
                     grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt32(r.Cells["ID"].Value) == receipt);
                     UserDriver.Press(lines, "cmdSelect");
                 });
                 UserDriver.Press(card, "cmdMatch");
+                user.On<frmInvoiceTaxCard>(tax =>
+                {
+                    var taxes = (Infragistics.Win.UltraWinGrid.UltraGrid)tax.Controls.Find("ugTax", true)[0];
+                    Assert.Equal("ST", taxes.Rows.Single().Cells["Code"].Value);
+                    taxes.ActiveCell = taxes.Rows.Single().Cells["Amount"];
+                    taxes.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
+                    // 10% of 9, shown to the cent.
+                    Assert.Equal(0.9m, decimal.Parse(taxes.EditingControl.Text));
+                    taxes.EditingControl.Text = "1.50";
+                    UserDriver.Click(tax, "SAVE1");
+                });
+                card.Controls.Find("numTax", true)[0].Controls.OfType<Button>().First().PerformClick();
+                Application.DoEvents();
                 UserDriver.Click(card, "SAVE1");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
+            Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = (SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt + ")")));
             Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
         }
     
@@ -484,7 +520,7 @@ namespace POP.Tests.CardJobs
             int receipt = Receive(bo);
             boInvoice invoice = Global.BRule.Activator.CreateInvoice();
             Assert.True(invoice.Init(InvoiceType.Purchase));
-            Assert.Equal(1, aoInvoice.LoadReceipt(invoice, new[] { receipt }, true));
+            Assert.Equal(1, aoInvoice.LoadReceipt(invoice, new[] { _store.Scalar("SELECT ID FROM POD_ReceiptEntry WHERE ReceiptID = " + receipt) }, true));
             invoice.Save();
 
             using (var user = new UserDriver())

@@ -362,7 +362,7 @@ namespace POP.Tests.FormJobs
 
         /// <summary>
         /// J68, J69: the supplier list's Discounts tool opens the discounts of the chosen
-        /// supplier, where a discount on an item is added, listed when they open again, and
+        /// supplier, where a discount on a category is added, listed when they open again, and
         /// deleted; its Item list tool lists the items that supplier delivers (not those of
         /// another supplier).
         /// </summary>
@@ -377,6 +377,7 @@ namespace POP.Tests.FormJobs
                 Click(list, "RecAdd");
                 Application.DoEvents();
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'FJS'"));
+                main.Execute("INSERT INTO Category (Code, Name) VALUES ('FJC', 'Fresh juice')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-1', 'Delivered')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-2', 'Elsewhere')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'FJ-1'");
@@ -392,8 +393,8 @@ namespace POP.Tests.FormJobs
                         if (f.Visible) f.Close();
                     }).Then(add =>
                     {
-                        OrderJobs.UserDriver.Enter(add, "cmbEntryType", 1);
-                        OrderJobs.UserDriver.Enter(add, "txtCode", "FJ-1");
+                        OrderJobs.UserDriver.Enter(add, "cmbEntryType", 5); // Category, as the card lists the types
+                        OrderJobs.UserDriver.Enter(add, "txtCode", "FJC");
                         OrderJobs.UserDriver.Enter(add, "numDiscount", 5.0);
                         Click(add, "SAVE1");
                         if (add.Visible) add.Close();
@@ -424,7 +425,7 @@ namespace POP.Tests.FormJobs
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.True(l_Discounts.StartsWith("frmSupplierDiscount ") && l_Discounts.Contains("FJS"), l_Discounts);
-                Assert.Equal(new[] { "FJ-1 5" }, l_Listed);
+                Assert.Equal(new[] { "FJC 5" }, l_Listed);
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_SupplierDiscount WHERE SupplierID = " + l_Supplier)));
                 Assert.Equal(new[] { "FJ-1" }, l_Items);
             }
@@ -635,8 +636,9 @@ namespace POP.Tests.FormJobs
         }
             /// <summary>
         /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
-        /// show when that tab is clicked) take an account added through New; after Save it is
-        /// listed when the configuration opens again.
+        /// show when that tab is clicked) take an account added through New (of a type the dialog
+        /// offers; it opens again for the next until Cancel); after Save it is listed with its
+        /// type when the configuration opens again.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -656,28 +658,26 @@ namespace POP.Tests.FormJobs
                     Click(f, "CLOSE");
                 }).Then(add =>
                 {
-                    MainWindow.Find<UltraComboEditor>(add, "cmbAccType").SelectedIndex = 0;
+                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
+                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == "Stock Adj.");
                     MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = "7000";
                     MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = "Freight in";
                     MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
                 }).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
-                  // Under Mono the reused dialog cancelled still answers its last OK, so the
-                  // duplicate check speaks before the save's message.
-                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; })
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Rows = null;
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
-                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
                     Click(f, "CLOSE");
                 });
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal(new[] { "7000 Freight in" }, l_Rows);
-                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, l_Said.Last());
+                Assert.Equal(new[] { "Stock Adj. 7000 Freight in" }, l_Rows);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(l_Said));
             }
         }
     }
