@@ -1,6 +1,8 @@
 -- Stand-in for the store database, written for this program: the host's tables and columns the program reads
 -- and writes, typed as the host types them, with one store, its configuration row and one cashier
--- (number 1, password 1) to log on with. The database server stand-in runs this script on each new database.
+-- (number 1, password 1) to log on with, the store's manager: its privilege bits let it view costs (bit 0), manage
+-- (bit 9), change prices (bit 10) and administer (bit 16). The database server stand-in runs this script on each
+-- new database.
 -- The program's own tables (POD_*, POP_*, POH_*, RR_* ...) are not here: the program creates them itself.
 
 CREATE TABLE [Store] (
@@ -664,4 +666,4 @@ INSERT INTO [Currency] ([Code], [Description], [ExchangeRate], [LocaleID]) VALUE
 INSERT INTO [Tax] ([Code], [Description], [Percentage]) VALUES (N'ST', N'Sales Tax', 0)
 INSERT INTO [ItemTax] ([Code], [Description], [TaxID01]) VALUES (N'ST', N'Sales Tax', 1)
 INSERT INTO [Register] ([Number], [Description], [StoreID]) VALUES (1, N'Register 1', 1)
-INSERT INTO [Cashier] ([StoreID], [Number], [Name], [Password], [SecurityLevel], [Privileges]) VALUES (1, N'1', N'Manager', N'1', 0, 0)
+INSERT INTO [Cashier] ([StoreID], [Number], [Name], [Password], [SecurityLevel], [Privileges]) VALUES (1, N'1', N'Manager', N'1', 0, 67073)
