@@ -163,7 +163,7 @@ namespace MELDADEX.POP
 
             } while (brule == null);
 
-            
+            ServiceProvider.Instance.RegisterService(typeof(MELDADEX.APP.Core.Shared.Contracts.IConfiguration), new MELDADEX.APP.Core.Shared.Configuration(brule.Session.Store));
             
             // Runs after logon because the second argument is true for non-admin logins.
             DbManagement.Check(brule.Session, !brule.Login.IsAdmin, MELDADEX.POP.BO.BusinessRule.DbAdm);
@@ -559,7 +559,7 @@ namespace MELDADEX.POP
                     if (!_skipTableCheck)
                     {
                         RMSPOP.DB.DataAccess.InitSession(session);
-                        MELDADEX.APP.Core.Shared.Configuration configuration = new MELDADEX.APP.Core.Shared.Configuration() { StoreID = session.Store.ID };
+                        MELDADEX.APP.Core.Shared.Configuration configuration = new MELDADEX.APP.Core.Shared.Configuration(session.Store);
                         ServiceProvider.Instance.RegisterService(typeof(MELDADEX.APP.Core.Shared.Contracts.IConfiguration), configuration);
                     }
                 }

@@ -191,13 +191,15 @@ namespace MELDADEX.POP.BO
 
         /// <summary>
         /// Saves the item, its purchase settings, suppliers and costs in one transaction, and
-        /// gives the open orders in <see cref="SuppArray"/> the new cost of the item.
+        /// gives the open orders in <see cref="SuppArray"/> the new cost of the item. An item
+        /// already in the store (an ID, as the item card gives the item it saved) is written in
+        /// the columns changed here only.
         /// </summary>
         public bool Save()
         {
             if (_current == null)
                 throw new ValidationException(mdText.MSG_NO_RECORD);
-            if (_current.ItemLookupCode.Trim().Length == 0)
+            if (_current.ID == 0 && _current.ItemLookupCode.Trim().Length == 0)
                 throw new ValidationException(string.Format(mdText.MSG_CODE_REQUIRED, "Item"));
             using (SqlConnection cn = OpenConnection())
             using (SqlTransaction trn = cn.BeginTransaction())
@@ -210,7 +212,9 @@ namespace MELDADEX.POP.BO
                     r["LastUpdated"] = DateTime.Now;
                     string[] extra = { "DepartmentName", "CategoryName", "TaxCode" };
                     DataTable t = r.Table.Clone();
-                    foreach (string x in extra) t.Columns.Remove(x);
+                    foreach (DataColumn c in r.Table.Columns)
+                        if (extra.Contains(c.ColumnName) || (_current.ID != 0 && c.ColumnName != "ID" && Equals(r[c, DataRowVersion.Original], r[c])))
+                            t.Columns.Remove(c.ColumnName);
                     DataRow w = t.NewRow();
                     foreach (DataColumn c in t.Columns) w[c.ColumnName] = r[c.ColumnName];
                     r["ID"] = boSimpleBase.SaveRow(trn, w, "Item", true);

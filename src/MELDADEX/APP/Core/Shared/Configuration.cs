@@ -1,4 +1,5 @@
 using MELDADEX.APP.Core.Shared.Contracts;
+using MELDADEX.RMSPOP.Common;
 
 namespace MELDADEX.APP.Core.Shared
 {
@@ -14,6 +15,16 @@ namespace MELDADEX.APP.Core.Shared
         public Configuration()
         {
             StoreType = StoreDatabaseType.Classic;
+        }
+
+        /// <summary>
+        /// The configuration of the store a session logged on to: a headquarters database, a store
+        /// database headquarters controls, or else a store database of the chain's stores.
+        /// </summary>
+        public Configuration(rrStore store)
+        {
+            StoreID = store.ID;
+            StoreType = store.Type == EStoreType.HQ ? StoreDatabaseType.Headquarters : store.IsHQControlled ? StoreDatabaseType.Client : StoreDatabaseType.MultiStore;
         }
 
         /// <summary>
