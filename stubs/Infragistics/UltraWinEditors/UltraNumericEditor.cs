@@ -100,11 +100,11 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Smallest value allowed.</summary>
-        public object MinValue { get; set; }
+        /// <summary>Smallest value allowed (until set, the smallest decimal).</summary>
+        public object MinValue { get; set; } = decimal.MinValue;
 
-        /// <summary>Largest value allowed.</summary>
-        public object MaxValue { get; set; }
+        /// <summary>Largest value allowed (until set, the largest decimal).</summary>
+        public object MaxValue { get; set; } = decimal.MaxValue;
 
         /// <summary>Format of the shown number when the editor does not have the focus.</summary>
         public string FormatString { get { return _formatString; } set { _formatString = value; ShowText(); } }

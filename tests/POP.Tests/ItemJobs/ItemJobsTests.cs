@@ -252,13 +252,28 @@ namespace POP.Tests.ItemJobs
             Application.DoEvents();
         }
 
+        /// <summary>Types into a numeric editor of the card and tabs on, as a user does.</summary>
+        private static void TypeAndTab(Form card, string editor, string text)
+        {
+            Control l_Editor = Find<Control>(card, editor);
+            l_Editor.Focus();
+            l_Editor.Controls.OfType<TextBox>().Single().Text = text;
+            card.SelectNextControl(l_Editor, true, true, true, true);
+            Application.DoEvents();
+        }
+
         /// <summary>
-        /// J59: a new standard item gets an alias (Aliases tab, New, frmAlias) and two serial
-        /// numbers (Serial tab, New, frmSerialNumber); saved and reopened, the card lists them.
+        /// J59: a new standard item gets a price and cost typed on the General tab (the margin
+        /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
+        /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
+        /// ticked; saved and reopened, the card shows them.
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
         {
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-C', 'Camera works')");
+            int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-C'"));
+            double margin = 0;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -268,6 +283,13 @@ namespace POP.Tests.ItemJobs
                 {
                     Find<Control>(card, "txtItemlookupcode").Text = "CAM";
                     Find<Control>(card, "txtDescription").Text = "Camera";
+                    TypeAndTab(card, "txtGPrice", "1.20");
+                    TypeAndTab(card, "txtGCost", "0.50");
+                    margin = Convert.ToDouble(Find<UltraNumericEditor>(card, "txtGProfitMargin").Value);
+                    ShowTab(card, "PURCH");
+                    user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                    Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked = true;
                     ShowTab(card, "Aliases");
                     user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "CAM-ALT"; UserDriver.Press(f, "cmdOK"); });
                     UserDriver.Click(card, "NEW");
@@ -279,12 +301,19 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
+                Assert.Equal(58.33, margin);
+                Assert.Equal(1.2m, Convert.ToDecimal(Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'CAM'")));
+                Assert.Equal(0.5m, Convert.ToDecimal(Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CAM'")));
+                Assert.Equal(supplier, Convert.ToInt32(Scalar("SELECT SupplierID FROM Item WHERE ItemLookupCode = 'CAM'")));
 
-                string[] aliases = null, serials = null;
+                string[] aliases = null, serials = null, suppliers = null;
+                bool doNotOrder = false;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
+                    suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
+                    doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
@@ -292,6 +321,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "CAM-ALT" }, aliases);
                 Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
+                Assert.Equal(new[] { "SUP-C" }, suppliers);
+                Assert.True(doNotOrder);
             }
         }
 

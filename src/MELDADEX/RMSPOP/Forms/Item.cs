@@ -46,8 +46,6 @@ namespace MELDADEX.RMSPOP.Forms
             RecordDb.Fill(l_Rec, l_Tbl.Rows[0]);
             l_Rec.PrvQuantity = l_Rec.Quantity;
             l_Rec.QuantityAvailable = l_Rec.Quantity - l_Rec.QuantityCommitted;
-            if (l_Rec.Price != 0m)
-                l_Rec.ProfitMargin = Math.Round((l_Rec.Price - l_Rec.Cost) / l_Rec.Price * 100m, 2);
             foreach (DataRow l_Row in RecordDb.Select("SELECT ID, ItemID, Alias FROM Alias WHERE ItemID = @ID ORDER BY ID", new SqlParameter("@ID", id)).Rows)
             {
                 borAlias l_Alias = new borAlias();

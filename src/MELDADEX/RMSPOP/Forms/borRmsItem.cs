@@ -169,8 +169,19 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>Manufacturer's suggested retail price.</summary>
         public decimal MSRP { get; set; }
 
-        /// <summary>Profit margin in percent of the price.</summary>
-        public decimal ProfitMargin { get; set; }
+        /// <summary>
+        /// Profit margin in percent of the price (0 without a price); setting it below 100 sets the
+        /// price that gives it over the cost.
+        /// </summary>
+        public decimal ProfitMargin
+        {
+            get { return Price == 0m ? 0m : Math.Round((Price - Cost) / Price * 100m, 2); }
+            set
+            {
+                if (value < 100m)
+                    Price = Cost / (1m - value / 100m);
+            }
+        }
 
         /// <summary>Weight.</summary>
         public double Weight { get; set; }
@@ -451,11 +462,12 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// The margin must lie below 100 percent; the message is raised when it does not.
+        /// The margin must lie below 100 percent unless the item costs nothing; the message is
+        /// raised when it does not.
         /// </summary>
         public bool ValidateProfitMargin(string message)
         {
-            if (ProfitMargin < 100m)
+            if (ProfitMargin < 100m || Cost <= 0m)
                 return true;
             return RecordDb.Fail(ValidationResult, message, 2);
         }
