@@ -704,7 +704,10 @@ namespace POP.Tests.ItemJobs
                     user.On<frmItemPrice>(card =>
                     {
                         Application.DoEvents();
-                        Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        // The store's manager may edit the cost.
+                        UltraGridCell cost = Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"];
+                        Assert.Equal(Activation.AllowEdit, cost.Column.CellActivation);
+                        cost.Value = 1.4m;
                         UserDriver.Click(card, "SAVE1");
                     });
                     UserDriver.Click(items, "RecEdit");
