@@ -69,6 +69,7 @@ namespace MELDADEX.POP
             _toolBar.Tools["PRINT"].SharedProps.Visible = true;            
             _toolBar.Tools["EMAIL"].SharedProps.Visible = true;            
             _toolBar.Tools["MOVEMENTRPT"].SharedProps.Visible = true;            
+            _toolBar.Tools["MATRIX"].SharedProps.Visible = true;
 
             // for enable comments visibility
             StateButtonTool tbs = (StateButtonTool)_toolBar.Tools["ENABLE"];

@@ -357,6 +357,7 @@ namespace MELDADEX.POP
       // 
       this.ClientSize = new System.Drawing.Size(940, 560);
       this.Controls.Add(this.tabMatrix);
+      this.Controls.SetChildIndex(this.tabMatrix, 0);
       this.Name = "frmCreateMatrixItem";
       this.Text = "Matrix Item";
       this.Load += new EventHandler(this.frmCreateMatrixItem_Load);

@@ -230,6 +230,7 @@ namespace MELDADEX.POP {
       tbbFind = (ButtonTool)_toolBar.Tools["FIND"];
       tbbFind.SharedProps.Visible = true;
       tbbMatrix = (ButtonTool)_toolBar.Tools["MATRIX"];
+      tbbMatrix.SharedProps.Visible = true;
       this._toolBar.Tools["MOVEMENTRPT"].SharedProps.Visible = true;
 
       // A height of zero hides the item view panel while keeping it in the form's layout.

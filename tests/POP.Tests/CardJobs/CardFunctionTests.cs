@@ -462,11 +462,9 @@ namespace POP.Tests.CardJobs
                 var tools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseCard)
                     .GetProperty("_toolBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(card);
                 Assert.False(tools.Tools["CreateItem"].SharedProps.Visible);
-                // Nobody assigns the action it calls, so a click does nothing.
+                // Nobody assigns the action it calls, and no user can click it.
                 Assert.Null(Global.FormApp.OpenCreateItemForm);
-                int forms = Application.OpenForms.Count;
-                UserDriver.Click(card, "CreateItem");
-                Assert.Equal(forms, Application.OpenForms.Count);
+                Assert.Throws<InvalidOperationException>(() => UserDriver.Click(card, "CreateItem"));
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }

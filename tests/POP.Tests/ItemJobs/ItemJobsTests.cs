@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Core.Shared.Contracts.BO;
 using MELDADEX.POP;
 using MELDADEX.RMS.AddOn;
@@ -115,9 +116,10 @@ namespace POP.Tests.ItemJobs
         #endregion
 
         /// <summary>
-        /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
-        /// component for each, Save keeps them, the card opened again lists and filters them, and
-        /// Delete takes the matrix out of the list.
+        /// J59, J63: a new matrix item (its tabs below the card's ribbon) gets two dimensions with
+        /// two values each, Create Components makes a component for each combination, Save keeps
+        /// them, the card opened again lists and filters them, and Delete takes the matrix out of
+        /// the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -129,25 +131,27 @@ namespace POP.Tests.ItemJobs
                 user.On<frmItemType>(f => ChooseType(f, 1));
                 user.On<frmCreateMatrixItem>(card =>
                 {
+                    Assert.True(Find<UltraTabControl>(card, "tabMatrix").Top >= card.Controls.OfType<UltraToolbarsDockArea>().Max(a => a.Bottom));
                     Find<Control>(card, "txtLookupCode").Text = "SHIRT";
                     Find<Control>(card, "txtDescription").Text = "Shirt";
                     Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
                     Application.DoEvents();
                     EnterDimension(card, "ctlDimension1", "Colour", "R", "Red", "B", "Blue");
+                    EnterDimension(card, "ctlDimension2", "Size", "S", "Small", "L", "Large");
                     user.OnMessage(DialogResult.Yes);
                     user.On<frmCreateComponents>(f => UserDriver.Press(f, "cmdOK"));
                     UserDriver.Press(card, "btnCreateComp");
-                    Assert.Equal(2, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
+                    Assert.Equal(4, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 // Only the confirmation of Create Components was asked.
                 Assert.Single(user.Messages);
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'SHIRT-_-_'")));
 
-                // Reopened: the filter shows the red one only, the columns dialog closes with OK
-                // (Add Items is for multi-store databases: off here), and saving keeps both.
+                // Reopened: the filter shows the red ones only, the columns dialog closes with OK,
+                // and saving keeps all.
                 string[] shown = null, filtered = null;
                 user.On<frmCreateMatrixItem>(card =>
                 {
@@ -170,10 +174,10 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.Single(user.Messages);
-                Assert.Equal(new[] { "SHIRT-B", "SHIRT-R" }, shown);
-                Assert.Equal(new[] { "SHIRT-R" }, filtered);
+                Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L", "SHIRT-R-S" }, shown);
+                Assert.Equal(new[] { "SHIRT-R-L", "SHIRT-R-S" }, filtered.OrderBy(c => c).ToArray());
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
 
                 // Delete takes the matrix out; its components stay items.
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
@@ -181,7 +185,7 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecDel");
                 Assert.Null(user.Fault);
                 Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'SHIRT'")));
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'SHIRT-_-_'")));
             }
         }
             /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>

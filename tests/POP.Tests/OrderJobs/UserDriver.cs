@@ -105,6 +105,7 @@ namespace POP.Tests.OrderJobs
         {
             ToolStripItem l_Item = Items(form).FirstOrDefault(i => i.Name == key);
             if (l_Item == null) throw new InvalidOperationException("No tool " + key + " on " + form.Name);
+            if (!l_Item.Available) throw new InvalidOperationException("Tool " + key + " is hidden on " + form.Name);
             if (!l_Item.Enabled) throw new InvalidOperationException("Tool " + key + " is disabled on " + form.Name);
             l_Item.PerformClick();
             Application.DoEvents();
