@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.POP;
@@ -303,17 +304,18 @@ namespace POP.Tests.WorksheetJobs
         }
     
         /// <summary>
-        /// J76: the advanced item update wizard, past its filter step, gives the filtered item
-        /// a new restock level and reorder point.
+        /// J76: the advanced item update wizard, past its filter step, gives the filtered item a
+        /// new MSRP typed key by key into its cell and a new price from the Item Formula (cost
+        /// times 2); the item left out of the filter keeps its values.
         /// </summary>
         [Fact]
-        public void AdvancedItemUpdateSavesNewRestockLevels()
+        public void AdvancedItemUpdateSavesTypedValuesAndFormulas()
         {
             using (var main = new MainWindow(_server))
             {
                 string l_Message = null;
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description, ReorderPoint, RestockLevel) VALUES ('AW-A', 'Salt', 1, 2)");
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description, ReorderPoint, RestockLevel) VALUES ('AW-B', 'Pepper', 1, 2)");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Cost, Price, MSRP) VALUES ('AW-A', 'Salt', 1.5, 2, 2)");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description, Cost, Price, MSRP) VALUES ('AW-B', 'Pepper', 1.5, 2, 2)");
                 main.Then(f =>
                 {
                     var l_Filter = MainWindow.Find<RrStdFilter>(f, "ItemFilter");
@@ -324,21 +326,34 @@ namespace POP.Tests.WorksheetJobs
                 }).Then(f =>
                 {
                     var l_Bar = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseList).GetProperty("_toolBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                    // The sixth task: restock level and reorder point.
-                    ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)l_Bar.Tools[frmUpdateItemWizard.TOOL_SELECTED_TASK]).Value = 6;
+                    // The first task: prices.
+                    ((Infragistics.Win.UltraWinToolbars.ComboBoxTool)l_Bar.Tools[frmUpdateItemWizard.TOOL_SELECTED_TASK]).Value = 1;
                     var l_Grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
                     Assert.Equal(1, l_Grid.Rows.Count);
-                    l_Grid.Rows[0].Cells["New Restock Level"].Value = 40;
-                    l_Grid.Rows[0].Cells["New Reorder Point"].Value = 15;
+                    l_Grid.ActiveRow = l_Grid.Rows[0];
+                    l_Grid.ActiveCell = l_Grid.Rows[0].Cells["New MSRP"];
+                    Assert.True(l_Grid.PerformAction(UltraGridAction.EnterEditMode));
+                    foreach (char l_Key in "2.75")
+                        l_Grid.EditingControl.Text += l_Key;
+                    Assert.True(l_Grid.PerformAction(UltraGridAction.ExitEditMode));
+                    l_Grid.ActiveCell = l_Grid.Rows[0].Cells["New Price"];
+                    MainWindow.Find<UltraButton>(f, "btnFormula").PerformClick();
+                    Assert.Equal(3m, Convert.ToDecimal(l_Grid.Rows[0].Cells["New Price"].Value));
                     MainWindow.Find<UltraButton>(f, "btnCommit").PerformClick();
+                }).Then(f =>
+                {
+                    MainWindow.Find<UltraComboEditor>(f, "cmbPriceType").Text = "Cost";
+                    MainWindow.Find<UltraComboEditor>(f, "cmbAction").SelectedIndex = 2;
+                    MainWindow.Find<UltraNumericEditor>(f, "txtValue").Value = 2m;
+                    MainWindow.Tool(f, "SAVE1").PerformClick();
                 }).Then(f => f.DialogResult = DialogResult.Yes)
                 .Then(f => { l_Message = MainWindow.Describe(f); f.Close(); });
                 main.ClickItem("DB", "AdvItemUpdateWzd");
-                Assert.Empty(main.Unexpected);
+                Assert.True(main.Unexpected.Count == 0, string.Join("\n", main.Unexpected));
                 Assert.Contains("success", l_Message);
-                Assert.Equal(40d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-A'")));
-                Assert.Equal(15d, Convert.ToDouble(main.Scalar("SELECT ReorderPoint FROM Item WHERE ItemLookupCode = 'AW-A'")));
-                Assert.Equal(2d, Convert.ToDouble(main.Scalar("SELECT RestockLevel FROM Item WHERE ItemLookupCode = 'AW-B'")));
+                Assert.Equal(2.75m, Convert.ToDecimal(main.Scalar("SELECT MSRP FROM Item WHERE ItemLookupCode = 'AW-A'")));
+                Assert.Equal(3m, Convert.ToDecimal(main.Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'AW-A'")));
+                Assert.Equal(2m, Convert.ToDecimal(main.Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'AW-B'")));
             }
         }
     

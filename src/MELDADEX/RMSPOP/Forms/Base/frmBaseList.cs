@@ -602,10 +602,13 @@ namespace MELDADEX.RMSPOP.Forms.Base
             NotifyStatus(StatusChangeReason.Row);
         }
 
-        /// <summary>Cell change in the grid: commits the cell to the row.</summary>
+        /// <summary>
+        /// Cell change in the grid: a check box's click is committed to the row at once; text typed
+        /// in a cell stays in the editor until the user leaves the cell.
+        /// </summary>
         public void ProcessCellChange(UltraGridCell cell)
         {
-            if (cell == null) return;
+            if (cell == null || cell.Column.DataType != typeof(bool)) return;
             ultraGrid.PerformAction(UltraGridAction.ExitEditMode);
         }
         #endregion
