@@ -272,7 +272,7 @@ namespace MELDADEX.POP
 			menuPrtLabs.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.labels_3_48;
 			menuPrtLabs.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.labels_3_24;
 
-			ButtonTool menuISTAT = new ButtonTool("MOVEMENTRPT");
+			ButtonTool menuISTAT = new ButtonTool("ISTAT");
 			menuISTAT.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.Item_Movement_2_48;
 			menuISTAT.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.Item_Movement_History_2_24;
 
@@ -284,7 +284,7 @@ namespace MELDADEX.POP
 			//放進Group中
 			grp.Tools.AddToolRange(new string[]
 				{
-					"LABELS", "MOVEMENTRPT"
+					"LABELS", "ISTAT"
 				});
 			grp.PreferredToolSize = RibbonToolSize.Large;
 

@@ -784,6 +784,31 @@ namespace POP.Tests.ItemJobs
                     "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
             }
         }
+        /// <summary>
+        /// J105: the multi-item lookup's movement statistics tool opens the movements of the
+        /// chosen item.
+        /// </summary>
+        [Fact]
+        public void MovementStatisticsToolOfTheMultiItemLookupShowsTheChosenItem()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('STAT1', 'Counted item')");
+            Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-S1', 5 FROM Item WHERE ItemLookupCode = 'STAT1'");
+            Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-X', 2 FROM Item WHERE ItemLookupCode <> 'STAT1'");
+            using (var user = new UserDriver())
+            using (var list = (MELDADEX.RMSPOP.Forms.Base.frmBaseList)Activator.CreateInstance(typeof(frmMaster).Assembly.GetType("MELDADEX.POP.frmItemListMulti"), true))
+            {
+                Assert.True(list.Initialize(MELDADEX.RMSPOP.Forms.GlobalRMS.TableSchema["ItemForLabelWizard"], true));
+                Assert.True(list.Open(DateTime.Now));
+                // Its tools, as its window shows them (the window hides itself when shown).
+                Assert.NotEqual(IntPtr.Zero, list.Controls.OfType<UltraToolbarsDockArea>().Single().Handle);
+                Assert.True(list.FindByItemLookUpCode("STAT1"));
+                string[] shown = null;
+                user.On<frmItemMovement>(f => { shown = MainGrid(f).Rows.Select(r => Convert.ToString(r.Cells["PONumber"].Value)).ToArray(); f.Close(); });
+                UserDriver.Click(list, "ISTAT");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "PO-S1" }, shown);
+            }
+        }
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
         /// card; the item saved using it shows it used when it opens again.
