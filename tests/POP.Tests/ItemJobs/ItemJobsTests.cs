@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Core.Shared.Contracts.BO;
 using MELDADEX.POP;
 using MELDADEX.RMS.AddOn;
@@ -115,9 +116,10 @@ namespace POP.Tests.ItemJobs
         #endregion
 
         /// <summary>
-        /// J59, J63: a new matrix item gets a dimension with two values, Create Components makes a
-        /// component for each, Save keeps them, the card opened again lists and filters them, and
-        /// Delete takes the matrix out of the list.
+        /// J59, J63: a new matrix item (its tabs below the card's ribbon) gets two dimensions with
+        /// two values each, Create Components makes a component for each combination, Save keeps
+        /// them, the card opened again lists and filters them, and Delete takes the matrix out of
+        /// the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -129,25 +131,27 @@ namespace POP.Tests.ItemJobs
                 user.On<frmItemType>(f => ChooseType(f, 1));
                 user.On<frmCreateMatrixItem>(card =>
                 {
+                    Assert.True(Find<UltraTabControl>(card, "tabMatrix").Top >= card.Controls.OfType<UltraToolbarsDockArea>().Max(a => a.Bottom));
                     Find<Control>(card, "txtLookupCode").Text = "SHIRT";
                     Find<Control>(card, "txtDescription").Text = "Shirt";
                     Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
                     Application.DoEvents();
                     EnterDimension(card, "ctlDimension1", "Colour", "R", "Red", "B", "Blue");
+                    EnterDimension(card, "ctlDimension2", "Size", "S", "Small", "L", "Large");
                     user.OnMessage(DialogResult.Yes);
                     user.On<frmCreateComponents>(f => UserDriver.Press(f, "cmdOK"));
                     UserDriver.Press(card, "btnCreateComp");
-                    Assert.Equal(2, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
+                    Assert.Equal(4, Find<UltraGrid>(card, "grdCompItem").Rows.Count);
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 // Only the confirmation of Create Components was asked.
                 Assert.Single(user.Messages);
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'SHIRT-_-_'")));
 
-                // Reopened: the filter shows the red one only, the columns dialog closes with OK
-                // (Add Items is for multi-store databases: off here), and saving keeps both.
+                // Reopened: the filter shows the red ones only, the columns dialog closes with OK,
+                // and saving keeps all.
                 string[] shown = null, filtered = null;
                 user.On<frmCreateMatrixItem>(card =>
                 {
@@ -170,10 +174,10 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.Single(user.Messages);
-                Assert.Equal(new[] { "SHIRT-B", "SHIRT-R" }, shown);
-                Assert.Equal(new[] { "SHIRT-R" }, filtered);
+                Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L", "SHIRT-R-S" }, shown);
+                Assert.Equal(new[] { "SHIRT-R-L", "SHIRT-R-S" }, filtered.OrderBy(c => c).ToArray());
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
 
                 // Delete takes the matrix out; its components stay items.
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
@@ -181,7 +185,7 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecDel");
                 Assert.Null(user.Fault);
                 Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'SHIRT'")));
-                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode IN ('SHIRT-R', 'SHIRT-B')")));
+                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'SHIRT-_-_'")));
             }
         }
             /// <summary>Picks the item of the lookup code on an item lookup list and presses Select.</summary>
@@ -252,13 +256,28 @@ namespace POP.Tests.ItemJobs
             Application.DoEvents();
         }
 
+        /// <summary>Types into a numeric editor of the card and tabs on, as a user does.</summary>
+        private static void TypeAndTab(Form card, string editor, string text)
+        {
+            Control l_Editor = Find<Control>(card, editor);
+            l_Editor.Focus();
+            l_Editor.Controls.OfType<TextBox>().Single().Text = text;
+            card.SelectNextControl(l_Editor, true, true, true, true);
+            Application.DoEvents();
+        }
+
         /// <summary>
-        /// J59: a new standard item gets an alias (Aliases tab, New, frmAlias) and two serial
-        /// numbers (Serial tab, New, frmSerialNumber); saved and reopened, the card lists them.
+        /// J59: a new standard item gets a price and cost typed on the General tab (the margin
+        /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
+        /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
+        /// ticked; saved and reopened, the card shows them.
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
         {
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-C', 'Camera works')");
+            int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-C'"));
+            double margin = 0;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -268,6 +287,13 @@ namespace POP.Tests.ItemJobs
                 {
                     Find<Control>(card, "txtItemlookupcode").Text = "CAM";
                     Find<Control>(card, "txtDescription").Text = "Camera";
+                    TypeAndTab(card, "txtGPrice", "1.20");
+                    TypeAndTab(card, "txtGCost", "0.50");
+                    margin = Convert.ToDouble(Find<UltraNumericEditor>(card, "txtGProfitMargin").Value);
+                    ShowTab(card, "PURCH");
+                    user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
+                    UserDriver.Click(card, "NEW");
+                    Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked = true;
                     ShowTab(card, "Aliases");
                     user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "CAM-ALT"; UserDriver.Press(f, "cmdOK"); });
                     UserDriver.Click(card, "NEW");
@@ -279,12 +305,19 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
+                Assert.Equal(58.33, margin);
+                Assert.Equal(1.2m, Convert.ToDecimal(Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'CAM'")));
+                Assert.Equal(0.5m, Convert.ToDecimal(Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CAM'")));
+                Assert.Equal(supplier, Convert.ToInt32(Scalar("SELECT SupplierID FROM Item WHERE ItemLookupCode = 'CAM'")));
 
-                string[] aliases = null, serials = null;
+                string[] aliases = null, serials = null, suppliers = null;
+                bool doNotOrder = false;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
+                    suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
+                    doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
@@ -292,6 +325,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "CAM-ALT" }, aliases);
                 Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
+                Assert.Equal(new[] { "SUP-C" }, suppliers);
+                Assert.True(doNotOrder);
             }
         }
 
@@ -673,7 +708,10 @@ namespace POP.Tests.ItemJobs
                     user.On<frmItemPrice>(card =>
                     {
                         Application.DoEvents();
-                        Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value = 1.4m;
+                        // The store's manager may edit the cost.
+                        UltraGridCell cost = Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"];
+                        Assert.Equal(Activation.AllowEdit, cost.Column.CellActivation);
+                        cost.Value = 1.4m;
                         // The grid clicked, then a minimum order typed in its cell.
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "ReorderNumber");
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "MinimumOrder2");
@@ -750,6 +788,31 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Equal("EGG", Convert.ToString(Scalar("SELECT I.ItemLookupCode FROM ItemClassComponent C INNER JOIN Item I ON I.ID = C.ItemID " +
                     "INNER JOIN ItemClass K ON K.ID = C.ItemClassID WHERE K.ItemLookupCode = 'EGG-12'")));
+            }
+        }
+        /// <summary>
+        /// J105: the multi-item lookup's movement statistics tool opens the movements of the
+        /// chosen item.
+        /// </summary>
+        [Fact]
+        public void MovementStatisticsToolOfTheMultiItemLookupShowsTheChosenItem()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('STAT1', 'Counted item')");
+            Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-S1', 5 FROM Item WHERE ItemLookupCode = 'STAT1'");
+            Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-X', 2 FROM Item WHERE ItemLookupCode <> 'STAT1'");
+            using (var user = new UserDriver())
+            using (var list = (MELDADEX.RMSPOP.Forms.Base.frmBaseList)Activator.CreateInstance(typeof(frmMaster).Assembly.GetType("MELDADEX.POP.frmItemListMulti"), true))
+            {
+                Assert.True(list.Initialize(MELDADEX.RMSPOP.Forms.GlobalRMS.TableSchema["ItemForLabelWizard"], true));
+                Assert.True(list.Open(DateTime.Now));
+                // Its tools, as its window shows them (the window hides itself when shown).
+                Assert.NotEqual(IntPtr.Zero, list.Controls.OfType<UltraToolbarsDockArea>().Single().Handle);
+                Assert.True(list.FindByItemLookUpCode("STAT1"));
+                string[] shown = null;
+                user.On<frmItemMovement>(f => { shown = MainGrid(f).Rows.Select(r => Convert.ToString(r.Cells["PONumber"].Value)).ToArray(); f.Close(); });
+                UserDriver.Click(list, "ISTAT");
+                Assert.Null(user.Fault);
+                Assert.Equal(new[] { "PO-S1" }, shown);
             }
         }
             /// <summary>

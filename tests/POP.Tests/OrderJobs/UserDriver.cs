@@ -104,6 +104,7 @@ namespace POP.Tests.OrderJobs
         public static void Click(Control form, string key)
         {
             ToolStripItem l_Item = Tool(form, key);
+            if (!l_Item.Available) throw new InvalidOperationException("Tool " + key + " is hidden on " + form.Name);
             if (!l_Item.Enabled) throw new InvalidOperationException("Tool " + key + " is disabled on " + form.Name);
             l_Item.PerformClick();
             Application.DoEvents();
