@@ -35,6 +35,8 @@ namespace POP.Tests.OrderJobs
         {
             var config = new RmsAppConfig();
             config.Database = new DbConnectionParam { Server = "127.0.0.1," + Server.Port, Database = Server.Database, User = "sa", Password = "sa" };
+            // The report manager takes the main window of this load, not one an earlier test closed.
+            Global.MDIController = null;
             Assert.True(new Global().LoadAppForUtility("1", "1", config, false));
         }
 
