@@ -102,6 +102,8 @@ namespace POP.Tests.Db
         public void Dispose()
         {
             // Pooled connections to this stand-in die with it; a later stand-in may get the same port.
+            // So does the program's shared connection, which would else be reopened to this one.
+            MELDADEX.POP.ClsConnection.CloseConnection();
             System.Data.SqlClient.SqlConnection.ClearAllPools();
             try
             {
