@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -261,6 +262,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     l_Update();
                 }
+                // a tool shown or hidden may take the ribbon's tools to more or fewer rows
+                foreach (UltraToolbarsDockArea l_Area in _dockAreas.FindAll(a => a.IsHandleCreated && !a.IsDisposed))
+                {
+                    FitArea(l_Area);
+                }
             }
         }
 
@@ -348,18 +354,41 @@ namespace Infragistics.Win.UltraWinToolbars
                     l_Strips.Add(BuildToolbar(l_Toolbar));
                 }
             }
-            int l_Height = 0;
             for (int i = l_Strips.Count - 1; i >= 0; i--)
             {
                 l_Strips[i].Dock = DockStyle.Top;
                 p_Area.Controls.Add(l_Strips[i]);
             }
-            foreach (ToolStrip l_Strip in l_Strips)
+            FitArea(p_Area);
+            p_Area.ResumeLayout(true);
+        }
+
+        /// <summary>Makes an area as high as its strips at its width, the ribbon's tools in as many rows as they take.</summary>
+        internal void FitArea(UltraToolbarsDockArea p_Area)
+        {
+            int l_Height = 0;
+            foreach (ToolStrip l_Strip in p_Area.Controls.OfType<ToolStrip>())
             {
+                if (l_Strip.LayoutStyle == ToolStripLayoutStyle.Flow)
+                {
+                    // the rows the tools take at the area's width (a separator is as high as its row)
+                    int l_X = 0, l_Row = 0, l_Rows = 0;
+                    foreach (ToolStripItem l_Item in l_Strip.Items.Cast<ToolStripItem>().Where(i => i.Available))
+                    {
+                        Size l_Size = l_Item.GetPreferredSize(Size.Empty) + l_Item.Margin.Size;
+                        if (l_X > 0 && l_X + l_Size.Width > p_Area.Width - l_Strip.Padding.Horizontal)
+                        {
+                            l_Rows += l_Row;
+                            l_X = l_Row = 0;
+                        }
+                        l_X += l_Size.Width;
+                        l_Row = l_Item is ToolStripSeparator ? l_Row : Math.Max(l_Row, l_Size.Height);
+                    }
+                    l_Strip.Height = l_Rows + l_Row + l_Strip.Padding.Vertical + 3;
+                }
                 l_Height += l_Strip.AutoSize ? l_Strip.GetPreferredSize(Size.Empty).Height : l_Strip.Height;
             }
             p_Area.Extent = l_Height;
-            p_Area.ResumeLayout(true);
         }
 
         private ToolStrip BuildTabRow()
@@ -423,13 +452,9 @@ namespace Infragistics.Win.UltraWinToolbars
                     l_First = false;
                 }
             }
-            int l_Height = 0;
-            foreach (ToolStripItem l_Item in l_Body.Items)
-            {
-                l_Height = Math.Max(l_Height, l_Item.AutoSize ? l_Item.GetPreferredSize(Size.Empty).Height : l_Item.Height);
-            }
+            // the groups wrap to more rows where the form is too narrow for them (FitArea)
+            l_Body.LayoutStyle = ToolStripLayoutStyle.Flow;
             l_Body.AutoSize = false;
-            l_Body.Height = l_Height + 6;
             return l_Body;
         }
 
@@ -648,7 +673,7 @@ namespace Infragistics.Win.UltraWinToolbars
             set
             {
                 _extent = value;
-                Size = Size;
+                Size = new Size(Width, value);
             }
         }
         private int _extent;
@@ -688,6 +713,19 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>True for the area the manager added to a form that had none.</summary>
         internal bool AutoCreated { get; set; }
+
+        /// <inheritdoc/>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (_manager != null && Width != _fittedWidth && IsHandleCreated)
+            {
+                // after the layout that sized it: a height set during that layout is not kept
+                _fittedWidth = Width;
+                BeginInvoke((MethodInvoker)(() => _manager?.FitArea(this)));
+            }
+        }
+        private int _fittedWidth;
 
         /// <inheritdoc/>
         protected override void OnHandleCreated(EventArgs e)

@@ -106,6 +106,11 @@ namespace POP.Tests.OrderJobs
             ToolStripItem l_Item = Tool(form, key);
             if (!l_Item.Available) throw new InvalidOperationException("Tool " + key + " is hidden on " + form.Name);
             if (!l_Item.Enabled) throw new InvalidOperationException("Tool " + key + " is disabled on " + form.Name);
+            // A user clicks where the tool (or the menu it is in) shows: not under another tool.
+            ToolStripItem l_Shown = l_Item;
+            while (l_Shown.OwnerItem != null) l_Shown = l_Shown.OwnerItem;
+            if (l_Shown.Placement != ToolStripItemPlacement.Main || l_Shown.Owner.Items.Cast<ToolStripItem>().Any(i => i != l_Shown && i.Available && i.Placement == ToolStripItemPlacement.Main && i.Bounds.IntersectsWith(l_Shown.Bounds)))
+                throw new InvalidOperationException("Tool " + key + " is out of sight on " + form.Name);
             l_Item.PerformClick();
             Application.DoEvents();
         }
