@@ -509,8 +509,14 @@ namespace POP.Tests.CardJobs
                 Assert.Empty(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
-            Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = (SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt + ")")));
+            int invoice = Convert.ToInt32(_store.Scalar("SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt));
+            Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + invoice)));
             Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
+            // Opened again and posted, the invoice keeps the tax entered.
+            boInvoice posted = Global.BRule.Activator.CreateInvoice();
+            Assert.True(posted.Load(invoice));
+            Assert.True(posted.Post(false));
+            Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + invoice)));
         }
     
         [Fact]

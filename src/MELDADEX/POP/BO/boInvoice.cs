@@ -194,7 +194,9 @@ namespace MELDADEX.POP.BO
             ds.AcceptChanges();
             Reset(ds);
             _current = new borInvoice(_storage.Tables[TBL_INVOICE].Rows[0], this);
+            decimal l_Tax = _current.TotalTax;
             _current.CalcTotal();
+            _current.KeepTax(l_Tax);
             _storage.AcceptChanges();
             return true;
         }
@@ -435,6 +437,19 @@ namespace MELDADEX.POP.BO
             internal void ApplyTax()
             {
                 Set("TotalTax", _taxCalc == null ? 0m : _taxCalc.Total);
+            }
+
+            /// <summary>
+            /// Keeps the tax an invoice was saved with where it differs from the calculated one (a
+            /// tax entered on the tax card): the difference stays on its first tax as entered.
+            /// </summary>
+            internal void KeepTax(decimal tax)
+            {
+                if (tax == _taxCalc.Total || _taxCalc.Entries.Count == 0) return;
+                hoTaxEntry l_Entry = _taxCalc.Entries[0];
+                l_Entry.Tax += tax - _taxCalc.Total;
+                l_Entry.Overridden = true;
+                ApplyTax();
             }
 
             public void SetNumber(string n) { Set("Number", (n ?? "").Trim()); }
