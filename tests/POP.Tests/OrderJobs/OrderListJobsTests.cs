@@ -141,6 +141,8 @@ namespace POP.Tests.OrderJobs
                     Application.DoEvents();
                     UserDriver.Press(card, "cmdItemAdd");
                     Assert.Null(user.Fault);
+                    // The card's totals follow the line added.
+                    Assert.Equal(10m, ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numSubTotal", true)[0]).Value);
                     UserDriver.Click(card, "SAVE3");
                     int id = card.CBO.Current.ID;
                     // The typed item's line has the item's cost.

@@ -120,7 +120,12 @@ namespace MELDADEX.POP.BO
         {
             ColumnChangeEventHandler h = ColumnChanged;
             if (h != null && column != null)
+            {
                 h(this, new boColumnChangeEventArgs(column.Table.TableName, column.ColumnName, row));
+                // the cards follow a line's extended cost and a document's total as ExtAmount
+                if (column.ColumnName == "ExtendedCost" || column.ColumnName == "TotalAmount")
+                    h(this, new boColumnChangeEventArgs(column.Table.TableName, "ExtAmount", row));
+            }
         }
 
         /// <summary>
