@@ -56,12 +56,8 @@ namespace POP.Tests.CardJobs
             _store.Exec("UPDATE Supplier SET CurrencyID = 2 WHERE Code = 'S1'");
             int id;
             using (var user = new UserDriver())
-            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            using (var card = UserDriver.NewOrderCard("S1"))
             {
-                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
-                card.Show();
-                Application.DoEvents();
-                UserDriver.Enter(card, "txtSupplier", "S1");
                 ShowTab(card, "IT");
                 user.On<frmOrderItemCard>(line =>
                 {
@@ -140,12 +136,8 @@ namespace POP.Tests.CardJobs
             int matrix = Matrix();
 
             using (var user = new UserDriver())
-            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            using (var card = UserDriver.NewOrderCard("S1"))
             {
-                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
-                card.Show();
-                Application.DoEvents();
-                UserDriver.Enter(card, "txtSupplier", "S1");
                 user.On<frmMatrixList>(list =>
                 {
                     Assert.True(list.FindByID(matrix));

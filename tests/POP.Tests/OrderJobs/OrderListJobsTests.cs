@@ -180,12 +180,8 @@ namespace POP.Tests.OrderJobs
         {
             _store.Exec("UPDATE Supplier SET Address1 = '1 Dock Road', City = 'Leeds' WHERE Code = 'S1'");
             using (var user = new UserDriver())
-            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            using (var card = UserDriver.NewOrderCard("S1"))
             {
-                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
-                card.Show();
-                Application.DoEvents();
-                UserDriver.Enter(card, "txtSupplier", "S1");
                 Assert.Equal("Supplier One\r\n1 Dock Road\r\nLeeds", card.Controls.Find("txtAddrTo", true)[0].Text);
                 Assert.Null(user.Fault);
             }
@@ -343,12 +339,8 @@ namespace POP.Tests.OrderJobs
             _store.Exec("UPDATE POD_Order SET Status = " + (int)POAndTransferOrderStatus.Complete + " WHERE ID = " + done.Current.ID);
 
             using (var user = new UserDriver())
-            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            using (var card = UserDriver.NewOrderCard("S1"))
             {
-                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
-                card.Show();
-                Application.DoEvents();
-                UserDriver.Enter(card, "txtSupplier", "S1");
                 int[] listed = null;
                 user.On<frmOrderCopy>(copy =>
                 {
@@ -448,12 +440,8 @@ namespace POP.Tests.OrderJobs
         public void QuickScanAddsTheScannedItemToTheOrder()
         {
             using (var user = new UserDriver())
-            using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+            using (var card = UserDriver.NewOrderCard("S1"))
             {
-                Assert.True(card.OpenRecord(CardFormAction.AddNew, 0));
-                card.Show();
-                Application.DoEvents();
-                UserDriver.Enter(card, "txtSupplier", "S1");
                 var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
                 tabs.SelectedTab = tabs.Tabs["IT"];
                 Application.DoEvents();

@@ -145,6 +145,17 @@ namespace POP.Tests.OrderJobs
             }
         }
 
+        /// <summary>A new purchase order card, opened as the order list's Add opens it, with the supplier typed in.</summary>
+        public static MELDADEX.POP.frmOrderCard NewOrderCard(string supplier)
+        {
+            var l_Card = new MELDADEX.POP.frmOrderCard(MELDADEX.APP.Core.Shared.Contracts.PurchaseOrderType.Purchase, null);
+            if (!l_Card.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.AddNew, 0)) throw new InvalidOperationException("The new order card did not open");
+            l_Card.Show();
+            Application.DoEvents();
+            Enter(l_Card, "txtSupplier", supplier);
+            return l_Card;
+        }
+
         /// <summary>Types into a control of the form and leaves it, so its Validating handler runs.</summary>
         public static void Enter(Form form, string control, object value)
         {
