@@ -110,6 +110,9 @@ namespace POP.Tests.ReportJobs
             {
                 ReportStore.Seed(main);
                 int id = Convert.ToInt32(main.Scalar("SELECT ID FROM POD_Invoice WHERE Number = 'RP-INV'"));
+                // Its line at 1.50 under the item tax ST, saved with a tax of 0.62 entered on its tax card.
+                main.Execute("UPDATE POD_InvoiceEntry SET UnitCost = 1.5, ItemTaxID = 1 WHERE InvoiceID = " + id);
+                main.Execute("UPDATE POD_Invoice SET TotalTax = 0.62 WHERE ID = " + id);
 
                 // The open invoice list's Edit opens a new copy of the invoice: its card is opened
                 // as the invoice lines of a receipt open it (J54, J103).
@@ -117,6 +120,9 @@ namespace POP.Tests.ReportJobs
                 {
                     Assert.Contains("RP-INV", texts);
                     Assert.Contains("Report hammer", texts);
+                    // Its tax and the total its card shows: 3 × 1.50 + 0.62.
+                    Assert.Contains("0.62", texts);
+                    Assert.Contains("5.12", texts);
                 }
             }
         }

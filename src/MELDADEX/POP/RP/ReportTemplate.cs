@@ -84,20 +84,16 @@ namespace MELDADEX.POP.RP
             // object relates them to it, see ReportMgt).
             DataTable l_Lines = storage.Tables.Count > 1 ? storage.Tables[1] : null;
             AddLines(l_HeaderBand, PRINT_SOURCE + "." + (l_Lines == null ? "Lines" : l_Lines.TableName), Pick(l_Lines, LINE_FIELDS, 7), l_Lines, l_LinesY);
-            // Under the lines: the document's total, and a blank line that sets the next document apart.
+            // Under the lines: the document's tax where it carries one and its total with the tax
+            // (as its card shows it), and a blank line that sets the next document apart.
             DataBand l_LinesBand = l_HeaderBand.Controls.OfType<DataBand>().Single();
-            DataBandFooter l_Footer = new DataBandFooter { Name = l_LinesBand.Name + "Footer", Location = Cm(0D, LINE_HEIGHT * 2), Size = Cm(PAGE_WIDTH, LINE_HEIGHT * 2) };
+            bool l_Tax = l_Header != null && l_Header.Columns.Contains("TotalTax");
+            DataBandFooter l_Footer = new DataBandFooter { Name = l_LinesBand.Name + "Footer", Location = Cm(0D, LINE_HEIGHT * 2), Size = Cm(PAGE_WIDTH, LINE_HEIGHT * (l_Tax ? 3 : 2)) };
+            if (l_Tax)
+                AddTotal(l_Footer, "tax", "Tax", "headerBand[\"TotalTax\"]", l_Header.Columns["TotalTax"].DataType, 0D);
             if (l_Header != null && l_Header.Columns.Contains("TotalAmount"))
-            {
-                PerpetuumSoft.Reporting.DOM.TextBox l_Caption = Text("totalCaption", "Total", PAGE_WIDTH - 6D, 0D, 3D, true);
-                PerpetuumSoft.Reporting.DOM.TextBox l_Total = Text("totalValue", null, PAGE_WIDTH - 3D, 0D, 3D, true);
-                l_Total.DataBindings.Add(new ReportDataBinding("Value", "headerBand[\"TotalAmount\"]"));
-                l_Total.TextFormat = FormatOf(l_Header.Columns["TotalAmount"].DataType);
-                l_Caption.TextAlign = ContentAlignment.MiddleRight;
-                l_Total.TextAlign = ContentAlignment.MiddleRight;
-                l_Footer.Controls.Add(l_Caption);
-                l_Footer.Controls.Add(l_Total);
-            }
+                AddTotal(l_Footer, "total", "Total", "headerBand[\"TotalAmount\"]" + (l_Tax ? " + headerBand[\"TotalTax\"]" : ""),
+                    l_Header.Columns["TotalAmount"].DataType, l_Tax ? LINE_HEIGHT : 0D);
             l_LinesBand.Controls.Add(l_Footer);
             l_HeaderBand.Size = Cm(PAGE_WIDTH, l_LinesY + LINE_HEIGHT * 5);
             return l_Doc;
@@ -192,6 +188,19 @@ namespace MELDADEX.POP.RP
             l_Footer.Controls.Add(l_PageNo);
             l_Page.Controls.Add(l_Footer);
             return l_Doc;
+        }
+
+        /// <summary>A caption and its value at the right of a footer line.</summary>
+        private static void AddTotal(DataBandFooter footer, string name, string caption, string expression, Type type, double y)
+        {
+            PerpetuumSoft.Reporting.DOM.TextBox l_Caption = Text(name + "Caption", caption, PAGE_WIDTH - 6D, y, 3D, true);
+            PerpetuumSoft.Reporting.DOM.TextBox l_Value = Text(name + "Value", null, PAGE_WIDTH - 3D, y, 3D, true);
+            l_Value.DataBindings.Add(new ReportDataBinding("Value", expression));
+            l_Value.TextFormat = FormatOf(type);
+            l_Caption.TextAlign = ContentAlignment.MiddleRight;
+            l_Value.TextAlign = ContentAlignment.MiddleRight;
+            footer.Controls.Add(l_Caption);
+            footer.Controls.Add(l_Value);
         }
 
         private static void AddTitle(Page page, string title, double y)
