@@ -430,7 +430,8 @@ namespace POP.Tests.CardJobs
 
         /// <summary>
         /// J40, J39: Match takes a line chosen alone, then the delivery's other open line; the tax
-        /// typed on the tax card (the button right of Sales Tax) is the invoice's tax.
+        /// typed on the tax card (the button right of Sales Tax) is the invoice's tax; Modified
+        /// unticked there (after a save), the tax is calculated again.
         /// </summary>
         [Fact]
         public void MatchTakesTheReceivedLinesOfADeliveryIntoTheInvoice()
@@ -483,19 +484,36 @@ namespace POP.Tests.CardJobs
                     UserDriver.Press(lines, "cmdSelect");
                 });
                 UserDriver.Press(card, "cmdMatch");
-                user.On<frmInvoiceTaxCard>(tax =>
+                // The tax card (the button right of Sales Tax): its tax line edited, then saved.
+                Action<Action<Infragistics.Win.UltraWinGrid.UltraGrid>> taxCard = edit =>
                 {
-                    var taxes = (Infragistics.Win.UltraWinGrid.UltraGrid)tax.Controls.Find("ugTax", true)[0];
-                    Assert.Equal("ST", taxes.Rows.Single().Cells["Code"].Value);
+                    user.On<frmInvoiceTaxCard>(tax =>
+                    {
+                        var taxes = (Infragistics.Win.UltraWinGrid.UltraGrid)tax.Controls.Find("ugTax", true)[0];
+                        Assert.Equal("ST", taxes.Rows.Single().Cells["Code"].Value);
+                        edit(taxes);
+                        UserDriver.Click(tax, "SAVE1");
+                    });
+                    card.Controls.Find("numTax", true)[0].Controls.OfType<Button>().First().PerformClick();
+                    Application.DoEvents();
+                };
+                Action<Infragistics.Win.UltraWinGrid.UltraGrid> type150 = taxes =>
+                {
                     taxes.ActiveCell = taxes.Rows.Single().Cells["Amount"];
                     taxes.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
                     // 10% of 9, shown to the cent.
                     Assert.Equal(0.9m, decimal.Parse(taxes.EditingControl.Text));
                     taxes.EditingControl.Text = "1.50";
-                    UserDriver.Click(tax, "SAVE1");
-                });
-                card.Controls.Find("numTax", true)[0].Controls.OfType<Button>().First().PerformClick();
-                Application.DoEvents();
+                };
+                taxCard(type150);
+                // Saved (the card reads the invoice again), then Modified unticked: the tax is
+                // calculated again, shown and saved; then typed again.
+                UserDriver.Click(card, "SAVE3");
+                taxCard(taxes => UserDriver.ClickCell(taxes, 0, "Manual"));
+                Assert.Equal(0.9m, ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numTax", true)[0]).Value);
+                UserDriver.Click(card, "SAVE3");
+                Assert.Equal(0.9m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + card.CBO.Current.ID)));
+                taxCard(type150);
                 UserDriver.Click(card, "SAVE1");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);

@@ -43,6 +43,9 @@ namespace MELDADEX.POP.BO
         #endregion
 
         private borInvoice _current;
+        // The invoice card's tax card keeps the calculator it is first given: one for the object,
+        // taken anew by each invoice it holds.
+        private readonly hoTaxCalculator _taxCalc = new hoTaxCalculator();
 
         /// <summary>Creates an empty invoice object.</summary>
         public boInvoice(BusinessRule brule) : base(brule)
@@ -354,11 +357,13 @@ namespace MELDADEX.POP.BO
             private readonly boInvoice _bo;
             private readonly borInvoiceEntryList<borInvoiceItemEntry> _items;
             private readonly borInvoiceEntryList<borInvoiceChargeEntry> _charges;
-            internal hoTaxCalculator _taxCalc;
+            private readonly hoTaxCalculator _taxCalc;
 
             internal borInvoice(DataRow row, boInvoice bo) : base(row)
             {
                 _bo = bo;
+                _taxCalc = bo._taxCalc;
+                _taxCalc.Entries.Clear();
                 _items = new borInvoiceEntryList<borInvoiceItemEntry>(this, TBL_ITEM, r => new borInvoiceItemEntry(r, this));
                 _charges = new borInvoiceEntryList<borInvoiceChargeEntry>(this, TBL_CHARGE, r => new borInvoiceChargeEntry(r, this));
             }
@@ -405,7 +410,6 @@ namespace MELDADEX.POP.BO
             {
                 get
                 {
-                    if (_taxCalc == null) _taxCalc = new hoTaxCalculator();
                     RefreshTax(NetAmount());
                     return _taxCalc;
                 }
@@ -426,7 +430,6 @@ namespace MELDADEX.POP.BO
 
             private void RefreshTax(decimal net)
             {
-                if (_taxCalc == null) _taxCalc = new hoTaxCalculator();
                 decimal disc = Discount(net);
                 decimal factor = net == 0 ? 1m : (net - disc) / net;
                 _taxCalc.Calculate(AllEntries().Select(e => Tuple.Create(
@@ -436,7 +439,7 @@ namespace MELDADEX.POP.BO
 
             internal void ApplyTax()
             {
-                Set("TotalTax", _taxCalc == null ? 0m : _taxCalc.Total);
+                Set("TotalTax", _taxCalc.Total);
             }
 
             /// <summary>
