@@ -49,6 +49,7 @@ namespace Infragistics.Win.UltraWinEditors
         private object _value;
         private string _formatString;
         private string _maskInput;
+        private IFormatProvider _formatProvider;
         private bool _settingText;
 
         #endregion
@@ -110,7 +111,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string FormatString { get { return _formatString; } set { _formatString = value; ShowText(); } }
 
         /// <summary>Culture or number format used to show and read numbers.</summary>
-        public IFormatProvider FormatProvider { get; set; }
+        public IFormatProvider FormatProvider { get { return _formatProvider; } set { _formatProvider = value; ShowText(); } }
 
         /// <summary>Input mask such as "-nnnnnn.nn": its digits after the point give the decimals shown.</summary>
         public string MaskInput { get { return _maskInput; } set { _maskInput = value; ShowText(); } }

@@ -52,7 +52,7 @@ namespace POP.Tests.CardJobs
         [Fact]
         public void OrderCardRecalculatesCostsAndTakesTheCurrentExchangeRate()
         {
-            _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate) VALUES ('EUR', 'Euro', 0.9)");
+            _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('EUR', 'Euro', 0.9, 1031)");
             _store.Exec("UPDATE Supplier SET CurrencyID = 2 WHERE Code = 'S1'");
             int id;
             using (var user = new UserDriver())
@@ -77,6 +77,9 @@ namespace POP.Tests.CardJobs
                 // Shown in the supplier's currency: the cost converted once, and saved as the order's own.
                 ((CheckBox)card.Controls.Find("chkLocCurrency", true)[0]).Checked = false;
                 Assert.Equal(1.6m, shown());
+                // The totals show the supplier's currency right after the switch.
+                var subtotal = (Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numSubTotal", true)[0];
+                Assert.Equal(4.8m.ToString("C", new System.Globalization.CultureInfo(1031)), subtotal.Text);
                 UserDriver.Click(card, "SAVE3");
                 Assert.Equal(1.6m, shown());
                 id = card.CBO.Current.ID;
