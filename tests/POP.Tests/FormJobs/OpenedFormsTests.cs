@@ -470,8 +470,8 @@ namespace POP.Tests.FormJobs
         }
             /// <summary>
         /// J104: the item lookup of a supplier discount's code lists the supplier's items; its
-        /// supplier filter tool widens the list to every item, and Select hands the chosen item
-        /// back to the discount.
+        /// supplier filter tool widens the list to every item, its Print puts every column shown
+        /// on paper, and Select hands the chosen item back to the discount.
         /// </summary>
         [Fact]
         public void ItemLookupOfADiscountWidensToAllItemsAndHandsTheItemBack()
@@ -488,7 +488,8 @@ namespace POP.Tests.FormJobs
                 Form list = main.Master.ActiveMdiChild;
                 Grid(list).ActiveRow = Row(Grid(list), "LKS");
                 string[] l_Supplied = null, l_All = null;
-                string l_Code = null;
+                string l_Code = null, l_Last = null;
+                DateTime l_Since = DateTime.UtcNow;
                 Func<Form, string[]> l_Codes = f => Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                 main.Then(f =>
                 {
@@ -506,8 +507,16 @@ namespace POP.Tests.FormJobs
                     Click(lookup, "ENABLE");
                     Application.DoEvents();
                     l_All = l_Codes(lookup);
+                    l_Last = Grid(lookup).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Last(c => !c.Hidden).Header.Caption;
+                    Click(lookup, "GridPrint");
                     Grid(lookup).ActiveRow = Row(Grid(lookup), "LK-1");
                     MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
+                }).Then(preview =>
+                {
+                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
+                    preview.Close();
                 }).Then(box => box.DialogResult = DialogResult.No);
                 Click(list, "DISCOUNT");
                 Application.DoEvents();
@@ -518,6 +527,8 @@ namespace POP.Tests.FormJobs
                 Assert.Contains("LK-1", l_All);
                 Assert.Contains("LK-2", l_All);
                 Assert.Equal("LK-1", l_Code);
+                // The list prints as shown, its last column too.
+                Assert.Contains(l_Last, MainWindow.Printed(l_Since, "LK-2"));
             }
         }
             /// <summary>

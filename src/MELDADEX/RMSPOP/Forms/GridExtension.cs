@@ -200,10 +200,13 @@ namespace MELDADEX.RMSPOP.Forms
 
         private static int PrintPage(PrintPageEventArgs e, GridTable table, int first, Font font)
         {
-            Rectangle l_Area = e.MarginBounds;
+            // Drawn in points: a printer page under Mono measures its own unit in points, not in
+            // the hundredths of an inch of MarginBounds (the last columns fell off the page).
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            RectangleF l_Area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             int l_Total = 0;
             foreach (int w in table.Widths) l_Total += w;
-            float l_Scale = l_Total == 0 ? 1f : (float)l_Area.Width / l_Total;
+            float l_Scale = l_Total == 0 ? 1f : l_Area.Width / l_Total;
             float l_Height = font.GetHeight(e.Graphics) + 4;
             float l_Y = l_Area.Top;
             DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, l_Scale, l_Area.Left, l_Y, l_Height, font);
@@ -221,8 +224,8 @@ namespace MELDADEX.RMSPOP.Forms
 
         private static void DrawRow(Graphics g, string[] values, List<int> widths, float scale, float x, float y, float height, Font font)
         {
-            // Mono's GDI+ clips text on a printer page to a smaller box than given (rows printed
-            // empty): the cells' text is not clipped.
+            // Mono's GDI+ clips text on a print preview's page to a smaller box than given (rows
+            // shown empty): the cells' text is not clipped.
             using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip))
             {
                 for (int i = 0; i < values.Length; i++)
