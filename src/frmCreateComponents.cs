@@ -12,7 +12,8 @@ namespace MELDADEX.POP
     /// Creates the components of a matrix: one for each combination of the attributes checked in
     /// its dimensions, coded as the matrix's lookup code followed by the attribute codes and
     /// described as the matrix's description followed by the attributes. Components the matrix
-    /// already has for a combination are kept. OK hands the whole list to <see cref="OkClicked"/>.
+    /// already has for a combination are kept (one removed is taken back). OK hands the whole list
+    /// to <see cref="OkClicked"/>.
     /// </summary>
     public class frmCreateComponents : frmSimpleDialog
     {
@@ -72,8 +73,13 @@ namespace MELDADEX.POP
                 string[] l_Values = new string[3];
                 for (int i = 0; i < 3; i++)
                     l_Values[i] = i < l_Combination.Length ? l_Combination[i].Attribute : string.Empty;
-                if (l_Result.Any(c => c.Deleted == 0 && c.Dimension1 == l_Values[0] && c.Dimension2 == l_Values[1] && c.Dimension3 == l_Values[2]))
+                // One removed on the card (marked deleted) comes back with its item.
+                borClassComponent l_Had = l_Result.Where(c => c.Dimension1 == l_Values[0] && c.Dimension2 == l_Values[1] && c.Dimension3 == l_Values[2]).OrderBy(c => c.Deleted).FirstOrDefault();
+                if (l_Had != null)
+                {
+                    l_Had.Deleted = 0;
                     continue;
+                }
                 borClassComponent l_Comp = new borClassComponent
                 {
                     ItemLookupCode = matrix.Item.ItemLookupCode + separator + string.Join(separator, l_Combination.Select(a => string.IsNullOrEmpty(a.Code) ? a.Attribute : a.Code)),

@@ -165,14 +165,17 @@ namespace MELDADEX.POP
       this.txtNotes.Multiline = true;
       this.txtDepartment.Name = "txtDepartment";
       this.txtDepartment.ReadOnly = true;
+      this.txtDepartment.ButtonsRight.Add(new EditorButton("delete"));
       this.txtDepartment.ButtonsRight.Add(new EditorButton("lookup"));
       this.txtDepartment.EditorButtonClick += new EditorButtonEventHandler(this.txtDepartment_EditorButtonClick);
       this.txtCategory.Name = "txtCategory";
       this.txtCategory.ReadOnly = true;
+      this.txtCategory.ButtonsRight.Add(new EditorButton("delete"));
       this.txtCategory.ButtonsRight.Add(new EditorButton("lookup"));
       this.txtCategory.EditorButtonClick += new EditorButtonEventHandler(this.txtCategory_EditorButtonClick);
       this.txtSupplier.Name = "txtSupplier";
       this.txtSupplier.ReadOnly = true;
+      this.txtSupplier.ButtonsRight.Add(new EditorButton("delete"));
       this.txtSupplier.ButtonsRight.Add(new EditorButton("lookup"));
       this.txtSupplier.EditorButtonClick += new EditorButtonEventHandler(this.txtSupplier_EditorButtonClick);
       this.cmbItemTax.Name = "cmbItemTax";

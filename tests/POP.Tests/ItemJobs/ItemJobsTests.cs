@@ -102,6 +102,13 @@ namespace POP.Tests.ItemJobs
             }
         }
 
+        /// <summary>Presses Clear on a dimension of the matrix card.</summary>
+        private static void ClearDimension(Form card, string control)
+        {
+            Find<ctlDimension>(card, control).Controls.OfType<Panel>().First().Controls.OfType<Button>().First(b => b.Text == "Clear").PerformClick();
+            Application.DoEvents();
+        }
+
         private static void SelectRow(Form list, Func<UltraGridRow, bool> which)
         {
             UltraGrid l_Grid = list.Controls.Find("ultraGrid1", true).OfType<UltraGrid>().FirstOrDefault() ?? MainGrid(list);
@@ -116,14 +123,22 @@ namespace POP.Tests.ItemJobs
         #endregion
 
         /// <summary>
-        /// J59, J63: a new matrix item (its tabs below the card's ribbon) gets two dimensions with
-        /// two values each, Create Components makes a component for each combination, Save keeps
-        /// them, the card opened again lists and filters them, and Delete takes the matrix out of
-        /// the list.
+        /// J59, J63: a new matrix item (its tabs below the card's ribbon) gets a department,
+        /// category and supplier and two dimensions with two values each, Create Components makes
+        /// a component for each combination, Save keeps them, the card opened again lists and
+        /// filters them, clears the three boxes and removes a component; opened a third time it
+        /// shows the others, its dimensions and its quantity view, and clearing a dimension takes
+        /// out their components; Delete takes the matrix out of the list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
         {
+            Execute("INSERT INTO Department (Code, Name) VALUES ('GRO', 'Grocery')");
+            int grocery = Convert.ToInt32(Scalar("SELECT ID FROM Department WHERE Code = 'GRO'"));
+            Execute("INSERT INTO Category (DepartmentID, Code, Name) VALUES (" + grocery + ", 'CAN', 'Canned')");
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-M', 'Mills')");
+            int[] chosen = { grocery, Convert.ToInt32(Scalar("SELECT ID FROM Category WHERE Code = 'CAN'")), Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-M'")) };
+            Func<int[]> saved = () => new[] { "DepartmentID", "CategoryID", "SupplierID" }.Select(c => Convert.ToInt32(Scalar("SELECT " + c + " FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"))).ToArray();
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -134,6 +149,12 @@ namespace POP.Tests.ItemJobs
                     Assert.True(Find<UltraTabControl>(card, "tabMatrix").Top >= card.Controls.OfType<UltraToolbarsDockArea>().Max(a => a.Bottom));
                     Find<Control>(card, "txtLookupCode").Text = "SHIRT";
                     Find<Control>(card, "txtDescription").Text = "Shirt";
+                    user.On<MELDADEX.RMSPOP.Forms.Base.frmBaseList>(f => { Assert.True(f.FindByID(chosen[0])); UserDriver.Press(f, "cmdSelect"); });
+                    PressEditorButton(card, "txtDepartment", "lookup");
+                    user.On<MELDADEX.RMSPOP.Forms.Base.frmBaseList>(f => { Assert.True(f.FindByID(chosen[1])); UserDriver.Press(f, "cmdSelect"); });
+                    PressEditorButton(card, "txtCategory", "lookup");
+                    user.On<frmSupplierList>(f => { Assert.True(f.FindByID(chosen[2])); UserDriver.Press(f, "cmdSelect"); });
+                    PressEditorButton(card, "txtSupplier", "lookup");
                     Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
                     Application.DoEvents();
                     EnterDimension(card, "ctlDimension1", "Colour", "R", "Red", "B", "Blue");
@@ -149,12 +170,18 @@ namespace POP.Tests.ItemJobs
                 // Only the confirmation of Create Components was asked.
                 Assert.Single(user.Messages);
                 Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Item WHERE ItemLookupCode LIKE 'SHIRT-_-_'")));
+                Assert.Equal(chosen, saved());
 
-                // Reopened: the filter shows the red ones only, the columns dialog closes with OK,
-                // and saving keeps all.
+                // Reopened: the three boxes are cleared, the filter shows the red ones only, the
+                // columns dialog closes with OK, Remove takes one out (the quantity view follows),
+                // the unused third dimension is cleared, and Save deletes the one taken out.
                 string[] shown = null, filtered = null;
+                string department = null;
                 user.On<frmCreateMatrixItem>(card =>
                 {
+                    department = Find<Control>(card, "txtDepartment").Text + "/" + Find<Control>(card, "txtCategory").Text;
+                    foreach (string box in new[] { "txtSupplier", "txtCategory", "txtDepartment" })
+                        PressEditorButton(card, box, "delete");
                     var grid = Find<UltraGrid>(card, "grdCompItem");
                     shown = grid.Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).OrderBy(c => c).ToArray();
                     user.On<frmCompFilter>(f =>
@@ -168,16 +195,49 @@ namespace POP.Tests.ItemJobs
                     filtered = grid.Rows.Where(r => !r.Hidden).Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                     user.On<frmAddColumns>(f => UserDriver.Press(f, "cmdOK"));
                     UserDriver.Press(card, "btnChooseColms");
+                    grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT-R-S");
+                    UserDriver.Press(card, "btnRemove");
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["QtyView"].Selected = true;
+                    Application.DoEvents();
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    ClearDimension(card, "ctlDimension3");
                     UserDriver.Click(card, "SAVE1");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.Single(user.Messages);
+                Assert.Equal("Grocery/Canned", department);
                 Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L", "SHIRT-R-S" }, shown);
                 Assert.Equal(new[] { "SHIRT-R-L", "SHIRT-R-S" }, filtered.OrderBy(c => c).ToArray());
                 int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'"));
-                Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+                Assert.Equal(3, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClassComponent WHERE ItemClassID = " + matrix)));
+                Assert.Equal(new[] { 0, 0, 0 }, saved());
+
+                // Opened a third time: the other components, both dimensions and the quantity view.
+                string[] kept = null, dimensions = null;
+                int quantityRows = 0, cleared = -1;
+                user.On<frmCreateMatrixItem>(card =>
+                {
+                    kept = Find<UltraGrid>(card, "grdCompItem").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).OrderBy(c => c).ToArray();
+                    dimensions = new[] { "ctlDimension1", "ctlDimension2" }.Select(n => Find<ctlDimension>(card, n)).Select(d => d.DimensionName + ":" + d.Grid.Rows.Count).ToArray();
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["QtyView"].Selected = true;
+                    Application.DoEvents();
+                    quantityRows = Find<UltraGrid>(card, "grdQuantity").Rows.Count;
+                    // Clearing a dimension takes out the components with a value in it.
+                    Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
+                    ClearDimension(card, "ctlDimension2");
+                    cleared = Find<UltraGrid>(card, "grdCompItem").Rows.Count;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Single(user.Messages);
+                Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L" }, kept);
+                Assert.Equal(new[] { "Colour:2", "Size:2" }, dimensions);
+                Assert.Equal(2, quantityRows);
+                Assert.Equal(0, cleared);
 
                 // Delete takes the matrix out; its components stay items.
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
@@ -391,10 +451,10 @@ namespace POP.Tests.ItemJobs
             Application.DoEvents();
         }
 
-        /// <summary>Clicks the button of an editor (a lookup field's "...").</summary>
-        private static void PressEditorButton(Form form, string editor)
+        /// <summary>Clicks the button of an editor (the first, a lookup field's "...", or the one of the key).</summary>
+        private static void PressEditorButton(Form form, string editor, string key = null)
         {
-            Find<Control>(form, editor).Controls.OfType<IButtonControl>().First().PerformClick();
+            ((IButtonControl)Find<Control>(form, editor).Controls.OfType<ButtonBase>().First(b => key == null || ((EditorButtonBase)b.Tag).Key == key)).PerformClick();
             Application.DoEvents();
         }
 

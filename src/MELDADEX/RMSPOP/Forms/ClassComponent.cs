@@ -196,16 +196,16 @@ namespace MELDADEX.RMSPOP.Forms
             return this.FirstOrDefault(c => c.Key == key);
         }
 
-        /// <summary>Removes the component with the key.</summary>
+        /// <summary>Marks the component with the key removed (the card removes while it goes through the list); saving leaves it out.</summary>
         public void Remove(string key)
         {
-            RemoveAll(c => c.Key == key);
+            ForEach(c => { if (c.Key == key) c.Deleted = 1; });
         }
 
-        /// <summary>The components as the card's grid binds them.</summary>
+        /// <summary>The components not removed, as the card's grid binds them.</summary>
         public List<borClassComponent> DataSouce
         {
-            get { return this; }
+            get { return FindAll(c => c.Deleted == 0); }
         }
     }
 

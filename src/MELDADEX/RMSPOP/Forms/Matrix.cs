@@ -165,7 +165,8 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>Loads the matrix with the ID and its components; false when there is none.</summary>
         public bool Load(int id)
         {
-            DataTable l_Tbl = RecordDb.Select("SELECT * FROM ItemClass WHERE ID = @ID", new SqlParameter("@ID", id));
+            DataTable l_Tbl = RecordDb.Select("SELECT C.*, D.Name AS Department, G.Name AS Category FROM ItemClass C LEFT JOIN Department D ON D.ID = C.DepartmentID " +
+                "LEFT JOIN Category G ON G.ID = C.CategoryID WHERE C.ID = @ID", new SqlParameter("@ID", id));
             if (l_Tbl.Rows.Count == 0)
                 return false;
             DataRow l_Row = l_Tbl.Rows[0];
@@ -229,18 +230,22 @@ namespace MELDADEX.RMSPOP.Forms
     /// <summary>The dimensions of a matrix, found by their key.</summary>
     public class Dimensions : List<borDimension>
     {
-        /// <summary>Removes the dimension with the key.</summary>
+        /// <summary>Marks the dimension with the key deleted (the card removes while it goes through the list).</summary>
         public void Remove(string key)
         {
-            RemoveAll(d => d.Key == key);
+            ForEach(d => { if (d.Key == key) d.Deleted = 1; });
         }
 
-        /// <summary>Marks the dimensions above the count deleted.</summary>
-        public void UpdateDeleted(int dimensionCount)
+        /// <summary>
+        /// Gives each count (1 to 3) with no dimension of the deleted flag an empty one with it: a
+        /// dimension cleared on the card is marked deleted, and the card then finds an empty one
+        /// of its count in use (0).
+        /// </summary>
+        public void UpdateDeleted(int deleted)
         {
-            foreach (borDimension l_D in this)
-                if ((int)l_D.DimensionCount > dimensionCount)
-                    l_D.Deleted = 1;
+            for (int i = 1; i <= 3; i++)
+                if (!Exists(d => (int)d.DimensionCount == i && d.Deleted == deleted))
+                    Add(new borDimension { DimensionCount = (enumDimensionCount)i, Deleted = deleted });
         }
     }
 
