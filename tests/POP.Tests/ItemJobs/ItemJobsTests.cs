@@ -277,7 +277,12 @@ namespace POP.Tests.ItemJobs
         {
             Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-C', 'Camera works')");
             int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-C'"));
+            Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('PAL', 'Pallet')");
+            Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('CRT', 'Crate')");
+            int crate = Convert.ToInt32(Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CRT'"));
+            Global.BRule.Init();
             double margin = 0;
+            string[] units = null;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -294,6 +299,19 @@ namespace POP.Tests.ItemJobs
                     user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
                     UserDriver.Click(card, "NEW");
                     Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked = true;
+                    // The item's units (listed by code, so not in the order of their IDs), then a
+                    // supplier cost (Add under Supplier Item Cost) in the purchase unit.
+                    UserDriver.Enter(card, "cmbUnitOfMeasure", "PAL");
+                    UserDriver.Enter(card, "cmbPurchUOM1", "CRT");
+                    user.On<frmItemPriceAdd>(f =>
+                    {
+                        var l_Uom = Find<UltraComboEditor>(f, "cmbUOM");
+                        units = l_Uom.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+                        l_Uom.Value = crate;
+                        Find<UltraCurrencyEditor>(f, "numUnitCost").Value = 0.45m;
+                        UserDriver.Click(f, "SAVE1");
+                    });
+                    UserDriver.Click(card, "AddCost");
                     ShowTab(card, "Aliases");
                     user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "CAM-ALT"; UserDriver.Press(f, "cmdOK"); });
                     UserDriver.Click(card, "NEW");
@@ -311,12 +329,14 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(supplier, Convert.ToInt32(Scalar("SELECT SupplierID FROM Item WHERE ItemLookupCode = 'CAM'")));
 
                 string[] aliases = null, serials = null, suppliers = null;
+                decimal[] costs = null;
                 bool doNotOrder = false;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
+                    costs = Find<UltraGrid>(card, "ugCost").Rows.Select(r => Convert.ToDecimal(r.Cells["UnitCost"].Value)).ToArray();
                     doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
                     UserDriver.Click(card, "CLOSE");
                 });
@@ -326,6 +346,9 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "CAM-ALT" }, aliases);
                 Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
                 Assert.Equal(new[] { "SUP-C" }, suppliers);
+                Assert.Equal(new[] { " ", "PAL", "CRT" }, units);
+                Assert.Equal(new[] { 0.45m }, costs);
+                Assert.Equal(crate, Convert.ToInt32(Scalar("SELECT UOMID FROM POA_ItemSupplCost WHERE SupplierID = " + supplier)));
                 Assert.True(doNotOrder);
             }
         }

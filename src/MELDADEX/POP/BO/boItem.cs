@@ -49,7 +49,7 @@ namespace MELDADEX.POP.BO
         public borItem Current { get { return _current; } }
 
         /// <summary>The units of measure.</summary>
-        public IList<horBaseUOM> BaseUOM { get { return BRule.Shared.BaseUOM; } }
+        public horBaseUOMList BaseUOM { get { return BRule.Shared.BaseUOM; } }
 
         /// <summary>The open orders whose cost of the item is revalued on save.</summary>
         public List<clsSuppUp> SuppArray { get { return _suppArray; } }
@@ -386,7 +386,7 @@ namespace MELDADEX.POP.BO
 
             public borPurchaseItem(DataRow row, borItem item) : base(row) { _item = item; }
 
-            private IList<horBaseUOM> Uoms { get { return _item.Parent.BaseUOM; } }
+            private horBaseUOMList Uoms { get { return _item.Parent.BaseUOM; } }
 
             /// <summary>Base unit of measure of the item.</summary>
             public int UnitOfMeasureID { get { return GetInt("UnitOfMeasureID"); } }
@@ -423,11 +423,8 @@ namespace MELDADEX.POP.BO
             public string PurchUOMCode(int slot) { horBaseUOM u = Uoms.FirstOrDefault(x => x.ID == PurchUOMID(slot)); return u == null ? string.Empty : u.Code; }
             public string PurchUOMName(int slot) { horBaseUOM u = Uoms.FirstOrDefault(x => x.ID == PurchUOMID(slot)); return u == null ? string.Empty : u.Title; }
 
-            /// <summary>True when the unit is the base unit or one of the purchase units.</summary>
-            public bool IsValidUOM(int uomId)
-            {
-                return uomId == 0 || Enumerable.Range(0, 4).Any(s => PurchUOMID(s) == uomId);
-            }
+            /// <summary>True when a slot (0: base, 1 to 3: purchase units) holds a unit.</summary>
+            public bool IsValidUOM(int slot) { return PurchUOMID(slot) != 0; }
 
             public void SetPurchUOM(int slot) { Set("PurchaseUOM", slot); }
             public void SetPurchUOMID(int slot, int uomId) { if (slot == 0) Set("UnitOfMeasureID", uomId); else Set("PurchUOMID" + slot, uomId); }

@@ -92,8 +92,8 @@ namespace MELDADEX.POP.BO
             }
         }
 
-        /// <summary>Units of measure, by position.</summary>
-        public IList<horBaseUOM> BaseUOM
+        /// <summary>Units of measure, by ID.</summary>
+        public horBaseUOMList BaseUOM
         {
             get { return BRule.Shared.BaseUOM; }
         }

@@ -261,7 +261,7 @@ namespace MELDADEX.POP.BO
 
         public boInvtWkshTask Task { get { return _task; } internal set { _task = value; } }
         public borWkshList<borInvtItem> Items { get { return _items; } }
-        public IList<horBaseUOM> BaseUOM { get { return BRule.Shared.BaseUOM; } }
+        public horBaseUOMList BaseUOM { get { return BRule.Shared.BaseUOM; } }
 
         public string Caption { get { return GetTaskName(_task); } }
 
