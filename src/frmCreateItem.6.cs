@@ -48,7 +48,7 @@ namespace MELDADEX.POP
             this.NavigateOtherItemIsDifferentItemType = true;
             DataRowView row = base.Owner != null ? ((frmCreateItemList)base.Owner).GetNavigatedItem(action) : null;
             if (row == null) return;
-            int ID = Conversions.ToInteger(row.Row["ID"]);
+            int ID = Conversions.ToInteger(row.Row["ItemID"]);
             ItemType? ItemType = (ItemType?)Conversions.ToInteger(row.Row["ItemType"]);
             // Rows of type 4, 8 or 2 are not opened in this card. The owner list moves instead,
             // and this form shows a blank new record.

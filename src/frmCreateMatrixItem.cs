@@ -398,7 +398,7 @@ namespace MELDADEX.POP
       if (navigatedItemID == null)
         return;
 
-      int intRecordID = Convert.ToInt32(navigatedItemID.Row["ID"]);
+      int intRecordID = Convert.ToInt32(navigatedItemID.Row["ItemID"]);
       ItemType? ingItemType = (ItemType)Convert.ToInt32(navigatedItemID.Row["ItemType"]);
 
       // For a non-matrix item, the list navigates on its own. This card resets to a blank Add

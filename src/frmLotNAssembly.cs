@@ -78,7 +78,7 @@ namespace MELDADEX.POP
             if (navigateItem == null)
                 return;
 
-            int navigateItemId = Convert.ToInt32(navigateItem.Row["ID"]);
+            int navigateItemId = Convert.ToInt32(navigateItem.Row["ItemID"]);
             ItemType? navigateItemType = (ItemType)Convert.ToInt32(navigateItem.Row["ItemType"]);
             
             // Other item types can't be shown in this card. The list moves to that item, this form

@@ -193,7 +193,9 @@ namespace POP.Tests.DatabaseJobs
             }
 
             // Reopened, the list shows the saved item; Edit opens it on its card (with its sales
-            // figures and the classes it belongs to), which saves a changed description.
+            // figures and the classes it belongs to), which saves a changed description; its
+            // Next, Previous, Last and First then move it through the list's items.
+            Scalar("INSERT INTO Item (ItemLookupCode, Description) VALUES ('DBJ-2', 'Second item')");
             using (var master = OpenMaster())
             using (var driver = new DialogDriver())
             {
@@ -201,15 +203,23 @@ namespace POP.Tests.DatabaseJobs
                 var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
                 grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
                 string l_Shown = null;
+                var l_Moved = new List<string>();
                 driver.Then("frmCreateItem", f =>
                 {
                     l_Shown = Find(f, "txtItemlookupcode").Text;
                     Find(f, "txtDescription").Text = "Changed item";
-                    ClickTool(f, "SAVE1");
+                    ClickTool(f, "SAVE3");
+                    foreach (string l_Tool in new[] { "NEXT", "PREV", "LAST", "FIRST" })
+                    {
+                        ClickTool(f, l_Tool);
+                        l_Moved.Add(Find(f, "txtItemlookupcode").Text);
+                    }
+                    ClickTool(f, "CLOSE");
                 });
                 ClickTool(master.ActiveMdiChild, "RecEdit");
                 Assert.Empty(driver.Messages);
                 Assert.Equal("DBJ-1", l_Shown);
+                Assert.Equal(new[] { "DBJ-2", "DBJ-1", "DBJ-2", "DBJ-1" }, l_Moved);
                 Assert.Equal("Changed item", Convert.ToString(Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
             }
         }
