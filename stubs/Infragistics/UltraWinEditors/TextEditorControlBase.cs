@@ -240,6 +240,23 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>
+        /// Makes the editor the active control of its container, then selects its edit area, as
+        /// Tab does. The edit area is selected only when the editor became active: where the
+        /// control left refuses its value, Mono would validate it a second time selecting the
+        /// edit area and keep it as this editor's active control, which a later focus on the
+        /// editor cannot activate.
+        /// </summary>
+        protected override void Select(bool directed, bool forward)
+        {
+            base.Select(false, forward);
+            IContainerControl l_Container = Parent != null ? Parent.GetContainerControl() : null;
+            if (directed && (l_Container == null || l_Container.ActiveControl == this))
+            {
+                SelectNextControl(null, forward, true, true, false);
+            }
+        }
+
         /// <inheritdoc/>
         protected override void OnValidating(CancelEventArgs e)
         {

@@ -599,7 +599,8 @@ namespace POP.Tests.FormJobs
         }
             /// <summary>
         /// J84: the "Rounding rules" tab shows the price rounding rules; a first range rounded up
-        /// to a multiple, saved, shows again when the configuration opens again.
+        /// to a multiple, saved, shows again when the configuration opens again. A second range's
+        /// To typed below its From is refused once on Tab, and the value typed over it is taken.
         /// </summary>
         [Fact]
         public void RoundingRulesTabKeepsASavedRange()
@@ -607,6 +608,16 @@ namespace POP.Tests.FormJobs
             using (var main = new MainWindow(_server))
             {
                 Func<Form, Infragistics.Win.UltraWinTabControl.UltraTabControl> l_Tabs = f => MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                string l_Refused = null;
+                Action<Form, string> l_TypeAndTab = (f, text) =>
+                {
+                    TextBox l_Box = MainWindow.Find<UltraNumericEditor>(f, "txtRangeTo2").Controls.OfType<TextBox>().Single();
+                    l_Box.Focus();
+                    l_Box.Text = text;
+                    Message l_Tab = Message.Create(l_Box.Handle, 0x0100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    l_Box.PreProcessMessage(ref l_Tab);
+                    Application.DoEvents();
+                };
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs[5]);
@@ -615,15 +626,19 @@ namespace POP.Tests.FormJobs
                     MainWindow.Find<UltraCheckEditor>(f, "chkMultiple1").Checked = true;
                     OrderJobs.UserDriver.Enter(f, "txtMultiple1", 0.5);
                     MainWindow.Find<RadioButton>(f, "optUp").Checked = true;
+                    main.Then(box => { l_Refused = MainWindow.Describe(box); box.Close(); });
+                    l_TypeAndTab(f, "5");
+                    l_TypeAndTab(f, "20");
+                    main.Then(box => box.DialogResult = DialogResult.OK);
                     Click(f, "SAVE1");
                     Click(f, "CLOSE");
-                }).Then(box => box.DialogResult = DialogResult.OK);
+                });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string l_Shown = null;
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs[5]);
-                    l_Shown = string.Join(" ", new[] { "txtRangeFr1", "txtRangeTo1", "txtMultiple1" }.Select(n => Convert.ToDouble(MainWindow.Find<UltraNumericEditor>(f, n).Value)))
+                    l_Shown = string.Join(" ", new[] { "txtRangeFr1", "txtRangeTo1", "txtMultiple1", "txtRangeFr2", "txtRangeTo2" }.Select(n => Convert.ToDouble(MainWindow.Find<UltraNumericEditor>(f, n).Value)))
                         + " " + MainWindow.Find<UltraCheckEditor>(f, "chkMultiple1").Checked + " " + MainWindow.Find<RadioButton>(f, "optUp").Checked
                         + " " + MainWindow.Find<Control>(f, "txtRangeTo1").Visible;
                     Click(f, "CLOSE");
@@ -631,7 +646,8 @@ namespace POP.Tests.FormJobs
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal("0 10 0.5 True True True", l_Shown);
+                Assert.Equal(MELDADEX.APP.Resources.AppResource.TOVALCANNOTBELESSTHENFORMVAL, l_Refused);
+                Assert.Equal("0 10 0.5 10.01 20 True True True", l_Shown);
             }
         }
             /// <summary>
