@@ -12,6 +12,7 @@ namespace MELDADEX.POP
         {
             PlaceOptionsPage();
             PlaceRoundingPage();
+            PlaceTaxationFrame();
             string[] l_Groups = { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" };
             string[] l_Prefixes = { "Customer", "General", "Item", "POS", "PURCH", "ReasonCode", "SerialNumber" };
             int[] l_Counts = { 10, 7, 11, 18, 2, 15, 5 };

@@ -51,14 +51,42 @@ namespace MELDADEX.POP
                 panel2.Controls.Add(l_Control);
             ultraTabPageControl2.Controls.Add(panel2);
         }
+        #endregion
 
+        #region Sales taxes page
+        /// <summary>
+        /// Puts the method of taxation in its frame on the "Sales taxes" tab page: the designer
+        /// parts create the frame's option set and VAT boxes and place none of them, nor the frame
+        /// itself: it stands above the tax schedule basis, as wide, its boxes under that frame's
+        /// boxes. The VAT boxes are in use with the value added tax alone
+        /// (ultraOptionMethodOfTaxation_ValueChanged).
+        /// </summary>
+        private void PlaceTaxationFrame()
+        {
+            ugrpMethodOfTaxation.Bounds = new Rectangle(ugrpTaxScheduleBasis.Left, 3, ugrpTaxScheduleBasis.Width, 88);
+            ultraOptionMethodOfTaxation.ItemSpacingVertical = 5;
+            int l_X = cmbDefaultItemTaxGroup.Left, l_Width = cmbDefaultItemTaxGroup.Width;
+            Place(ugrpMethodOfTaxation, ultraOptionMethodOfTaxation, "ultraOptionMethodOfTaxation", null, 20, 19, 200, 57);
+            Place(ugrpMethodOfTaxation, lblVATRegNo, "lblVATRegNo", null, 240, 24, l_X - 250, 14);
+            Place(ugrpMethodOfTaxation, txtVATRegNo, "txtVATRegNo", null, l_X, 21, l_Width, 21);
+            Place(ugrpMethodOfTaxation, lblVATDetailID, "lblVATDetailID", null, 240, 51, l_X - 250, 14);
+            Place(ugrpMethodOfTaxation, txtVATDetailID, "txtVATDetailID", null, l_X, 48, l_Width, 21);
+        }
+        #endregion
+
+        #region Placing
         private void Place(Control control, string name, string text, int x, int y, int width, int height)
+        {
+            Place(panel2, control, name, text, x, y, width, height);
+        }
+
+        private void Place(Control parent, Control control, string name, string text, int x, int y, int width, int height)
         {
             control.Name = name;
             if (text != null) control.Text = text;
             control.Location = new Point(x, y);
             control.Size = new Size(width, height);
-            panel2.Controls.Add(control);
+            parent.Controls.Add(control);
         }
         #endregion
     }

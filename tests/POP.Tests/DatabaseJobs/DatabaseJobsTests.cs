@@ -363,7 +363,8 @@ namespace POP.Tests.DatabaseJobs
         /// <summary>
         /// J84: Store configuration opens from the explorer bar with its option groups; an option
         /// checked and saved (the units of measure grid saved with it) is checked again when it
-        /// reopens; the tax system, not touched, is saved as it was.
+        /// reopens; the tax system, not touched, is saved as it was. The value added tax chosen on
+        /// the Sales taxes tab opens the VAT boxes, is saved and shows chosen when it reopens.
         /// </summary>
         [Fact]
         public void StoreConfigurationKeepsASavedOption()
@@ -388,15 +389,38 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Equal(new[] { "Customer", "General", "Item", "POS", "PurchaseOrder", "ReasonCode", "SerialNumber" }, l_Groups);
                 Assert.Equal(l_TaxSystem, Scalar("SELECT TaxSystem FROM Configuration"));
                 CheckState l_State = CheckState.Indeterminate;
+                var l_Taxation = new List<string>();
+                Action<Form> l_ShowTaxation = f =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "ultraTabControlConfiguration");
+                    tabs.SelectedTab = tabs.Tabs[3];
+                    Application.DoEvents();
+                    RadioButton l_Chosen = All(Find(f, "ultraOptionMethodOfTaxation")).OfType<RadioButton>().FirstOrDefault(b => b.Checked && b.Visible);
+                    l_Taxation.Add((l_Chosen == null ? "none" : l_Chosen.Text) + " " + Find(f, "txtVATRegNo").Enabled);
+                };
                 driver.Then("frmStoreConfiguration", f =>
                 {
                     var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(frmStoreConfiguration).GetField("ultraTreeOptions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                     l_State = tree.Nodes["General"].Nodes["General3"].CheckedState;
+                    l_ShowTaxation(f);
+                    All(Find(f, "ultraOptionMethodOfTaxation")).OfType<RadioButton>().Last().PerformClick();
+                    l_ShowTaxation(f);
+                    ClickTool(f, "SAVE1");
+                    ClickTool(f, "CLOSE");
+                }).Then("frmStoreConfiguration", f =>
+                {
+                    l_ShowTaxation(f);
                     ClickTool(f, "CLOSE");
                 });
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
-                Assert.Empty(driver.Messages);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(driver.Messages));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT TaxSystem FROM Configuration")));
+                Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
+                Scalar("UPDATE Configuration SET TaxSystem = 1");
+                Assert.Single(driver.Messages);
                 Assert.Equal(CheckState.Checked, l_State);
+                string l_Vat = MELDADEX.APP.Resources.AppResource.OPT_VALUE_ADDED_TAX + " True";
+                Assert.Equal(new[] { MELDADEX.APP.Resources.AppResource.OPT_TAX_EXCLUSIVE + " False", l_Vat, l_Vat }, l_Taxation);
             }
         }
     }
