@@ -202,7 +202,8 @@ namespace MELDADEX.POP
 		{
 			if (ID == 0)
 				return;
-            if (_order == null)
+            // The order card disposes itself when it closes: a closed one is made anew.
+            if (_order == null || _order.IsDisposed)
             {
                 _order = new frmOrderCard(PurchaseOrderType.PurchaseOrder, null);
 

@@ -33,6 +33,10 @@ namespace POP.Tests.ReportJobs
                 .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0) });
         }
 
+        /// <summary>
+        /// Two links of a preview in turn open their cards, each closed with its Close tool: two
+        /// orders, then a receipt and a supplier twice.
+        /// </summary>
         [Fact]
         public void LinksOfPreviewedReportsOpenTheOrderReceiptAndSupplierCards()
         {
@@ -42,24 +46,26 @@ namespace POP.Tests.ReportJobs
                 string receipt = (string)main.Scalar("SELECT Number FROM POD_Receipt");
                 main.ClickTool("PrintSet3");
                 var opened = new System.Collections.Generic.List<string>();
-                foreach (var link in new[] { new { Report = "PO_LIST", Text = "RP-REC" }, new { Report = "RC_LIST", Text = receipt }, new { Report = "SUP_LIST", Text = "RPS" } })
+                foreach (var link in new[] { new { Report = "PO_LIST", Texts = new[] { "RP-OPEN", "RP-REC" } }, new { Report = "RC_LIST", Texts = new[] { receipt, receipt } }, new { Report = "SUP_LIST", Texts = new[] { "RPS", "RPS" } } })
                 {
                     main.Then(f => ((Form)f).AcceptButton.PerformClick())
                         .Then(viewer =>
                         {
-                            DoubleClick(MainWindow.All(viewer).OfType<ReportPreviewControl>().Single(), link.Text);
+                            foreach (string text in link.Texts)
+                            {
+                                main.Then(card =>
+                                {
+                                    opened.Add(card.GetType().Name + ":" + MainWindow.All(card).Any(c => c.Text == text));
+                                    MainWindow.Tool(card, "CLOSE").PerformClick();
+                                });
+                                DoubleClick(MainWindow.All(viewer).OfType<ReportPreviewControl>().Single(), text);
+                            }
                             viewer.Close();
-                        })
-                        .Then(card =>
-                        {
-                            bool shows = MainWindow.All(card).Any(c => c.Text == link.Text);
-                            opened.Add(card.GetType().Name + ":" + shows);
-                            card.Close();
                         });
                     ReportStore.ClickNode(main.Master, link.Report);
                     Assert.True(main.Unexpected.Count == 0, link.Report + ": " + string.Join("|", main.Unexpected));
                 }
-                Assert.Equal(new[] { "frmOrderCard:True", "frmReceiptCard:True", "frmSupplierCard:True" }, opened.ToArray());
+                Assert.Equal(new[] { "frmOrderCard:True", "frmOrderCard:True", "frmReceiptCard:True", "frmReceiptCard:True", "frmSupplierCard:True", "frmSupplierCard:True" }, opened.ToArray());
             }
         }
     }
