@@ -194,24 +194,53 @@ namespace Infragistics.Win.UltraWinToolbars
 
         #region Tool behaviour
 
-        /// <summary>Raises ToolClick for a tool.</summary>
+        /// <summary>Raises ToolClick for a tool once the focused control is validated.</summary>
         internal void OnToolClick(ToolBase p_Tool)
         {
-            // a tool causes validation: the cell being edited in the grid that has the focus is stored first
-            Control l_Focus = _dockWithinContainer == null ? null : _dockWithinContainer.FindForm();
+            if (ValidateFocus())
+            {
+                ToolClick?.Invoke(this, new ToolClickEventArgs(p_Tool));
+            }
+        }
+
+        /// <summary>
+        /// A tool causes validation: the cell being edited in the grid that has the focus is stored,
+        /// then the focused control and the containers it is in are validated, as leaving them with
+        /// Tab validates them (the focus stays). False when a validation failed: the tool does not run.
+        /// </summary>
+        private bool ValidateFocus()
+        {
+            Form l_Form = _dockWithinContainer == null ? null : _dockWithinContainer.FindForm();
+            Control l_Focus = l_Form;
             while (l_Focus is ContainerControl && ((ContainerControl)l_Focus).ActiveControl != null)
             {
                 l_Focus = ((ContainerControl)l_Focus).ActiveControl;
             }
-            for (; l_Focus != null; l_Focus = l_Focus.Parent)
+            for (Control l_Grid = l_Focus; l_Grid != null; l_Grid = l_Grid.Parent)
             {
-                if (l_Focus is UltraWinGrid.UltraGrid)
+                if (l_Grid is UltraWinGrid.UltraGrid)
                 {
-                    ((UltraWinGrid.UltraGrid)l_Focus).PerformAction(UltraWinGrid.UltraGridAction.ExitEditMode);
+                    ((UltraWinGrid.UltraGrid)l_Grid).PerformAction(UltraWinGrid.UltraGridAction.ExitEditMode);
+                    l_Focus = l_Grid;
                     break;
                 }
             }
-            ToolClick?.Invoke(this, new ToolClickEventArgs(p_Tool));
+            System.Reflection.BindingFlags l_Flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            for (; l_Focus != null && l_Focus != l_Form; l_Focus = l_Focus.Parent)
+            {
+                if (!l_Focus.CausesValidation)
+                {
+                    continue;
+                }
+                CancelEventArgs l_Args = new CancelEventArgs();
+                typeof(Control).GetMethod("OnValidating", l_Flags).Invoke(l_Focus, new object[] { l_Args });
+                if (l_Args.Cancel)
+                {
+                    return false;
+                }
+                typeof(Control).GetMethod("OnValidated", l_Flags).Invoke(l_Focus, new object[] { EventArgs.Empty });
+            }
+            return true;
         }
 
         /// <summary>Raises ToolValueChanged.</summary>
@@ -240,12 +269,16 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Clicks a state button: toggles it (an option set without AllowAllUp keeps one down).</summary>
         private void ClickStateButton(StateButtonTool p_Tool)
         {
+            if (!ValidateFocus())
+            {
+                return;
+            }
             OptionSet l_Set = string.IsNullOrEmpty(p_Tool.OptionSetKey) ? null : OptionSets[p_Tool.OptionSetKey];
             if (!(p_Tool.Checked && l_Set != null && !l_Set.AllowAllUp))
             {
                 p_Tool.Checked = !p_Tool.Checked;
             }
-            OnToolClick(p_Tool);
+            ToolClick?.Invoke(this, new ToolClickEventArgs(p_Tool));
         }
 
         #endregion

@@ -496,13 +496,25 @@ namespace POP.Tests.CardJobs
                 });
                 card.Controls.Find("numTax", true)[0].Controls.OfType<Button>().First().PerformClick();
                 Application.DoEvents();
+                // Save with a box still in focus takes what was typed there, as Tab would; a code
+                // the box refuses stops the save.
+                ShowTab(card, "HD");
+                Control purchaser = card.Controls.Find("txtPurchaser", true)[0];
+                purchaser.Focus();
+                purchaser.Text = "NONE";
+                UserDriver.Click(card, "SAVE1");
+                Assert.True(card.Visible);
+                Control number = card.Controls.Find("txtSupplierInvNo", true)[0];
+                number.Focus();
+                number.Text = "SI-7";
                 UserDriver.Click(card, "SAVE1");
                 Assert.Null(user.Fault);
-                Assert.Empty(user.Messages);
+                Assert.Single(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
             int invoice = Convert.ToInt32(_store.Scalar("SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt));
             Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + invoice)));
+            Assert.Equal("SI-7", _store.Scalar("SELECT SupplierInvNo FROM POD_Invoice WHERE ID = " + invoice));
             Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
             // Opened again and posted, the invoice keeps the tax entered.
             boInvoice posted = Global.BRule.Activator.CreateInvoice();
