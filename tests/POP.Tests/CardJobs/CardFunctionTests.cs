@@ -219,6 +219,28 @@ namespace POP.Tests.CardJobs
                 // A click on the cost the grid shows (net of the line discount) makes it the active cell.
                 UserDriver.ClickCell(lines, 0, "UnitAmount");
                 Assert.Equal("UnitAmount", lines.ActiveCell.Column.Key);
+                // Escape with the card's menu open (a right-click on the cost; the menu holds the
+                // card's mouse capture while it shows) closes the menu alone.
+                bool menuOpen = false, closedWithMenu = false;
+                FormClosingEventHandler keep = (s, e) => e.Cancel = closedWithMenu = card.Capture;
+                card.FormClosing += keep;
+                card.BeginInvoke((MethodInvoker)delegate
+                {
+                    menuOpen = card.Capture;
+                    Message key = Message.Create(lines.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    lines.PreProcessMessage(ref key);
+                    if (card.Capture)
+                    {
+                        // Still open: closed here, so that a failing card does not hang the run.
+                        var hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        object tracker = typeof(Control).GetField("active_tracker", hidden).GetValue(card);
+                        tracker.GetType().GetMethod("Deactivate", hidden).Invoke(tracker, null);
+                    }
+                });
+                UserDriver.ClickCell(lines, 0, "UnitAmount", true);
+                card.FormClosing -= keep;
+                Assert.True(menuOpen);
+                Assert.False(closedWithMenu);
                 Assert.True(card.Controls.Find("cmdformula", true)[0].Enabled);
                 bool answered = false;
                 user.On<MELDADEX.POP.FormOrder.frmFormulaDetail>(dlg =>

@@ -179,17 +179,17 @@ namespace POP.Tests.OrderJobs
         }
 
         /// <summary>
-        /// Clicks a cell of a grid with the left mouse button: the window messages of a click go
-        /// through the grid's own handling (focus, Enter, mouse down and up).
+        /// Clicks a cell of a grid with the left (or right) mouse button: the window messages of a
+        /// click go through the grid's own handling (focus, Enter, mouse down and up).
         /// </summary>
-        public static void ClickCell(Control grid, int row, string column)
+        public static void ClickCell(Control grid, int row, string column, bool right = false)
         {
             DataGridView l_View = (DataGridView)grid;
             int l_Column = l_View.Columns[column].Index;
             System.Drawing.Rectangle l_Cell = l_View.GetCellDisplayRectangle(l_Column, row, false);
             IntPtr l_At = (IntPtr)(((l_Cell.Top + l_Cell.Height / 2) << 16) | (l_Cell.Left + l_Cell.Width / 2));
-            Send(grid, 0x0201, (IntPtr)1, l_At);
-            Send(grid, 0x0202, IntPtr.Zero, l_At);
+            Send(grid, right ? 0x0204 : 0x0201, (IntPtr)(right ? 2 : 1), l_At);
+            Send(grid, right ? 0x0205 : 0x0202, IntPtr.Zero, l_At);
             Application.DoEvents();
         }
 

@@ -604,13 +604,17 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Closes the card with Escape.
+        /// Closes the card with Escape. A menu open on the card (it holds the card's mouse capture
+        /// while it shows) takes the Escape and closes alone.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {
-                Close();
+                if (Capture)
+                    base.ProcessCmdKey(ref msg, keyData);
+                else
+                    Close();
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
