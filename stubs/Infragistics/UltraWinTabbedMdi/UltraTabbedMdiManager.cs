@@ -78,6 +78,17 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 l_Active.WindowState = FormWindowState.Maximized;
             }
+            if (l_Active != null)
+            {
+                // a closed child's tab goes with it (no other child need activate)
+                l_Active.Disposed -= Child_Disposed;
+                l_Active.Disposed += Child_Disposed;
+            }
+            RefreshTabs();
+        }
+
+        private void Child_Disposed(object sender, EventArgs e)
+        {
             RefreshTabs();
         }
 

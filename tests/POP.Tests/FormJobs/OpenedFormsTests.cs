@@ -131,8 +131,10 @@ namespace POP.Tests.FormJobs
                         if (Row(Grid(list), "FJB") == null)
                             l_Done.Add(l_Key);
                     }
-                    list.Close();
+                    Click(list, "Close");
                     Application.DoEvents();
+                    // The closed list's tab goes with it.
+                    Assert.Empty(((ToolStrip)main.Master.Controls["MdiTabs"]).Items);
                 }
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
             }
