@@ -222,6 +222,28 @@ namespace POP.Tests.CardJobs
                 // A click on the cost the grid shows (net of the line discount) makes it the active cell.
                 UserDriver.ClickCell(lines, 0, "UnitAmount");
                 Assert.Equal("UnitAmount", lines.ActiveCell.Column.Key);
+                // Escape with the card's menu open (a right-click on the cost; the menu holds the
+                // card's mouse capture while it shows) closes the menu alone.
+                bool menuOpen = false, closedWithMenu = false;
+                FormClosingEventHandler keep = (s, e) => e.Cancel = closedWithMenu = card.Capture;
+                card.FormClosing += keep;
+                card.BeginInvoke((MethodInvoker)delegate
+                {
+                    menuOpen = card.Capture;
+                    Message key = Message.Create(lines.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    lines.PreProcessMessage(ref key);
+                    if (card.Capture)
+                    {
+                        // Still open: closed here, so that a failing card does not hang the run.
+                        var hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        object tracker = typeof(Control).GetField("active_tracker", hidden).GetValue(card);
+                        tracker.GetType().GetMethod("Deactivate", hidden).Invoke(tracker, null);
+                    }
+                });
+                UserDriver.ClickCell(lines, 0, "UnitAmount", true);
+                card.FormClosing -= keep;
+                Assert.True(menuOpen);
+                Assert.False(closedWithMenu);
                 Assert.True(card.Controls.Find("cmdformula", true)[0].Enabled);
                 bool answered = false;
                 user.On<MELDADEX.POP.FormOrder.frmFormulaDetail>(dlg =>
@@ -517,13 +539,25 @@ namespace POP.Tests.CardJobs
                 UserDriver.Click(card, "SAVE3");
                 Assert.Equal(0.9m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + card.CBO.Current.ID)));
                 taxCard(type150);
+                // Save with a box still in focus takes what was typed there, as Tab would; a code
+                // the box refuses stops the save.
+                ShowTab(card, "HD");
+                Control purchaser = card.Controls.Find("txtPurchaser", true)[0];
+                purchaser.Focus();
+                purchaser.Text = "NONE";
+                UserDriver.Click(card, "SAVE1");
+                Assert.True(card.Visible);
+                Control number = card.Controls.Find("txtSupplierInvNo", true)[0];
+                number.Focus();
+                number.Text = "SI-7";
                 UserDriver.Click(card, "SAVE1");
                 Assert.Null(user.Fault);
-                Assert.Empty(user.Messages);
+                Assert.Single(user.Messages);
             }
             Assert.Equal(7d, Convert.ToDouble(_store.Scalar("SELECT SUM(Quantity) FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt)));
             int invoice = Convert.ToInt32(_store.Scalar("SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt));
             Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + invoice)));
+            Assert.Equal("SI-7", _store.Scalar("SELECT SupplierInvNo FROM POD_Invoice WHERE ID = " + invoice));
             Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
             // Opened again and posted, the invoice keeps the tax entered.
             boInvoice posted = Global.BRule.Activator.CreateInvoice();
