@@ -270,7 +270,7 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked; saved and reopened, the card shows them.
+        /// ticked; saved and reopened, the card shows them (the supplier ticked as the primary one).
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
@@ -311,12 +311,13 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(supplier, Convert.ToInt32(Scalar("SELECT SupplierID FROM Item WHERE ItemLookupCode = 'CAM'")));
 
                 string[] aliases = null, serials = null, suppliers = null;
-                bool doNotOrder = false;
+                bool doNotOrder = false, primary = false;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
+                    primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
                     doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
                     UserDriver.Click(card, "CLOSE");
                 });
@@ -326,6 +327,7 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "CAM-ALT" }, aliases);
                 Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
                 Assert.Equal(new[] { "SUP-C" }, suppliers);
+                Assert.True(primary);
                 Assert.True(doNotOrder);
             }
         }
