@@ -284,7 +284,8 @@ namespace POP.Tests.CardJobs
         /// <summary>
         /// J34: with the store configuration's option "serial numbers required when receiving
         /// inventory" ticked, an item made serialized on its card keeps its serial count; its
-        /// delivery line asks one serial number a unit (Add, Delete), Commit refuses a missing one
+        /// delivery line shows the item's quantity on hand and asks one serial number a unit
+        /// (Add, Delete), Commit refuses a missing one
         /// and the numbers go with the receipt, which shows them again.
         /// </summary>
         [Fact]
@@ -331,6 +332,8 @@ namespace POP.Tests.CardJobs
                 user.OnMessage(DialogResult.Yes);
                 UserDriver.Click(card, "SELALL");
                 var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                // A serial line shows its item's quantity on hand as a number.
+                Assert.Equal("0", Convert.ToString(((DataGridView)lines).Rows[0].Cells["ItemQtyOnHand"].FormattedValue));
                 lines.ActiveRow = lines.Rows[0];
                 lines.ActiveCell = lines.Rows[0].Cells["QtyToReceive"];
                 Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton, lines.ActiveCell.Style);
