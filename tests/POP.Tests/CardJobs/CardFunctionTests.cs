@@ -284,8 +284,8 @@ namespace POP.Tests.CardJobs
         /// <summary>
         /// J34: with the store configuration's option "serial numbers required when receiving
         /// inventory" ticked, an item made serialized on its card keeps its serial count; its
-        /// delivery line shows the item's quantity on hand and asks one serial number a unit
-        /// (Add, Delete), Commit refuses a missing one
+        /// delivery line shows the item's quantity on hand (scrolled into view) and asks one
+        /// serial number a unit (Add, Delete), Commit refuses a missing one
         /// and the numbers go with the receipt, which shows them again.
         /// </summary>
         [Fact]
@@ -332,8 +332,20 @@ namespace POP.Tests.CardJobs
                 user.OnMessage(DialogResult.Yes);
                 UserDriver.Click(card, "SELALL");
                 var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
-                // A serial line shows its item's quantity on hand as a number.
-                Assert.Equal("0", Convert.ToString(((DataGridView)lines).Rows[0].Cells["ItemQtyOnHand"].FormattedValue));
+                // A serial line shows its item's quantity on hand as a number, its column (the last)
+                // brought into view with the scroll bar's arrow.
+                var view = (DataGridView)lines;
+                var bar = view.Controls.OfType<HScrollBar>().Single();
+                for (int i = 0; i < 30; i++)
+                {
+                    view.Refresh();
+                    bar.Value = Math.Min(bar.Value + bar.SmallChange, bar.Maximum - bar.LargeChange + 1);
+                    typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, bar.Value) });
+                }
+                System.Drawing.Rectangle shownAt = view.GetColumnDisplayRectangle(view.Columns["ItemQtyOnHand"].Index, false);
+                Assert.True(shownAt.Width == view.Columns["ItemQtyOnHand"].Width && shownAt.Right <= view.ClientSize.Width, shownAt + " outside " + view.ClientSize);
+                Assert.Equal("0", Convert.ToString(view.Rows[0].Cells["ItemQtyOnHand"].FormattedValue));
                 lines.ActiveRow = lines.Rows[0];
                 lines.ActiveCell = lines.Rows[0].Cells["QtyToReceive"];
                 Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton, lines.ActiveCell.Style);

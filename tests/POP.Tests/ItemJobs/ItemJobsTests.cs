@@ -270,7 +270,8 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked; saved and reopened, the card shows them (the supplier ticked as the primary one).
+        /// ticked; saved and reopened, the card shows them (the supplier ticked as the primary one, and a
+        /// click in the supplier grid leaves each of its columns in sight).
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
@@ -312,6 +313,7 @@ namespace POP.Tests.ItemJobs
 
                 string[] aliases = null, serials = null, suppliers = null;
                 bool doNotOrder = false, primary = false;
+                string[] hidden = null;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
@@ -319,6 +321,13 @@ namespace POP.Tests.ItemJobs
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
                     primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
                     doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
+                    // A click in the supplier grid leaves every column of it in sight.
+                    ShowTab(card, "PURCH");
+                    var grid = (DataGridView)Find<UltraGrid>(card, "ugSupl");
+                    UserDriver.ClickCell(grid, 0, "ReorderNumber");
+                    hidden = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                        .Where(c => grid.GetColumnDisplayRectangle(c.Index, false).Width != c.Width || grid.GetColumnDisplayRectangle(c.Index, false).Right > grid.ClientSize.Width)
+                        .Select(c => c.Name).ToArray();
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
@@ -328,6 +337,7 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "SN-1", "SN-2" }, serials);
                 Assert.Equal(new[] { "SUP-C" }, suppliers);
                 Assert.True(primary);
+                Assert.Empty(hidden);
                 Assert.True(doNotOrder);
             }
         }

@@ -203,7 +203,7 @@ namespace POP.Tests.WorksheetJobs
         /// <summary>
         /// J44: the cost-adjustment worksheet gives an item the cost of the posted supplier
         /// invoice of its receipt, and an open order's lines the supplier's cost (with the order's
-        /// total).
+        /// total); its grid scrolls sideways to every column of the lines.
         /// </summary>
         [Fact]
         public void CostAdjustmentGivesTheItemItsInvoicedCost()
@@ -267,6 +267,16 @@ namespace POP.Tests.WorksheetJobs
                     Finish(f);
                 });
                 main.ClickItem("ORDER", "COSTADJ");
+                // Its grid, wider than the window, scrolls sideways to the lines' last column (the new cost).
+                var l_Grid = (DataGridView)MainWindow.Find<UltraGrid>(main.Master.ActiveMdiChild, "ultraGrid");
+                var l_Bar = l_Grid.Controls.OfType<HScrollBar>().Single();
+                l_Bar.Value = l_Bar.Maximum - l_Bar.LargeChange + 1;
+                typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(l_Bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, l_Bar.Value) });
+                DataGridViewColumn l_Last = l_Grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible);
+                System.Drawing.Rectangle l_At = l_Grid.GetColumnDisplayRectangle(l_Last.Index, false);
+                Assert.Equal("AdjCost", l_Last.Name);
+                Assert.True(l_At.Width == l_Last.Width && l_At.Right <= l_Grid.ClientSize.Width, l_At + " outside " + l_Grid.ClientSize);
                 Commit(main, Assert.IsType<frmInvWksh>(main.Master.ActiveMdiChild), "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(8m, Convert.ToDecimal(main.Scalar("SELECT TotalAmount FROM POD_Order WHERE ID = " + l_Open.Current.ID)));
