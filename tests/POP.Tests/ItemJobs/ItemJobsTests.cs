@@ -330,7 +330,8 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked; saved and reopened, the card shows them.
+        /// ticked; saved and reopened, the card shows them (the supplier ticked as the primary one, and a
+        /// click in the supplier grid leaves each of its columns in sight).
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
@@ -390,14 +391,23 @@ namespace POP.Tests.ItemJobs
 
                 string[] aliases = null, serials = null, suppliers = null;
                 decimal[] costs = null;
-                bool doNotOrder = false;
+                bool doNotOrder = false, primary = false;
+                string[] hidden = null;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
                     costs = Find<UltraGrid>(card, "ugCost").Rows.Select(r => Convert.ToDecimal(r.Cells["UnitCost"].Value)).ToArray();
+                    primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
                     doNotOrder = Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked;
+                    // A click in the supplier grid leaves every column of it in sight.
+                    ShowTab(card, "PURCH");
+                    var grid = (DataGridView)Find<UltraGrid>(card, "ugSupl");
+                    UserDriver.ClickCell(grid, 0, "ReorderNumber");
+                    hidden = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                        .Where(c => grid.GetColumnDisplayRectangle(c.Index, false).Width != c.Width || grid.GetColumnDisplayRectangle(c.Index, false).Right > grid.ClientSize.Width)
+                        .Select(c => c.Name).ToArray();
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
@@ -409,6 +419,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { " ", "PAL", "CRT" }, units);
                 Assert.Equal(new[] { 0.45m }, costs);
                 Assert.Equal(crate, Convert.ToInt32(Scalar("SELECT UOMID FROM POA_ItemSupplCost WHERE SupplierID = " + supplier)));
+                Assert.True(primary);
+                Assert.Empty(hidden);
                 Assert.True(doNotOrder);
             }
         }
