@@ -166,6 +166,11 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Click(card, "STATUS");
                     Assert.Null(user.Fault);
                     Assert.Equal((int)POAndTransferOrderStatus.Complete, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
+                    // Save and New leaves the order for a new one, started afresh.
+                    UserDriver.Click(card, "SAVE2");
+                    Assert.Null(user.Fault);
+                    Assert.Equal(0, card.CBO.Current.ID);
+                    Assert.Equal("", card.Controls.Find("txtSupplier", true)[0].Text);
                 }
                 // Saved only once it had a line; only Release asks whether the order is correct.
                 Assert.Equal("The document has no lines.", user.Messages[0]);

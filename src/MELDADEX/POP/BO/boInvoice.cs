@@ -143,6 +143,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Starts a new invoice (or credit note).</summary>
         public bool Init(InvoiceType type)
         {
+            _current = null;
             Reset(null);
             DataRow r = _storage.Tables[TBL_INVOICE].NewRow();
             r["DocType"] = (int)type;

@@ -241,6 +241,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public bool Init(PurchaseOrderType docType, bool checkInvOffline, bool newNumber)
         {
+            _current = null;
             Reset(null);
             _editMode = boOrderEditMode.Normal;
             DataRow r = _storage.Tables[TBL_ORDER].NewRow();
@@ -271,6 +272,7 @@ namespace MELDADEX.POP.BO
             if (!Load(id, boOrderEditMode.Normal))
                 return false;
             DataSet src = _storage.Copy();
+            _current = null;
             Reset(null);
             DataRow h = _storage.Tables[TBL_ORDER].NewRow();
             h.ItemArray = src.Tables[TBL_ORDER].Rows[0].ItemArray;
