@@ -245,6 +245,12 @@ namespace POP.Tests.WorksheetJobs
                 main.ClickItem("ORDER", "COSTADJ");
                 var l_Wksh = Assert.IsType<frmInvWksh>(main.Master.ActiveMdiChild);
                 Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                // The item's and its line's Invoice Cost columns show the cost Commit writes.
+                var l_Shown = (DataGridView)MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(new[] { 3.6m, 3.6m }, l_Shown.Columns.Cast<DataGridViewColumn>()
+                    .Where(c => c.Visible && c.HeaderText == MELDADEX.APP.Resources.AppResource.COL_CAP_INVOICE_COST)
+                    .SelectMany(c => l_Shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].Value))
+                    .Where(v => v != null && v != DBNull.Value).Select(Convert.ToDecimal));
                 Commit(main, l_Wksh, "COMMIT", false);
                 Assert.Empty(main.Unexpected);
                 Assert.Equal(3.6m, Convert.ToDecimal(main.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CA-A'")));

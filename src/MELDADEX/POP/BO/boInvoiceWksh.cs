@@ -167,7 +167,7 @@ namespace MELDADEX.POP.BO
                     HashSet<int> inv = new HashSet<int>(FilterIds(cn, batch.InvoiceFilter, "POD_InvoiceEntry"));
                     HashSet<int> rec = new HashSet<int>(FilterIds(cn, batch.DocumentFilter, "POD_ReceiptEntry"));
                     lines = Query(cn, "SELECT E.ID, E.ReceiptEntryID, E.ReceiptID AS DocumentID, R.Number AS DocNumber, R.DocType, I.SupplierInvNo AS ExternalDocNo, R.OrderDate, " +
-                        "I.DatePosted, I.SupplierID, E.EntryID AS ItemID, E.Quantity, RE.UnitCost AS UnitCost, E.UnitCost AS AdjCost FROM POD_InvoiceEntry E " +
+                        "I.DatePosted, I.SupplierID, E.EntryID AS ItemID, E.Quantity, E.UnitCost AS UnitCost, E.UnitCost AS AdjCost FROM POD_InvoiceEntry E " +
                         "INNER JOIN POD_Invoice I ON I.ID = E.InvoiceID INNER JOIN POD_Receipt R ON R.ID = E.ReceiptID INNER JOIN POD_ReceiptEntry RE ON RE.ID = E.ReceiptEntryID " +
                         "WHERE E.EntryType = @T", new SqlParameter("@T", (int)OrderEntryType.Item));
                     foreach (DataRow r in lines.Rows.Cast<DataRow>().ToList())
@@ -229,7 +229,7 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>
-        /// The average cost of an item's accepted lines (AvgCost: as received or ordered, AdjCost:
+        /// The average cost of an item's accepted lines (AvgCost: as invoiced or ordered, AdjCost:
         /// the new cost).
         /// </summary>
         internal static void CalcItem(DataRow item)
