@@ -683,7 +683,8 @@ namespace POP.Tests.ItemJobs
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
-        /// again shows it, the supplier marked primary.
+        /// again shows it, the supplier marked primary. Revaluate PO lists the imported open order
+        /// whose line cost differs; the order chosen takes the new cost, its lines the item's price.
         /// </summary>
         [Fact]
         public void SupplierCostChangedFromTheSuppliersItemListIsKept()
@@ -695,6 +696,13 @@ namespace POP.Tests.ItemJobs
             Execute("INSERT INTO POA_Supplier (ID, Inactive, TaxExempt, MinOrderValue) VALUES (" + supplier + ", 0, 0, 0)");
             Execute("UPDATE Item SET SupplierID = " + supplier + " WHERE ID = " + item);
             Execute("INSERT INTO SupplierList (ItemID, SupplierID, Cost, ReorderNumber) VALUES (" + item + ", " + supplier + ", 1, 'PAD-1')");
+            // An open host order at 0.9 brought in by Rms Order Import.
+            Execute("INSERT INTO PurchaseOrder (PONumber, POType, Status, SupplierID) VALUES ('HQ-70', 0, 0, " + supplier + ")");
+            Execute("INSERT INTO PurchaseOrderEntry (PurchaseOrderID, ItemID, ItemDescription, QuantityOrdered, Price) " +
+                "SELECT ID, " + item + ", 'Note pad', 3, 0.9 FROM PurchaseOrder WHERE PONumber = 'HQ-70'");
+            Global.BRule.JobMngt.CreateRmsOrder().Import(false);
+            int order = Convert.ToInt32(Scalar("SELECT ID FROM POD_Order WHERE Number = 'HQ-70'"));
+            string[] revalued = null;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -716,6 +724,15 @@ namespace POP.Tests.ItemJobs
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "ReorderNumber");
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "MinimumOrder2");
                         UserDriver.TypeInCell(Find<UltraGrid>(card, "ugSupl"), "6");
+                        // Revaluate PO lists the order; the one chosen takes the new cost.
+                        user.On<frmUpdatePO>(f =>
+                        {
+                            UltraGrid l_Orders = Find<UltraGrid>(f, "grdPO1");
+                            revalued = l_Orders.Rows.Select(r => Convert.ToString(r.Cells["PO number"].Value)).ToArray();
+                            UserDriver.ClickCell(l_Orders, 0, "PO number");
+                            UserDriver.Click(f, "SAVE1");
+                        });
+                        UserDriver.Press(card, "cmdRevaluatePO");
                         UserDriver.Click(card, "SAVE1");
                     });
                     UserDriver.Click(items, "RecEdit");
@@ -736,6 +753,14 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal("PAD-1", Convert.ToString(Scalar("SELECT ReorderNumber FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal(1.4m, shown);
                 Assert.True(primary);
+                Assert.Equal(new[] { "HQ-70" }, revalued);
+                Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + order)));
+                Assert.Equal(4.2m, Convert.ToDecimal(Scalar("SELECT TotalAmount FROM POD_Order WHERE ID = " + order)));
+                Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Price FROM PurchaseOrderEntry WHERE ItemID = " + item)));
+                // The order's line opened again shows the item's price.
+                var l_Order = Global.BRule.Activator.CreateOrder();
+                Assert.True(l_Order.Load(order));
+                Assert.Equal(2m, Convert.ToDecimal(l_Order.Current.Items.Single().Row["Price"]));
             }
         }
             /// <summary>

@@ -71,7 +71,7 @@ namespace MELDADEX.POP.BO
                 yield return Table("POD_OrderEntry", ID + "[OrderID] [int] NOT NULL, [LineNumber] [int] NOT NULL DEFAULT ((0)), [EntryType] [int] NOT NULL DEFAULT ((0)), " +
                     "[EntryID] [int] NOT NULL DEFAULT ((0)), [MatrixID] [int] NOT NULL DEFAULT ((0)), [Description] [nvarchar](255) NOT NULL DEFAULT (''), [Comment] [nvarchar](255) NOT NULL DEFAULT (''), " +
                     "[OrderNumber] [nvarchar](25) NOT NULL DEFAULT (''), [UOMID] [int] NOT NULL DEFAULT ((0)), [Quantity] [float] NOT NULL DEFAULT ((0)), [QtyReceived] [float] NOT NULL DEFAULT ((0)), " +
-                    "[QtyToReceive] [float] NOT NULL DEFAULT ((0)), [QtyInvoiced] [float] NOT NULL DEFAULT ((0)), [UnitCost] [money] NOT NULL DEFAULT ((0)), [Price] [money] NOT NULL DEFAULT ((0)), " +
+                    "[QtyToReceive] [float] NOT NULL DEFAULT ((0)), [QtyInvoiced] [float] NOT NULL DEFAULT ((0)), [UnitCost] [money] NOT NULL DEFAULT ((0)), " +
                     "[LineDiscRate] [float] NOT NULL DEFAULT ((0)), [ExtendedCost] [money] NOT NULL DEFAULT ((0)), [ItemTaxID] [int] NOT NULL DEFAULT ((0)), [TaxRate] [float] NOT NULL DEFAULT ((0)), " +
                     "[BIDPrice] [bit] NOT NULL DEFAULT ((0)), [RmsID] [int] NOT NULL DEFAULT ((0)), [InventoryOfflineID] [int] NOT NULL DEFAULT ((0)), [LandedCost] [money] NOT NULL DEFAULT ((0)), " +
                     "[SyncGuid] [uniqueidentifier] NULL");

@@ -116,8 +116,10 @@ namespace MELDADEX.POP.BO
                 Add(ds, cn, TBL_ITEM, "SELECT I.*, ISNULL(D.Name, '') AS DepartmentName, ISNULL(C.Name, '') AS CategoryName, ISNULL(T.Code, '') AS TaxCode " +
                     "FROM Item I LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category C ON C.ID = I.CategoryID LEFT JOIN ItemTax T ON T.ID = I.TaxID WHERE I.ID = @ID", id);
                 Add(ds, cn, TBL_PURCH, "SELECT * FROM POA_Item WHERE ID = @ID", id);
-                Add(ds, cn, TBL_SUPPL, "SELECT L.ID, L.ItemID, L.SupplierID, S.Code AS SupplierCode, S.SupplierName, S.CurrencyID, L.ReorderNumber, L.MinimumOrder AS MinimumOrder2, " +
-                    "L.MasterPackQuantity AS MasterPackQuantity2, L.TaxRate, L.Cost AS Cost2, L.Cost AS CostLC2, CAST(0 AS bit) AS IsPrimary, '' AS CurrencyCode " +
+                // The cards read their supplier grid's cells by position (with their Primary column
+                // first): the supplier at 4, the cost at 12.
+                Add(ds, cn, TBL_SUPPL, "SELECT L.ID, L.ItemID, S.Code AS SupplierCode, L.SupplierID, S.SupplierName, S.CurrencyID, L.ReorderNumber, L.MinimumOrder AS MinimumOrder2, " +
+                    "L.MasterPackQuantity AS MasterPackQuantity2, L.TaxRate, CAST(0 AS bit) AS IsPrimary, L.Cost AS Cost2, L.Cost AS CostLC2, '' AS CurrencyCode " +
                     "FROM SupplierList L INNER JOIN Supplier S ON S.ID = L.SupplierID WHERE L.ItemID = @ID ORDER BY S.Code", id);
                 Add(ds, cn, TBL_COST, "SELECT C.ID, C.ItemID, C.SupplierID, S.Code AS SupplierCode, C.UOMID, '' AS UOMCode, C.CurrencyID, '' AS CurrencyCode, C.MinQuantity, " +
                     "C.UnitCost, C.UnitCost AS UnitCostLC, C.StartingDate, C.EndingDate FROM POA_ItemSupplCost C LEFT JOIN Supplier S ON S.ID = C.SupplierID WHERE C.ItemID = @ID", id);
@@ -233,6 +235,12 @@ namespace MELDADEX.POP.BO
                     if (u.PoRMSID != 0)
                         Exec(trn, "UPDATE PurchaseOrderEntry SET Price = @C WHERE PurchaseOrderID = @R AND ItemID = @I",
                             P("@C", u.PoItemCost), P("@R", u.PoRMSID), P("@I", id));
+                }
+                // The revalued orders are saved again, so their totals follow their lines.
+                foreach (int o in _suppArray.Where(u => u.PoPOPID != 0).Select(u => u.PoPOPID).Distinct())
+                {
+                    boOrder order = BRule.Activator.CreateOrder();
+                    if (order.Load(cn, trn, o, boOrderEditMode.Normal)) order.SaveInternal(trn);
                 }
                 trn.Commit();
             }

@@ -136,7 +136,7 @@ namespace MELDADEX.RMSPOP.DB
                     l_OnTransfer = Convert.ToDouble(l_T.Rows[0]["OnTransfer"]);
 
                     DataTable l_Hist = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
-                        "SELECT TOP 10 O.Number, O.OrderDate, E.Quantity, E.QtyReceived, E.Price "
+                        "SELECT TOP 10 O.Number, O.OrderDate, E.Quantity, E.QtyReceived "
                         + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID "
                         + "WHERE E.EntryID = @ID AND E.EntryType = 2 ORDER BY O.OrderDate DESC",
                         new SqlParameter("@ID", itemID)).Tables[0];
