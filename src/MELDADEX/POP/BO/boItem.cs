@@ -160,8 +160,7 @@ namespace MELDADEX.POP.BO
             foreach (DataRow c in ds.Tables[TBL_COST].Rows)
             {
                 c["CurrencyCode"] = CurrencyCode(Convert.ToInt32(c["CurrencyID"]));
-                horBaseUOM u = BaseUOM.FirstOrDefault(x => x.ID == Convert.ToInt32(c["UOMID"]));
-                c["UOMCode"] = u == null ? "" : u.Code;
+                c["UOMCode"] = BaseUOM[Convert.ToInt32(c["UOMID"])].Code;
             }
             ds.AcceptChanges();
             if (_storage == null)
@@ -428,8 +427,8 @@ namespace MELDADEX.POP.BO
             public int PurchUOMID(int slot) { return slot == 0 ? UnitOfMeasureID : GetInt("PurchUOMID" + slot); }
             /// <summary>Quantity of base units in a purchase unit.</summary>
             public double PurchUOMQty(int slot) { return slot == 0 ? 1d : GetDbl("PurchQtyUOM" + slot); }
-            public string PurchUOMCode(int slot) { horBaseUOM u = Uoms.FirstOrDefault(x => x.ID == PurchUOMID(slot)); return u == null ? string.Empty : u.Code; }
-            public string PurchUOMName(int slot) { horBaseUOM u = Uoms.FirstOrDefault(x => x.ID == PurchUOMID(slot)); return u == null ? string.Empty : u.Title; }
+            public string PurchUOMCode(int slot) { return Uoms[PurchUOMID(slot)].Code; }
+            public string PurchUOMName(int slot) { return Uoms[PurchUOMID(slot)].Title; }
 
             /// <summary>True when a slot (0: base, 1 to 3: purchase units) holds a unit.</summary>
             public bool IsValidUOM(int slot) { return PurchUOMID(slot) != 0; }
@@ -638,8 +637,7 @@ namespace MELDADEX.POP.BO
             public void SetUnitofMeasure(int uomId)
             {
                 Set("UOMID", uomId);
-                horBaseUOM u = _item.Parent.BaseUOM.FirstOrDefault(x => x.ID == uomId);
-                Set("UOMCode", u == null ? "" : u.Code);
+                Set("UOMCode", _item.Parent.BaseUOM[uomId].Code);
             }
 
             public void SetSupplier(int supplierId)

@@ -458,8 +458,7 @@ namespace MELDADEX.POP.BO
             public void SetUnitofMeasure(int uomId)
             {
                 Set("UOMID", uomId);
-                horBaseUOM u = _parent.Parent.BRule.Shared.BaseUOM.FirstOrDefault(x => x.ID == uomId);
-                Set("UOMCode", u == null ? "" : u.Code);
+                Set("UOMCode", _parent.Parent.BRule.Shared.BaseUOM[uomId].Code);
             }
 
             /// <summary>Sets the entry from a lookup.</summary>

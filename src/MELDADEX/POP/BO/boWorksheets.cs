@@ -338,8 +338,7 @@ namespace MELDADEX.POP.BO
             public string PurchUOMText(int slot)
             {
                 int id = slot < 0 ? UomOfSlot(GetInt("PurchUOMIDNew")) : UomOfSlot(slot);
-                horBaseUOM u = _parent.BaseUOM.FirstOrDefault(x => x.ID == id);
-                return u == null ? string.Empty : u.Code;
+                return _parent.BaseUOM[id].Code;
             }
 
             /// <summary>Base units in a purchase unit, as text ("" for none).</summary>
