@@ -484,7 +484,7 @@ namespace POP.Tests.FormJobs
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'LKS'"));
                 main.Execute("INSERT INTO POA_Supplier (ID) VALUES (" + l_Supplier + ")");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied')");
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied, described far wider than its column in the list')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'LK-1'");
                 main.ClickItem("DB", "DB_VENDOR");
                 Form list = main.Master.ActiveMdiChild;
@@ -529,8 +529,13 @@ namespace POP.Tests.FormJobs
                 Assert.Contains("LK-1", l_All);
                 Assert.Contains("LK-2", l_All);
                 Assert.Equal("LK-1", l_Code);
-                // The list prints as shown, its last column too.
-                Assert.Contains(l_Last, MainWindow.Printed(l_Since, "LK-2"));
+                // The list prints as shown, its last column too, each row on its own line (the
+                // description cut at its column).
+                string l_Printed = MainWindow.Printed(l_Since, "LK-2");
+                Assert.Contains(l_Last, l_Printed);
+                string[] l_Lines = l_Printed.Split('\n').Where(l => l.Trim().Length > 0).ToArray();
+                Assert.All(l_Lines, l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
             }
         }
             /// <summary>

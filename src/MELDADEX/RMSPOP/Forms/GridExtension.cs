@@ -224,9 +224,9 @@ namespace MELDADEX.RMSPOP.Forms
 
         private static void DrawRow(Graphics g, string[] values, List<int> widths, float scale, float x, float y, float height, Font font)
         {
-            // Mono's GDI+ clips text on a print preview's page to a smaller box than given (rows
-            // shown empty): the cells' text is not clipped.
-            using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip))
+            // One line a cell, cut at its column as the list shows it: trimmed, not clipped (Mono's
+            // GDI+ clips text on a print preview's page to a smaller box than given, rows shown empty).
+            using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip) { Trimming = StringTrimming.EllipsisCharacter })
             {
                 for (int i = 0; i < values.Length; i++)
                 {
