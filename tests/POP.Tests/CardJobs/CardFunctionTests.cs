@@ -155,6 +155,17 @@ namespace POP.Tests.CardJobs
                 Assert.Equal(4d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 1 AND OrderID = " + id)));
                 Assert.Equal(6d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM POD_OrderEntry WHERE EntryID = 2 AND OrderID = " + id)));
             }
+            // On an order with no supplier yet the matrix lookup opens as well.
+            using (var user = new UserDriver())
+            using (var card = UserDriver.NewOrderCard(""))
+            {
+                bool listed = false;
+                user.On<frmMatrixList>(list => { listed = list.FindByID(matrix); list.DialogResult = DialogResult.Cancel; });
+                UserDriver.Click(card, "MATRIX");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.True(listed);
+            }
         }
     
         [Fact]

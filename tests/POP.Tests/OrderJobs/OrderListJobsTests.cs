@@ -179,16 +179,32 @@ namespace POP.Tests.OrderJobs
             }
         }
 
-        /// <summary>J14: the supplier code typed on the card puts the supplier's name and address into its address box.</summary>
+        /// <summary>
+        /// J14: the supplier code typed on the card puts the supplier's name and address into its address box;
+        /// a charge code typed on its charge card gives the line that charge, an unknown one is refused.
+        /// </summary>
         [Fact]
         public void SupplierCodeShowsTheSupplierAddressOnTheCard()
         {
             _store.Exec("UPDATE Supplier SET Address1 = '1 Dock Road', City = 'Leeds' WHERE Code = 'S1'");
+            _store.Exec("INSERT INTO POA_Charge (Code, Description) VALUES ('FRT', 'Freight')");
             using (var user = new UserDriver())
             using (var card = UserDriver.NewOrderCard("S1"))
             {
                 Assert.Equal("Supplier One\r\n1 Dock Road\r\nLeeds", card.Controls.Find("txtAddrTo", true)[0].Text);
+                user.On<frmOrderChargeCard>(line =>
+                {
+                    Assert.Throws<InvalidOperationException>(() => UserDriver.Enter(line, "txtCode", "NOPE"));
+                    UserDriver.Enter(line, "txtCode", "FRT");
+                    Assert.Equal("Freight", line.Controls.Find("txtDescription", true)[0].Text);
+                    UserDriver.Click(line, "SAVE1");
+                });
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                tabs.SelectedTab = tabs.Tabs["CH"];
+                UserDriver.Press(card, "cmdChargeAdd");
                 Assert.Null(user.Fault);
+                Assert.Equal(new[] { "The code NOPE does not exist." }, user.Messages);
+                Assert.Equal("FRT", card.CBO.Current.Charges.Single().EntryCode);
             }
         }
 

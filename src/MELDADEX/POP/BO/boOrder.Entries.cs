@@ -308,8 +308,13 @@ namespace MELDADEX.POP.BO
                 Recalc();
             }
 
-            /// <summary>Sets the line's code only (free text lines).</summary>
-            public void SetEntryCode(string code) { Set("EntryCode", code ?? ""); }
+            /// <summary>Sets the line's code: a charge line takes the charge of that code, another line the text only.</summary>
+            public void SetEntryCode(string code)
+            {
+                if (EntryType != OrderEntryType.Charge) { Set("EntryCode", code ?? ""); return; }
+                int id = _parent._bo.LookupId("SELECT ID FROM POA_Charge WHERE Code = @Code", code);
+                if (id == 0 || !SetChargeID(id)) throw new ValidationException(string.Format("The code {0} does not exist.", code));
+            }
 
             /// <summary>Sets a charge by ID (code, description, tax from POA_Charge).</summary>
             public bool SetChargeID(int id)

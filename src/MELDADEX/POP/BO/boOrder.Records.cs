@@ -114,10 +114,10 @@ namespace MELDADEX.POP.BO
                     }
                 }
             }
-            /// <summary>The supplier as a lookup record (item lookups are limited to its items).</summary>
+            /// <summary>The supplier as a lookup record (item lookups are limited to its items; ID 0 when none).</summary>
             public recLookup SupplierLookup
             {
-                get { return SupplierID == 0 ? null : new recLookup { ID = SupplierID, Code = SupplierCode, Name = SupplierName }; }
+                get { return new recLookup { ID = SupplierID, Code = SupplierCode, Name = SupplierName }; }
             }
             public decimal SupplierMinValue { get; internal set; }
             public int PurchaserID { get { return GetInt("PurchaserID"); } }
