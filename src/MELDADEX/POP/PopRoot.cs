@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MELDADEX.POP.BO;
@@ -83,7 +84,7 @@ namespace MELDADEX.POP
 
     /// <summary>
     /// Reads an item's ordering guidance, order and sales history and key figures (GMROI) from
-    /// the store database in the background.
+    /// the store database in the background, and fills its tables with them part by part.
     /// </summary>
     public class GMROIViewer
     {
@@ -92,10 +93,31 @@ namespace MELDADEX.POP
         /// <summary>Raised when a load is done.</summary>
         public event EventHandler<workerArgs> onCompleted;
 
-        public DataTable OrderingGuidance { get; private set; } = new DataTable();
-        public DataTable OrderHistory { get; private set; } = new DataTable();
-        public DataTable SalesHistory { get; private set; } = new DataTable();
-        public DataTable KPIData { get; private set; } = new DataTable();
+        /// <summary>The parts of All (and ALLKPI): the four tables and the sales periods.</summary>
+        private static readonly GMROIViewOption[] ALL_PARTS = { GMROIViewOption.Ordering, GMROIViewOption.OrderHistory, GMROIViewOption.SalesHistory,
+            GMROIViewOption.KPI, GMROIViewOption.Last4Weeks, GMROIViewOption.Last4WeeksTY, GMROIViewOption.Last8WeeksTY, GMROIViewOption.Last12WeeksTY,
+            GMROIViewOption.Last52WeeksTY };
+
+        /// <summary>The tables the parts fill in place: the order history first (a grid bound to the set shows it).</summary>
+        private readonly DataSet _figures = new DataSet();
+
+        /// <summary>
+        /// Empty tables of the shapes GMROI gives (field name, caption and value, the ID in the
+        /// ordering guidance alone; the orders by their columns).
+        /// </summary>
+        public GMROIViewer()
+        {
+            _figures.Tables.Add("OrderHistory");
+            foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIData })
+                _figures.Tables.Add(l_Table.Clone());
+            SalesHistory.Columns.Remove("ID");
+            KPIData.Columns.Remove("ID");
+        }
+
+        public DataTable OrderingGuidance { get { return _figures.Tables["OrderingGuidance"]; } }
+        public DataTable OrderHistory { get { return _figures.Tables["OrderHistory"]; } }
+        public DataTable SalesHistory { get { return _figures.Tables["SalesHistory"]; } }
+        public DataTable KPIData { get { return _figures.Tables["KPIData"]; } }
 
         /// <summary>Loads the parts of an item's figures the option names.</summary>
         public Task LoadGMROIAsync(int itemId, short taxSystem, GMROIViewOption option)
@@ -103,38 +125,51 @@ namespace MELDADEX.POP
             return LoadGMROIAsync(itemId, taxSystem, option, 0);
         }
 
-        /// <summary>Loads the parts of an item's figures the option names (supplier for the ordering guidance).</summary>
+        /// <summary>
+        /// Loads the figures of the item anew (GMROI) and reports each part the option names
+        /// (supplier for the ordering guidance): its table is filled and onCompleted raised after
+        /// the returned task ends, as the caller's messages come.
+        /// </summary>
         public async Task LoadGMROIAsync(int itemId, short taxSystem, GMROIViewOption option, int supplierId)
         {
-            workerArgs a = new workerArgs(option);
-            onWorkerStarted?.Invoke(this, a);
-            string cs = ((SessionRMS)MELDADEX.POP.BO.BusinessRule.Current.Session).ConnectionString;
+            GMROIViewOption[] l_Parts = option == GMROIViewOption.All || option == GMROIViewOption.ALLKPI ? ALL_PARTS : new[] { option };
+            foreach (GMROIViewOption l_Part in l_Parts)
+                onWorkerStarted?.Invoke(this, new workerArgs(l_Part));
+            SynchronizationContext l_Context = SynchronizationContext.Current;
+            object l_Session = MELDADEX.POP.BO.BusinessRule.Current.Session;
+            DataSet l_Loaded = null;
+            Exception l_Error = null;
             try
             {
-                await Task.Run(() =>
+                l_Loaded = await Task.Run(() =>
                 {
-                    using (SqlConnection cn = new SqlConnection(cs))
-                    {
-                        cn.Open();
-                        OrderHistory = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                            "SELECT O.Number, O.OrderDate, O.Status, E.Quantity, E.QtyReceived, E.UnitCost FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID " +
-                            "WHERE E.EntryID = @I AND E.EntryType = 0 ORDER BY O.OrderDate DESC", new SqlParameter("@I", itemId)).Tables[0];
-                        SalesHistory = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                            "SELECT T.Time, E.Quantity, E.Price FROM TransactionEntry E INNER JOIN [Transaction] T ON T.TransactionNumber = E.TransactionNumber " +
-                            "WHERE E.ItemID = @I ORDER BY T.Time DESC", new SqlParameter("@I", itemId)).Tables[0];
-                        OrderingGuidance = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                            "SELECT Quantity, QuantityCommitted, ReorderPoint, RestockLevel, CASE WHEN RestockLevel > Quantity THEN RestockLevel - Quantity ELSE 0 END AS QtyToOrder " +
-                            "FROM Item WHERE ID = @I", new SqlParameter("@I", itemId)).Tables[0];
-                        KPIData = SqlHelper.ExecuteDataset(cn, CommandType.Text,
-                            "SELECT Cost, Price, Quantity, Quantity * Cost AS InventoryValue FROM Item WHERE ID = @I", new SqlParameter("@I", itemId)).Tables[0];
-                    }
+                    GMROI.ClearCache();
+                    GMROI.LoadGMROI(l_Session, itemId);
+                    DataSet l_Set = new DataSet();
+                    foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIData, GMROI.OrderList })
+                        l_Set.Tables.Add(l_Table.Copy());
+                    l_Set.Tables["OrderList"].TableName = "OrderHistory";
+                    return l_Set;
                 });
             }
             catch (Exception ex)
             {
-                a.Error = ex;
+                l_Error = ex;
             }
-            onCompleted?.Invoke(this, a);
+            foreach (GMROIViewOption l_Part in l_Parts)
+                l_Context.Post(o => Complete(l_Part, l_Loaded, l_Part == l_Parts[0] ? l_Error : null), null);
+        }
+
+        private void Complete(GMROIViewOption part, DataSet loaded, Exception error)
+        {
+            string l_Name = part == GMROIViewOption.Ordering ? "OrderingGuidance" : part == GMROIViewOption.KPI ? "KPIData"
+                : part == GMROIViewOption.OrderHistory || part == GMROIViewOption.SalesHistory ? part.ToString() : null;
+            if (loaded != null && l_Name != null)
+            {
+                _figures.Tables[l_Name].Clear();
+                _figures.Tables[l_Name].Merge(loaded.Tables[l_Name], false, l_Name == "OrderHistory" ? MissingSchemaAction.Add : MissingSchemaAction.Ignore);
+            }
+            onCompleted?.Invoke(this, new workerArgs(part) { Result = _figures, Error = error });
         }
     }
 }

@@ -193,20 +193,31 @@ namespace POP.Tests.DatabaseJobs
             }
 
             // Reopened, the list shows the saved item; Edit opens it on its card (with its sales
-            // figures and the classes it belongs to), which saves a changed description; its
+            // figures and the classes it belongs to; the Inventory tab fills its panels with the
+            // item's figures and orders), which saves a changed description; its
             // Next, Previous, Last and First then move it through the list's items.
             Scalar("INSERT INTO Item (ItemLookupCode, Description) VALUES ('DBJ-2', 'Second item')");
+            Scalar("UPDATE Item SET Quantity = 7 WHERE ItemLookupCode = 'DBJ-1'");
+            Scalar("INSERT INTO POD_Order (Number, OrderDate) VALUES ('PO-DBJ', GETDATE())");
+            Scalar("INSERT INTO POD_OrderEntry (OrderID, EntryType, EntryID, Quantity) SELECT O.ID, 2, I.ID, 4 FROM POD_Order O, Item I WHERE O.Number = 'PO-DBJ' AND I.ItemLookupCode = 'DBJ-1'");
             using (var master = OpenMaster())
             using (var driver = new DialogDriver())
             {
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
                 var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
                 grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
-                string l_Shown = null;
+                string l_Shown = null, l_Figures = null;
                 var l_Moved = new List<string>();
                 driver.Then("frmCreateItem", f =>
                 {
                     l_Shown = Find(f, "txtItemlookupcode").Text;
+                    ((Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "TabItem")).Tabs["Inventory"].Selected = true;
+                    var l_Panels = new[] { "ctlOrdG", "ctlSalesHistory", "ctlKPIData", "ctlOrderHistory" }.Select(n => ((MELDADEX.APP.Forms.CustomGridControl)Find(f, n)).Grid).ToArray();
+                    for (DateTime l_End = DateTime.Now.AddSeconds(10); !(l_Panels[3].DataSource is System.Data.DataSet) && DateTime.Now < l_End; )
+                        Application.DoEvents();
+                    Application.DoEvents();
+                    l_Figures = string.Join(" ", l_Panels.Take(3).Select(g => g.Rows.Count > 0 ? Convert.ToString(g.Rows[0].Cells["FieldCaption"].Value) + "=" + g.Rows[0].Cells["Value"].Value : "none"))
+                        + " " + l_Panels[3].Rows[0].Cells["PO Number"].Value + "=" + l_Panels[3].Rows[0].Cells["On Order"].Value;
                     Find(f, "txtDescription").Text = "Changed item";
                     ClickTool(f, "SAVE3");
                     foreach (string l_Tool in new[] { "NEXT", "PREV", "LAST", "FIRST" })
@@ -219,6 +230,7 @@ namespace POP.Tests.DatabaseJobs
                 ClickTool(master.ActiveMdiChild, "RecEdit");
                 Assert.Empty(driver.Messages);
                 Assert.Equal("DBJ-1", l_Shown);
+                Assert.Equal("Quantity on hand=7 Units sold last 4 weeks=0 GMROI=0 PO-DBJ=4", l_Figures);
                 Assert.Equal(new[] { "DBJ-2", "DBJ-1", "DBJ-2", "DBJ-1" }, l_Moved);
                 Assert.Equal("Changed item", Convert.ToString(Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
             }

@@ -190,18 +190,19 @@ namespace MELDADEX.POP.BO
             }
 
             /// <summary>
-            /// The figures as the card's details grid shows them: name and value, the name the
-            /// caption except for the figures the card reads by name (On Order, Committed).
+            /// The figures as the card's details grid shows them: name, caption and value, the name
+            /// the caption except for the figures the card reads by name (On Order, Committed).
             /// </summary>
             private static DataTable Figures(DataTable source)
             {
                 DataTable t = new DataTable(source.TableName);
                 t.Columns.Add("FieldName", typeof(string));
+                t.Columns.Add("FieldCaption", typeof(string));
                 t.Columns.Add("Value", typeof(object));
                 foreach (DataRow r in source.Rows)
                 {
                     string name = Convert.ToString(r["FieldName"]);
-                    t.Rows.Add(name == "On Order" || name == "Committed" ? name : Convert.ToString(r["FieldCaption"]), r["Value"]);
+                    t.Rows.Add(name == "On Order" || name == "Committed" ? name : Convert.ToString(r["FieldCaption"]), r["FieldCaption"], r["Value"]);
                 }
                 return t;
             }

@@ -10,7 +10,8 @@ namespace MELDADEX.RMSPOP.DB
     /// <summary>
     /// Gross margin return on inventory and the other performance figures of an item, as the item
     /// card shows them: ordering guidance, sales history, order history and key figures, each a
-    /// table of Name and Value rows. The figures of an item are kept until ClearCache.
+    /// table of Name and Value rows, and its orders (OrderList). The figures of an item are kept
+    /// until ClearCache.
     /// </summary>
     public static class GMROI
     {
@@ -36,6 +37,12 @@ namespace MELDADEX.RMSPOP.DB
         public static DataTable OrderHistory
         {
             get { return _current.Tables["OrderHistory"]; }
+        }
+
+        /// <summary>Orders of the loaded item, a row each by the columns the item card reads.</summary>
+        public static DataTable OrderList
+        {
+            get { return _current.Tables["OrderList"]; }
         }
 
         /// <summary>Key figures of the loaded item.</summary>
@@ -91,6 +98,7 @@ namespace MELDADEX.RMSPOP.DB
                 l_Table.Columns.Add("FieldCaption", typeof(string));
                 l_Table.Columns.Add("Value", typeof(object));
             }
+            l_Set.Tables.Add("OrderList");
             return l_Set;
         }
 
@@ -136,13 +144,15 @@ namespace MELDADEX.RMSPOP.DB
                     l_OnTransfer = Convert.ToDouble(l_T.Rows[0]["OnTransfer"]);
 
                     DataTable l_Hist = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
-                        "SELECT TOP 10 O.Number, O.OrderDate, E.Quantity, E.QtyReceived "
-                        + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID "
+                        "SELECT TOP 10 O.Number AS [PO Number], S.SupplierName AS [Supplier Name], E.Quantity AS [On Order], E.QtyReceived AS [Qty. Received], "
+                        + "O.OrderDate AS [Last Ordered], E.UnitCost AS Cost, (SELECT MAX(R.DatePosted) FROM POD_Receipt R WHERE R.OrderID = O.ID) AS [Last Received Date] "
+                        + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID LEFT JOIN Supplier S ON S.ID = O.SupplierID "
                         + "WHERE E.EntryID = @ID AND E.EntryType = 2 ORDER BY O.OrderDate DESC",
                         new SqlParameter("@ID", itemID)).Tables[0];
+                    l_Set.Tables["OrderList"].Merge(l_Hist);
                     foreach (DataRow h in l_Hist.Rows)
-                        AddField(l_Set.Tables["OrderHistory"], Convert.ToString(h["Number"]) + " " + Convert.ToString(h["OrderDate"]),
-                            Convert.ToString(h["Quantity"]) + " / " + Convert.ToString(h["QtyReceived"]));
+                        AddField(l_Set.Tables["OrderHistory"], Convert.ToString(h["PO Number"]) + " " + Convert.ToString(h["Last Ordered"]),
+                            Convert.ToString(h["On Order"]) + " / " + Convert.ToString(h["Qty. Received"]));
                 }
 
                 double l_WeeklySale = l_Sold[2] / 12.0;
@@ -170,6 +180,8 @@ namespace MELDADEX.RMSPOP.DB
                 AddField(g, "GMROI", l_Gmroi);
                 AddField(g, "Price", l_Price);
                 AddField(g, "Inventory value", Math.Round(l_AvgInventory, 2));
+                // Last: the item card writes its last cost row into the item's last cost, so it stays the item's own.
+                AddField(g, "Last cost", Data.Dbl(l_Row, "LastCost"));
 
                 DataTable s = l_Set.Tables["SalesHistory"];
                 for (int i = 0; i < l_Weeks.Length; i++)
