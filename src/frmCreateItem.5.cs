@@ -215,8 +215,9 @@ namespace MELDADEX.POP
                 // nothing happens.
                 if (ugSupl.Rows.Count == 0) return;
                 _formAddCard = new frmItemPriceAdd(this._boItem);
-                if (_formAddCard.OpenRecord(CardFormAction.Add, 0))
-                    _formAddCard.ShowDialog();
+                // The dialog starts its cost in the item's costs: closed without Save, it is dropped.
+                if (_formAddCard.OpenRecord(CardFormAction.Add, 0) && _formAddCard.ShowDialog() != DialogResult.OK)
+                    _boItem.Current.Costs.Delete();
             }
             catch (Exception ex)
             {

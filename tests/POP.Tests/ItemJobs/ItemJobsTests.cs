@@ -361,9 +361,12 @@ namespace POP.Tests.ItemJobs
                     UserDriver.Click(card, "NEW");
                     Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked = true;
                     // The item's units (listed by code, so not in the order of their IDs), then a
-                    // supplier cost (Add under Supplier Item Cost) in the purchase unit.
+                    // supplier cost (Add under Supplier Item Cost) in the purchase unit; one
+                    // closed without Save adds none.
                     UserDriver.Enter(card, "cmbUnitOfMeasure", "PAL");
                     UserDriver.Enter(card, "cmbPurchUOM1", "CRT");
+                    user.On<frmItemPriceAdd>(f => UserDriver.Click(f, "CLOSE"));
+                    UserDriver.Click(card, "AddCost");
                     user.On<frmItemPriceAdd>(f =>
                     {
                         var l_Uom = Find<UltraComboEditor>(f, "cmbUOM");
