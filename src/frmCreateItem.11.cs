@@ -67,7 +67,7 @@ namespace MELDADEX.POP
             get
             {
                 borRmsItem aa = GetDetails();
-                return _borItem.IsDirty;
+                return _borItem.IsDirty || _boItem.HasChanges;
             }
         }
 

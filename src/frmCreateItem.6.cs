@@ -321,6 +321,9 @@ namespace MELDADEX.POP
                 this.txtSubDescription3.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.None;
             }
 
+            // The item as its boxes show it is the item loaded: only what the user changes after marks it.
+            GetDetails().IsDirty = false;
+
             return true;
         }
 

@@ -214,12 +214,16 @@ namespace POP.Tests.DatabaseJobs
                         ClickTool(f, l_Tool);
                         l_Moved.Add(Find(f, "txtItemlookupcode").Text);
                     }
+                    // A description changed and not saved is asked for on Next (No drops it).
+                    Find(f, "txtDescription").Text = "Changed item X";
+                    ClickTool(f, "NEXT");
+                    l_Moved.Add(Find(f, "txtItemlookupcode").Text);
                     ClickTool(f, "CLOSE");
                 });
                 ClickTool(master.ActiveMdiChild, "RecEdit");
-                Assert.Empty(driver.Messages);
+                Assert.Equal(new[] { "Do you want to save the changes?" }, driver.Messages);
                 Assert.Equal("DBJ-1", l_Shown);
-                Assert.Equal(new[] { "DBJ-2", "DBJ-1", "DBJ-2", "DBJ-1" }, l_Moved);
+                Assert.Equal(new[] { "DBJ-2", "DBJ-1", "DBJ-2", "DBJ-1", "DBJ-2" }, l_Moved);
                 Assert.Equal("Changed item", Convert.ToString(Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
             }
         }
