@@ -67,6 +67,7 @@ namespace MELDADEX.POP.BO
             Col(h, "ExchangeRate", typeof(double), 1d);
             Col(h, "SupplierDelNo", typeof(string), "");
             Col(h, "SupplierDelDate", typeof(DateTime), null);
+            Col(h, "SupplierDocNo", typeof(string), "");
             Col(h, "Reference", typeof(string), "");
             Col(h, "Requisitioner", typeof(string), "");
             Col(h, "AddrTo", typeof(string), "");
@@ -120,7 +121,7 @@ namespace MELDADEX.POP.BO
             using (SqlConnection cn = OpenConnection())
             {
                 Fill(cn, null, ds.Tables[TBL_RECEIPT],
-                    "SELECT A.*, O.Number AS OrderNumber, O.DocType AS OrderType, S.Code AS SupplierCode, S.SupplierName, " +
+                    "SELECT A.*, O.Number AS OrderNumber, O.DocType AS OrderType, O.SupplierDocNo, S.Code AS SupplierCode, S.SupplierName, " +
                     "P.Code AS PurchaserCode, P.Name AS PurchaserName, V.Code AS ShipViaCode, V.Name AS ShipViaName, C.Code AS CurrencyCode " +
                     "FROM POD_Receipt A INNER JOIN POD_Order O ON O.ID = A.OrderID LEFT JOIN Supplier S ON S.ID = A.SupplierID " +
                     "LEFT JOIN POA_Purchaser P ON P.ID = A.PurchaserID LEFT JOIN POA_ShipVia V ON V.ID = A.ShipViaID " +
@@ -193,7 +194,7 @@ namespace MELDADEX.POP.BO
             public string SupplierDelNo { get { return GetStr("SupplierDelNo"); } }
             public DateTime SupplierDelDate { get { return GetDate("SupplierDelDate"); } }
             public bool IsSupplierDelDateNull() { return IsNull("SupplierDelDate"); }
-            public string SupplierDocNo { get { return GetStr("SupplierDelNo"); } }
+            public string SupplierDocNo { get { return GetStr("SupplierDocNo"); } }
             public string Reference { get { return GetStr("Reference"); } }
             public string Requisitioner { get { return GetStr("Requisitioner"); } }
             public string AddrTo { get { return GetStr("AddrTo"); } }
