@@ -226,10 +226,11 @@ namespace POP.Tests.OrderJobs
                 UserDriver.Click(list, "STATUS");
                 Assert.Equal((int)POAndTransferOrderStatus.Released, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
 
-                // J20: Receive: the quantity typed in the delivery card's line is committed; a
-                // negative one is refused.
+                // J20: Receive: the quantity and new price typed in the delivery card's line are
+                // saved and committed; a negative quantity is refused.
                 Select(list, id);
                 string[] captions = null;
+                double[] saved = null;
                 user.On<frmOrderDelCard>(card =>
                 {
                     captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
@@ -240,6 +241,11 @@ namespace POP.Tests.OrderJobs
                     UserDriver.TypeInCell(lines, "-3");
                     UserDriver.ClickCell(lines, 0, "QtyToReceive");
                     UserDriver.TypeInCell(lines, "3");
+                    UserDriver.ClickCell(lines, 0, "NewPrice");
+                    UserDriver.TypeInCell(lines, "9.5");
+                    // Save: the card opens the saved delivery again, with what was typed.
+                    UserDriver.Click(card, "SAVE3");
+                    saved = new[] { "QtyToReceive", "ExtendedCostToPost", "NewPrice" }.Select(c => Convert.ToDouble(lines.Rows[0].Cells[c].Value)).ToArray();
                     // Commit; no receipt printed.
                     user.OnMessage(DialogResult.No);
                     UserDriver.Click(card, "COMMIT");
@@ -248,7 +254,10 @@ namespace POP.Tests.OrderJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "Commit", "ReceiveAll" }, captions);
                 Assert.Contains(user.Messages, m => m.Contains("negative"));
+                Assert.Equal(new[] { 3d, 3d, 9.5 }, saved);
                 Assert.Equal(3d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
+                Assert.Equal(9.5, Convert.ToDouble(_store.Scalar("SELECT Price FROM Item WHERE ID = 2")));
+                Assert.Equal(0d, Convert.ToDouble(_store.Scalar("SELECT QtyToReceive FROM POD_OrderEntry WHERE OrderID = " + id)));
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt")));
             }
         }

@@ -167,7 +167,7 @@ namespace POP.Tests.OtherJobs
                 Assert.Empty(main.Unexpected);
                 // The setup shows the settings kept under the program's key (not the session's).
                 Assert.Equal(MELDADEX.RMS.AddOn.ConfigManagement.ReadConfig(MELDADEX.POP.BO.BusinessRule.Const.REG_APP_NAME).Database.Server, server);
-                Assert.Contains("Database version: 1021", admin);
+                Assert.Contains("Database version: 1022", admin);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>Version of the program's tables.</summary>
-        public const int APP_VERSION = 1021;
+        public const int APP_VERSION = 1022;
 
         private static string Table(string name, string columns)
         {
@@ -74,7 +74,9 @@ namespace MELDADEX.POP.BO
                     "[QtyToReceive] [float] NOT NULL DEFAULT ((0)), [QtyInvoiced] [float] NOT NULL DEFAULT ((0)), [UnitCost] [money] NOT NULL DEFAULT ((0)), " +
                     "[LineDiscRate] [float] NOT NULL DEFAULT ((0)), [ExtendedCost] [money] NOT NULL DEFAULT ((0)), [ItemTaxID] [int] NOT NULL DEFAULT ((0)), [TaxRate] [float] NOT NULL DEFAULT ((0)), " +
                     "[BIDPrice] [bit] NOT NULL DEFAULT ((0)), [RmsID] [int] NOT NULL DEFAULT ((0)), [InventoryOfflineID] [int] NOT NULL DEFAULT ((0)), [LandedCost] [money] NOT NULL DEFAULT ((0)), " +
-                    "[SyncGuid] [uniqueidentifier] NULL");
+                    "[NewPrice] [float] NOT NULL DEFAULT ((0)), [SyncGuid] [uniqueidentifier] NULL");
+                yield return "IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID('POD_OrderEntry') AND name = 'NewPrice') " +
+                    "ALTER TABLE [dbo].[POD_OrderEntry] ADD [NewPrice] [float] NOT NULL DEFAULT ((0))";
                 yield return Table("POD_Receipt", ID + "[OrderID] [int] NOT NULL, [Number] [nvarchar](20) NOT NULL DEFAULT (''), [DocType] [int] NOT NULL DEFAULT ((0)), [Status] [int] NOT NULL DEFAULT ((0)), " +
                     "[SupplierID] [int] NOT NULL DEFAULT ((0)), [PurchaserID] [int] NOT NULL DEFAULT ((0)), [ShipViaID] [int] NOT NULL DEFAULT ((0)), [LocationType] [int] NOT NULL DEFAULT ((0)), " +
                     "[LocationID] [int] NOT NULL DEFAULT ((0)), [LocationCode] [nvarchar](25) NOT NULL DEFAULT (''), [CurrencyID] [int] NOT NULL DEFAULT ((0)), [ExchangeRate] [float] NOT NULL DEFAULT ((1)), " +

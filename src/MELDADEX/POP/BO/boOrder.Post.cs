@@ -67,7 +67,7 @@ namespace MELDADEX.POP.BO
                 foreach (borOrderItemEntry e in lines)
                 {
                     double q = e.QtyToReceive;
-                    Exec(trn, "UPDATE POD_OrderEntry SET QtyReceived = QtyReceived + @Q, QtyToReceive = 0 WHERE ID = @ID",
+                    Exec(trn, "UPDATE POD_OrderEntry SET QtyReceived = QtyReceived + @Q, QtyToReceive = 0, NewPrice = 0 WHERE ID = @ID",
                         P("@Q", q), P("@ID", e.ID));
                     if (e.IsItemEntry && e.EntryID != 0)
                         BookStock(trn, e, q, outgoing);

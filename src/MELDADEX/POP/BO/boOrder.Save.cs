@@ -32,7 +32,7 @@ namespace MELDADEX.POP.BO
 
         private static readonly string[] ItemEntryColumns =
         {
-            "MatrixID", "UOMID", "LineDiscRate", "QtyToReceive", "BIDPrice", "RmsID", "InventoryOfflineID", "LandedCost"
+            "MatrixID", "UOMID", "LineDiscRate", "QtyToReceive", "BIDPrice", "RmsID", "InventoryOfflineID", "LandedCost", "NewPrice"
         };
 
         #endregion

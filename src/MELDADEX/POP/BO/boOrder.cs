@@ -354,8 +354,7 @@ namespace MELDADEX.POP.BO
             foreach (DataRow r in ds.Tables[TBL_ITEM].Rows)
             {
                 r["WholeNumber"] = Convert.ToInt32(r["SerialNumberCount"]) > 0;
-                if (mode == boOrderEditMode.boOrderDelivery_Edit)
-                    r["QtyToReceive"] = 0d;
+                r["ExtendedCostToPost"] = borOrderEntry.Extended(Convert.ToDouble(r["QtyToReceive"]), Convert.ToDecimal(r["UnitCost"]), Convert.ToDouble(r["LineDiscRate"]));
             }
             ds.AcceptChanges();
             Reset(ds);
