@@ -311,7 +311,7 @@ namespace POP.Tests.CardJobs
         /// inventory" ticked, an item made serialized on its card keeps its serial count; its
         /// delivery line shows the item's quantity on hand (scrolled into view) and asks one
         /// serial number a unit (Add, Delete), Commit refuses a missing one
-        /// and the numbers go with the receipt, which shows them again.
+        /// and the numbers go with the receipt, which shows them again (once) on Space.
         /// </summary>
         [Fact]
         public void SerialNumbersEnteredOnTheDeliveryCardGoWithTheReceipt()
@@ -425,16 +425,22 @@ namespace POP.Tests.CardJobs
                 lines.ActiveRow = lines.Rows[0];
                 lines.ActiveCell = lines.Rows[0].Cells["Quantity"];
                 string[] shown = null;
-                user.On<frmOrderSerialEdit>(dlg =>
+                int opened = 0;
+                Action<frmOrderSerialEdit> answer = dlg =>
                 {
+                    opened++;
                     var serials = (Infragistics.Win.UltraWinGrid.UltraGrid)dlg.Controls.Find("ugSerial", true)[0];
                     shown = serials.Rows.Select(r => Convert.ToString(r.Cells["SerialNumber1"].Value)).ToArray();
                     dlg.DialogResult = DialogResult.Cancel;
-                });
+                };
+                user.On(answer);
+                user.On(answer);
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(lines, new object[] { new KeyEventArgs(Keys.Space) });
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "SN-1", "SN-2" }, shown);
+                // Space opens it once.
+                Assert.Equal(1, opened);
             }
         }
     
