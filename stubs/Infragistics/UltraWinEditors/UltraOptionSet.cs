@@ -196,7 +196,8 @@ namespace Infragistics.Win.UltraWinEditors
                     l_Y = _itemOrigin.Y;
                     l_ColumnWidth = 0;
                 }
-                l_Button.Location = new Point(l_X, l_Y);
+                // Mono's AutoSize keeps a radio button's default size, wider than a short text
+                l_Button.Bounds = new Rectangle(new Point(l_X, l_Y), l_Size);
                 l_Y += l_Size.Height + _itemSpacingVertical;
                 l_ColumnWidth = Math.Max(l_ColumnWidth, l_Size.Width);
             }

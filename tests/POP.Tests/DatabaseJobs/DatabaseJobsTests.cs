@@ -371,7 +371,8 @@ namespace POP.Tests.DatabaseJobs
         }
 
         /// <summary>
-        /// J84: Store configuration opens from the explorer bar with its option groups; an option
+        /// J84: Store configuration opens from the explorer bar with its option groups (every choice of
+        /// its option sets in sight); an option
         /// checked and saved (the units of measure grid saved with it) is checked again when it
         /// reopens; the tax system, not touched, is saved as it was. The value added tax chosen on
         /// the Sales taxes tab opens the VAT boxes, is saved and shows chosen when it reopens.
@@ -388,6 +389,10 @@ namespace POP.Tests.DatabaseJobs
                 {
                     var tree = (Infragistics.Win.UltraWinTree.UltraTree)typeof(frmStoreConfiguration).GetField("ultraTreeOptions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                     l_Groups = tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Key).ToArray();
+                    // Every choice of its option sets shows its circle and text, clear of the others.
+                    foreach (var set in All(f).OfType<Infragistics.Win.UltraWinEditors.UltraOptionSet>())
+                        foreach (RadioButton b in set.Controls)
+                            Assert.True(set.ClientRectangle.Contains(b.Bounds) && !set.Controls.Cast<Control>().Any(o => o != b && o.Bounds.IntersectsWith(b.Bounds)), set.Name + ": " + b.Text + " at " + b.Bounds);
                     tree.Nodes["General"].Nodes["General3"].CheckedState = CheckState.Checked;
                     ClickTool(f, "SAVE1");
                     ClickTool(f, "CLOSE");
