@@ -67,6 +67,9 @@ namespace MELDADEX.POP
         public frmCreateItem()
         {
             InitializeComponent();
+            // The purchase panel widens as the card was scaled (ScaleControl): its quantity boxes,
+            // moved with the font, would lie under the suppliers.
+            spcPurchase.SplitterDistance = (int)(spcPurchase.SplitterDistance * _scaledBy);
             btnRefreshOG.Name = "btnRefreshOG";
             // Tare controls start disabled.
             EnableDisableTare(false);
@@ -157,6 +160,7 @@ namespace MELDADEX.POP
             cmbPurchUOM3.Items.Clear();
             // Only active base UOMs are offered, and all four UOM combos receive the same list in
             // the same order.
+            Global.BRule.Shared.InitUOM();
             foreach (horBaseUOM uom in _boItem.BaseUOM)
                 if (!uom.Inactive)
                 {

@@ -196,6 +196,9 @@ namespace MELDADEX.POP
         /// </returns>
         protected override bool InitRecord(CardFormAction action, int ID)
         {
+            // A Save or Refresh opens the item shown again: the card stays on its tab (and keeps
+            // that tab's tools) rather than on the General tab that SetDetails selects.
+            var shownTab = action != CardFormAction.New && ID == this.RecordID ? this.TabItem.ActiveTab : null;
             this._action = action;
             this._gmroiViewer = null;
             this._showedPictureValMessage = false;
@@ -289,6 +292,7 @@ namespace MELDADEX.POP
 
             base.ActiveControl = this.txtItemlookupcode;
             this.InitRecordControl();
+            if (shownTab != null) shownTab.Selected = true;
             this.AssignAdditionalLabel();
 
             this.AssignPriceAndCostRights();

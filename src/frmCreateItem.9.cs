@@ -974,6 +974,17 @@ namespace MELDADEX.POP
         #region Units Tab
 
         /// <summary>
+        /// The card scales to its font (AutoScaleMode.Font), but a SplitContainer keeps its
+        /// SplitterDistance: the factor widens the purchase panel once the card is scaled.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            _scaledBy *= factor.Width;
+        }
+        private float _scaledBy = 1F;
+
+        /// <summary>
         /// Enables the Quantity conversion if the UOM has a selected value
         /// </summary>
         /// <param name="index">int</param>

@@ -62,6 +62,7 @@ namespace MELDADEX.POP
 
             cmbUOM.Items.Clear();
             // Inactive units are left out of the list.
+            BO.BRule.Shared.InitUOM();
             foreach (horBaseUOM objUOM in BO.BaseUOM)
                 if (!objUOM.Inactive)
                     cmbUOM.Items.Add(objUOM.ID, objUOM.Code);

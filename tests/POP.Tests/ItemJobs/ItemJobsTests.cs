@@ -330,8 +330,10 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked; saved and reopened, the card shows them (the supplier ticked as the primary one, and a
-        /// click in the supplier grid leaves each of its columns in sight).
+        /// ticked, in units of measure added since logon; saved and reopened, the card shows them
+        /// (the supplier ticked as the primary one, a click in the supplier grid leaves each of its
+        /// columns in sight, the purchase unit's quantity shows beside it), and a Save on the
+        /// Purchase tab keeps the card's tools.
         /// </summary>
         [Fact]
         public void AliasesAndSerialNumbersEnteredOnTheItemCardComeBackWithTheItem()
@@ -341,7 +343,6 @@ namespace POP.Tests.ItemJobs
             Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('PAL', 'Pallet')");
             Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('CRT', 'Crate')");
             int crate = Convert.ToInt32(Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CRT'"));
-            Global.BRule.Init();
             double margin = 0;
             string[] units = null;
             using (var master = OpenMaster())
@@ -364,6 +365,7 @@ namespace POP.Tests.ItemJobs
                     // supplier cost (Add under Supplier Item Cost) in the purchase unit.
                     UserDriver.Enter(card, "cmbUnitOfMeasure", "PAL");
                     UserDriver.Enter(card, "cmbPurchUOM1", "CRT");
+                    UserDriver.Enter(card, "numPurchUOM1", 12);
                     user.On<frmItemPriceAdd>(f =>
                     {
                         var l_Uom = Find<UltraComboEditor>(f, "cmbUOM");
@@ -392,7 +394,8 @@ namespace POP.Tests.ItemJobs
                 string[] aliases = null, serials = null, suppliers = null;
                 decimal[] costs = null;
                 bool doNotOrder = false, primary = false;
-                string[] hidden = null;
+                string[] hidden = null, toolsBefore = null, toolsAfter = null;
+                string quantity = null;
                 user.On<frmCreateItem>(card =>
                 {
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
@@ -408,6 +411,16 @@ namespace POP.Tests.ItemJobs
                     hidden = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
                         .Where(c => grid.GetColumnDisplayRectangle(c.Index, false).Width != c.Width || grid.GetColumnDisplayRectangle(c.Index, false).Right > grid.ClientSize.Width)
                         .Select(c => c.Name).ToArray();
+                    // The purchase unit's quantity shows beside it, within the purchase panel.
+                    var qty = Find<UltraNumericEditor>(card, "numPurchUOM1");
+                    if (qty.Right <= qty.Parent.ClientSize.Width && TextRenderer.MeasureText(qty.Text, qty.Font).Width < qty.Width) quantity = qty.Text;
+                    // A Save on the Purchase tab leaves the card's tools as they were.
+                    Func<string[]> tools = () => OtherJobs.MainWindow.All(card).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>())
+                        .Where(i => i.Available).Select(i => i.Name).ToArray();
+                    toolsBefore = tools();
+                    UserDriver.TypeInCell(grid, "CAM-R2");
+                    UserDriver.Click(card, "SAVE3");
+                    toolsAfter = tools();
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CAM");
@@ -421,6 +434,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(crate, Convert.ToInt32(Scalar("SELECT UOMID FROM POA_ItemSupplCost WHERE SupplierID = " + supplier)));
                 Assert.True(primary);
                 Assert.Empty(hidden);
+                Assert.Equal("12", quantity);
+                Assert.Equal(toolsBefore, toolsAfter);
                 Assert.True(doNotOrder);
             }
         }
