@@ -219,7 +219,10 @@ namespace POP.Tests.DatabaseJobs
                     l_Figures = string.Join(" ", l_Panels.Take(3).Select(g => g.Rows.Count > 0 ? Convert.ToString(g.Rows[0].Cells["FieldCaption"].Value) + "=" + g.Rows[0].Cells["Value"].Value : "none"))
                         + " " + l_Panels[3].Rows[0].Cells["PO Number"].Value + "=" + l_Panels[3].Rows[0].Cells["On Order"].Value;
                     Find(f, "txtDescription").Text = "Changed item";
+                    // Saved, the item is shown again on its tab, whose panels load anew.
                     ClickTool(f, "SAVE3");
+                    for (DateTime l_End = DateTime.Now.AddSeconds(10); !(l_Panels[3].DataSource is System.Data.DataSet) && DateTime.Now < l_End; )
+                        Application.DoEvents();
                     foreach (string l_Tool in new[] { "NEXT", "PREV", "LAST", "FIRST" })
                     {
                         ClickTool(f, l_Tool);
