@@ -108,7 +108,7 @@ namespace MELDADEX.POP
         public GMROIViewer()
         {
             _figures.Tables.Add("OrderHistory");
-            foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIData })
+            foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIFields })
                 _figures.Tables.Add(l_Table.Clone());
             SalesHistory.Columns.Remove("ID");
             KPIData.Columns.Remove("ID");
@@ -117,7 +117,7 @@ namespace MELDADEX.POP
         public DataTable OrderingGuidance { get { return _figures.Tables["OrderingGuidance"]; } }
         public DataTable OrderHistory { get { return _figures.Tables["OrderHistory"]; } }
         public DataTable SalesHistory { get { return _figures.Tables["SalesHistory"]; } }
-        public DataTable KPIData { get { return _figures.Tables["KPIData"]; } }
+        public DataTable KPIData { get { return _figures.Tables["KPIFields"]; } }
 
         /// <summary>Loads the parts of an item's figures the option names.</summary>
         public Task LoadGMROIAsync(int itemId, short taxSystem, GMROIViewOption option)
@@ -146,7 +146,7 @@ namespace MELDADEX.POP
                     GMROI.ClearCache();
                     GMROI.LoadGMROI(l_Session, itemId);
                     DataSet l_Set = new DataSet();
-                    foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIData, GMROI.OrderList })
+                    foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIFields, GMROI.OrderList })
                         l_Set.Tables.Add(l_Table.Copy());
                     l_Set.Tables["OrderList"].TableName = "OrderHistory";
                     return l_Set;
@@ -162,7 +162,7 @@ namespace MELDADEX.POP
 
         private void Complete(GMROIViewOption part, DataSet loaded, Exception error)
         {
-            string l_Name = part == GMROIViewOption.Ordering ? "OrderingGuidance" : part == GMROIViewOption.KPI ? "KPIData"
+            string l_Name = part == GMROIViewOption.Ordering ? "OrderingGuidance" : part == GMROIViewOption.KPI ? "KPIFields"
                 : part == GMROIViewOption.OrderHistory || part == GMROIViewOption.SalesHistory ? part.ToString() : null;
             if (loaded != null && l_Name != null)
             {

@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Fixed headers (kept).</summary>
         public bool UseFixedHeaders { get; set; }
 
-        /// <summary>Clears the bands, value lists and settings.</summary>
+        /// <summary>Clears the bands, value lists and settings; the bands are built anew from the bound data.</summary>
         public void Reset()
         {
             _bands.Clear();
@@ -134,6 +134,7 @@ namespace Infragistics.Win.UltraWinGrid
             _override.Reset();
             _appearance = null;
             _autoFitStyle = AutoFitStyle.None;
+            Grid.Bind(false);
         }
     }
 

@@ -199,6 +199,10 @@ namespace POP.Tests.CardJobs
                 Application.DoEvents();
                 var history = (System.Data.DataTable)details.DataSource;
                 Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldName"]));
+                // The KPI view shows the item's key figures, a card of them, the GMROI as an amount.
+                views.SelectedIndex = 3;
+                Application.DoEvents();
+                Assert.Equal(0d.ToString(MELDADEX.RMSPOP.Forms.FormHelper.GetCurrencyFormat(0)), details.Rows[0].Cells["GMROI"].Text);
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }

@@ -185,7 +185,7 @@ namespace MELDADEX.POP.BO
                 e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
                 e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
                 e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderHistory);
-                e.KPIData = Figures(MELDADEX.RMSPOP.DB.GMROI.KPIData);
+                e.KPIData = MELDADEX.RMSPOP.DB.GMROI.KPIData.Copy();
                 _current = e as T;
             }
 

@@ -9,9 +9,9 @@ namespace MELDADEX.RMSPOP.DB
 {
     /// <summary>
     /// Gross margin return on inventory and the other performance figures of an item, as the item
-    /// card shows them: ordering guidance, sales history, order history and key figures, each a
-    /// table of Name and Value rows, and its orders (OrderList). The figures of an item are kept
-    /// until ClearCache.
+    /// card shows them: ordering guidance, sales history, order history and key figures (KPIFields),
+    /// each a table of Name and Value rows, its orders (OrderList) and its key figures as one row
+    /// (KPIData). The figures of an item are kept until ClearCache.
     /// </summary>
     public static class GMROI
     {
@@ -46,6 +46,12 @@ namespace MELDADEX.RMSPOP.DB
         }
 
         /// <summary>Key figures of the loaded item.</summary>
+        public static DataTable KPIFields
+        {
+            get { return _current.Tables["KPIFields"]; }
+        }
+
+        /// <summary>Key figures of the loaded item as one row, a column each by its caption, as the order card reads them.</summary>
         public static DataTable KPIData
         {
             get { return _current.Tables["KPIData"]; }
@@ -90,7 +96,7 @@ namespace MELDADEX.RMSPOP.DB
         private static DataSet CreateSet()
         {
             DataSet l_Set = new DataSet("GMROI");
-            foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "OrderHistory", "KPIData" })
+            foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "OrderHistory", "KPIFields" })
             {
                 DataTable l_Table = l_Set.Tables.Add(l_Name);
                 l_Table.Columns.Add("ID", typeof(int));
@@ -99,6 +105,7 @@ namespace MELDADEX.RMSPOP.DB
                 l_Table.Columns.Add("Value", typeof(object));
             }
             l_Set.Tables.Add("OrderList");
+            l_Set.Tables.Add("KPIData");
             return l_Set;
         }
 
@@ -197,11 +204,16 @@ namespace MELDADEX.RMSPOP.DB
                 AddField(s, "Average price last 52 weeks", l_Sold[3] > 0 ? Math.Round(l_Sales[3] / l_Sold[3], 2) : 0);
                 AddField(s, "Margin %", l_Sales[3] > 0 ? Math.Round(100 * l_Margin / l_Sales[3], 1) : 0);
 
-                DataTable k = l_Set.Tables["KPIData"];
+                DataTable k = l_Set.Tables["KPIFields"];
                 AddField(k, "GMROI", l_Gmroi);
-                AddField(k, "Gross margin", Math.Round(l_Margin, 2));
-                AddField(k, "Inventory at cost", Math.Round(l_AvgInventory, 2));
-                AddField(k, "Weeks of cover", l_WeeksCover);
+                AddField(k, "GMROI%", l_Gmroi);
+                AddField(k, "Profit Margin", Math.Round(l_Margin, 2));
+                AddField(k, "Profit Margin%", l_Sales[3] > 0 ? Math.Round(l_Margin / l_Sales[3], 4) : 0);
+                AddField(k, "InventoryTurnsByCost", l_AvgInventory > 0 ? Math.Round(l_Sold[3] * l_Cost / l_AvgInventory, 2) : 0);
+                AddField(k, "InventoryTurnsByQty", l_OnHand > 0 ? Math.Round(l_Sold[3] / l_OnHand, 2) : 0);
+                foreach (DataRow r in k.Rows)
+                    l_Set.Tables["KPIData"].Columns.Add((string)r["FieldCaption"], typeof(double));
+                l_Set.Tables["KPIData"].Rows.Add(k.Rows.Cast<DataRow>().Select(r => r["Value"]).ToArray());
             }
             return l_Set;
         }
@@ -210,7 +222,8 @@ namespace MELDADEX.RMSPOP.DB
         private static readonly Dictionary<string, string> FIELD_NAMES = new Dictionary<string, string>
         {
             { "Quantity on hand", "Quantity" }, { "Quantity committed", "Committed" }, { "Quantity available", "Available" }, { "Quantity on order", "On Order" },
-            { "Reorder point", "ReorderPoint" }, { "Restock level", "RestockLevel" }, { "Gross margin", "ProfitMargin" },
+            { "Reorder point", "ReorderPoint" }, { "Restock level", "RestockLevel" }, { "GMROI%", "GMROIPercent" },
+            { "Profit Margin%", "ProfitMarginPercent" }, { "InventoryTurnsByCost", "InvTurnsByCost" },
         };
 
         /// <summary>Adds a row (ID, field name, caption, value); the field name is the caption's letters and digits unless named above.</summary>

@@ -402,7 +402,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>The item's GMROI key figures (null for an item not saved yet).</summary>
         public DataTable KPIData
         {
-            get { return Gmroi("KPIData"); }
+            get { return Gmroi("KPIFields"); }
         }
 
         /// <summary>The item's order history (null for an item not saved yet).</summary>
@@ -550,7 +550,7 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 MELDADEX.RMSPOP.DB.GMROI.LoadGMROI(GlobalRMS.DbRms.Session, ID);
                 _gmroi = new DataSet();
-                _gmroi.Tables.Add(MELDADEX.RMSPOP.DB.GMROI.KPIData.Copy());
+                _gmroi.Tables.Add(MELDADEX.RMSPOP.DB.GMROI.KPIFields.Copy());
                 _gmroi.Tables.Add(MELDADEX.RMSPOP.DB.GMROI.OrderHistory.Copy());
                 _gmroi.Tables.Add(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance.Copy());
                 _gmroi.Tables.Add(MELDADEX.RMSPOP.DB.GMROI.SalesHistory.Copy());
