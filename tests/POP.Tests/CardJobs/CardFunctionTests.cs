@@ -203,6 +203,13 @@ namespace POP.Tests.CardJobs
                 views.SelectedIndex = 3;
                 Application.DoEvents();
                 Assert.Equal(0d.ToString(MELDADEX.RMSPOP.Forms.FormHelper.GetCurrencyFormat(0)), details.Rows[0].Cells["GMROI"].Text);
+                // Escape with the views dropped down closes the list alone, not the card.
+                var list = views.Controls.OfType<ComboBox>().Single();
+                list.Focus();
+                list.DroppedDown = true;
+                Message key = Message.Create(list.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                list.PreProcessMessage(ref key);
+                Assert.False(card.IsDisposed);
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
             }
