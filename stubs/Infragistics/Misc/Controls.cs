@@ -187,6 +187,17 @@ namespace Infragistics.Win.Misc
         /// <summary>The area holding the panel's controls.</summary>
         public Panel ClientArea { get { return _clientArea; } }
 
+        /// <summary>
+        /// The client area takes the panel's size at once, also while the layout is suspended (the
+        /// designer anchors the area's controls after sizing the panel, before resuming).
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (_clientArea != null)
+                _clientArea.Bounds = DisplayRectangle;
+            base.OnSizeChanged(e);
+        }
+
         /// <summary>Colours and font of the panel.</summary>
         public Appearance Appearance
         {

@@ -206,7 +206,7 @@ namespace POP.Tests.DatabaseJobs
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
                 var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
                 grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
-                string l_Shown = null, l_Figures = null;
+                string l_Shown = null, l_Figures = null, l_Outside = null;
                 var l_Moved = new List<string>();
                 driver.Then("frmCreateItem", f =>
                 {
@@ -216,6 +216,9 @@ namespace POP.Tests.DatabaseJobs
                     for (DateTime l_End = DateTime.Now.AddSeconds(10); !(l_Panels[3].DataSource is System.Data.DataSet) && DateTime.Now < l_End; )
                         Application.DoEvents();
                     Application.DoEvents();
+                    // The panels (two columns, as the designer lays them out) lie within the tab.
+                    Control l_Page = Find(f, "ultraTabPageControl2");
+                    l_Outside = string.Join(" ", new[] { "ctlOrdG", "ctlSalesHistory", "ctlKPIData", "ctlOrderHistory" }.Select(n => Find(f, n)).Where(c => l_Page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Right > l_Page.ClientSize.Width).Select(c => c.Name));
                     l_Figures = string.Join(" ", l_Panels.Take(3).Select(g => g.Rows.Count > 0 ? Convert.ToString(g.Rows[0].Cells["FieldCaption"].Value) + "=" + g.Rows[0].Cells["Value"].Value : "none"))
                         + " " + l_Panels[3].Rows[0].Cells["PO Number"].Value + "=" + l_Panels[3].Rows[0].Cells["On Order"].Value;
                     Find(f, "txtDescription").Text = "Changed item";
@@ -237,6 +240,7 @@ namespace POP.Tests.DatabaseJobs
                 ClickTool(master.ActiveMdiChild, "RecEdit");
                 Assert.Equal(new[] { "Do you want to save the changes?" }, driver.Messages);
                 Assert.Equal("DBJ-1", l_Shown);
+                Assert.Equal("", l_Outside);
                 Assert.Equal("Quantity on hand=7 Units sold last 4 weeks=0 GMROI=0 PO-DBJ=4", l_Figures);
                 Assert.Equal(new[] { "DBJ-2", "DBJ-1", "DBJ-2", "DBJ-1", "DBJ-2" }, l_Moved);
                 Assert.Equal("Changed item", Convert.ToString(Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'DBJ-1'")));
