@@ -146,9 +146,8 @@ namespace MELDADEX.POP
                     GMROI.ClearCache();
                     GMROI.LoadGMROI(l_Session, itemId);
                     DataSet l_Set = new DataSet();
-                    foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIFields, GMROI.OrderList })
+                    foreach (DataTable l_Table in new[] { GMROI.OrderingGuidance, GMROI.SalesHistory, GMROI.KPIFields, GMROI.OrderHistory })
                         l_Set.Tables.Add(l_Table.Copy());
-                    l_Set.Tables["OrderList"].TableName = "OrderHistory";
                     return l_Set;
                 });
             }

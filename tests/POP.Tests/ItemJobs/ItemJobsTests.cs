@@ -938,6 +938,8 @@ namespace POP.Tests.ItemJobs
             Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('STAT1', 'Counted item')");
             Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-S1', 5 FROM Item WHERE ItemLookupCode = 'STAT1'");
             Execute("INSERT INTO POH_ItemMovement (ItemID, Type, Date, PONumber, Quantity) SELECT ID, 1, GETDATE(), 'PO-X', 2 FROM Item WHERE ItemLookupCode <> 'STAT1'");
+            Execute("INSERT INTO POD_Order (Number, OrderDate) VALUES ('PO-S1', GETDATE())");
+            Execute("INSERT INTO POD_OrderEntry (OrderID, EntryType, EntryID, Quantity) SELECT O.ID, 2, I.ID, 5 FROM POD_Order O, Item I WHERE O.Number = 'PO-S1' AND I.ItemLookupCode = 'STAT1'");
             using (var user = new UserDriver())
             using (var list = (MELDADEX.RMSPOP.Forms.Base.frmBaseList)Activator.CreateInstance(typeof(frmMaster).Assembly.GetType("MELDADEX.POP.frmItemListMulti"), true))
             {
@@ -950,6 +952,12 @@ namespace POP.Tests.ItemJobs
                 user.On<frmItemMovement>(f => { shown = MainGrid(f).Rows.Select(r => Convert.ToString(r.Cells["PONumber"].Value)).ToArray(); f.Close(); });
                 UserDriver.Click(list, "ISTAT");
                 Assert.Null(user.Fault);
+                Assert.Equal(new[] { "PO-S1" }, shown);
+                // Its Edit tool opens the item's card, whose order history shows the item's order.
+                shown = null;
+                user.On<frmItemCard>(f => { shown = Find<UltraGrid>(f, "grdOrderHistory").Rows.Select(r => Convert.ToString(r.Cells["PO Number"].Value)).ToArray(); f.Close(); });
+                UserDriver.Click(list, "RecEdit");
+                Assert.Empty(user.Messages);
                 Assert.Equal(new[] { "PO-S1" }, shown);
             }
         }

@@ -184,7 +184,12 @@ namespace MELDADEX.POP.BO
                 MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
                 e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
                 e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
-                e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderHistory);
+                e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.KPIFields.Clone());
+                foreach (DataRow o in MELDADEX.RMSPOP.DB.GMROI.OrderHistory.Rows)
+                {
+                    string name = o["PO Number"] + " " + o["Last Ordered"];
+                    e.OrderHistory.Rows.Add(name, name, o["On Order"] + " / " + o["Qty. Received"]);
+                }
                 e.KPIData = MELDADEX.RMSPOP.DB.GMROI.KPIData.Copy();
                 _current = e as T;
             }

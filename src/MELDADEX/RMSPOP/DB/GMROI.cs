@@ -9,9 +9,9 @@ namespace MELDADEX.RMSPOP.DB
 {
     /// <summary>
     /// Gross margin return on inventory and the other performance figures of an item, as the item
-    /// card shows them: ordering guidance, sales history, order history and key figures (KPIFields),
-    /// each a table of Name and Value rows, its orders (OrderList) and its key figures as one row
-    /// (KPIData). The figures of an item are kept until ClearCache.
+    /// card shows them: ordering guidance, sales history and key figures (KPIFields), each a table of
+    /// Name and Value rows, its orders (OrderHistory) and its key figures as one row (KPIData). The
+    /// figures of an item are kept until ClearCache.
     /// </summary>
     public static class GMROI
     {
@@ -33,16 +33,10 @@ namespace MELDADEX.RMSPOP.DB
             get { return _current.Tables["SalesHistory"]; }
         }
 
-        /// <summary>Order history of the loaded item.</summary>
+        /// <summary>Orders of the loaded item, a row each by the columns the item card reads.</summary>
         public static DataTable OrderHistory
         {
             get { return _current.Tables["OrderHistory"]; }
-        }
-
-        /// <summary>Orders of the loaded item, a row each by the columns the item card reads.</summary>
-        public static DataTable OrderList
-        {
-            get { return _current.Tables["OrderList"]; }
         }
 
         /// <summary>Key figures of the loaded item.</summary>
@@ -96,7 +90,7 @@ namespace MELDADEX.RMSPOP.DB
         private static DataSet CreateSet()
         {
             DataSet l_Set = new DataSet("GMROI");
-            foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "OrderHistory", "KPIFields" })
+            foreach (string l_Name in new[] { "OrderingGuidance", "SalesHistory", "KPIFields" })
             {
                 DataTable l_Table = l_Set.Tables.Add(l_Name);
                 l_Table.Columns.Add("ID", typeof(int));
@@ -104,7 +98,7 @@ namespace MELDADEX.RMSPOP.DB
                 l_Table.Columns.Add("FieldCaption", typeof(string));
                 l_Table.Columns.Add("Value", typeof(object));
             }
-            l_Set.Tables.Add("OrderList");
+            l_Set.Tables.Add("OrderHistory");
             l_Set.Tables.Add("KPIData");
             return l_Set;
         }
@@ -152,14 +146,12 @@ namespace MELDADEX.RMSPOP.DB
 
                     DataTable l_Hist = SqlHelper.ExecuteDataset(l_Cn, CommandType.Text,
                         "SELECT TOP 10 O.Number AS [PO Number], S.SupplierName AS [Supplier Name], E.Quantity AS [On Order], E.QtyReceived AS [Qty. Received], "
-                        + "O.OrderDate AS [Last Ordered], E.UnitCost AS Cost, (SELECT MAX(R.DatePosted) FROM POD_Receipt R WHERE R.OrderID = O.ID) AS [Last Received Date] "
+                        + "O.OrderDate AS [Last Ordered], E.UnitCost AS Cost, (SELECT MAX(R.DatePosted) FROM POD_Receipt R WHERE R.OrderID = O.ID) AS [Last Received Date], "
+                        + "O.ID, O.DocType AS POType, O.SupplierID "
                         + "FROM POD_OrderEntry E INNER JOIN POD_Order O ON O.ID = E.OrderID LEFT JOIN Supplier S ON S.ID = O.SupplierID "
                         + "WHERE E.EntryID = @ID AND E.EntryType = 2 ORDER BY O.OrderDate DESC",
                         new SqlParameter("@ID", itemID)).Tables[0];
-                    l_Set.Tables["OrderList"].Merge(l_Hist);
-                    foreach (DataRow h in l_Hist.Rows)
-                        AddField(l_Set.Tables["OrderHistory"], Convert.ToString(h["PO Number"]) + " " + Convert.ToString(h["Last Ordered"]),
-                            Convert.ToString(h["On Order"]) + " / " + Convert.ToString(h["Qty. Received"]));
+                    l_Set.Tables["OrderHistory"].Merge(l_Hist);
                 }
 
                 double l_WeeklySale = l_Sold[2] / 12.0;
