@@ -184,7 +184,7 @@ namespace MELDADEX.POP.BO
                 MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
                 e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
                 e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
-                e.OrderHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.KPIFields.Clone());
+                e.OrderHistory = Figures(new DataTable("OrderHistory"));
                 foreach (DataRow o in MELDADEX.RMSPOP.DB.GMROI.OrderHistory.Rows)
                 {
                     string name = o["PO Number"] + " " + o["Last Ordered"];
