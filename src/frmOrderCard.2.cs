@@ -182,6 +182,7 @@ namespace MELDADEX.POP
 
             if (action == CardFormAction.Add)
             {
+                txtOrderNo.Text = "";
                 txtStore1.Text = "";
                 cmbType.SelectedIndex = 0;
             }

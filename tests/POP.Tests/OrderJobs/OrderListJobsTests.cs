@@ -171,6 +171,21 @@ namespace POP.Tests.OrderJobs
                     Assert.Null(user.Fault);
                     Assert.Equal(0, card.CBO.Current.ID);
                     Assert.Equal("", card.Controls.Find("txtSupplier", true)[0].Text);
+                    // The new order, with a line, is saved under the next number (not the saved order's).
+                    string first = Convert.ToString(_store.Scalar("SELECT Number FROM POD_Order WHERE ID = " + id));
+                    UserDriver.Enter(card, "txtSupplier", "S1");
+                    user.On<frmOrderItemCard>(line =>
+                    {
+                        UserDriver.Enter(line, "txtCode", "B1");
+                        UserDriver.Enter(line, "numQuantity", 3m);
+                        UserDriver.Click(line, "SAVE1");
+                    });
+                    tabs.SelectedTab = tabs.Tabs["IT"];
+                    Application.DoEvents();
+                    UserDriver.Press(card, "cmdItemAdd");
+                    UserDriver.Click(card, "SAVE3");
+                    Assert.Equal(first.Substring(0, 2) + (int.Parse(first.Substring(2)) + 1).ToString("D6"),
+                        _store.Scalar("SELECT Number FROM POD_Order WHERE ID = " + card.CBO.Current.ID));
                 }
                 // Saved only once it had a line; only Release asks whether the order is correct.
                 Assert.Equal("The document has no lines.", user.Messages[0]);
