@@ -173,6 +173,8 @@ namespace POP.Tests.CardJobs
         {
             _store.Exec("INSERT INTO Item (ItemLookupCode, Description, Quantity, Cost, SupplierID) VALUES ('G1', 'Grape', 8, 1, 1)");
             int item = Convert.ToInt32(_store.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'G1'"));
+            _store.Exec("INSERT INTO [Transaction] (StoreID, [Time], Total) VALUES (1, GETDATE(), 10)");
+            _store.Exec("INSERT INTO TransactionEntry (TransactionNumber, ItemID, Quantity, Price) VALUES ((SELECT MAX(TransactionNumber) FROM [Transaction]), " + item + ", 4, 2.5)");
             boOrder bo = Order(item, 5);
 
             using (var user = new UserDriver())
@@ -199,10 +201,12 @@ namespace POP.Tests.CardJobs
                 Application.DoEvents();
                 var history = (System.Data.DataTable)details.DataSource;
                 Assert.StartsWith(bo.Current.Number + " ", Convert.ToString(history.Rows[0]["FieldName"]));
-                // The KPI view shows the item's key figures, a card of them, the GMROI as an amount.
+                // The KPI view shows the item's key figures, a card of them, the GMROI as an amount,
+                // the percentages and turns as numbers (4 sold at 2.50, cost 1, 8 on hand).
                 views.SelectedIndex = 3;
                 Application.DoEvents();
-                Assert.Equal(0d.ToString(MELDADEX.RMSPOP.Forms.FormHelper.GetCurrencyFormat(0)), details.Rows[0].Cells["GMROI"].Text);
+                Assert.Equal(0.75d.ToString(MELDADEX.RMSPOP.Forms.FormHelper.GetCurrencyFormat(0)), details.Rows[0].Cells["GMROI"].Text);
+                Assert.Equal(new[] { 0.75, 0.6, 0.5 }.Select(v => v.ToString()), new[] { "GMROI%", "Profit Margin%", "InventoryTurnsByQty" }.Select(c => details.Rows[0].Cells[c].Text));
                 // Escape with the views dropped down closes the list alone, not the card.
                 var list = views.Controls.OfType<ComboBox>().Single();
                 list.Focus();

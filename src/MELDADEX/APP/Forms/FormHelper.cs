@@ -113,11 +113,12 @@ namespace MELDADEX.APP.Forms
         }
 
         /// <summary>
-        /// Mask for a quantity in a grid cell.
+        /// Mask for a quantity in a grid cell. The grids take it as the column's display format, so
+        /// it is one: up to the culture's decimals (a whole number shows none).
         /// </summary>
         public static string GetWindowSetting_GridNumberMask()
         {
-            return GetWindowSetting_NumberMask(true);
+            return "#,##0." + new string('#', MachinCultureInfo.NumberFormat.NumberDecimalDigits);
         }
 
         /// <summary>
@@ -130,11 +131,12 @@ namespace MELDADEX.APP.Forms
         }
 
         /// <summary>
-        /// Mask for a percentage in a grid cell.
+        /// Mask for a percentage in a grid cell; a display format like the grid number mask, with up
+        /// to two decimals.
         /// </summary>
         public static string GetWindowSetting_GridPercentMask()
         {
-            return GetWindowSetting_PercentMask(false);
+            return "#,##0." + new string('#', PERCENT_DECIMALS);
         }
         #endregion
 
