@@ -330,7 +330,7 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked, in units of measure added since logon; saved and reopened, the card shows them
+        /// ticked and Child Reorder No (of Default, Yes, No), in units of measure added since logon; saved and reopened, the card shows them
         /// (the supplier ticked as the primary one, a click in the supplier grid leaves each of its
         /// columns in sight, the purchase unit's quantity shows beside it), and a Save on the
         /// Purchase tab keeps the card's tools.
@@ -344,7 +344,7 @@ namespace POP.Tests.ItemJobs
             Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('CRT', 'Crate')");
             int crate = Convert.ToInt32(Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CRT'"));
             double margin = 0;
-            string[] units = null;
+            string[] units = null, reorders = null;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -361,6 +361,8 @@ namespace POP.Tests.ItemJobs
                     user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
                     UserDriver.Click(card, "NEW");
                     Find<UltraCheckEditor>(card, "chkDoNotOrder").Checked = true;
+                    reorders = Find<UltraComboEditor>(card, "cmbChildReorder").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+                    UserDriver.Enter(card, "cmbChildReorder", "No");
                     // The item's units (listed by code, so not in the order of their IDs), then a
                     // supplier cost (Add under Supplier Item Cost) in the purchase unit; one
                     // closed without Save adds none.
@@ -398,9 +400,10 @@ namespace POP.Tests.ItemJobs
                 decimal[] costs = null;
                 bool doNotOrder = false, primary = false;
                 string[] hidden = null, toolsBefore = null, toolsAfter = null;
-                string quantity = null;
+                string quantity = null, reorder = null;
                 user.On<frmCreateItem>(card =>
                 {
+                    reorder = Find<UltraComboEditor>(card, "cmbChildReorder").Text;
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
@@ -440,6 +443,9 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal("12", quantity);
                 Assert.Equal(toolsBefore, toolsAfter);
                 Assert.True(doNotOrder);
+                Assert.Equal(new[] { "Default", "Yes", "No" }, reorders);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ChildReorder FROM POA_Item WHERE ID = (SELECT ID FROM Item WHERE ItemLookupCode = 'CAM')")));
+                Assert.Equal("No", reorder);
             }
         }
 

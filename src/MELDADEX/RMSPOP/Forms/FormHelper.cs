@@ -11,7 +11,7 @@ namespace MELDADEX.RMSPOP.Forms
     /// <summary>
     /// Input masks and display formats of the store's numbers, and the option lists the forms
     /// fill their value lists from. An option list is one string "value;text|value;text|..." (the session's texts);
-    /// an entry without "value;" takes its position as value.
+    /// an entry without "value;" takes its position as value, as do the names of a list "name;name;..." (the cards' own).
     /// </summary>
     public static class FormHelper
     {
@@ -148,7 +148,10 @@ namespace MELDADEX.RMSPOP.Forms
         {
             List<KeyValuePair<int, string>> l_List = new List<KeyValuePair<int, string>>();
             if (string.IsNullOrEmpty(options)) return l_List;
-            string[] l_Entries = options.Split(OPTION_SEPARATOR);
+            int l_First;
+            // A list of names alone ("Default;Yes;No") separates them by ';'.
+            string[] l_Entries = options.IndexOf(OPTION_SEPARATOR) < 0 && !int.TryParse(options.Split(VALUE_SEPARATOR)[0].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out l_First)
+                ? options.Split(VALUE_SEPARATOR) : options.Split(OPTION_SEPARATOR);
             for (int i = 0; i < l_Entries.Length; i++)
             {
                 string l_Entry = l_Entries[i];
