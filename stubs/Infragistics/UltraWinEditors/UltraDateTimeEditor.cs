@@ -1,6 +1,8 @@
 // Stand-in for the grid and toolbar control suite, written for this program: the date editor, a
 // DateTimePicker that can also be empty (Value null).
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -21,6 +23,15 @@ namespace Infragistics.Win.UltraWinEditors
             _picker = new DateTimePicker { Format = DateTimePickerFormat.Short };
             _picker.ValueChanged += Picker_ValueChanged;
             _picker.KeyDown += Picker_KeyDown;
+            _picker.DropDown += Picker_DropDown;
+            // Mono's drop-down calendar, kept in a field of the picker, is closed only by a click
+            // outside it or a chosen date, and chooses nothing where the picker holds that date.
+            MonthCalendar l_Calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(_picker) as MonthCalendar;
+            if (l_Calendar != null)
+            {
+                l_Calendar.KeyDown += Calendar_KeyDown;
+                l_Calendar.DateSelected += Calendar_DateSelected;
+            }
             SetInnerControl(_picker);
             _value = DateTime.Today;
         }
@@ -77,6 +88,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 if (_value == null)
                 {
+                    // The drop-down of an empty box opens on today.
+                    _picker.Value = DateTime.Today;
                     _picker.Format = DateTimePickerFormat.Custom;
                     _picker.CustomFormat = " ";
                 }
@@ -105,6 +118,34 @@ namespace Infragistics.Win.UltraWinEditors
             _value = _picker.Value;
             ShowValue();
             RaiseValueChanged();
+        }
+
+        private void Picker_DropDown(object sender, EventArgs e)
+        {
+            // Mono's calendar gives a day a row of its font's Height and draws no text taller than
+            // its row, where a font's line can take a pixel more: the nearest size whose line fits.
+            Font l_Font = _picker.Font;
+            while (TextRenderer.MeasureText("0", l_Font).Height > l_Font.Height)
+            {
+                l_Font = new Font(l_Font.FontFamily, l_Font.Size + 0.25f, l_Font.Style);
+            }
+            _picker.CalendarFont = l_Font;
+        }
+
+        private void Calendar_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                typeof(DateTimePicker).GetMethod("HideMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_picker, null);
+            }
+        }
+
+        private void Calendar_DateSelected(object sender, DateRangeEventArgs e)
+        {
+            if (_value == null)
+            {
+                Picker_ValueChanged(sender, e);
+            }
         }
 
         private void Picker_KeyDown(object sender, KeyEventArgs e)

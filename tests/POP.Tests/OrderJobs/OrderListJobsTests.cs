@@ -126,6 +126,33 @@ namespace POP.Tests.OrderJobs
                     var orderDate = (Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)card.Controls.Find("txtOrderDate", true)[0];
                     Assert.Equal(DateTime.Today, Convert.ToDateTime(orderDate.Value));
                     UserDriver.Enter(card, "txtOrderDate", orderDate.Value);
+                    // Date Placed, empty on a new order, drops down today's month with its days drawn;
+                    // Escape closes the calendar alone, its Today sets today's date, saved with the order.
+                    var placed = (Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)card.Controls.Find("txtDatePlaced", true)[0];
+                    var picker = placed.Controls.OfType<DateTimePicker>().Single();
+                    var calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker);
+                    UserDriver.ClickAt(picker, picker.Width - 8, picker.Height / 2);
+                    Assert.True(calendar.Visible);
+                    Assert.Equal(DateTime.Today, calendar.SelectionStart);
+                    int dark = 0;
+                    using (var shot = new System.Drawing.Bitmap(calendar.Width, calendar.Height))
+                    using (var graphics = System.Drawing.Graphics.FromImage(shot))
+                    {
+                        typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calendar, new object[] { new PaintEventArgs(graphics, calendar.ClientRectangle) });
+                        for (int x = 0; x < shot.Width; x++)
+                            for (int y = 0; y < shot.Height; y++)
+                                if (shot.GetPixel(x, y).GetBrightness() < 0.3 && calendar.HitTest(x, y).HitArea == MonthCalendar.HitArea.Date) dark++;
+                    }
+                    Assert.True(dark > 100, dark + " dark pixels on the days");
+                    UserDriver.Key(calendar, Keys.Escape);
+                    Assert.False(calendar.Visible);
+                    Assert.True(card.Visible);
+                    UserDriver.ClickAt(picker, picker.Width - 8, picker.Height / 2);
+                    int today = Enumerable.Range(0, calendar.Height).Last(y => calendar.HitTest(calendar.Width / 2, y).HitArea == MonthCalendar.HitArea.TodayLink);
+                    UserDriver.ClickAt(calendar, calendar.Width / 2, today);
+                    Assert.False(calendar.Visible);
+                    Assert.Equal(DateTime.Today, placed.Value);
+                    UserDriver.Enter(card, "txtDatePlaced", placed.Value);
                     UserDriver.Enter(card, "txtSupplier", "S1");
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(1, card.CBO.Current.SupplierID);
@@ -148,6 +175,7 @@ namespace POP.Tests.OrderJobs
                     // The typed item's line has the item's cost.
                     Assert.Equal(2m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + id)));
                     Assert.Equal(DateTime.Today, Convert.ToDateTime(_store.Scalar("SELECT OrderDate FROM POD_Order WHERE ID = " + id)));
+                    Assert.Equal(DateTime.Today, Convert.ToDateTime(_store.Scalar("SELECT DatePlaced FROM POD_Order WHERE ID = " + id)));
 
                     // J19 on the card: Release, Open and Release again, each confirmed.
                     foreach (POAndTransferOrderStatus status in new[] { POAndTransferOrderStatus.Released, POAndTransferOrderStatus.Open, POAndTransferOrderStatus.Released })

@@ -187,9 +187,23 @@ namespace POP.Tests.OrderJobs
             DataGridView l_View = (DataGridView)grid;
             int l_Column = l_View.Columns[column].Index;
             System.Drawing.Rectangle l_Cell = l_View.GetCellDisplayRectangle(l_Column, row, false);
-            IntPtr l_At = (IntPtr)(((l_Cell.Top + l_Cell.Height / 2) << 16) | (l_Cell.Left + l_Cell.Width / 2));
-            Send(grid, right ? 0x0204 : 0x0201, (IntPtr)(right ? 2 : 1), l_At);
-            Send(grid, right ? 0x0205 : 0x0202, IntPtr.Zero, l_At);
+            ClickAt(grid, l_Cell.Left + l_Cell.Width / 2, l_Cell.Top + l_Cell.Height / 2, right);
+        }
+
+        /// <summary>Clicks a control at a point of its client area, as ClickCell clicks a cell.</summary>
+        public static void ClickAt(Control control, int x, int y, bool right = false)
+        {
+            IntPtr l_At = (IntPtr)((y << 16) | x);
+            Send(control, right ? 0x0204 : 0x0201, (IntPtr)(right ? 2 : 1), l_At);
+            Send(control, right ? 0x0205 : 0x0202, IntPtr.Zero, l_At);
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses a key on the control that has the focus, as the message loop passes it.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Message l_Key = Message.Create(control.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref l_Key)) Send(control, 0x0100, (IntPtr)key, IntPtr.Zero);
             Application.DoEvents();
         }
 
