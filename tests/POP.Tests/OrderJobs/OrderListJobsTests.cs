@@ -214,6 +214,13 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(first.Substring(0, 2) + (int.Parse(first.Substring(2)) + 1).ToString("D6"),
                         _store.Scalar("SELECT Number FROM POD_Order WHERE ID = " + card.CBO.Current.ID));
+                    // Copy starts a new order with the saved order's lines; its Save keeps both orders' lines.
+                    int second = card.CBO.Current.ID;
+                    UserDriver.Click(card, "COPY");
+                    Assert.Null(user.Fault);
+                    UserDriver.Click(card, "SAVE3");
+                    Assert.NotEqual(second, card.CBO.Current.ID);
+                    Assert.Equal(2, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_OrderEntry WHERE EntryID = (SELECT ID FROM Item WHERE ItemLookupCode = 'B1') AND Quantity = 3 AND OrderID IN (" + second + ", " + card.CBO.Current.ID + ")")));
                 }
                 // Saved only once it had a line; only Release asks whether the order is correct.
                 Assert.Equal("The document has no lines.", user.Messages[0]);

@@ -298,6 +298,8 @@ namespace MELDADEX.POP.BO
                     _storage.Tables[t].Rows.Add(n);
                 }
             }
+            // The copy comes back unchanged: the card marks its lines Added.
+            _storage.AcceptChanges();
             _current = new borOrder(h, this);
             _current.CalcTotal();
             return true;
