@@ -557,7 +557,9 @@ namespace Infragistics.Win.UltraWinGrid
             IFormattable l_Formattable = l_Value as IFormattable;
             if (l_Formattable != null && !string.IsNullOrEmpty(Column.Format))
             {
-                return l_Formattable.ToString(Column.Format, Column.FormatInfo ?? CultureInfo.CurrentCulture);
+                // A format the value's type has not (a decimal under "d") shows the value's own text.
+                try { return l_Formattable.ToString(Column.Format, Column.FormatInfo ?? CultureInfo.CurrentCulture); }
+                catch (FormatException) { }
             }
             return Convert.ToString(l_Value, Column.FormatInfo ?? CultureInfo.CurrentCulture);
         }

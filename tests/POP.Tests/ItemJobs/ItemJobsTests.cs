@@ -345,6 +345,7 @@ namespace POP.Tests.ItemJobs
             int crate = Convert.ToInt32(Scalar("SELECT ID FROM POA_UOM WHERE Code = 'CRT'"));
             double margin = 0;
             string[] units = null, reorders = null;
+            string tableQuantity = null;
             using (var master = OpenMaster())
             using (var user = new UserDriver())
             {
@@ -357,6 +358,8 @@ namespace POP.Tests.ItemJobs
                     TypeAndTab(card, "txtGPrice", "1.20");
                     TypeAndTab(card, "txtGCost", "0.50");
                     margin = Convert.ToDouble(Find<UltraNumericEditor>(card, "txtGProfitMargin").Value);
+                    ShowTab(card, "Discounts");
+                    tableQuantity = Find<UltraGrid>(card, "grdPriceTable").Rows[0].Cells["Quantity"].Text;
                     ShowTab(card, "PURCH");
                     user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
                     UserDriver.Click(card, "NEW");
@@ -392,6 +395,7 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
                 Assert.Equal(58.33, margin);
+                Assert.Equal("0", tableQuantity);
                 Assert.Equal(1.2m, Convert.ToDecimal(Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'CAM'")));
                 Assert.Equal(0.5m, Convert.ToDecimal(Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'CAM'")));
                 Assert.Equal(supplier, Convert.ToInt32(Scalar("SELECT SupplierID FROM Item WHERE ItemLookupCode = 'CAM'")));
