@@ -646,6 +646,7 @@ namespace MELDADEX.POP
             bool l_Ret = false;
             try
             {
+                Global.MDIController = this;
                 l_Ret = true;
             }
             catch (Exception ex)

@@ -20,7 +20,7 @@ namespace MELDADEX.POP.FormDlg
         #region Private Members
 
         /// <summary>
-        /// Set on first access to SRSession and never cleared.
+        /// Set by SRSession once it is fully built, and never cleared.
         /// </summary>
         static MELDADEX.SR.Rules.Session objSR;
 
@@ -64,11 +64,12 @@ namespace MELDADEX.POP.FormDlg
             {
                 if ( objSR == null)
                 {
-                    objSR = MELDADEX.SR.Rules.Session.Create();
-                    objSR.onActionPerfomed += ObjSR_onActionPerfomed;
-                    objSR.ParentForm = Global.MDIController.Form;
-                    objSR.Database.OpenConnection(((SessionRMS)Global.Session).ConnectionString);
-                    objSR.Command.PrepareCommands();
+                    MELDADEX.SR.Rules.Session l_SR = MELDADEX.SR.Rules.Session.Create();
+                    l_SR.onActionPerfomed += ObjSR_onActionPerfomed;
+                    l_SR.ParentForm = Global.MDIController.Form;
+                    l_SR.Database.OpenConnection(((SessionRMS)Global.Session).ConnectionString);
+                    l_SR.Command.PrepareCommands();
+                    objSR = l_SR;
                 }
                 return objSR;
 

@@ -75,8 +75,25 @@ namespace POP.Tests.ReportJobs
             using (var main = new MainWindow(_server))
             {
                 ReportStore.Seed(main);
-                Form list = OpenList(main, "ORDER", "ORDER_1", "Number", "RP-OPEN");
                 string[] texts = null;
+                // From a fresh start, before any list is opened: the card a report's link opens.
+                main.Then(card =>
+                    {
+                        MainWindow.Tool(card, "MOVEMENTRPT").PerformClick();
+                        card.Close();
+                    })
+                    .Then(report =>
+                    {
+                        texts = PreviewTexts(report);
+                        report.Close();
+                    });
+                Global.Report.FollowHyperLink("ORDER:" + main.Scalar("SELECT ID FROM POD_Order WHERE Number = 'RP-OPEN'"));
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.NotNull(texts);
+                Assert.Contains("RHAM", texts);
+
+                Form list = OpenList(main, "ORDER", "ORDER_1", "Number", "RP-OPEN");
+                texts = null;
                 main.Then(card =>
                     {
                         MainWindow.Tool(card, "MOVEMENTRPT").PerformClick();
