@@ -211,6 +211,12 @@ namespace Infragistics.Win.UltraWinEditors
             _comboBox.Enabled = !ReadOnly;
         }
 
+        /// <inheritdoc/>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return DropDownKeys.CloseList(ref msg, keyData) || base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void Select(ValueListItem p_Item, bool p_Raise)
         {
             if (p_Item != null && !_comboBox.Items.Contains(p_Item))

@@ -544,6 +544,8 @@ namespace Infragistics.Win.UltraWinToolbars
                         l_Combo.Value = ((ValueListItem)l_Box.SelectedItem).DataValue;
                     }
                 };
+                // the list's keys go where the focus is: a click that ends a grid cell's edit drops it with the focus nowhere
+                l_Box.DropDown += (s, e) => l_Box.Focus();
                 l_Item = l_Box;
             }
             else if (l_Root is LabelTool)
@@ -742,6 +744,12 @@ namespace Infragistics.Win.UltraWinToolbars
                     _manager.RegisterDockArea(this);
                 }
             }
+        }
+
+        /// <inheritdoc/>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return DropDownKeys.CloseList(ref msg, keyData) || base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>True for the area the manager added to a form that had none.</summary>

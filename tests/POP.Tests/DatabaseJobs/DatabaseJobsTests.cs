@@ -428,6 +428,7 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Equal(l_TaxSystem, Scalar("SELECT TaxSystem FROM Configuration"));
                 CheckState l_State = CheckState.Indeterminate;
                 var l_Taxation = new List<string>();
+                bool l_ListClosedAlone = false;
                 Action<Form> l_ShowTaxation = f =>
                 {
                     var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "ultraTabControlConfiguration");
@@ -448,6 +449,18 @@ namespace POP.Tests.DatabaseJobs
                 }).Then("frmStoreConfiguration", f =>
                 {
                     l_ShowTaxation(f);
+                    // Escape with the cost distribution list dropped down closes the list alone.
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "ultraTabControlConfiguration");
+                    tabs.SelectedTab = tabs.Tabs[2];
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)Find(f, "chkbLandedCost")).Checked = true;
+                    Application.DoEvents();
+                    var list = Find(f, "cmbDefaultCostDistMethod").Controls.OfType<ComboBox>().Single();
+                    list.Focus();
+                    list.DroppedDown = true;
+                    Message key = Message.Create(list.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    list.PreProcessMessage(ref key);
+                    l_ListClosedAlone = !f.IsDisposed && !list.DroppedDown;
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)Find(f, "chkbLandedCost")).Checked = false;
                     ClickTool(f, "CLOSE");
                 });
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["STORE_CONFIG"]);
@@ -459,6 +472,7 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Equal(CheckState.Checked, l_State);
                 string l_Vat = MELDADEX.APP.Resources.AppResource.OPT_VALUE_ADDED_TAX + " True";
                 Assert.Equal(new[] { MELDADEX.APP.Resources.AppResource.OPT_TAX_EXCLUSIVE + " False", l_Vat, l_Vat }, l_Taxation);
+                Assert.True(l_ListClosedAlone);
             }
         }
     }

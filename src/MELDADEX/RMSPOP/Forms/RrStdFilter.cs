@@ -227,6 +227,19 @@ namespace MELDADEX.RMSPOP.Forms
                 l_Handler(cmbType.SelectedIndex);
         }
 
+        /// <summary>
+        /// A dropped-down list of the filter takes its own Escape and Return (they close the list
+        /// alone) before the wizard, which closes on Escape, sees them.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            ComboBox l_List = FromHandle(msg.HWnd) as ComboBox;
+            if ((keyData != Keys.Escape && keyData != Keys.Return) || l_List == null || !l_List.DroppedDown)
+                return base.ProcessCmdKey(ref msg, keyData);
+            l_List.DroppedDown = false;
+            return true;
+        }
+
         private void FillRows(string table)
         {
             lstRows.Items.Clear();

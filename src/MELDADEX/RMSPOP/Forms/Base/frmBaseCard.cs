@@ -605,15 +605,12 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
         /// <summary>
         /// Closes the card with Escape. A menu open on the card (it holds the card's mouse capture
-        /// while it shows) or a dropped-down list takes the Escape and closes alone.
+        /// while it shows) takes the Escape and closes alone.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {
-                for (Control l_Control = ActiveControl; l_Control != null; l_Control = (l_Control as ContainerControl)?.ActiveControl)
-                    if (l_Control is ComboBox && ((ComboBox)l_Control).DroppedDown)
-                        return base.ProcessCmdKey(ref msg, keyData);
                 if (Capture)
                     base.ProcessCmdKey(ref msg, keyData);
                 else
