@@ -131,9 +131,11 @@ namespace MELDADEX.POP
 		{
 			InitChargeCardForm();
 			// The stamp is passed to the charge card before OpenRecord, which may use it. The
-			// dialog is shown only when the record opened.
+			// dialog is shown only when the record opened; a new charge it starts in the invoice is
+			// dropped when the card closes without saving it.
 			_formChargeCard.LastStamp = LastStamp;
-			if (_formChargeCard.OpenRecord(action, ID)) _formChargeCard.ShowDialog();
+			if (_formChargeCard.OpenRecord(action, ID) && _formChargeCard.ShowDialog() != DialogResult.OK && _formChargeCard.Action == CardFormAction.New)
+				BO.Current.Charges.Delete();
 		}
 
 		protected override Infragistics.Win.UltraWinGrid.UltraGrid GetSubListByName(string list)

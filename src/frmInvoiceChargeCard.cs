@@ -668,6 +668,7 @@ namespace MELDADEX.POP
             // applied, because those states depend on the line's type and value flag.
             boInvoice.borInvoiceChargeEntry cboe = CBOE;
 
+            cmbEntryType.Value = (int)cboe.EntryType;
             txtCode.Text = cboe.EntryCode;
             txtDescription.Text = cboe.Description;
             txtComment.Text = cboe.Comment;

@@ -167,9 +167,10 @@ namespace MELDADEX.POP
       // stamp.
       _formChargeCard.LastStamp = this.LastStamp;
 
-      // If record opening is successfull, canvas it
-      if (_formChargeCard.OpenRecord(action, ID))
-        _formChargeCard.ShowDialog();
+      // If record opening is successfull, canvas it; a new charge its card did not save is dropped
+      if (_formChargeCard.OpenRecord(action, ID) && _formChargeCard.ShowDialog() != DialogResult.OK
+        && _formChargeCard.Action == RMSPOP.Forms.Base.CardFormAction.New)
+        this.BO.Current.Charges.Delete();
     }
     protected override UltraGrid GetSubListByName(string list)
     {

@@ -181,7 +181,8 @@ namespace POP.Tests.OrderJobs
 
         /// <summary>
         /// J14: the supplier code typed on the card puts the supplier's name and address into its address box;
-        /// a charge code typed on its charge card gives the line that charge, an unknown one is refused.
+        /// a charge code typed on its charge card gives the line that charge, an unknown one is refused (and
+        /// that card, closed without Save, adds no line).
         /// </summary>
         [Fact]
         public void SupplierCodeShowsTheSupplierAddressOnTheCard()
@@ -194,13 +195,18 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal("Supplier One\r\n1 Dock Road\r\nLeeds", card.Controls.Find("txtAddrTo", true)[0].Text);
                 user.On<frmOrderChargeCard>(line =>
                 {
-                    Assert.Throws<InvalidOperationException>(() => UserDriver.Enter(line, "txtCode", "NOPE"));
                     UserDriver.Enter(line, "txtCode", "FRT");
                     Assert.Equal("Freight", line.Controls.Find("txtDescription", true)[0].Text);
                     UserDriver.Click(line, "SAVE1");
                 });
                 var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
                 tabs.SelectedTab = tabs.Tabs["CH"];
+                UserDriver.Press(card, "cmdChargeAdd");
+                user.On<frmOrderChargeCard>(line =>
+                {
+                    Assert.Throws<InvalidOperationException>(() => UserDriver.Enter(line, "txtCode", "NOPE"));
+                    UserDriver.Click(line, "CLOSE");
+                });
                 UserDriver.Press(card, "cmdChargeAdd");
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "The code NOPE does not exist." }, user.Messages);
@@ -278,6 +284,10 @@ namespace POP.Tests.OrderJobs
             }
         }
 
+        /// <summary>
+        /// J39: an invoice entered on its card with a charge (a charge card closed without Save adds no line),
+        /// opened again by Edit and posted (J41).
+        /// </summary>
         [Fact]
         public void InvoiceEnteredOnItsCardIsListedAndPosted()
         {
@@ -289,11 +299,25 @@ namespace POP.Tests.OrderJobs
                 user.On<frmInvoiceCard>(card =>
                 {
                     UserDriver.Enter(card, "txtSupplier", "S1");
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                    tabs.SelectedTab = tabs.Tabs["CH"];
+                    user.On<frmInvoiceChargeCard>(charge =>
+                    {
+                        UserDriver.Enter(charge, "txtDescription", "Pallet");
+                        UserDriver.Enter(charge, "numQuantity", 1d);
+                        UserDriver.Enter(charge, "numUnitCost", 1m);
+                        UserDriver.Click(charge, "SAVE1");
+                    });
+                    UserDriver.Press(card, "cmdChargeAdd");
+                    user.On<frmInvoiceChargeCard>(charge => UserDriver.Click(charge, "CLOSE"));
+                    UserDriver.Press(card, "cmdChargeAdd");
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 int id = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Invoice WHERE SupplierID = 1"));
+                Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_InvoiceEntry WHERE InvoiceID = " + id)));
+                Assert.Equal("Pallet", _store.Scalar("SELECT Description FROM POD_InvoiceEntry WHERE InvoiceID = " + id));
 
                 // Edit opens the open invoice itself (the list opens it with Copy), not a blank one.
                 string supplier = null;

@@ -161,7 +161,8 @@ namespace POP.Tests.OrderJobs
         {
             Control l_Box = form.Controls.Find(control, true)[0];
             l_Box.Focus();
-            PropertyInfo l_Value = l_Box.GetType().GetProperty("Value");
+            // The editor's own Value first (a currency editor's hides its base's).
+            PropertyInfo l_Value = l_Box.GetType().GetProperty("Value", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) ?? l_Box.GetType().GetProperty("Value");
             if (l_Value != null && !(value is string)) l_Value.SetValue(l_Box, value, null);
             else l_Box.Text = Convert.ToString(value);
             MethodInfo l_Validate = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -198,6 +198,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
         public bool OpenRecord(CardFormAction action, int ID = 0)
         {
             bool l_ReadOnly = action == CardFormAction.View || HasViewOnlyAccess();
+            // A card shown again starts with no result (Mono's ShowDialog keeps the last one).
+            DialogResult = DialogResult.None;
             try
             {
                 _readOnly = l_ReadOnly;
