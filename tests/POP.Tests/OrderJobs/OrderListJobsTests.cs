@@ -285,17 +285,22 @@ namespace POP.Tests.OrderJobs
         }
 
         /// <summary>
-        /// J39: an invoice entered on its card with a charge (a charge card closed without Save adds no line),
-        /// opened again by Edit and posted (J41).
+        /// J39: an invoice entered on its card with a charge (its tax code's tax shown at once; a charge card
+        /// closed without Save adds no line), opened again by Edit and posted (J41).
         /// </summary>
         [Fact]
         public void InvoiceEnteredOnItsCardIsListedAndPosted()
         {
+            // The tax code ST at 8 % as the program loads it (the table set back after).
+            _store.Exec("UPDATE Tax SET Percentage = 8 WHERE ID = 1");
+            _store.Load();
+            _store.Exec("UPDATE Tax SET Percentage = 0 WHERE ID = 1");
             using (var user = new UserDriver())
             {
                 frmMaster master = _store.Master;
                 Form list = OpenItem(master, "INVOICE_1");
                 Assert.IsType<frmInvoiceList>(list);
+                object tax = null;
                 user.On<frmInvoiceCard>(card =>
                 {
                     UserDriver.Enter(card, "txtSupplier", "S1");
@@ -306,15 +311,18 @@ namespace POP.Tests.OrderJobs
                         UserDriver.Enter(charge, "txtDescription", "Pallet");
                         UserDriver.Enter(charge, "numQuantity", 1d);
                         UserDriver.Enter(charge, "numUnitCost", 1m);
+                        UserDriver.Enter(charge, "cmbItemTax", "ST");
                         UserDriver.Click(charge, "SAVE1");
                     });
                     UserDriver.Press(card, "cmdChargeAdd");
+                    tax = ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numTax", true)[0]).Value;
                     user.On<frmInvoiceChargeCard>(charge => UserDriver.Click(charge, "CLOSE"));
                     UserDriver.Press(card, "cmdChargeAdd");
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
+                Assert.Equal(0.08m, tax);
                 int id = Convert.ToInt32(_store.Scalar("SELECT ID FROM POD_Invoice WHERE SupplierID = 1"));
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_InvoiceEntry WHERE InvoiceID = " + id)));
                 Assert.Equal("Pallet", _store.Scalar("SELECT Description FROM POD_InvoiceEntry WHERE InvoiceID = " + id));

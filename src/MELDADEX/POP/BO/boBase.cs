@@ -122,8 +122,8 @@ namespace MELDADEX.POP.BO
             if (h != null && column != null)
             {
                 h(this, new boColumnChangeEventArgs(column.Table.TableName, column.ColumnName, row));
-                // the cards follow a line's extended cost and a document's total as ExtAmount
-                if (column.ColumnName == "ExtendedCost" || column.ColumnName == "TotalAmount")
+                // the cards follow a line's extended cost and a document's total and tax as ExtAmount
+                if (column.ColumnName == "ExtendedCost" || column.ColumnName == "TotalAmount" || column.ColumnName == "TotalTax")
                     h(this, new boColumnChangeEventArgs(column.Table.TableName, "ExtAmount", row));
             }
         }
