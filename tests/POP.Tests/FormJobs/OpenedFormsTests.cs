@@ -529,13 +529,14 @@ namespace POP.Tests.FormJobs
                 Assert.Contains("LK-1", l_All);
                 Assert.Contains("LK-2", l_All);
                 Assert.Equal("LK-1", l_Code);
-                // The list prints as shown, its last column too, each row on its own line (the
-                // description cut at its column).
+                // The list prints as shown, its last column too, each row on its own line with its
+                // values whole (the description wider than its column in the list).
                 string l_Printed = MainWindow.Printed(l_Since, "LK-2");
                 Assert.Contains(l_Last, l_Printed);
                 string[] l_Lines = l_Printed.Split('\n').Where(l => l.Trim().Length > 0).ToArray();
                 Assert.All(l_Lines, l => Assert.False(char.IsWhiteSpace(l[0]), l));
                 Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
+                Assert.Contains("Not supplied, described far wider than its column in the list", l_Lines.Single(l => l.StartsWith("LK-2")));
             }
         }
             /// <summary>

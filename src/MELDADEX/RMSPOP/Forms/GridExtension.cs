@@ -34,6 +34,7 @@ namespace MELDADEX.RMSPOP.Forms
             public readonly List<string> Headers = new List<string>();
             public readonly List<int> Widths = new List<int>();
             public readonly List<string[]> Rows = new List<string[]>();
+            public float FontSize;
         }
 
         private static GridTable Read(UltraGrid grid, bool useHeaderCaption)
@@ -204,33 +205,48 @@ namespace MELDADEX.RMSPOP.Forms
             // the hundredths of an inch of MarginBounds (the last columns fell off the page).
             e.Graphics.PageUnit = GraphicsUnit.Point;
             RectangleF l_Area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
-            int l_Total = 0;
-            foreach (int w in table.Widths) l_Total += w;
-            float l_Scale = l_Total == 0 ? 1f : l_Area.Width / l_Total;
-            float l_Height = font.GetHeight(e.Graphics) + 4;
+            // Each column as wide as its widest value or header and a gap, the font shrunk until the
+            // columns fit the page's width (measured once a print): every value whole on one line.
+            if (first == 0)
+            {
+                table.FontSize = font.Size;
+                while (Measure(e.Graphics, table, font.FontFamily) > l_Area.Width)
+                    table.FontSize *= Math.Min(0.95f, l_Area.Width / table.Widths.Sum());
+            }
+            Font l_Font = new Font(font.FontFamily, table.FontSize);
+            float l_Height = l_Font.GetHeight(e.Graphics) + 4;
             float l_Y = l_Area.Top;
-            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, l_Scale, l_Area.Left, l_Y, l_Height, font);
+            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, l_Area.Left, l_Y, l_Height, l_Font);
             l_Y += l_Height;
             int l_Row = first;
             while (l_Row < table.Rows.Count && l_Y + l_Height <= l_Area.Bottom)
             {
-                DrawRow(e.Graphics, table.Rows[l_Row], table.Widths, l_Scale, l_Area.Left, l_Y, l_Height, font);
+                DrawRow(e.Graphics, table.Rows[l_Row], table.Widths, l_Area.Left, l_Y, l_Height, l_Font);
                 l_Y += l_Height;
                 l_Row++;
             }
+            l_Font.Dispose();
             e.HasMorePages = l_Row < table.Rows.Count;
             return l_Row;
         }
 
-        private static void DrawRow(Graphics g, string[] values, List<int> widths, float scale, float x, float y, float height, Font font)
+        private static int Measure(Graphics g, GridTable table, FontFamily family)
         {
-            // One line a cell, cut at its column as the list shows it: trimmed, not clipped (Mono's
-            // GDI+ clips text on a print preview's page to a smaller box than given, rows shown empty).
-            using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip) { Trimming = StringTrimming.EllipsisCharacter })
+            using (Font l_Font = new Font(family, table.FontSize))
+                for (int i = 0; i < table.Widths.Count; i++)
+                    table.Widths[i] = (int)Math.Ceiling(table.Rows.Select(r => r[i]).Concat(new[] { table.Headers[i] }).Max(v => g.MeasureString(v ?? string.Empty, l_Font).Width) + table.FontSize);
+            return table.Widths.Sum();
+        }
+
+        private static void DrawRow(Graphics g, string[] values, List<int> widths, float x, float y, float height, Font font)
+        {
+            // One line a cell, not clipped (Mono's GDI+ clips text on a print preview's page to a
+            // smaller box than given, rows shown empty).
+            using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap))
             {
                 for (int i = 0; i < values.Length; i++)
                 {
-                    RectangleF l_Cell = new RectangleF(x, y, widths[i] * scale, height);
+                    RectangleF l_Cell = new RectangleF(x, y, widths[i], height);
                     g.DrawString(values[i] ?? string.Empty, font, Brushes.Black, l_Cell, l_Format);
                     x += l_Cell.Width;
                 }
