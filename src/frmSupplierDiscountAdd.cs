@@ -59,13 +59,6 @@ namespace MELDADEX.POP
             cmbEntryType.Items.Add(1, MELDADEX.RMSPOP.Forms.FormHelper.GetOptionText(sValuePath, 1));
             cmbEntryType.Items.Add(2, MELDADEX.RMSPOP.Forms.FormHelper.GetOptionText(sValuePath, 2));
             cmbEntryType.Items.Add(5, MELDADEX.RMSPOP.Forms.FormHelper.GetOptionText(sValuePath, 5));
-
-            cmbUOM.Items.Clear();
-            // Inactive units are left out of the list.
-            BO.BRule.Shared.InitUOM();
-            foreach (horBaseUOM objUOM in BO.BaseUOM)
-                if (!objUOM.Inactive)
-                    cmbUOM.Items.Add(objUOM.ID, objUOM.Code);
         }
 
         private void AssignLabel()
@@ -403,6 +396,13 @@ namespace MELDADEX.POP
             }
             if (!BO.Current.Discounts.Init(entryType))
                 return false;
+
+            cmbUOM.Items.Clear();
+            // Inactive units are left out of the list.
+            BO.BRule.Shared.InitUOM();
+            foreach (horBaseUOM objUOM in BO.BaseUOM)
+                if (!objUOM.Inactive)
+                    cmbUOM.Items.Add(objUOM.ID, objUOM.Code);
 
             base.InitRecord(action, ID);
             InitRecordControl();

@@ -365,8 +365,8 @@ namespace POP.Tests.FormJobs
         /// <summary>
         /// J68, J69: the supplier list's Discounts tool opens the discounts of the chosen
         /// supplier, where a discount on a category is added, listed when they open again, and
-        /// deleted; its Item list tool lists the items that supplier delivers (not those of
-        /// another supplier).
+        /// deleted (a later Add offers the units as they are then); its Item list tool lists the
+        /// items that supplier delivers (not those of another supplier).
         /// </summary>
         [Fact]
         public void SupplierListToolsOpenTheSuppliersDiscountsAndItemList()
@@ -380,6 +380,7 @@ namespace POP.Tests.FormJobs
                 Application.DoEvents();
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'FJS'"));
                 main.Execute("INSERT INTO Category (Code, Name) VALUES ('FJC', 'Fresh juice')");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('FJO', 'Old unit')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-1', 'Delivered')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('FJ-2', 'Elsewhere')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'FJ-1'");
@@ -423,6 +424,22 @@ namespace POP.Tests.FormJobs
                 }).Then(box => box.DialogResult = DialogResult.Yes);
                 Click(list, "DISCOUNT");
                 Application.DoEvents();
+
+                // Units changed while the list stays open: the next Add offers them as they are then.
+                main.Execute("UPDATE POA_UOM SET Inactive = 1 WHERE Code = 'FJO'");
+                main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('FJN', 'New unit')");
+                string[] l_Units = null;
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
+                    if (f.Visible) f.Close();
+                }).Then(add =>
+                {
+                    l_Units = MainWindow.Find<UltraComboEditor>(add, "cmbUOM").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+                    add.Close();
+                }).Then(box => box.DialogResult = DialogResult.No);
+                Click(list, "DISCOUNT");
+                Application.DoEvents();
                 list.Close();
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
@@ -430,6 +447,8 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(new[] { "FJC 5" }, l_Listed);
                 Assert.Equal(0, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POA_SupplierDiscount WHERE SupplierID = " + l_Supplier)));
                 Assert.Equal(new[] { "FJ-1" }, l_Items);
+                Assert.Contains("FJN", l_Units);
+                Assert.DoesNotContain("FJO", l_Units);
             }
         }
             /// <summary>
