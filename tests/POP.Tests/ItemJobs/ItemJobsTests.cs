@@ -446,7 +446,7 @@ namespace POP.Tests.ItemJobs
         /// <summary>
         /// J59, J60: a new kit item gets two components from the item lookup (Kit tab, New); Build
         /// makes two kits, and Save takes their components out of stock; reopened, Breakout puts
-        /// one kit back into its components.
+        /// one kit back into its components, and Labels after that Save asks nothing.
         /// </summary>
         [Fact]
         public void KitsBuiltAndBrokenOutOnTheItemCardMoveStockBetweenKitAndComponents()
@@ -486,11 +486,16 @@ namespace POP.Tests.ItemJobs
                     components = Find<UltraGrid>(card, "grdKit").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                     user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "1"; UserDriver.Press(f, "cmdOK"); });
                     UserDriver.Click(card, "KIT_BREAKOUT");
+                    UserDriver.Click(card, "SAVE3");
+                    user.On<MELDADEX.RMSPOP.Forms.frmWizard>(f => f.Close());
+                    UserDriver.Click(card, "LABELS");
                     UserDriver.Click(card, "SAVE1");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SET");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
+                // After its Save, Labels asks nothing: nothing changed since.
+                Assert.Empty(user.Messages);
                 Assert.Equal(new[] { "SCREW", "PLUG" }, components);
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
             }
