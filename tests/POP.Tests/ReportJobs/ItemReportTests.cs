@@ -75,39 +75,32 @@ namespace POP.Tests.ReportJobs
             using (var main = new MainWindow(_server))
             {
                 ReportStore.Seed(main);
-                string[] texts = null;
+                // The Movement report of the card that opens: its preview's texts.
+                Func<Action, string[]> movement = open =>
+                {
+                    string[] shown = null;
+                    main.Then(card =>
+                        {
+                            MainWindow.Tool(card, "MOVEMENTRPT").PerformClick();
+                            card.Close();
+                        })
+                        .Then(report =>
+                        {
+                            shown = PreviewTexts(report);
+                            report.Close();
+                        });
+                    open();
+                    Application.DoEvents();
+                    Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                    return shown;
+                };
                 // From a fresh start, before any list is opened: the card a report's link opens.
-                main.Then(card =>
-                    {
-                        MainWindow.Tool(card, "MOVEMENTRPT").PerformClick();
-                        card.Close();
-                    })
-                    .Then(report =>
-                    {
-                        texts = PreviewTexts(report);
-                        report.Close();
-                    });
-                Global.Report.FollowHyperLink("ORDER:" + main.Scalar("SELECT ID FROM POD_Order WHERE Number = 'RP-OPEN'"));
-                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                string[] texts = movement(() => Global.Report.FollowHyperLink("ORDER:" + main.Scalar("SELECT ID FROM POD_Order WHERE Number = 'RP-OPEN'")));
                 Assert.NotNull(texts);
                 Assert.Contains("RHAM", texts);
 
                 Form list = OpenList(main, "ORDER", "ORDER_1", "Number", "RP-OPEN");
-                texts = null;
-                main.Then(card =>
-                    {
-                        MainWindow.Tool(card, "MOVEMENTRPT").PerformClick();
-                        card.Close();
-                    })
-                    .Then(report =>
-                    {
-                        texts = PreviewTexts(report);
-                        report.Close();
-                    });
-                MainWindow.Tool(list, "RecEdit").PerformClick();
-                Application.DoEvents();
-
-                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                texts = movement(() => MainWindow.Tool(list, "RecEdit").PerformClick());
                 // RHAM, the first line, was received on RP-REC: 12 of it.
                 Assert.NotNull(texts);
                 Assert.Contains("RP-REC", texts);

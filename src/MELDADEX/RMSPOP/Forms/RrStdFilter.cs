@@ -233,9 +233,15 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            return CloseDroppedList(ref msg, keyData) || base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>Closes the dropped-down list an Escape or Return was sent to; true when it did.</summary>
+        internal static bool CloseDroppedList(ref Message msg, Keys keyData)
+        {
             ComboBox l_List = FromHandle(msg.HWnd) as ComboBox;
             if ((keyData != Keys.Escape && keyData != Keys.Return) || l_List == null || !l_List.DroppedDown)
-                return base.ProcessCmdKey(ref msg, keyData);
+                return false;
             l_List.DroppedDown = false;
             return true;
         }
