@@ -515,6 +515,7 @@ namespace MELDADEX.POP
             
             grdKit.DataBindings.Clear();
             grdKit.DataSource = _borItem.Kit.DataSource;
+            txtKitToBuild.Value = _borItem.KitToBuildBreakout;
             grdKit.Refresh();
 
             decimal totalcost;

@@ -490,6 +490,7 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { 2d, 8d, 4d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
 
                 string[] components = null;
+                double kitsLeft = -1;
                 user.On<frmCreateItem>(card =>
                 {
                     ShowTab(card, "Kit");
@@ -497,6 +498,7 @@ namespace POP.Tests.ItemJobs
                     user.On<MELDADEX.RMSPOP.Forms.frmKit>(f => { Find<Control>(f, "txtQuantity").Text = "1"; UserDriver.Press(f, "cmdOK"); });
                     UserDriver.Click(card, "KIT_BREAKOUT");
                     UserDriver.Click(card, "SAVE3");
+                    kitsLeft = Convert.ToDouble(Find<UltraNumericEditor>(card, "txtKitToBuild").Value);
                     user.On<MELDADEX.RMSPOP.Forms.frmWizard>(f => f.Close());
                     UserDriver.Click(card, "LABELS");
                     UserDriver.Click(card, "SAVE1");
@@ -507,6 +509,8 @@ namespace POP.Tests.ItemJobs
                 // After its Save, Labels asks nothing: nothing changed since.
                 Assert.Empty(user.Messages);
                 Assert.Equal(new[] { "SCREW", "PLUG" }, components);
+                // The Save broke the kit out: none is left to break out, and the later Save moved nothing.
+                Assert.Equal(0d, kitsLeft);
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
             }
         }
