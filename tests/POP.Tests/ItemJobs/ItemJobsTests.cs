@@ -330,7 +330,8 @@ namespace POP.Tests.ItemJobs
         /// J59: a new standard item gets a price and cost typed on the General tab (the margin
         /// follows), an alias (Aliases tab, New, frmAlias), two serial numbers (Serial tab, New,
         /// frmSerialNumber) and a supplier (Purchase tab, New, supplier lookup) with Do not order
-        /// ticked and Child Reorder No (of Default, Yes, No), in units of measure added since logon; saved and reopened, the card shows them
+        /// ticked and Child Reorder No (of Default, Yes, No), in units of measure added since logon, and a quantity discount
+        /// pricing table with one level (Discounts tab); saved and reopened, the card shows them
         /// (the supplier ticked as the primary one, a click in the supplier grid leaves each of its
         /// columns in sight, the purchase unit's quantity shows beside it), and a Save on the
         /// Purchase tab keeps the card's tools.
@@ -360,6 +361,13 @@ namespace POP.Tests.ItemJobs
                     margin = Convert.ToDouble(Find<UltraNumericEditor>(card, "txtGProfitMargin").Value);
                     ShowTab(card, "Discounts");
                     tableQuantity = Find<UltraGrid>(card, "grdPriceTable").Rows[0].Cells["Quantity"].Text;
+                    // A quantity discount pricing table with one level: 5 for 2.00.
+                    Find<RadioButton>(card, "optQtyDiscount").Checked = true;
+                    var table = (DataGridView)Find<UltraGrid>(card, "grdPriceTable");
+                    UserDriver.ClickCell(table, 0, "Quantity");
+                    UserDriver.TypeInCell(table, "5");
+                    UserDriver.ClickCell(table, 0, "Price");
+                    UserDriver.TypeInCell(table, "2.00");
                     ShowTab(card, "PURCH");
                     user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
                     UserDriver.Click(card, "NEW");
@@ -405,9 +413,14 @@ namespace POP.Tests.ItemJobs
                 bool doNotOrder = false, primary = false;
                 string[] hidden = null, toolsBefore = null, toolsAfter = null;
                 string quantity = null, reorder = null;
+                bool tableChosen = false;
+                object[] level = null;
                 user.On<frmCreateItem>(card =>
                 {
                     reorder = Find<UltraComboEditor>(card, "cmbChildReorder").Text;
+                    tableChosen = Find<RadioButton>(card, "optQtyDiscount").Checked;
+                    var tableRow = Find<UltraGrid>(card, "grdPriceTable").Rows[0];
+                    level = new object[] { tableRow.Cells["Quantity"].Text, Convert.ToDecimal(tableRow.Cells["Price"].Value) };
                     aliases = Find<UltraGrid>(card, "grdAlias").Rows.Select(r => Convert.ToString(r.Cells["Alias"].Value)).ToArray();
                     serials = Find<UltraGrid>(card, "grdSerialNumber").Rows.Select(r => Convert.ToString(r.Cells["SerialNumber"].Value)).ToArray();
                     suppliers = Find<UltraGrid>(card, "ugSupl").Rows.Select(r => Convert.ToString(r.Cells["SupplierCode"].Value)).ToArray();
@@ -450,6 +463,9 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "Default", "Yes", "No" }, reorders);
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ChildReorder FROM POA_Item WHERE ID = (SELECT ID FROM Item WHERE ItemLookupCode = 'CAM')")));
                 Assert.Equal("No", reorder);
+                Assert.True(tableChosen);
+                Assert.Equal(new object[] { "5", 2m }, level);
+                Assert.Equal(5d, Convert.ToDouble(Scalar("SELECT Quantity1 FROM QuantityDiscount WHERE ID = (SELECT QuantityDiscountID FROM Item WHERE ItemLookupCode = 'CAM')")));
             }
         }
 

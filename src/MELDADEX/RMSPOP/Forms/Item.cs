@@ -56,7 +56,7 @@ namespace MELDADEX.RMSPOP.Forms
             l_Rec.Kit.Load(id);
             l_Rec.Substitutes.Load(id);
             l_Rec.SerialNumbers.Load(id);
-            l_Rec.QuantityDiscounts.Load(l_Rec.QuantityDiscountID);
+            l_Rec.DiscountMode = l_Rec.QuantityDiscounts.Load(l_Rec.QuantityDiscountID);
             l_Rec.PresetTare.Load(id);
             l_Rec.IsDirty = false;
             _current = l_Rec;
@@ -115,6 +115,8 @@ namespace MELDADEX.RMSPOP.Forms
             double l_Kits = rec.KitToBuildBreakout <= 0d ? 0d : rec.KitAction == enumKitAction.Build ? rec.KitToBuildBreakout : -rec.KitToBuildBreakout;
             rec.Quantity += l_Kits;
             rec.KitToBuildBreakout = 0d;
+            if (rec.DiscountMode == enumDiscountMode.Quantity && rec.IsValidPriceTable)
+                rec.QuantityDiscountID = rec.QuantityDiscounts.Save(trn, rec.QuantityDiscountID);
             rec.ID = RecordDb.Save(rec, TABLE, rec.ID, trn);
             if (l_Kits != 0d)
             {

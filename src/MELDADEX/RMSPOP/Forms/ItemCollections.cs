@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -291,19 +292,24 @@ namespace MELDADEX.RMSPOP.Forms
             }
         }
 
-        internal void Load(int discountId)
+        /// <summary>
+        /// Loads the levels of the discount with the ID; returns its kind: type 0 is the item's
+        /// own price table, the discount card's types 1 and 3 are mix and match, 2 and 4 buy X get Y.
+        /// </summary>
+        internal enumDiscountMode Load(int discountId)
         {
             Clear();
             DiscountOddItems = false;
             DiscountOddItemsCheckCheckBox = false;
             if (discountId == 0)
-                return;
+                return enumDiscountMode.None;
             DataTable l_Tbl = RecordDb.Select("SELECT * FROM QuantityDiscount WHERE ID = @ID", new SqlParameter("@ID", discountId));
             if (l_Tbl.Rows.Count == 0)
-                return;
+                return enumDiscountMode.None;
             DataRow l_Row = l_Tbl.Rows[0];
+            int l_Type = Convert.ToInt32(l_Row["Type"]);
             DiscountOddItems = Convert.ToBoolean(l_Row["DiscountOddItems"]);
-            DiscountOddItemsCheckCheckBox = Convert.ToInt32(l_Row["Type"]) == (int)enumDiscountMode.Quantity;
+            DiscountOddItemsCheckCheckBox = l_Type == 0;
             for (int l_N = 1; l_N <= 4; l_N++)
                 Add(new QuantityDiscount
                 {
@@ -313,6 +319,23 @@ namespace MELDADEX.RMSPOP.Forms
                     PriceB = Convert.ToDecimal(l_Row["Price" + l_N + "B"]),
                     PriceC = Convert.ToDecimal(l_Row["Price" + l_N + "C"]),
                 });
+            return l_Type == 0 ? enumDiscountMode.Quantity : l_Type % 2 == 1 ? enumDiscountMode.Mix : enumDiscountMode.Buy;
+        }
+
+        /// <summary>Writes the levels as the item's own price table over the one with the ID, or as a new one; returns its ID.</summary>
+        internal int Save(SqlTransaction trn, int discountId)
+        {
+            Hashtable l_Values = new Hashtable { { "ID", discountId }, { "Type", 0 }, { "DiscountOddItems", DiscountOddItems } };
+            for (int l_N = 1; l_N <= Count; l_N++)
+            {
+                l_Values["Quantity" + l_N] = this[l_N - 1].Quantity;
+                l_Values["Price" + l_N] = this[l_N - 1].Price;
+                l_Values["Price" + l_N + "A"] = this[l_N - 1].PriceA;
+                l_Values["Price" + l_N + "B"] = this[l_N - 1].PriceB;
+                l_Values["Price" + l_N + "C"] = this[l_N - 1].PriceC;
+            }
+            CommandQuantityDiscount l_Cmd = GlobalRMS.DbRms.DO.CommandQuantityDiscount;
+            return l_Cmd.UpdateQuantityDiscount(trn, l_Values) > 0 ? discountId : l_Cmd.InsertQuantityDiscount(trn, l_Values);
         }
     }
 

@@ -79,16 +79,16 @@ namespace MELDADEX.RMSPOP.Forms
             return RecordDb.Select("SELECT ID, Description FROM Schedule ORDER BY ID");
         }
 
-        /// <summary>The mix and match discounts (ID, Description), after none.</summary>
+        /// <summary>The mix and match discounts (ID, Description), after none: the discount card's types 1 and 3.</summary>
         public static DataTable MixMatchDiscountScheme()
         {
-            return Discounts("Type = @T", (int)enumDiscountMode.Mix);
+            return Discounts("Type IN (@T, @T + 2)", 1);
         }
 
-        /// <summary>The buy X get Y for Z discounts (ID, Description), after none.</summary>
+        /// <summary>The buy X get Y for Z discounts (ID, Description), after none: the discount card's types 2 and 4.</summary>
         public static DataTable BuyXGetYForZDiscountScheme()
         {
-            return Discounts("Type = @T", (int)enumDiscountMode.Buy);
+            return Discounts("Type IN (@T, @T + 2)", 2);
         }
 
         /// <summary>The quantity discounts of every kind (ID, Description, Type).</summary>
