@@ -321,14 +321,15 @@ namespace MELDADEX.POP
 			try
 			{
 				// One add dialog is reused for the life of the form and disposed with it; its
-				// stamp is refreshed on every open.
+				// stamp is refreshed on every open. The discount it starts in the supplier is
+				// dropped when it closes without saving it.
 				if (_formAddCard == null)
 				{
 					_formAddCard = new frmSupplierDiscountAdd(BO);
 				}
 				_formAddCard.LastStamp = base.LastStamp;
-				if (_formAddCard.OpenRecord(CardFormAction.AddNew, 0))
-					_formAddCard.ShowDialog();
+				if (_formAddCard.OpenRecord(CardFormAction.AddNew, 0) && _formAddCard.ShowDialog() != DialogResult.OK)
+					CBOE.Discounts.Delete();
 			}
 			catch (Exception ex)
 			{

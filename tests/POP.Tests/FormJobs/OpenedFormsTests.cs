@@ -365,8 +365,9 @@ namespace POP.Tests.FormJobs
         /// <summary>
         /// J68, J69: the supplier list's Discounts tool opens the discounts of the chosen
         /// supplier, where a discount on a category is added, listed when they open again, and
-        /// deleted (a later Add offers the units as they are then); its Item list tool lists the
-        /// items that supplier delivers (not those of another supplier).
+        /// deleted (a later Add offers the units as they are then, and closed without Save adds
+        /// no discount); its Item list tool lists the items that supplier delivers (not those of
+        /// another supplier).
         /// </summary>
         [Fact]
         public void SupplierListToolsOpenTheSuppliersDiscountsAndItemList()
@@ -426,18 +427,23 @@ namespace POP.Tests.FormJobs
                 Application.DoEvents();
 
                 // Units changed while the list stays open: the next Add offers them as they are then.
+                // That Add, closed without Save, leaves no discount (and Close no save question).
                 main.Execute("UPDATE POA_UOM SET Inactive = 1 WHERE Code = 'FJO'");
                 main.Execute("INSERT INTO POA_UOM (Code, Description) VALUES ('FJN', 'New unit')");
                 string[] l_Units = null;
+                int l_Rows = -1;
                 main.Then(f =>
                 {
                     MainWindow.Find<UltraButton>(f, "cmdAdd").PerformClick();
+                    l_Rows = MainWindow.Find<UltraGrid>(f, "ugDisc").Rows.Count;
                     if (f.Visible) f.Close();
+                    // A save question is unexpected; refused, it keeps the form open.
+                    if (f.Visible) f.DialogResult = DialogResult.OK;
                 }).Then(add =>
                 {
                     l_Units = MainWindow.Find<UltraComboEditor>(add, "cmbUOM").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
                     add.Close();
-                }).Then(box => box.DialogResult = DialogResult.No);
+                });
                 Click(list, "DISCOUNT");
                 Application.DoEvents();
                 list.Close();
@@ -449,6 +455,7 @@ namespace POP.Tests.FormJobs
                 Assert.Equal(new[] { "FJ-1" }, l_Items);
                 Assert.Contains("FJN", l_Units);
                 Assert.DoesNotContain("FJO", l_Units);
+                Assert.Equal(0, l_Rows);
             }
         }
             /// <summary>
