@@ -1597,7 +1597,8 @@ namespace MELDADEX.POP {
 				if (_formAddCard == null ) {
 					_formAddCard = new frmItemPriceAdd(BO);
 				}
-				if (_formAddCard.OpenRecord(CardFormAction.Add,0)) _formAddCard.ShowDialog();
+				// A cost its card did not save is dropped.
+				if (_formAddCard.OpenRecord(CardFormAction.Add,0) && _formAddCard.ShowDialog() != DialogResult.OK) CBOE.Costs.Delete();
 			}
 			catch (Exception ex) { GlobalRMS.HandleError(this, ex); }
 			ugCost.Select();

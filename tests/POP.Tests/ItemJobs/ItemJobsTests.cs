@@ -858,6 +858,7 @@ namespace POP.Tests.ItemJobs
                 SelectRow(suppliers, r => Convert.ToString(r.Cells["Code"].Value) == "SUP-P");
                 decimal shown = 0m;
                 bool primary = false;
+                int costs = -1;
                 user.On<frmSupplierItem>(items =>
                 {
                     SelectRow(items, r => Convert.ToInt32(r.Cells["ItemID"].Value) == item);
@@ -872,6 +873,14 @@ namespace POP.Tests.ItemJobs
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "ReorderNumber");
                         UserDriver.ClickCell(Find<UltraGrid>(card, "ugSupl"), 0, "MinimumOrder2");
                         UserDriver.TypeInCell(Find<UltraGrid>(card, "ugSupl"), "6");
+                        // A special cost's card closed without Save adds no cost.
+                        user.On<frmItemPriceAdd>(f => UserDriver.Click(f, "CLOSE"));
+                        var tabs = Find<UltraTabControl>(card, "ultraTC");
+                        var supplierTab = tabs.SelectedTab;
+                        tabs.SelectedTab = tabs.Tabs["SC"];
+                        UserDriver.Press(card, "cmdCostAdd1");
+                        costs = Find<UltraGrid>(card, "ugCost").Rows.Count;
+                        tabs.SelectedTab = supplierTab;
                         // Revaluate PO lists the order; the one chosen takes the new cost.
                         user.On<frmUpdatePO>(f =>
                         {
@@ -901,6 +910,7 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal("PAD-1", Convert.ToString(Scalar("SELECT ReorderNumber FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal(1.4m, shown);
                 Assert.True(primary);
+                Assert.Equal(0, costs);
                 Assert.Equal(new[] { "HQ-70" }, revalued);
                 Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + order)));
                 Assert.Equal(4.2m, Convert.ToDecimal(Scalar("SELECT TotalAmount FROM POD_Order WHERE ID = " + order)));
