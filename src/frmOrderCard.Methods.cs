@@ -713,6 +713,9 @@ namespace MELDADEX.POP
                     // strColName, when one is recorded.
                     if (strColName != string.Empty) ugItem.DisplayLayout.Bands[0].Columns[strColName].SortIndicator = sortStyle;
                 }
+                // a new line its card did not save is dropped
+                else if (_formItemCard.Action == CardFormAction.New)
+                    this.BO.Current.Items.Delete();
         }
         #endregion
 

@@ -156,16 +156,19 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Enter(card, "txtSupplier", "S1");
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(1, card.CBO.Current.SupplierID);
+                    // The lines are on the tab "IT"; a line's card closed without Save adds none.
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                    tabs.SelectedTab = tabs.Tabs["IT"];
+                    Application.DoEvents();
+                    user.On<frmOrderItemCard>(line => UserDriver.Click(line, "CLOSE"));
+                    UserDriver.Press(card, "cmdItemAdd");
+                    Assert.Equal(0, card.CBO.Current.Items.Count);
                     user.On<frmOrderItemCard>(line =>
                     {
                         UserDriver.Enter(line, "txtCode", "A1");
                         UserDriver.Enter(line, "numQuantity", 5m);
                         UserDriver.Click(line, "SAVE1");
                     });
-                    // The lines are on the tab "IT".
-                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
-                    tabs.SelectedTab = tabs.Tabs["IT"];
-                    Application.DoEvents();
                     UserDriver.Press(card, "cmdItemAdd");
                     Assert.Null(user.Fault);
                     // The card's totals follow the line added.
