@@ -194,6 +194,7 @@ namespace POP.Tests.BO
         public void DeliveryWritesReceiptsAndCompletesTheOrder()
         {
             BusinessRule rule = _db.NewRule();
+            ((SessionRMS)rule.Session).Store.CostUpdateMethod = 1; // Last Cost
             boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
             double apples = Stock("A1");
             bo.Release(false);
@@ -210,6 +211,7 @@ namespace POP.Tests.BO
             Assert.Equal(POAndTransferOrderStatus.Released, bo.Current.OrderStatus);
             Assert.Equal(POAndTransferOrderDeliveryStatus.Partial, bo.Current.DeliveryStatus);
             Assert.Equal(apples + 2, Stock("A1"));
+            Assert.Equal(3m, Convert.ToDecimal(_db.Scalar("SELECT Cost FROM Item WHERE ItemLookupCode = 'A1'")));
 
             bo.Current.UpdateQtyToPost(boOrderPostMode.boDelivery_Post);
             Assert.Equal(3, bo.Current.Items.First().QtyToReceive);

@@ -183,7 +183,8 @@ namespace MELDADEX.POP.BO
 
         /// <summary>
         /// Books a posted quantity into the host's item: stock on hand, and for goods in the
-        /// average cost, last cost and date received. The movement is logged in POH_ItemMovement.
+        /// cost (by the store's cost update method), last cost and date received. The movement is
+        /// logged in POH_ItemMovement.
         /// </summary>
         private void BookStock(SqlTransaction trn, borOrderItemEntry e, double qty, bool outgoing)
         {
@@ -206,7 +207,9 @@ namespace MELDADEX.POP.BO
                 double onHand = Convert.ToDouble(ds.Tables[0].Rows[0]["Quantity"]);
                 decimal oldCost = ds.Tables[0].Rows[0]["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(ds.Tables[0].Rows[0]["Cost"]);
                 double newQty = onHand + qty;
-                decimal avg = newQty > 0 && onHand > 0
+                // The store's cost update method: None keeps the cost, Last Cost takes the received cost.
+                int method = ((SessionRMS)BRule.Session).Store.CostUpdateMethod;
+                decimal avg = method == 0 ? oldCost : method == 2 && newQty > 0 && onHand > 0
                     ? Math.Round(((decimal)onHand * oldCost + (decimal)qty * cost) / (decimal)newQty, 4)
                     : cost;
                 Exec(trn, "UPDATE Item SET Quantity = Quantity + @Q, Cost = @Cost, LastCost = @Last, LastReceived = @Now, LastUpdated = @Now WHERE ID = @ID",
