@@ -645,8 +645,9 @@ namespace MELDADEX.POP
             InitItemCardForm();
             // The stamp is copied on each open because the card form is reused across calls.
             _formItemCard.LastStamp = this.LastStamp;
-            if (_formItemCard.OpenRecord(action, ID))
-                _formItemCard.ShowDialog();
+            // A new line the card started in the invoice is dropped when the card closes without saving it.
+            if (_formItemCard.OpenRecord(action, ID) && _formItemCard.ShowDialog() != DialogResult.OK && _formItemCard.Action == CardFormAction.New)
+                BO.Current.Items.Delete();
         }
 
         #endregion

@@ -924,6 +924,7 @@ namespace MELDADEX.POP
                 _toolBar.Tools["SAVE1"].SharedProps.Visible = true;
                 _toolBar.Tools["SAVE2"].SharedProps.Visible = true;
                 _toolBar.Tools["SAVE3"].SharedProps.Visible = true;
+                _toolBar.Ribbon.Tabs["HOME"].Groups["SAVE"].Visible = true;
                 _toolBar.Tools["COPY"].SharedProps.Visible = false;
                 _toolBar.Tools["NEW"].SharedProps.Visible = false;
                 _toolBar.Tools["FIRST"].SharedProps.Visible = false;

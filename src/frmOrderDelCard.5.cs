@@ -143,8 +143,10 @@ namespace MELDADEX.POP
         {
             InitItemCardForm();
             _formItemCard.LastStamp = LastStamp;
-            // The dialog opens only if the record could be opened in the requested mode.
-            if (_formItemCard.OpenRecord(action, ID)) _formItemCard.ShowDialog();
+            // The dialog opens only if the record could be opened in the requested mode; a new
+            // line it starts in the order is dropped when the card closes without saving it.
+            if (_formItemCard.OpenRecord(action, ID) && _formItemCard.ShowDialog() != DialogResult.OK && _formItemCard.Action == CardFormAction.New)
+                BO.Current.Items.Delete();
         }
 
 	    /// <summary>

@@ -311,6 +311,13 @@ namespace POP.Tests.OrderJobs
                     captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
                         .Select(t => t.DisplayStyle == ToolStripItemDisplayStyle.Image ? "" : t.Text).ToArray();
                     var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                    // The lines are on the tab "IT"; a line's card closed without Save adds none.
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                    tabs.SelectedTab = tabs.Tabs["IT"];
+                    Application.DoEvents();
+                    user.On<frmOrderItemCard>(line => UserDriver.Click(line, "CLOSE"));
+                    UserDriver.Press(card, "cmdItemAdd");
+                    Assert.Equal(1, card.CBO.Current.Items.Count);
                     user.OnMessage(DialogResult.OK);
                     UserDriver.ClickCell(lines, 0, "QtyToReceive");
                     UserDriver.TypeInCell(lines, "-3");
@@ -358,6 +365,11 @@ namespace POP.Tests.OrderJobs
                 {
                     UserDriver.Enter(card, "txtSupplier", "S1");
                     var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+                    tabs.SelectedTab = tabs.Tabs["IT"];
+                    Application.DoEvents();
+                    // A new line's card offers Save; closed without it, it adds no line.
+                    user.On<frmInvoiceItemCard>(line => { Assert.True(UserDriver.Tool(line, "SAVE1").Available); UserDriver.Click(line, "CLOSE"); });
+                    UserDriver.Press(card, "cmdItemAdd");
                     tabs.SelectedTab = tabs.Tabs["CH"];
                     user.On<frmInvoiceChargeCard>(charge =>
                     {
