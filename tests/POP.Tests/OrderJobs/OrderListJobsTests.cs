@@ -157,11 +157,7 @@ namespace POP.Tests.OrderJobs
                     UserDriver.Click(card, "SAVE3");
                     Assert.Equal(1, card.CBO.Current.SupplierID);
                     // The lines are on the tab "IT"; a line's card closed without Save adds none.
-                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
-                    tabs.SelectedTab = tabs.Tabs["IT"];
-                    Application.DoEvents();
-                    user.On<frmOrderItemCard>(line => UserDriver.Click(line, "CLOSE"));
-                    UserDriver.Press(card, "cmdItemAdd");
+                    var tabs = AddLineClosedUnsaved(user, card);
                     Assert.Equal(0, card.CBO.Current.Items.Count);
                     user.On<frmOrderItemCard>(line =>
                     {
@@ -267,6 +263,17 @@ namespace POP.Tests.OrderJobs
             }
         }
 
+        /// <summary>On the card's tab "IT" (its lines): Add, and the line's card closed without Save.</summary>
+        private static Infragistics.Win.UltraWinTabControl.UltraTabControl AddLineClosedUnsaved(UserDriver user, Form card)
+        {
+            var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
+            tabs.SelectedTab = tabs.Tabs["IT"];
+            Application.DoEvents();
+            user.On<frmOrderItemCard>(line => UserDriver.Click(line, "CLOSE"));
+            UserDriver.Press(card, "cmdItemAdd");
+            return tabs;
+        }
+
         /// <summary>Puts the list on the row of the order (as a click on its row does).</summary>
         private static void Select(Form list, int id)
         {
@@ -311,12 +318,8 @@ namespace POP.Tests.OrderJobs
                     captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
                         .Select(t => t.DisplayStyle == ToolStripItemDisplayStyle.Image ? "" : t.Text).ToArray();
                     var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
-                    // The lines are on the tab "IT"; a line's card closed without Save adds none.
-                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)card.Controls.Find("ultraTC", true)[0];
-                    tabs.SelectedTab = tabs.Tabs["IT"];
-                    Application.DoEvents();
-                    user.On<frmOrderItemCard>(line => UserDriver.Click(line, "CLOSE"));
-                    UserDriver.Press(card, "cmdItemAdd");
+                    // A line's card closed without Save adds no line.
+                    AddLineClosedUnsaved(user, card);
                     Assert.Equal(1, card.CBO.Current.Items.Count);
                     user.OnMessage(DialogResult.OK);
                     UserDriver.ClickCell(lines, 0, "QtyToReceive");
