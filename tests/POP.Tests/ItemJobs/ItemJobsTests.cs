@@ -831,15 +831,18 @@ namespace POP.Tests.ItemJobs
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
-        /// again shows it, the supplier marked primary. Revaluate PO lists the imported open order
+        /// again shows it, the supplier marked primary (an Add of that supplier there says it is listed,
+        /// the next Add shows its row). Revaluate PO lists the imported open order
         /// whose line cost differs; the order chosen takes the new cost, its lines the item's price.
         /// </summary>
         [Fact]
         public void SupplierCostChangedFromTheSuppliersItemListIsKept()
         {
             Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-P', 'Paper mill')");
+            Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('SUP-Q', 'Quill works')");
             Execute("INSERT INTO Item (ItemLookupCode, Description, Price, Cost) VALUES ('PAD', 'Note pad', 2, 1)");
             int supplier = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-P'"));
+            int other = Convert.ToInt32(Scalar("SELECT ID FROM Supplier WHERE Code = 'SUP-Q'"));
             int item = Convert.ToInt32(Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'PAD'"));
             Execute("INSERT INTO POA_Supplier (ID, Inactive, TaxExempt, MinOrderValue) VALUES (" + supplier + ", 0, 0, 0)");
             Execute("UPDATE Item SET SupplierID = " + supplier + " WHERE ID = " + item);
@@ -858,7 +861,7 @@ namespace POP.Tests.ItemJobs
                 SelectRow(suppliers, r => Convert.ToString(r.Cells["Code"].Value) == "SUP-P");
                 decimal shown = 0m;
                 bool primary = false;
-                int costs = -1;
+                int costs = -1, added = 0;
                 user.On<frmSupplierItem>(items =>
                 {
                     SelectRow(items, r => Convert.ToInt32(r.Cells["ItemID"].Value) == item);
@@ -897,6 +900,14 @@ namespace POP.Tests.ItemJobs
                     {
                         shown = Convert.ToDecimal(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Cost2"].Value);
                         primary = Convert.ToBoolean(Find<UltraGrid>(card, "ugSupl").Rows.Single().Cells["Primary"].Value);
+                        user.On<frmSupplierList>(f => { Assert.True(f.FindByID(supplier)); UserDriver.Press(f, "cmdSelect"); });
+                        user.OnMessage(DialogResult.OK);
+                        UserDriver.Press(card, "cmdSuplAdd");
+                        user.On<frmSupplierList>(f => { Assert.True(f.FindByID(other)); UserDriver.Press(f, "cmdSelect"); });
+                        UserDriver.Press(card, "cmdSuplAdd");
+                        Application.DoEvents();
+                        added = Find<UltraGrid>(card, "ugSupl").Rows.Count;
+                        user.OnMessage(DialogResult.No);
                         UserDriver.Click(card, "CLOSE");
                     });
                     UserDriver.Click(items, "RecEdit");
@@ -904,12 +915,13 @@ namespace POP.Tests.ItemJobs
                 });
                 UserDriver.Click(suppliers, "ITEMLIST");
                 Assert.Null(user.Fault);
-                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { MELDADEX.APP.Resources.AppResource.VAL_FOR_DUPLICATE_SUPPLIER, "Do you want to save the changes?" }, user.Messages);
                 Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT Cost FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal(6d, Convert.ToDouble(Scalar("SELECT MinimumOrder FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal("PAD-1", Convert.ToString(Scalar("SELECT ReorderNumber FROM SupplierList WHERE ItemID = " + item)));
                 Assert.Equal(1.4m, shown);
                 Assert.True(primary);
+                Assert.Equal(2, added);
                 Assert.Equal(0, costs);
                 Assert.Equal(new[] { "HQ-70" }, revalued);
                 Assert.Equal(1.4m, Convert.ToDecimal(Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + order)));
