@@ -47,7 +47,8 @@ namespace Infragistics.Win.UltraWinEditors
             _comboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
             _comboBox.SelectionChangeCommitted += (s, e) => SelectionChangeCommitted?.Invoke(this, e);
             _comboBox.DropDownClosed += (s, e) => AfterCloseUp?.Invoke(this, e);
-            _comboBox.DropDown += (s, e) => RefreshItems();
+            // the list's keys go where the focus is: a click that ends a grid cell's edit drops it with the focus nowhere
+            _comboBox.DropDown += (s, e) => { RefreshItems(); _comboBox.Focus(); };
             _comboBox.TextUpdate += ComboBox_TextUpdate;
             SetInnerControl(_comboBox);
             ValueList = new ValueList();

@@ -207,10 +207,13 @@ namespace POP.Tests.CardJobs
                 Application.DoEvents();
                 Assert.Equal(0.75d.ToString(MELDADEX.RMSPOP.Forms.FormHelper.GetCurrencyFormat(0)), details.Rows[0].Cells["GMROI"].Text);
                 Assert.Equal(new[] { 0.75, 0.6, 0.5 }.Select(v => v.ToString()), new[] { "GMROI%", "Profit Margin%", "InventoryTurnsByQty" }.Select(c => details.Rows[0].Cells[c].Text));
-                // Escape with the views dropped down closes the list alone, not the card.
+                // Escape with the views dropped down closes the list alone, not the card; dropped by a
+                // click that ends a line cell's edit, the list has the focus, so that its keys reach it.
                 var list = views.Controls.OfType<ComboBox>().Single();
-                list.Focus();
-                list.DroppedDown = true;
+                UserDriver.ClickCell(lines, 0, "Description");
+                bool editing = lines.IsCurrentCellInEditMode;
+                UserDriver.ClickAt(list, list.Width - 8, list.Height / 2);
+                Assert.True(editing && list.DroppedDown && list.Focused);
                 Message key = Message.Create(list.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
                 list.PreProcessMessage(ref key);
                 Assert.False(card.IsDisposed);
