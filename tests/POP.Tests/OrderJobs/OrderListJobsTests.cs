@@ -308,11 +308,13 @@ namespace POP.Tests.OrderJobs
                 UserDriver.Click(list, "STATUS");
                 Assert.Equal((int)POAndTransferOrderStatus.Released, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
 
-                // J20: Receive: the quantity and new price typed in the delivery card's line are
-                // saved and committed; a negative quantity is refused.
+                // J20: Receive: the quantity, cost and new price typed in the delivery card's line are
+                // saved and committed (the received Extended follows the cost at once); a negative
+                // quantity is refused.
                 Select(list, id);
                 string[] captions = null;
                 double[] saved = null;
+                double toPost = 0;
                 user.On<frmOrderDelCard>(card =>
                 {
                     captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
@@ -326,6 +328,9 @@ namespace POP.Tests.OrderJobs
                     UserDriver.TypeInCell(lines, "-3");
                     UserDriver.ClickCell(lines, 0, "QtyToReceive");
                     UserDriver.TypeInCell(lines, "3");
+                    UserDriver.ClickCell(lines, 0, "UnitAmount");
+                    UserDriver.TypeInCell(lines, "2");
+                    toPost = Convert.ToDouble(lines.Rows[0].Cells["ExtendedCostToPost"].Value);
                     UserDriver.ClickCell(lines, 0, "NewPrice");
                     UserDriver.TypeInCell(lines, "9.5");
                     // Save: the card opens the saved delivery again, with what was typed.
@@ -339,7 +344,8 @@ namespace POP.Tests.OrderJobs
                 Assert.Null(user.Fault);
                 Assert.Equal(new[] { "Commit", "ReceiveAll" }, captions);
                 Assert.Contains(user.Messages, m => m.Contains("negative"));
-                Assert.Equal(new[] { 3d, 3d, 9.5 }, saved);
+                Assert.Equal(6d, toPost);
+                Assert.Equal(new[] { 3d, 6d, 9.5 }, saved);
                 Assert.Equal(3d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
                 Assert.Equal(9.5, Convert.ToDouble(_store.Scalar("SELECT Price FROM Item WHERE ID = 2")));
                 Assert.Equal(0d, Convert.ToDouble(_store.Scalar("SELECT QtyToReceive FROM POD_OrderEntry WHERE OrderID = " + id)));

@@ -352,6 +352,7 @@ namespace MELDADEX.POP.BO
             protected void Recalc()
             {
                 Row["ExtendedCost"] = CalcExtended(Row);
+                if (this is borOrderItemEntry) Set("ExtendedCostToPost", Extended(GetDbl("QtyToReceive"), UnitCost, LineDiscRate));
                 _parent.CalcTotal();
             }
 
