@@ -351,6 +351,12 @@ namespace Infragistics.Win.UltraWinTabControl
                     return;
                 }
                 _tabControl.SelectedTab = value.WinPage;
+                // Without a handle (a hidden card) the TabControl only notes the index: the page
+                // shown before would stay over the selected one.
+                foreach (TabPage l_Page in _tabControl.TabPages)
+                {
+                    ((Control)l_Page).Visible = l_Page == value.WinPage;
+                }
             }
         }
 

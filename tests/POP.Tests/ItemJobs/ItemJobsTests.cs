@@ -472,7 +472,8 @@ namespace POP.Tests.ItemJobs
         /// <summary>
         /// J59, J60: a new kit item gets two components from the item lookup (Kit tab, New); Build
         /// makes two kits, and Save takes their components out of stock; reopened, Breakout puts
-        /// one kit back into its components, and Labels after that Save asks nothing.
+        /// one kit back into its components, and Labels after that Save asks nothing; the next new
+        /// card (the first one reused, closed on Kit) shows the Purchase tab's own page.
         /// </summary>
         [Fact]
         public void KitsBuiltAndBrokenOutOnTheItemCardMoveStockBetweenKitAndComponents()
@@ -528,6 +529,18 @@ namespace POP.Tests.ItemJobs
                 // The Save broke the kit out: none is left to break out, and the later Save moved nothing.
                 Assert.Equal(0d, kitsLeft);
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
+
+                string shown = null;
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    ShowTab(card, "PURCH");
+                    TabControl l_Strip = Find<UltraTabControl>(card, "TabItem").Controls.OfType<TabControl>().First();
+                    shown = ((UltraTab)l_Strip.GetChildAtPoint(l_Strip.SelectedTab.Location, GetChildAtPointSkip.Invisible).Tag).Key;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Equal("PURCH", shown);
             }
         }
             /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
