@@ -352,11 +352,12 @@ namespace Infragistics.Win.UltraWinTabControl
                 }
                 _tabControl.SelectedTab = value.WinPage;
                 // Without a handle (a hidden card) the TabControl only notes the index: the page
-                // shown before would stay over the selected one.
+                // shown before would stay over the selected one, and no selection change is raised.
                 foreach (TabPage l_Page in _tabControl.TabPages)
                 {
                     ((Control)l_Page).Visible = l_Page == value.WinPage;
                 }
+                OnSelectionMaybeChanged();
             }
         }
 

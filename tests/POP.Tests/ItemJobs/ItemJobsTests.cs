@@ -473,7 +473,7 @@ namespace POP.Tests.ItemJobs
         /// J59, J60: a new kit item gets two components from the item lookup (Kit tab, New); Build
         /// makes two kits, and Save takes their components out of stock; reopened, Breakout puts
         /// one kit back into its components, and Labels after that Save asks nothing; the next new
-        /// card (the first one reused, closed on Kit) shows the Purchase tab's own page.
+        /// card (the first one reused, closed on Kit) shows General's tools and the Purchase tab's own page.
         /// </summary>
         [Fact]
         public void KitsBuiltAndBrokenOutOnTheItemCardMoveStockBetweenKitAndComponents()
@@ -531,9 +531,12 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { 1d, 9d, 5d }, new[] { stock("SET"), stock("SCREW"), stock("PLUG") });
 
                 string shown = null;
+                bool kitTools = true;
                 user.On<frmItemType>(f => ChooseType(f, 0));
                 user.On<frmCreateItem>(card =>
                 {
+                    kitTools = ((UltraToolbarsManager)typeof(MELDADEX.RMSPOP.Forms.Base.frmBaseCard).GetProperty("_toolBar",
+                        BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card)).Tools["KIT_BUILD"].SharedProps.Visible;
                     ShowTab(card, "PURCH");
                     TabControl l_Strip = Find<UltraTabControl>(card, "TabItem").Controls.OfType<TabControl>().First();
                     shown = ((UltraTab)l_Strip.GetChildAtPoint(l_Strip.SelectedTab.Location, GetChildAtPointSkip.Invisible).Tag).Key;
@@ -541,6 +544,7 @@ namespace POP.Tests.ItemJobs
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Equal("PURCH", shown);
+                Assert.False(kitTools);
             }
         }
             /// <summary>Clicks a tab of a tab control, as the mouse does.</summary>
