@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -509,15 +510,26 @@ namespace POP.Tests.FormJobs
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('LKS', 'Lookup Supplier')");
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'LKS'"));
                 main.Execute("INSERT INTO POA_Supplier (ID) VALUES (" + l_Supplier + ")");
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied\r\nin boxes of 12')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied, described far wider than its column in the list')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'LK-1'");
                 main.ClickItem("DB", "DB_VENDOR");
                 Form list = main.Master.ActiveMdiChild;
+                DateTime l_Since = DateTime.UtcNow;
+                // A list's print preview: its Print button prints the rows shown.
+                Action<Form> l_Print = preview =>
+                {
+                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
+                    preview.Close();
+                };
+                string l_LastSupplier = Grid(list).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Last(c => !c.Hidden).Header.Caption;
+                main.Then(l_Print);
+                Click(list, "GridPrint");
                 Grid(list).ActiveRow = Row(Grid(list), "LKS");
                 string[] l_Supplied = null, l_All = null;
                 string l_Code = null, l_Last = null;
-                DateTime l_Since = DateTime.UtcNow;
                 Func<Form, string[]> l_Codes = f => Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                 main.Then(f =>
                 {
@@ -539,13 +551,7 @@ namespace POP.Tests.FormJobs
                     Click(lookup, "GridPrint");
                     Grid(lookup).ActiveRow = Row(Grid(lookup), "LK-1");
                     MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
-                }).Then(preview =>
-                {
-                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
-                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
-                    preview.Close();
-                }).Then(box => box.DialogResult = DialogResult.No);
+                }).Then(l_Print).Then(box => box.DialogResult = DialogResult.No);
                 Click(list, "DISCOUNT");
                 Application.DoEvents();
                 list.Close();
@@ -555,14 +561,22 @@ namespace POP.Tests.FormJobs
                 Assert.Contains("LK-1", l_All);
                 Assert.Contains("LK-2", l_All);
                 Assert.Equal("LK-1", l_Code);
-                // The list prints as shown, its last column too, each row on its own line with its
-                // values whole (the description wider than its column in the list).
+                // The list prints as shown, its last column too, each row on its own lines, as many as
+                // its value of the most lines, with its values whole (the description wider than its
+                // column in the list, the description of two lines).
                 string l_Printed = MainWindow.Printed(l_Since, "LK-2");
                 Assert.Contains(l_Last, l_Printed);
                 string[] l_Lines = l_Printed.Split('\n').Where(l => l.Trim().Length > 0).ToArray();
-                Assert.All(l_Lines, l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.All(l_Lines.Where(l => l.Trim() != "in boxes of 12"), l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.Equal("in boxes of 12", l_Lines[Array.FindIndex(l_Lines, l => l.StartsWith("LK-1")) + 1].Trim());
                 Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
                 Assert.Contains("Not supplied, described far wider than its column in the list", l_Lines.Single(l => l.StartsWith("LK-2")));
+                // The suppliers list, too wide for a page, keeps its font at 6 pt or more (a word's box
+                // in pdftotext is 1.29 times its font size) and prints its later columns on a further
+                // page under their headers.
+                Assert.Contains(l_LastSupplier, MainWindow.Printed(l_Since, "LKS").Split('\f')[1].Split('\n')[0]);
+                Assert.All(Regex.Matches(MainWindow.Printed(l_Since, "LKS", "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\"").Cast<Match>(),
+                    m => Assert.True(double.Parse(m.Groups[2].Value) - double.Parse(m.Groups[1].Value) >= 7.7, m.Value));
             }
         }
             /// <summary>

@@ -142,9 +142,10 @@ namespace POP.Tests.OtherJobs
         /// <summary>
         /// The text of the PDF that the printer stand-in (cups-pdf, README) wrote after
         /// <paramref name="since"/> (UTC) for a print holding <paramref name="marker"/>; waits up
-        /// to 30 s, null when none comes. cups-pdf writes to PDF in the printing user's home.
+        /// to 30 s, null when none comes. cups-pdf writes to PDF in the printing user's home. The
+        /// text as pdftotext's <paramref name="options"/> lay it out.
         /// </summary>
-        public static string Printed(DateTime since, string marker)
+        public static string Printed(DateTime since, string marker, string options = "-layout")
         {
             string l_Home = File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
             string l_Folder = Path.Combine(l_Home, "PDF");
@@ -153,7 +154,7 @@ namespace POP.Tests.OtherJobs
                 foreach (string l_File in Directory.Exists(l_Folder) ? Directory.GetFiles(l_Folder, "*.pdf") : new string[0])
                 {
                     if (File.GetLastWriteTimeUtc(l_File) < since) continue;
-                    using (Process l_Run = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + l_File + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    using (Process l_Run = Process.Start(new ProcessStartInfo("pdftotext", options + " \"" + l_File + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
                     {
                         string l_Text = l_Run.StandardOutput.ReadToEnd();
                         l_Run.WaitForExit();

@@ -35,6 +35,7 @@ namespace MELDADEX.RMSPOP.Forms
             public readonly List<int> Widths = new List<int>();
             public readonly List<string[]> Rows = new List<string[]>();
             public float FontSize;
+            public int Column;
         }
 
         private static GridTable Read(UltraGrid grid, bool useHeaderCaption)
@@ -178,8 +179,11 @@ namespace MELDADEX.RMSPOP.Forms
             using (PrintPreviewDialog l_Preview = new PrintPreviewDialog())
             using (Font l_Font = new Font(FontFamily.GenericSansSerif, 8f))
             {
-                l_Print.DefaultPageSettings.Landscape = true;
-                l_Print.BeginPrint += (s, e) => l_Next = 0;
+                // Landscape as a paper of the turned size: Mono's printer turns every page after the
+                // first of a Landscape print upright, cutting off what lies past its width.
+                PaperSize l_Paper = l_Print.DefaultPageSettings.PaperSize;
+                l_Print.DefaultPageSettings.PaperSize = new PaperSize(l_Paper.PaperName, l_Paper.Height, l_Paper.Width);
+                l_Print.BeginPrint += (s, e) => l_Next = l_Table.Column = 0;
                 l_Print.PrintPage += (s, e) => l_Next = PrintPage(e, l_Table, l_Next, l_Font);
                 l_Preview.Document = l_Print;
                 l_Preview.Text = AppResource.ATN_Print;
@@ -205,29 +209,37 @@ namespace MELDADEX.RMSPOP.Forms
             // the hundredths of an inch of MarginBounds (the last columns fell off the page).
             e.Graphics.PageUnit = GraphicsUnit.Point;
             RectangleF l_Area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
-            // Each column as wide as its widest value or header and a gap, the font shrunk until the
-            // columns fit the page's width (measured once a print): every value whole on one line.
-            if (first == 0)
+            // Each column as wide as its widest value or header and a gap, the font shrunk (not below
+            // 6 pt) until the columns fit the page's width (measured once a print): every value whole.
+            // Columns that still do not fit print on the next pages, after all rows of those before.
+            if (first == 0 && table.Column == 0)
             {
                 table.FontSize = font.Size;
-                while (Measure(e.Graphics, table, font.FontFamily) > l_Area.Width)
-                    table.FontSize *= Math.Min(0.95f, l_Area.Width / table.Widths.Sum());
+                while (Measure(e.Graphics, table, font.FontFamily) > l_Area.Width && table.FontSize > 6)
+                    table.FontSize = Math.Max(6, table.FontSize * Math.Min(0.95f, l_Area.Width / table.Widths.Sum()));
             }
+            int l_End = table.Column;
+            for (float l_Width = 0; l_End < table.Widths.Count && (l_End == table.Column || l_Width + table.Widths[l_End] <= l_Area.Width); l_End++)
+                l_Width += table.Widths[l_End];
             Font l_Font = new Font(font.FontFamily, table.FontSize);
-            float l_Height = l_Font.GetHeight(e.Graphics) + 4;
+            // A row as high as its value of the most lines.
+            float l_Line = l_Font.GetHeight(e.Graphics);
+            Func<string[], float> l_Height = r => r.DefaultIfEmpty().Max(v => (v ?? string.Empty).Split('\n').Length) * l_Line + 4;
             float l_Y = l_Area.Top;
-            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, l_Area.Left, l_Y, l_Height, l_Font);
-            l_Y += l_Height;
+            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, table.Column, l_End, l_Area.Left, l_Y, l_Height(table.Headers.ToArray()), l_Font);
+            l_Y += l_Height(table.Headers.ToArray());
             int l_Row = first;
-            while (l_Row < table.Rows.Count && l_Y + l_Height <= l_Area.Bottom)
+            while (l_Row < table.Rows.Count && (l_Row == first || l_Y + l_Height(table.Rows[l_Row]) <= l_Area.Bottom))
             {
-                DrawRow(e.Graphics, table.Rows[l_Row], table.Widths, l_Area.Left, l_Y, l_Height, l_Font);
-                l_Y += l_Height;
+                DrawRow(e.Graphics, table.Rows[l_Row], table.Widths, table.Column, l_End, l_Area.Left, l_Y, l_Height(table.Rows[l_Row]), l_Font);
+                l_Y += l_Height(table.Rows[l_Row]);
                 l_Row++;
             }
             l_Font.Dispose();
-            e.HasMorePages = l_Row < table.Rows.Count;
-            return l_Row;
+            e.HasMorePages = l_Row < table.Rows.Count || l_End < table.Widths.Count;
+            if (l_Row < table.Rows.Count) return l_Row;
+            table.Column = l_End;
+            return 0;
         }
 
         private static int Measure(Graphics g, GridTable table, FontFamily family)
@@ -238,13 +250,13 @@ namespace MELDADEX.RMSPOP.Forms
             return table.Widths.Sum();
         }
 
-        private static void DrawRow(Graphics g, string[] values, List<int> widths, float x, float y, float height, Font font)
+        private static void DrawRow(Graphics g, string[] values, List<int> widths, int from, int to, float x, float y, float height, Font font)
         {
-            // One line a cell, not clipped (Mono's GDI+ clips text on a print preview's page to a
-            // smaller box than given, rows shown empty).
+            // A cell's lines unwrapped, not clipped (Mono's GDI+ clips text on a print preview's page
+            // to a smaller box than given, rows shown empty).
             using (StringFormat l_Format = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap))
             {
-                for (int i = 0; i < values.Length; i++)
+                for (int i = from; i < to; i++)
                 {
                     RectangleF l_Cell = new RectangleF(x, y, widths[i], height);
                     g.DrawString(values[i] ?? string.Empty, font, Brushes.Black, l_Cell, l_Format);
