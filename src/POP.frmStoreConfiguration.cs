@@ -564,7 +564,7 @@ namespace MELDADEX.POP
                     BO1.InitRec();
                     borGlAccount objBO = BO1.Current;
                     objBO.ID = Convert.ToInt32(deleteGLAcc.Rows[i]["ID"]);
-                    BO1.Delete();
+                    BO1.Delete(tran);
                     blResult = true;
                 }
 

@@ -699,7 +699,8 @@ namespace POP.Tests.FormJobs
         /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
         /// show when that tab is clicked) take an account added through New (of a type the dialog
         /// offers; it opens again for the next until Cancel); after Save it is listed with its
-        /// type when the configuration opens again.
+        /// type when the configuration opens again. Deleted there with another added in one Save,
+        /// it is gone and the other listed.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -709,6 +710,14 @@ namespace POP.Tests.FormJobs
                 main.Execute("DELETE FROM POE_Accounting");
                 var l_Said = new List<string>();
                 Func<Form, Infragistics.Win.UltraWinTabControl.UltraTabControl> l_Tabs = f => MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                Action<Form, string, string, string> l_Add = (add, type, no, text) =>
+                {
+                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
+                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == type);
+                    MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = no;
+                    MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = text;
+                    MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
+                };
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
@@ -717,14 +726,21 @@ namespace POP.Tests.FormJobs
                     Click(f, "NEW");
                     Click(f, "SAVE1");
                     Click(f, "CLOSE");
-                }).Then(add =>
+                }).Then(add => l_Add(add, "Stock Adj.", "7000", "Freight in")).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
+                main.ClickItem("DB", "STORE_CONFIG");
+                // the stored account deleted and another added in one Save (the delete runs in the Save's transaction)
+                main.Then(f =>
                 {
-                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
-                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == "Stock Adj.");
-                    MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = "7000";
-                    MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = "Freight in";
-                    MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
-                }).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
+                    var l_Gl = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraGLAccount");
+                    ClickTab(l_Gl, l_Gl.Tabs["INVOICE"]);
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdGLAcc");
+                    l_Grid.ActiveRow = l_Grid.Rows[0];
+                    Click(f, "DELETE");
+                    Click(f, "NEW");
+                    Click(f, "SAVE1");
+                }).Then(add => l_Add(add, "Stock", "1200", "Inventory")).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Rows = null;
@@ -737,8 +753,9 @@ namespace POP.Tests.FormJobs
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal(new[] { "Stock Adj. 7000 Freight in" }, l_Rows);
-                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(l_Said));
+                Assert.Equal(new[] { "Stock 1200 Inventory" }, l_Rows);
+                Assert.All(l_Said, said => Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, said));
+                Assert.Equal(2, l_Said.Count);
             }
         }
     }

@@ -126,14 +126,17 @@ namespace MELDADEX.POP.BO
         }
 
         /// <summary>
-        /// Deletes the loaded row.
+        /// Deletes the loaded row (inside the transaction when one is given).
         /// </summary>
-        public bool Delete()
+        public bool Delete(SqlTransaction trn = null)
         {
             if (_row == null || Convert.ToInt32(_row["ID"]) == 0)
                 return false;
-            using (SqlConnection cn = OpenConnection())
-                SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "DELETE FROM " + TableName + " WHERE ID = @ID", P("@ID", _row["ID"]));
+            if (trn != null)
+                Exec(trn, "DELETE FROM " + TableName + " WHERE ID = @ID", P("@ID", _row["ID"]));
+            else
+                using (SqlConnection cn = OpenConnection())
+                    SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "DELETE FROM " + TableName + " WHERE ID = @ID", P("@ID", _row["ID"]));
             return true;
         }
 
