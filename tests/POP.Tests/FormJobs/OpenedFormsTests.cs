@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -509,15 +510,26 @@ namespace POP.Tests.FormJobs
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('LKS', 'Lookup Supplier')");
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'LKS'"));
                 main.Execute("INSERT INTO POA_Supplier (ID) VALUES (" + l_Supplier + ")");
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied\r\nin boxes of 12')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied, described far wider than its column in the list')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'LK-1'");
                 main.ClickItem("DB", "DB_VENDOR");
                 Form list = main.Master.ActiveMdiChild;
+                DateTime l_Since = DateTime.UtcNow;
+                // A list's print preview: its Print button prints the rows shown.
+                Action<Form> l_Print = preview =>
+                {
+                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
+                    preview.Close();
+                };
+                string l_LastSupplier = Grid(list).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Last(c => !c.Hidden).Header.Caption;
+                main.Then(l_Print);
+                Click(list, "GridPrint");
                 Grid(list).ActiveRow = Row(Grid(list), "LKS");
                 string[] l_Supplied = null, l_All = null;
                 string l_Code = null, l_Last = null;
-                DateTime l_Since = DateTime.UtcNow;
                 Func<Form, string[]> l_Codes = f => Grid(f).Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray();
                 main.Then(f =>
                 {
@@ -539,13 +551,7 @@ namespace POP.Tests.FormJobs
                     Click(lookup, "GridPrint");
                     Grid(lookup).ActiveRow = Row(Grid(lookup), "LK-1");
                     MainWindow.Find<Button>(lookup, "cmdSelect").PerformClick();
-                }).Then(preview =>
-                {
-                    ToolBar l_Bar = MainWindow.All(preview).OfType<ToolBar>().Single();
-                    typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(l_Bar, new object[] { new ToolBarButtonClickEventArgs(l_Bar.Buttons[0]) });
-                    preview.Close();
-                }).Then(box => box.DialogResult = DialogResult.No);
+                }).Then(l_Print).Then(box => box.DialogResult = DialogResult.No);
                 Click(list, "DISCOUNT");
                 Application.DoEvents();
                 list.Close();
@@ -555,14 +561,22 @@ namespace POP.Tests.FormJobs
                 Assert.Contains("LK-1", l_All);
                 Assert.Contains("LK-2", l_All);
                 Assert.Equal("LK-1", l_Code);
-                // The list prints as shown, its last column too, each row on its own line with its
-                // values whole (the description wider than its column in the list).
+                // The list prints as shown, its last column too, each row on its own lines, as many as
+                // its value of the most lines, with its values whole (the description wider than its
+                // column in the list, the description of two lines).
                 string l_Printed = MainWindow.Printed(l_Since, "LK-2");
                 Assert.Contains(l_Last, l_Printed);
                 string[] l_Lines = l_Printed.Split('\n').Where(l => l.Trim().Length > 0).ToArray();
-                Assert.All(l_Lines, l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.All(l_Lines.Where(l => l.Trim() != "in boxes of 12"), l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.Equal("in boxes of 12", l_Lines[Array.FindIndex(l_Lines, l => l.StartsWith("LK-1")) + 1].Trim());
                 Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
                 Assert.Contains("Not supplied, described far wider than its column in the list", l_Lines.Single(l => l.StartsWith("LK-2")));
+                // The suppliers list, too wide for a page, keeps its font at 6 pt or more (a word's box
+                // in pdftotext is 1.29 times its font size) and prints its later columns on a further
+                // page under their headers.
+                Assert.Contains(l_LastSupplier, MainWindow.Printed(l_Since, "LKS").Split('\f')[1].Split('\n')[0]);
+                Assert.All(Regex.Matches(MainWindow.Printed(l_Since, "LKS", "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\"").Cast<Match>(),
+                    m => Assert.True(double.Parse(m.Groups[2].Value) - double.Parse(m.Groups[1].Value) >= 7.7, m.Value));
             }
         }
             /// <summary>
@@ -699,7 +713,8 @@ namespace POP.Tests.FormJobs
         /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
         /// show when that tab is clicked) take an account added through New (of a type the dialog
         /// offers; it opens again for the next until Cancel); after Save it is listed with its
-        /// type when the configuration opens again.
+        /// type when the configuration opens again. Deleted there with another added in one Save,
+        /// it is gone and the other listed.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -709,6 +724,14 @@ namespace POP.Tests.FormJobs
                 main.Execute("DELETE FROM POE_Accounting");
                 var l_Said = new List<string>();
                 Func<Form, Infragistics.Win.UltraWinTabControl.UltraTabControl> l_Tabs = f => MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControlConfiguration");
+                Action<Form, string, string, string> l_Add = (add, type, no, text) =>
+                {
+                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
+                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == type);
+                    MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = no;
+                    MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = text;
+                    MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
+                };
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
@@ -717,14 +740,21 @@ namespace POP.Tests.FormJobs
                     Click(f, "NEW");
                     Click(f, "SAVE1");
                     Click(f, "CLOSE");
-                }).Then(add =>
+                }).Then(add => l_Add(add, "Stock Adj.", "7000", "Freight in")).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
+                main.ClickItem("DB", "STORE_CONFIG");
+                // the stored account deleted and another added in one Save (the delete runs in the Save's transaction)
+                main.Then(f =>
                 {
-                    var l_Types = MainWindow.Find<UltraComboEditor>(add, "cmbAccType");
-                    l_Types.SelectedIndex = Enumerable.Range(0, l_Types.Items.Count).First(i => l_Types.Items[i].DisplayText == "Stock Adj.");
-                    MainWindow.Find<UltraTextEditor>(add, "txtAccNumber").Text = "7000";
-                    MainWindow.Find<UltraTextEditor>(add, "txtDescription").Text = "Freight in";
-                    MainWindow.Find<UltraButton>(add, "btnOK").PerformClick();
-                }).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
+                    var l_Gl = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraGLAccount");
+                    ClickTab(l_Gl, l_Gl.Tabs["INVOICE"]);
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdGLAcc");
+                    l_Grid.ActiveRow = l_Grid.Rows[0];
+                    Click(f, "DELETE");
+                    Click(f, "NEW");
+                    Click(f, "SAVE1");
+                }).Then(add => l_Add(add, "Stock", "1200", "Inventory")).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Rows = null;
@@ -737,8 +767,9 @@ namespace POP.Tests.FormJobs
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal(new[] { "Stock Adj. 7000 Freight in" }, l_Rows);
-                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, Assert.Single(l_Said));
+                Assert.Equal(new[] { "Stock 1200 Inventory" }, l_Rows);
+                Assert.All(l_Said, said => Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, said));
+                Assert.Equal(2, l_Said.Count);
             }
         }
     }
