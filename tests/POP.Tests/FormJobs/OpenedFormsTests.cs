@@ -510,7 +510,7 @@ namespace POP.Tests.FormJobs
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('LKS', 'Lookup Supplier')");
                 int l_Supplier = Convert.ToInt32(main.Scalar("SELECT ID FROM Supplier WHERE Code = 'LKS'"));
                 main.Execute("INSERT INTO POA_Supplier (ID) VALUES (" + l_Supplier + ")");
-                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied\r\nin boxes of 12')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-1', 'Supplied\r\nin boxes\r\nof 12')");
                 main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('LK-2', 'Not supplied, described far wider than its column in the list')");
                 main.Execute("INSERT INTO SupplierList (ItemID, SupplierID) SELECT ID, " + l_Supplier + " FROM Item WHERE ItemLookupCode = 'LK-1'");
                 main.ClickItem("DB", "DB_VENDOR");
@@ -563,12 +563,15 @@ namespace POP.Tests.FormJobs
                 Assert.Equal("LK-1", l_Code);
                 // The list prints as shown, its last column too, each row on its own lines, as many as
                 // its value of the most lines, with its values whole (the description wider than its
-                // column in the list, the description of two lines).
+                // column in the list, the description of three lines above the next row).
                 string l_Printed = MainWindow.Printed(l_Since, "LK-2");
                 Assert.Contains(l_Last, l_Printed);
                 string[] l_Lines = l_Printed.Split('\n').Where(l => l.Trim().Length > 0).ToArray();
-                Assert.All(l_Lines.Where(l => l.Trim() != "in boxes of 12"), l => Assert.False(char.IsWhiteSpace(l[0]), l));
-                Assert.Equal("in boxes of 12", l_Lines[Array.FindIndex(l_Lines, l => l.StartsWith("LK-1")) + 1].Trim());
+                int l_Lk1 = Array.FindIndex(l_Lines, l => l.StartsWith("LK-1"));
+                Assert.All(l_Lines.Where((l, i) => i != l_Lk1 + 1 && i != l_Lk1 + 2), l => Assert.False(char.IsWhiteSpace(l[0]), l));
+                Assert.Equal(new[] { "in boxes", "of 12" }, l_Lines.Skip(l_Lk1 + 1).Take(2).Select(l => l.Trim()));
+                Match[] l_Words = Regex.Matches(MainWindow.Printed(l_Since, "LK-2", "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">([^<]*)<").Cast<Match>().ToArray();
+                Assert.True(double.Parse(l_Words.First(m => m.Groups[3].Value == "LK-2").Groups[1].Value) >= double.Parse(l_Words.First(m => m.Groups[3].Value == "12").Groups[2].Value));
                 Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
                 Assert.Contains("Not supplied, described far wider than its column in the list", l_Lines.Single(l => l.StartsWith("LK-2")));
                 // The suppliers list, too wide for a page, keeps its font at 6 pt or more (a word's box

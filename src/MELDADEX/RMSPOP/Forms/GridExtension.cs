@@ -222,8 +222,9 @@ namespace MELDADEX.RMSPOP.Forms
             for (float l_Width = 0; l_End < table.Widths.Count && (l_End == table.Column || l_Width + table.Widths[l_End] <= l_Area.Width); l_End++)
                 l_Width += table.Widths[l_End];
             Font l_Font = new Font(font.FontFamily, table.FontSize);
-            // A row as high as its value of the most lines.
-            float l_Line = l_Font.GetHeight(e.Graphics);
+            // A row as high as its value of the most lines, a line as far below the last as the text
+            // is drawn (Mono draws them farther apart than the font's height).
+            float l_Line = e.Graphics.MeasureString("A\nA", l_Font).Height - e.Graphics.MeasureString("A", l_Font).Height;
             Func<string[], float> l_Height = r => r.DefaultIfEmpty().Max(v => (v ?? string.Empty).Split('\n').Length) * l_Line + 4;
             float l_Y = l_Area.Top;
             DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, table.Column, l_End, l_Area.Left, l_Y, l_Height(table.Headers.ToArray()), l_Font);
