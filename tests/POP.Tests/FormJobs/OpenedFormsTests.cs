@@ -570,7 +570,9 @@ namespace POP.Tests.FormJobs
                 int l_Lk1 = Array.FindIndex(l_Lines, l => l.StartsWith("LK-1"));
                 Assert.All(l_Lines.Where((l, i) => i != l_Lk1 + 1 && i != l_Lk1 + 2), l => Assert.False(char.IsWhiteSpace(l[0]), l));
                 Assert.Equal(new[] { "in boxes", "of 12" }, l_Lines.Skip(l_Lk1 + 1).Take(2).Select(l => l.Trim()));
-                Match[] l_Words = Regex.Matches(MainWindow.Printed(l_Since, "LK-2", "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">([^<]*)<").Cast<Match>().ToArray();
+                // pdftotext -bbox words: yMin, yMax, text
+                Func<string, Match[]> l_Boxes = marker => Regex.Matches(MainWindow.Printed(l_Since, marker, "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">([^<]*)<").Cast<Match>().ToArray();
+                Match[] l_Words = l_Boxes("LK-2");
                 Assert.True(double.Parse(l_Words.First(m => m.Groups[3].Value == "LK-2").Groups[1].Value) >= double.Parse(l_Words.First(m => m.Groups[3].Value == "12").Groups[2].Value));
                 Assert.Contains("0.00", l_Lines.Single(l => l.StartsWith("LK-2")));
                 Assert.Contains("Not supplied, described far wider than its column in the list", l_Lines.Single(l => l.StartsWith("LK-2")));
@@ -578,7 +580,7 @@ namespace POP.Tests.FormJobs
                 // in pdftotext is 1.29 times its font size) and prints its later columns on a further
                 // page under their headers.
                 Assert.Contains(l_LastSupplier, MainWindow.Printed(l_Since, "LKS").Split('\f')[1].Split('\n')[0]);
-                Assert.All(Regex.Matches(MainWindow.Printed(l_Since, "LKS", "-bbox"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\"").Cast<Match>(),
+                Assert.All(l_Boxes("LKS"),
                     m => Assert.True(double.Parse(m.Groups[2].Value) - double.Parse(m.Groups[1].Value) >= 7.7, m.Value));
             }
         }

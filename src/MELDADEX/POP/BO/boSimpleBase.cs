@@ -132,11 +132,12 @@ namespace MELDADEX.POP.BO
         {
             if (_row == null || Convert.ToInt32(_row["ID"]) == 0)
                 return false;
+            string sql = "DELETE FROM " + TableName + " WHERE ID = @ID";
             if (trn != null)
-                Exec(trn, "DELETE FROM " + TableName + " WHERE ID = @ID", P("@ID", _row["ID"]));
+                Exec(trn, sql, P("@ID", _row["ID"]));
             else
                 using (SqlConnection cn = OpenConnection())
-                    SqlHelper.ExecuteNonQuery(cn, CommandType.Text, "DELETE FROM " + TableName + " WHERE ID = @ID", P("@ID", _row["ID"]));
+                    SqlHelper.ExecuteNonQuery(cn, CommandType.Text, sql, P("@ID", _row["ID"]));
             return true;
         }
 

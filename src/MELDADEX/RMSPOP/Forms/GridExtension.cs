@@ -226,9 +226,10 @@ namespace MELDADEX.RMSPOP.Forms
             // is drawn (Mono draws them farther apart than the font's height).
             float l_Line = e.Graphics.MeasureString("A\nA", l_Font).Height - e.Graphics.MeasureString("A", l_Font).Height;
             Func<string[], float> l_Height = r => r.DefaultIfEmpty().Max(v => (v ?? string.Empty).Split('\n').Length) * l_Line + 4;
+            string[] l_Headers = table.Headers.ToArray();
             float l_Y = l_Area.Top;
-            DrawRow(e.Graphics, table.Headers.ToArray(), table.Widths, table.Column, l_End, l_Area.Left, l_Y, l_Height(table.Headers.ToArray()), l_Font);
-            l_Y += l_Height(table.Headers.ToArray());
+            DrawRow(e.Graphics, l_Headers, table.Widths, table.Column, l_End, l_Area.Left, l_Y, l_Height(l_Headers), l_Font);
+            l_Y += l_Height(l_Headers);
             int l_Row = first;
             while (l_Row < table.Rows.Count && (l_Row == first || l_Y + l_Height(table.Rows[l_Row]) <= l_Area.Bottom))
             {
