@@ -205,7 +205,11 @@ namespace POP.Tests.DatabaseJobs
             {
                 Bar(master).PerformItemClick(Bar(master).Groups["DB"].Items["DB_ITEM"]);
                 var grid = All(master.ActiveMdiChild).OfType<UltraGrid>().First();
-                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "DBJ-1");
+                var l_Rows = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToList();
+                grid.ActiveRow = grid.Rows[l_Rows.IndexOf("DBJ-2")];
+                // A click on DBJ-1's row selector makes it the row Edit opens.
+                var l_Selector = grid.GetRowDisplayRectangle(l_Rows.IndexOf("DBJ-1"), false);
+                POP.Tests.OrderJobs.UserDriver.ClickAt(grid, grid.RowHeadersWidth / 2, l_Selector.Top + l_Selector.Height / 2);
                 string l_Shown = null, l_Figures = null, l_Outside = null;
                 var l_Moved = new List<string>();
                 driver.Then("frmCreateItem", f =>
