@@ -295,9 +295,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     l_Update();
                 }
-                // a tool shown or hidden may take the ribbon's tools to more or fewer rows
+                // a tool shown or hidden may take the ribbon's tools to more or fewer rows; its strip lays it out
+                // (Mono lays out only the strip an item was shown on: one hidden at the last layout has none)
                 foreach (UltraToolbarsDockArea l_Area in _dockAreas.FindAll(a => a.IsHandleCreated && !a.IsDisposed))
                 {
+                    l_Area.Controls.OfType<ToolStrip>().ToList().ForEach(s => s.PerformLayout());
                     FitArea(l_Area);
                 }
             }

@@ -307,6 +307,8 @@ namespace POP.Tests.OrderJobs
                 user.OnMessage(DialogResult.OK);
                 UserDriver.Click(list, "STATUS");
                 Assert.Equal((int)POAndTransferOrderStatus.Released, Convert.ToInt32(_store.Scalar("SELECT Status FROM POD_Order WHERE ID = " + id)));
+                // The released order's Ship tool shows at once on the ribbon (laid out on its strip).
+                Assert.True(UserDriver.Tool(list, "SHIP").Visible);
 
                 // J20: Receive: the quantity, cost and new price typed in the delivery card's line are
                 // saved and committed (the received Extended follows the cost at once); a negative
