@@ -97,6 +97,8 @@ namespace POP.Tests.OtherJobs
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.True(card != null && card.StartsWith("frmOrderCard"), card);
                 Assert.Equal(1, lines);
+                // The history list keeps its tools after the card closes: no Add, Delete or Copy.
+                Assert.False(new[] { "RecAdd", "RecDel", "RecCopy" }.Any(k => MainWindow.Tool(list, k).Available));
             }
         }
 

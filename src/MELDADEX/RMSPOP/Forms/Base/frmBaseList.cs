@@ -422,15 +422,20 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
         /// <summary>
         /// Shows the tools of the mode: the record tools in a plain list, the Select and Cancel
-        /// buttons in a lookup. The filter tools start hidden; forms show them.
+        /// buttons in a lookup. The record tools are set when the list is set up; a later layout
+        /// (after Add, Edit or Delete) keeps those the list's mode showed or hid. The filter tools
+        /// start hidden; forms show them.
         /// </summary>
         protected virtual void LayoutForm(bool lookup)
         {
             _lookupMode = lookup;
-            RibbonBuilder.SetVisible(ultraTB, "RecAdd", !lookup);
-            RibbonBuilder.SetVisible(ultraTB, "RecEdit", !lookup);
-            RibbonBuilder.SetVisible(ultraTB, "RecDel", !lookup);
-            RibbonBuilder.SetVisible(ultraTB, "RecCopy", !lookup);
+            if (!_initialized)
+            {
+                RibbonBuilder.SetVisible(ultraTB, "RecAdd", !lookup);
+                RibbonBuilder.SetVisible(ultraTB, "RecEdit", !lookup);
+                RibbonBuilder.SetVisible(ultraTB, "RecDel", !lookup);
+                RibbonBuilder.SetVisible(ultraTB, "RecCopy", !lookup);
+            }
             RibbonBuilder.SetVisible(ultraTB, "FltAdd", false);
             RibbonBuilder.SetVisible(ultraTB, "FltDel", false);
             RibbonBuilder.SetVisible(ultraTB, "Close", !lookup);
