@@ -485,6 +485,7 @@ namespace MELDADEX.POP
             {
                 this._formCard = new frmReceiptCard();
                 this._formCard.RecordOwner = this;
+                this._formCard.Navigator = this;
                 // SetOrder runs only when the card is first created. A later change to order does
                 // not reach an existing card until FormUnloaded clears it.
                 this._formCard.SetOrder(order);

@@ -119,31 +119,41 @@ namespace POP.Tests.OtherJobs
                 Invoices(main);
                 main.Execute("DELETE FROM POD_Receipt");
                 main.Execute("INSERT INTO POD_Order (Number, DocType, Status, SupplierID, SupplierDocNo) VALUES ('PO-R1', 0, 3, (SELECT MAX(ID) FROM Supplier), 'SO-77')");
+                foreach (string l_Number in new[] { "RC2", "RC3" })
+                    main.Execute("INSERT INTO POD_Receipt (OrderID, Number, DocType, Status, SupplierID, DatePosted, StoreID) VALUES "
+                        + "((SELECT MAX(ID) FROM POD_Order), '" + l_Number + "', 0, 1, (SELECT MAX(ID) FROM Supplier), GETDATE(), 1)");
                 main.Execute("INSERT INTO POD_Receipt (OrderID, Number, DocType, Status, SupplierID, SupplierDelNo, DatePosted, StoreID) VALUES "
                     + "((SELECT MAX(ID) FROM POD_Order), 'RC1', 0, 1, (SELECT MAX(ID) FROM Supplier), 'D-55', GETDATE(), 1)");
                 main.ClickItem("HIST", "HIST_RCPT");
                 var receipts = Assert.IsType<frmReceiptList>(main.Master.ActiveMdiChild);
                 var receiptGrid = MainWindow.Find<UltraGrid>(receipts, "ultraGrid");
-                Assert.Equal(1, receiptGrid.Rows.Count);
+                Assert.Equal(3, receiptGrid.Rows.Count);
                 Assert.Equal("RC1", Convert.ToString(receiptGrid.Rows[0].Cells["Number"].Value));
 
                 // Edit opens the posted receipt's card with its lines and the order's supplier order number.
                 main.Execute("INSERT INTO POD_ReceiptEntry (ReceiptID, OrderID, OrderEntryID, LineNumber, EntryType, EntryID, Description, Comment, UOMID, Quantity, "
                     + "QtyInvoiced, UnitCost, LineDiscRate, BIDPrice, Correction, ItemTaxID, TaxRate) VALUES ((SELECT MAX(ID) FROM POD_Receipt), "
                     + "(SELECT MAX(ID) FROM POD_Order), 0, 1, 0, 0, 'Received pears', '', 0, 4, 0, 3, 0, 0, 0, 0, 0)");
-                string seen = null;
+                string seen = null, moved = "";
                 main.Then(f =>
                 {
                     var lines = MainWindow.Find<UltraGrid>(f, "ugItem");
                     seen = f.GetType().Name + " " + lines.Rows.Count + " " + string.Join(",", lines.Rows.Cast<UltraGridRow>()
                         .Select(r => r.Cells["Description"].Value + "=" + Convert.ToDouble(r.Cells["ExtendedCost"].Value)))
                         + " " + MainWindow.Find<Control>(f, "txtSupplierDocNo").Text;
+                    // First/Previous/Next/Last move the card through the list's receipts.
+                    foreach (string l_Tool in new[] { "NEXT", "LAST", "PREV", "FIRST" })
+                    {
+                        MainWindow.Tool(f, l_Tool).PerformClick();
+                        moved += " " + f.Text.Split(' ').Last();
+                    }
                     f.Close();
                 });
                 receiptGrid.ActiveRow = receiptGrid.Rows[0];
                 MainWindow.Tool(receipts, "RecEdit").PerformClick();
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.Equal("frmReceiptCard 1 Received pears=12 SO-77", seen);
+                Assert.Equal(" RC2 RC3 RC2 RC1", moved);
 
                 main.ClickItem("HIST", "HIST_INV");
                 var list = Assert.IsType<frmInvoiceList>(main.Master.ActiveMdiChild);
