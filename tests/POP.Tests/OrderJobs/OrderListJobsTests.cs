@@ -315,6 +315,9 @@ namespace POP.Tests.OrderJobs
                 string[] captions = null;
                 double[] saved = null;
                 double toPost = 0;
+                // The order in euros at 1.30: the item's last cost is booked in local currency, as the lines hold it.
+                _store.Exec("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('EUR', 'Euro', 1.3, 1031)");
+                _store.Exec("UPDATE POD_Order SET CurrencyID = (SELECT ID FROM Currency WHERE Code = 'EUR'), ExchangeRate = 1.3 WHERE ID = " + id);
                 user.On<frmOrderDelCard>(card =>
                 {
                     captions = new[] { "COMMIT", "SELALL" }.Select(k => UserDriver.Tool(card, k))
@@ -348,6 +351,7 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(new[] { 3d, 6d, 9.5 }, saved);
                 Assert.Equal(3d, Convert.ToDouble(_store.Scalar("SELECT Quantity FROM Item WHERE ID = 2")));
                 Assert.Equal(9.5, Convert.ToDouble(_store.Scalar("SELECT Price FROM Item WHERE ID = 2")));
+                Assert.Equal(2m, Convert.ToDecimal(_store.Scalar("SELECT LastCost FROM Item WHERE ID = 2")));
                 Assert.Equal(0d, Convert.ToDouble(_store.Scalar("SELECT QtyToReceive FROM POD_OrderEntry WHERE OrderID = " + id)));
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt")));
             }

@@ -191,7 +191,7 @@ namespace MELDADEX.POP.BO
             // Unit cost in local currency, net of the line discount.
             decimal cost = borOrderEntry.Extended(1, e.UnitCost, e.LineDiscRate);
             double rate = _current.ExchangeRate;
-            if (_current.CurrencyID != 0 && rate > 0)
+            if (_current.InOrderCurrency && rate > 0)
                 cost = Math.Round(cost / (decimal)rate, 4);
             if (outgoing)
             {
