@@ -356,6 +356,18 @@ namespace POP.Tests.OrderJobs
                 Assert.Equal(2m, Convert.ToDecimal(_store.Scalar("SELECT LastCost FROM Item WHERE ID = 2")));
                 Assert.Equal(0d, Convert.ToDouble(_store.Scalar("SELECT QtyToReceive FROM POD_OrderEntry WHERE OrderID = " + id)));
                 Assert.Equal(1, Convert.ToInt32(_store.Scalar("SELECT COUNT(*) FROM POD_Receipt")));
+
+                // Complete on the order card, the lines shown in euros: the last one received is written in local currency.
+                using (var card = new frmOrderCard(PurchaseOrderType.Purchase, null))
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                    card.Show();
+                    ((CheckBox)card.Controls.Find("chkLocCurrency", true)[0]).Checked = false;
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(card, "STATUS");
+                }
+                Assert.Equal(new[] { 2m, 2m }, new[] { "E.UnitCost", "R.TotalAmount" }.Select(c => Convert.ToDecimal(_store.Scalar("SELECT " + c +
+                    " FROM POD_ReceiptEntry E JOIN POD_Receipt R ON R.ID = E.ReceiptID WHERE R.ID = (SELECT MAX(ID) FROM POD_Receipt)"))).ToArray());
             }
         }
 

@@ -120,7 +120,7 @@ namespace MELDADEX.POP.BO
             decimal total = 0m, tax = 0m;
             foreach (borOrderItemEntry e in lines)
             {
-                decimal ext = borOrderEntry.Extended(e.QtyToReceive, e.UnitCost, e.LineDiscRate);
+                decimal ext = borOrderEntry.Extended(e.QtyToReceive, _current.LocalCost(e.UnitCost), e.LineDiscRate);
                 total += ext;
                 tax += Math.Round(ext * (decimal)e.TaxRate / 100m, 2);
             }
@@ -149,7 +149,7 @@ namespace MELDADEX.POP.BO
                     "@LineDiscRate, @BIDPrice, @Correction, @ItemTaxID, @TaxRate)",
                     P("@ReceiptID", id), P("@OrderID", _current.ID), P("@OrderEntryID", e.ID), P("@LineNumber", ++line),
                     P("@EntryType", e.Row["EntryType"]), P("@EntryID", e.EntryID), P("@Description", e.Description),
-                    P("@Comment", e.Comment), P("@UOMID", e.Row["UOMID"]), P("@Quantity", e.QtyToReceive), P("@UnitCost", e.UnitCost),
+                    P("@Comment", e.Comment), P("@UOMID", e.Row["UOMID"]), P("@Quantity", e.QtyToReceive), P("@UnitCost", _current.LocalCost(e.UnitCost)),
                     P("@LineDiscRate", e.LineDiscRate), P("@BIDPrice", e.BIDPrice), P("@Correction", e.QtyToReceive < 0),
                     P("@ItemTaxID", e.Row["ItemTaxID"]), P("@TaxRate", e.TaxRate));
             }
@@ -189,10 +189,7 @@ namespace MELDADEX.POP.BO
         private void BookStock(SqlTransaction trn, borOrderItemEntry e, double qty, bool outgoing)
         {
             // Unit cost in local currency, net of the line discount.
-            decimal cost = borOrderEntry.Extended(1, e.UnitCost, e.LineDiscRate);
-            double rate = _current.ExchangeRate;
-            if (_current.InOrderCurrency && rate > 0)
-                cost = Math.Round(cost / (decimal)rate, 4);
+            decimal cost = borOrderEntry.Extended(1, _current.LocalCost(e.UnitCost), e.LineDiscRate);
             if (outgoing)
             {
                 Exec(trn, "UPDATE Item SET Quantity = Quantity - @Q, LastUpdated = @Now WHERE ID = @ID",

@@ -461,6 +461,12 @@ namespace MELDADEX.POP.BO
                 return InOrderCurrency ? Math.Round(cost * (decimal)ExchangeRate, 4) : cost;
             }
 
+            /// <summary>A cost as the lines hold it, in local currency (converted back while they are in the order's currency).</summary>
+            internal decimal LocalCost(decimal cost)
+            {
+                return InOrderCurrency && ExchangeRate > 0 ? Math.Round(cost / (decimal)ExchangeRate, 4) : cost;
+            }
+
             /// <summary>
             /// Fills the quantity to post: with <see cref="boOrderPostMode.boDelivery_Post"/> every
             /// line's open quantity, otherwise nothing.
