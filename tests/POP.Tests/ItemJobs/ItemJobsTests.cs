@@ -952,8 +952,8 @@ namespace POP.Tests.ItemJobs
         }
             /// <summary>
         /// J59, J64: a lot matrix made from the item list's New is saved as a lot matrix (class
-        /// type 2), Edit opens it again on the lot card with its component, and Copy saves a new
-        /// lot with it.
+        /// type 2) and is the list's active row, Edit opens it again on the lot card with its
+        /// component, and Copy saves a new lot with it.
         /// </summary>
         [Fact]
         public void LotMatrixSavedFromTheItemListOpensAgainOnTheLotCard()
@@ -977,6 +977,8 @@ namespace POP.Tests.ItemJobs
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ClassType FROM ItemClass WHERE ItemLookupCode = 'EGG-6'")));
+                // The list's active row is the saved lot item (found by its lookup code, not by the lot's ID).
+                Assert.Equal("EGG-6", Convert.ToString(MainGrid(list).ActiveRow.Cells["ItemLookupCode"].Value));
 
                 string[] shown = null;
                 user.On<frmLotNAssembly>(card =>

@@ -330,7 +330,10 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 }
                 if (l_Key != null)
                 {
-                    FindByKeyValue(l_Key);
+                    // A key may stand on two rows (the item list's items and matrices share IDs): the
+                    // row brought back unchanged is kept, else the first row with the key.
+                    int l_Same = _listMng == null ? -1 : _listMng.List.Cast<DataRowView>().ToList().FindIndex(r => r.Row.ItemArray.SequenceEqual(_keptRow));
+                    if (l_Same >= 0) _listMng.Position = l_Same; else FindByKeyValue(l_Key);
                     object[] l_Kept = _keptRow;
                     _keptRow = null;
                     DataRowView l_Drv = CurrentRowView();
@@ -399,11 +402,19 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// A card saved record <paramref name="id"/> and says what changed in it.
+        /// A card saved record <paramref name="id"/> and says what changed in it. An item card hands
+        /// the saved item's lookup code as "&lt;entity&gt;:ItemLookupCode:0:&lt;code&gt;" (a matrix or lot
+        /// card with its own ID, not the item's): the row with that code becomes current.
         /// </summary>
         public virtual void SynchRecord(int id, List<string> synchContexts)
         {
             SynchRecord(id, 0);
+            foreach (string l_Ctx in synchContexts)
+            {
+                string[] l_Parts = l_Ctx.Split(new[] { ':' }, 4);
+                if (_dataReady && l_Parts.Length == 4 && l_Parts[1] == "ItemLookupCode")
+                    FindByItemLookUpCode(l_Parts[3]);
+            }
         }
 
         /// <summary>
