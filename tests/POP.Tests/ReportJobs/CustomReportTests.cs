@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.POP;
 using POP.Tests.Db;
+using POP.Tests.OrderJobs;
 using POP.Tests.OtherJobs;
 using Xunit;
 
@@ -41,18 +42,20 @@ namespace POP.Tests.ReportJobs
             // The saved filters go to a folder of the machine: a name of this run's own.
             string name = "RP Lyon suppliers " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst");
+            string second = Path.Combine(Path.GetDirectoryName(file), name + " 2.rst");
             using (var main = new MainWindow(_server))
             {
                 ReportStore.Seed(main);
                 main.Execute("INSERT INTO Supplier (Code, SupplierName, City) VALUES ('RPN', 'Nice Supplies', 'Nice')");
                 main.ClickTool("PrintSet1");
                 string[] viewed = null;
-                bool listed = false, gone = false;
+                bool listed = false, gone = false, leftActive = false;
                 string log = "";
                 main.Then(reports =>
                 {
                     MainWindow.Tool(reports, "New").PerformClick();
                     log += "path=" + typeof(frmAdvancedReports).GetField("_customReportsFullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(reports) + ";";
+                    File.Copy(file, second, true);
                     MainWindow.Tool(reports, "Refresh").PerformClick();
                     var grid = MainWindow.All(reports).OfType<UltraGrid>().First();
                     grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.Cells[0].Text == name);
@@ -63,6 +66,9 @@ namespace POP.Tests.ReportJobs
                     MainWindow.Tool(reports, "Redesign").PerformClick();
                     MainWindow.Tool(reports, "Delete").PerformClick();
                     gone = !File.Exists(file);
+                    // A click on the name of the report left makes it the active row: its tools come on.
+                    UserDriver.ClickCell(grid, grid.Rows.Cast<UltraGridRow>().First(r => r.Cells[0].Text == name + " 2").Index, "ReportName");
+                    leftActive = MainWindow.Tool(reports, "Redesign").Enabled;
                     MainWindow.Tool(reports, "Cancel").PerformClick();
                 }).Then(edit =>
                 {
@@ -103,6 +109,8 @@ namespace POP.Tests.ReportJobs
                 Assert.Contains("Report Supplies", viewed);
                 Assert.DoesNotContain("Nice Supplies", viewed);
                 Assert.True(gone);
+                Assert.True(leftActive);
+                File.Delete(second);
                 File.Delete(Path.Combine(Global.Report.FilterFolder, name + ".xml"));
             }
         }
