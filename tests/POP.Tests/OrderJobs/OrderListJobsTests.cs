@@ -169,6 +169,28 @@ namespace POP.Tests.OrderJobs
                     Assert.Null(user.Fault);
                     // The card's totals follow the line added.
                     Assert.Equal(10m, ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numSubTotal", true)[0]).Value);
+                    // Delete (Yes) of the clicked line 2 of three takes that line alone, then the same of the last line.
+                    foreach (double qty in new[] { 1d, 2d })
+                    {
+                        user.On<frmOrderItemCard>(line =>
+                        {
+                            UserDriver.Enter(line, "txtCode", "B1");
+                            UserDriver.Enter(line, "numQuantity", (decimal)qty);
+                            UserDriver.Click(line, "SAVE1");
+                        });
+                        UserDriver.Press(card, "cmdItemAdd");
+                    }
+                    var items = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                    foreach (var left in new[] { new[] { 5d, 2d }, new[] { 5d } })
+                    {
+                        UserDriver.ClickCell(items, 1, "Description");
+                        user.OnMessage(DialogResult.Yes);
+                        UserDriver.Press(card, "cmdItemDel");
+                        Assert.Equal(left, items.Rows.Select(r => Convert.ToDouble(r.Cells["Quantity"].Value)).ToArray());
+                        Assert.Equal(left, card.CBO.Current.Items.Cast<boOrder.borOrderItemEntry>().Select(i => i.Quantity).ToArray());
+                        Assert.Equal(10m + (decimal)left.Skip(1).Sum(), ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numSubTotal", true)[0]).Value);
+                    }
+                    Assert.Equal(2, user.Messages.RemoveAll(m => m == MELDADEX.APP.Resources.AppResource.MSG_ASK_DEL));
                     UserDriver.Click(card, "SAVE3");
                     int id = card.CBO.Current.ID;
                     // The typed item's line has the item's cost.
