@@ -348,6 +348,8 @@ namespace POP.Tests.DatabaseJobs
 
         /// <summary>
         /// J67: a new supplier card closed at once, nothing typed, closes without asking to save.
+        /// A currency added to the store after logon, accepted on a supplier card and saved, opens
+        /// the card again with Minimum Order in that currency's format.
         /// </summary>
         [Fact]
         public void NewSupplierCardClosedUntouchedAsksNothing()
@@ -360,6 +362,21 @@ namespace POP.Tests.DatabaseJobs
                 ClickTool(master.ActiveMdiChild, "RecAdd");
                 Assert.True(driver.Done);
                 Assert.Empty(driver.Messages);
+
+                Scalar("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('GBP', 'Pound Sterling', 1.5, 2057)");
+                string l_MinOrder = null;
+                driver.Then("frmSupplierCard", f =>
+                {
+                    Find(f, "txtCode").Text = "GBPS";
+                    Find(f, "txtName").Text = "Sterling supplier";
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)Find(f, "cmbCurrency")).Value = Convert.ToInt32(Scalar("SELECT ID FROM Currency WHERE Code = 'GBP'"));
+                    ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)Find(f, "numMinAmount")).Value = 25m;
+                    ClickTool(f, "SAVE3");
+                    l_MinOrder = Find(f, "numMinAmount").Text;
+                    ClickTool(f, "CLOSE");
+                });
+                ClickTool(master.ActiveMdiChild, "RecAdd");
+                Assert.Equal(25m.ToString("C", new System.Globalization.CultureInfo(2057)), l_MinOrder);
             }
         }
 
