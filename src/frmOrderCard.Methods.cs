@@ -532,7 +532,7 @@ namespace MELDADEX.POP
                     }
                 }
                 // IDs are collected before any deletion because the grid rows, and their cells, go
-                // away in DeleteSelectedRows.
+                // away as the order's lines are deleted.
                 ArrayList ar = new ArrayList();
                 foreach (UltraGridRow ugr in ugItem.Selected.Rows)
                 {
@@ -542,6 +542,8 @@ namespace MELDADEX.POP
                 }
                 foreach (int id in ar) if (BO.Current.Items.Load(id)) BO.Current.Items.Delete(false);
                 ugItem.DeleteSelectedRows(false);
+                // The rows went with the lines, so DeleteSelectedRows raised no AfterRowsDeleted to recount.
+                lblEntriesdetails.Text = GetItemEntryDetails();
                 // Select the row that now sits at the lowest deleted index. For example, deleting
                 // rows 2 and 5 of 8 leaves 6 rows, and index 2 (the old row 3) is selected. When
                 // the deleted rows were at the end, the count is not above the index and nothing

@@ -185,7 +185,10 @@ namespace POP.Tests.OrderJobs
                     {
                         UserDriver.ClickCell(items, 1, "Description");
                         user.OnMessage(DialogResult.Yes);
-                        UserDriver.Press(card, "cmdItemDel");
+                        ((Infragistics.Win.Misc.UltraButton)card.Controls.Find("cmdItemDel", true)[0]).PerformClick();
+                        // The footer's line count follows at once, before any paint of the card.
+                        Assert.Equal(MELDADEX.APP.Resources.AppResource.ORDERCARD_LBL_ITEMENTRIES + " : " + left.Length, card.Controls.Find("lblEntriesdetails", true)[0].Text);
+                        Application.DoEvents();
                         Assert.Equal(left, items.Rows.Select(r => Convert.ToDouble(r.Cells["Quantity"].Value)).ToArray());
                         Assert.Equal(left, card.CBO.Current.Items.Cast<boOrder.borOrderItemEntry>().Select(i => i.Quantity).ToArray());
                         Assert.Equal(10m + (decimal)left.Skip(1).Sum(), ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)card.Controls.Find("numSubTotal", true)[0]).Value);
