@@ -187,13 +187,24 @@ namespace POP.Tests.WorksheetJobs
             }
         }
 
-        /// <summary>J38: the unidose worksheet creates a purchase order.</summary>
+        /// <summary>
+        /// J38: the unidose worksheet creates a purchase order; the wizard leaves no line active, and a
+        /// click on the first line's row selector makes it active (its Show tools enable).
+        /// </summary>
         [Fact]
         public void UnidoseWorksheetCreatesAnOrder()
         {
             using (var main = new MainWindow(_server))
             {
-                string l_Message = RunReqWorksheet(main, "WZ_UNIDOSE", "UD1");
+                bool l_Shown = false;
+                string l_Message = RunReqWorksheet(main, "WZ_UNIDOSE", "UD1", true, w =>
+                {
+                    var l_Grid = MainWindow.Find<UltraGrid>(w, "ultraGrid");
+                    System.Drawing.Rectangle l_Selector = l_Grid.GetCellDisplayRectangle(-1, 0, false);
+                    POP.Tests.OrderJobs.UserDriver.ClickAt(l_Grid, l_Selector.Left + l_Selector.Width / 2, l_Selector.Top + l_Selector.Height / 2);
+                    l_Shown = MainWindow.Tool(w, "SHOW1").Enabled;
+                });
+                Assert.True(l_Shown);
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("0:18", OrderOf(main, "UD1"));
