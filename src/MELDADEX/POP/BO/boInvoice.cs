@@ -495,8 +495,6 @@ namespace MELDADEX.POP.BO
                     Set("SupplierName", Convert.ToString(ds.Tables[0].Rows[0]["SupplierName"]));
                     // The supplier's currency, at its rate.
                     int currencyId = Convert.ToInt32(ds.Tables[0].Rows[0]["CurrencyID"]);
-                    if (currencyId != 0 && _bo.BRule.Shared.Currency.Find(currencyId) == null)
-                        _bo.BRule.Shared.InitCurrency();
                     horCurrency c = _bo.BRule.Shared.Currency.Find(currencyId);
                     Set("CurrencyID", c == null ? 0 : c.ID);
                     Set("CurrencyCode", c == null ? "" : c.Code);

@@ -420,8 +420,6 @@ namespace MELDADEX.POP.BO
             /// <summary>Sets the order's currency (the supplier's; 0 for local) at its rate.</summary>
             private void SetCurrencyID(int id)
             {
-                if (id != 0 && _bo.BRule.Shared.Currency.Find(id) == null)
-                    _bo.BRule.Shared.InitCurrency();
                 horCurrency c = _bo.BRule.Shared.Currency.Find(id);
                 Set("CurrencyID", c == null ? 0 : c.ID);
                 Set("CurrencyCode", c == null ? "" : c.Code);
