@@ -292,6 +292,8 @@ CREATE TABLE [ItemClass] (
     [Title1] nvarchar(20) NOT NULL DEFAULT (''),
     [Title2] nvarchar(20) NOT NULL DEFAULT (''),
     [Title3] nvarchar(20) NOT NULL DEFAULT (''),
+    [Notes] ntext NULL,
+    [TaxID] int NOT NULL DEFAULT ((0)),
     [UseComponentPrice] bit NOT NULL DEFAULT ((0)),
     [Price] money NOT NULL DEFAULT ((0)),
     [Cost] money NOT NULL DEFAULT ((0)),

@@ -126,9 +126,12 @@ namespace POP.Tests.ItemJobs
         /// J59, J63: a new matrix item (its tabs below the card's ribbon) gets a department,
         /// category and supplier and two dimensions with two values each, Create Components makes
         /// a component for each combination, Save keeps them, the card opened again lists and
-        /// filters them, clears the three boxes and removes a component; opened a third time it
-        /// shows the others, its dimensions and its quantity view, and clearing a dimension takes
-        /// out their components; Delete takes the matrix out of the list.
+        /// filters them, clears the three boxes and removes a component (a Save without a change
+        /// asks nothing, a new price saved with No to copying the changes stays off the
+        /// components, a new price and description saved with Yes go to them, and the notes are
+        /// kept); opened a third time it shows the others, its dimensions and its quantity view,
+        /// and clearing a dimension takes out their components; Delete takes the matrix out of the
+        /// list.
         /// </summary>
         [Fact]
         public void MatrixComponentsCreatedOnTheCardAreSavedAndShownAgain()
@@ -176,10 +179,19 @@ namespace POP.Tests.ItemJobs
                 // columns dialog closes with OK, Remove takes one out (the quantity view follows),
                 // the unused third dimension is cleared, and Save deletes the one taken out.
                 string[] shown = null, filtered = null;
-                string department = null;
+                string department = null, refused = null;
+                int unchanged = -1;
+                Func<string> components = () => string.Join("|", new[] { "B-L", "B-S", "R-L", "R-S" }.Select(c => Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'SHIRT-" + c + "'") + "/" +
+                    Convert.ToDecimal(Scalar("SELECT Price FROM Item WHERE ItemLookupCode = 'SHIRT-" + c + "'")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                 user.On<frmCreateMatrixItem>(card =>
                 {
                     department = Find<Control>(card, "txtDepartment").Text + "/" + Find<Control>(card, "txtCategory").Text;
+                    UserDriver.Click(card, "SAVE3");
+                    unchanged = user.Messages.Count;
+                    UserDriver.Enter(card, "txtPrice", 11.25m);
+                    user.OnMessage(DialogResult.No);
+                    UserDriver.Click(card, "SAVE3");
+                    refused = components();
                     foreach (string box in new[] { "txtSupplier", "txtCategory", "txtDepartment" })
                         PressEditorButton(card, box, "delete");
                     var grid = Find<UltraGrid>(card, "grdCompItem");
@@ -201,12 +213,21 @@ namespace POP.Tests.ItemJobs
                     Application.DoEvents();
                     Find<UltraTabControl>(card, "tabMatrix").Tabs["CompItem"].Selected = true;
                     ClearDimension(card, "ctlDimension3");
+                    UserDriver.Enter(card, "txtPrice", 10.49m);
+                    UserDriver.Enter(card, "txtDescription", "Shirt two");
+                    UserDriver.Enter(card, "txtNotes", "Cotton, wash cold");
+                    user.OnMessage(DialogResult.Yes);
                     UserDriver.Click(card, "SAVE1");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
-                Assert.Single(user.Messages);
+                // Only the two Saves with a change offered it to the components: No kept theirs, Yes
+                // gave the new price and description to all but the one taken out.
+                Assert.Equal(1, unchanged);
+                Assert.Equal(new[] { MELDADEX.APP.Resources.AppResource.MSG_UPDATE_MATRIXCOMPONENT, MELDADEX.APP.Resources.AppResource.MSG_UPDATE_MATRIXCOMPONENT }, user.Messages.Skip(1));
+                Assert.Equal("Shirt Blue Large/0.00|Shirt Blue Small/0.00|Shirt Red Large/0.00|Shirt Red Small/0.00", refused);
+                Assert.Equal("Shirt two/10.49|Shirt two/10.49|Shirt two/10.49|Shirt Red Small/0.00", components());
                 Assert.Equal("Grocery/Canned", department);
                 Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L", "SHIRT-R-S" }, shown);
                 Assert.Equal(new[] { "SHIRT-R-L", "SHIRT-R-S" }, filtered.OrderBy(c => c).ToArray());
@@ -217,8 +238,10 @@ namespace POP.Tests.ItemJobs
                 // Opened a third time: the other components, both dimensions and the quantity view.
                 string[] kept = null, dimensions = null;
                 int quantityRows = 0, cleared = -1;
+                string notes = null;
                 user.On<frmCreateMatrixItem>(card =>
                 {
+                    notes = Find<Control>(card, "txtNotes").Text;
                     kept = Find<UltraGrid>(card, "grdCompItem").Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).OrderBy(c => c).ToArray();
                     dimensions = new[] { "ctlDimension1", "ctlDimension2" }.Select(n => Find<ctlDimension>(card, n)).Select(d => d.DimensionName + ":" + d.Grid.Rows.Count).ToArray();
                     Find<UltraTabControl>(card, "tabMatrix").Tabs["QtyView"].Selected = true;
@@ -233,7 +256,8 @@ namespace POP.Tests.ItemJobs
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "SHIRT");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
-                Assert.Single(user.Messages);
+                Assert.Equal(3, user.Messages.Count);
+                Assert.Equal("Cotton, wash cold", notes);
                 Assert.Equal(new[] { "SHIRT-B-L", "SHIRT-B-S", "SHIRT-R-L" }, kept);
                 Assert.Equal(new[] { "Colour:2", "Size:2" }, dimensions);
                 Assert.Equal(2, quantityRows);

@@ -112,7 +112,7 @@ namespace MELDADEX.RMSPOP.Forms
         public DataSet LoadLMItemClassComp(int id)
         {
             return RecordDb.SelectSet("SELECT ICC.ID, ICC.ItemID, ICC.Quantity, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity AS ItemQuantity, " +
-                "I.QuantityCommitted, I.Price, I.Cost, ICC.Detail1, ICC.Detail2, ICC.Detail3 FROM ItemClassComponent ICC INNER JOIN Item I ON I.ID = ICC.ItemID " +
+                "I.QuantityCommitted, I.Price, I.Cost, I.DepartmentID, I.CategoryID, I.SupplierID, I.TaxID, I.BarcodeFormat, ICC.Detail1, ICC.Detail2, ICC.Detail3 FROM ItemClassComponent ICC INNER JOIN Item I ON I.ID = ICC.ItemID " +
                 "WHERE ICC.ItemClassID = @ID ORDER BY ICC.ID", new SqlParameter("@ID", id));
         }
 
@@ -131,6 +131,11 @@ namespace MELDADEX.RMSPOP.Forms
                 QuantityCommitted = row["QuantityCommitted"] == DBNull.Value ? 0d : Convert.ToDouble(row["QuantityCommitted"]),
                 Price = row["Price"] == DBNull.Value ? 0m : Convert.ToDecimal(row["Price"]),
                 Cost = row["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(row["Cost"]),
+                DepartmentID = Convert.ToInt32(row["DepartmentID"]),
+                CategoryID = Convert.ToInt32(row["CategoryID"]),
+                SupplierID = Convert.ToInt32(row["SupplierID"]),
+                TaxID = Convert.ToInt32(row["TaxID"]),
+                BarcodeFormat = (MELDADEXBarcodeFormatType)Convert.ToInt32(row["BarcodeFormat"]),
                 Dimension1 = Convert.ToString(row["Detail1"]),
                 Dimension2 = Convert.ToString(row["Detail2"]),
                 Dimension3 = Convert.ToString(row["Detail3"]),
@@ -156,14 +161,15 @@ namespace MELDADEX.RMSPOP.Forms
                 new SqlParameter("@T3", title3 ?? string.Empty), new SqlParameter("@UCP", useComponentPrice),
                 new SqlParameter("@Price", header == null ? 0m : header.Price), new SqlParameter("@Cost", header == null ? 0m : header.Cost),
                 new SqlParameter("@Dep", header == null ? 0 : header.DepartmentID), new SqlParameter("@Cat", header == null ? 0 : header.CategoryID),
-                new SqlParameter("@Sup", header == null ? 0 : header.SupplierID), new SqlParameter("@ID", id),
+                new SqlParameter("@Sup", header == null ? 0 : header.SupplierID), new SqlParameter("@Notes", header == null ? string.Empty : header.Notes),
+                new SqlParameter("@Tax", header == null ? 0 : header.TaxID), new SqlParameter("@ID", id),
             };
             if (id == 0)
                 return Convert.ToInt32(SqlHelperScalar(trn, "INSERT INTO ItemClass (ItemLookupCode, ClassType, Description, Dimensions, Title1, Title2, Title3, " +
-                    "UseComponentPrice, Price, Cost, DepartmentID, CategoryID, SupplierID) VALUES (@Code, @Type, @Desc, @Dims, @T1, @T2, @T3, @UCP, @Price, @Cost, " +
-                    "@Dep, @Cat, @Sup); SELECT CAST(SCOPE_IDENTITY() AS int)", l_P.ToArray()));
+                    "UseComponentPrice, Price, Cost, DepartmentID, CategoryID, SupplierID, Notes, TaxID) VALUES (@Code, @Type, @Desc, @Dims, @T1, @T2, @T3, @UCP, @Price, @Cost, " +
+                    "@Dep, @Cat, @Sup, @Notes, @Tax); SELECT CAST(SCOPE_IDENTITY() AS int)", l_P.ToArray()));
             RecordDb.Execute(trn, "UPDATE ItemClass SET ItemLookupCode = @Code, ClassType = @Type, Description = @Desc, Dimensions = @Dims, Title1 = @T1, " +
-                "Title2 = @T2, Title3 = @T3, UseComponentPrice = @UCP, Price = @Price, Cost = @Cost, DepartmentID = @Dep, CategoryID = @Cat, SupplierID = @Sup " +
+                "Title2 = @T2, Title3 = @T3, UseComponentPrice = @UCP, Price = @Price, Cost = @Cost, DepartmentID = @Dep, CategoryID = @Cat, SupplierID = @Sup, Notes = @Notes, TaxID = @Tax " +
                 "WHERE ID = @ID", l_P.ToArray());
             return id;
         }

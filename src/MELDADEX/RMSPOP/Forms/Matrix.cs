@@ -37,8 +37,13 @@ namespace MELDADEX.RMSPOP.Forms
         public Dimensions Dimensions { get; set; } = new Dimensions();
         /// <summary>The component items.</summary>
         public ClassComponents ClassComponents { get; set; } = new ClassComponents();
-        /// <summary>The header fields the user changed, which go to the components on save.</summary>
-        public List<string> UpdatedFields { get; } = new List<string>();
+        /// <summary>The header fields a component item takes from its matrix (columns of Item).</summary>
+        private static readonly string[] ComponentFields = { "Description", "Price", "Cost", "DepartmentID", "CategoryID", "SupplierID", "TaxID", "BarcodeFormat" };
+        /// <summary>The header fields the user changed since the matrix was loaded or saved, which go to the components on save.</summary>
+        public List<string> UpdatedFields
+        {
+            get { return Item.ChangedFields().Intersect(ComponentFields).ToList(); }
+        }
         /// <summary>Whether changed header fields must be copied to the components.</summary>
         public bool RequireUpdateComponents
         {
@@ -71,8 +76,8 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// The items whose lookup codes are in the list (a quoted, comma separated list the card
-        /// builds): ID, ItemLookupCode.
+        /// The items and matrices whose lookup codes are in the list (a quoted, comma separated
+        /// list the card builds): ID, ItemLookupCode.
         /// </summary>
         public DataSet GetDuplicateItemLookupCodes(string quotedCodes)
         {
@@ -80,7 +85,8 @@ namespace MELDADEX.RMSPOP.Forms
             if (l_Codes.Length == 0)
                 return RecordDb.SelectSet("SELECT ID, ItemLookupCode FROM Item WHERE 1 = 0");
             SqlParameter[] l_Params = l_Codes.Select((c, i) => new SqlParameter("@C" + i, c)).ToArray();
-            return RecordDb.SelectSet("SELECT ID, ItemLookupCode FROM Item WHERE ItemLookupCode IN (" + string.Join(", ", l_Params.Select(p => p.ParameterName)) + ")", l_Params);
+            string l_In = " WHERE ItemLookupCode IN (" + string.Join(", ", l_Params.Select(p => p.ParameterName)) + ")";
+            return RecordDb.SelectSet("SELECT ID, ItemLookupCode FROM Item" + l_In + " UNION ALL SELECT ID, ItemLookupCode FROM ItemClass" + l_In, l_Params);
         }
 
         /// <summary>The departments (ID, Code, Name).</summary>
@@ -178,6 +184,7 @@ namespace MELDADEX.RMSPOP.Forms
             l_Rec.Title1 = Convert.ToString(l_Row["Title1"]);
             l_Rec.Title2 = Convert.ToString(l_Row["Title2"]);
             l_Rec.Title3 = Convert.ToString(l_Row["Title3"]);
+            l_Rec.Item.IsDirty = false;
             foreach (borClassComponent l_C in borClassComponent.LoadComponents(id))
                 l_Rec.ClassComponents.Add(l_C);
             // The host keeps a dimension as its title and the values its components have.
@@ -210,11 +217,20 @@ namespace MELDADEX.RMSPOP.Forms
                     Item l_Items = new Item();
                     foreach (borClassComponent l_C in rec.ClassComponents.Where(c => c.Deleted == 0 && c.ItemID == 0))
                         l_Items.Save(l_C, l_Trn);
+                    // The changed header fields the card copied to the existing components (they hold the header's value) go to their items.
+                    List<string> l_Fields = rec.UpdatedFields;
+                    foreach (borClassComponent l_C in rec.ClassComponents.Where(c => c.Deleted == 0 && c.ItemID != 0))
+                        foreach (string l_Field in l_Fields)
+                        {
+                            object l_Value = typeof(borClassComponent).GetProperty(l_Field).GetValue(l_C, null);
+                            if (Equals(l_Value, typeof(borRmsItem).GetProperty(l_Field).GetValue(rec.Item, null)))
+                                RecordDb.Execute(l_Trn, "UPDATE Item SET " + l_Field + " = @V WHERE ID = @ID", new SqlParameter("@V", l_Value), new SqlParameter("@ID", l_C.ItemID));
+                        }
                     borClassComponent.SaveComponents(l_Trn, rec.ID, rec.ClassComponents);
                     l_Trn.Commit();
                 }
             }
-            rec.UpdatedFields.Clear();
+            rec.Item.IsDirty = false;
             _current = rec;
             return rec.ID;
         }

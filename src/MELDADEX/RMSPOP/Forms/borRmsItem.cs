@@ -538,7 +538,20 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>The values the item holds (its properties the card sets, not its validation handler), to tell a change by.</summary>
         private object[] Values()
         {
-            return GetType().GetProperties().Where(p => p.CanWrite && p.Name != "IsDirty" && p.Name != "IsEditing" && p.Name != "ValidationResult").Select(p => p.GetValue(this, null)).ToArray();
+            return ValueProperties().Select(p => p.GetValue(this, null)).ToArray();
+        }
+
+        /// <summary>The names of the values that differ from those the item held when it was last marked unchanged (none before that).</summary>
+        public List<string> ChangedFields()
+        {
+            object[] l_Values = Values();
+            return ValueProperties().Where((p, i) => _clean != null && !Equals(_clean[i], l_Values[i])).Select(p => p.Name).ToList();
+        }
+
+        /// <summary>The properties whose values tell a change (those the card sets).</summary>
+        private IEnumerable<System.Reflection.PropertyInfo> ValueProperties()
+        {
+            return GetType().GetProperties().Where(p => p.CanWrite && p.Name != "IsDirty" && p.Name != "IsEditing" && p.Name != "ValidationResult");
         }
 
         /// <summary>One table of the item's GMROI figures, read the first time one is asked for.</summary>
