@@ -172,7 +172,8 @@ namespace POP.Tests.WorksheetJobs
 
         /// <summary>
         /// J37: the transfer-in worksheet, opened beside a purchase worksheet, is a window of its
-        /// own and creates a transfer-in order.
+        /// own and creates a transfer-in order; Calculate refills the emptied worksheet, and a click
+        /// on its first line's row selector makes it active (its Show tools enable).
         /// </summary>
         [Fact]
         public void TransferInWorksheetCreatesATransferInOrder()
@@ -180,7 +181,21 @@ namespace POP.Tests.WorksheetJobs
             using (var main = new MainWindow(_server))
             {
                 RunReqWorksheet(main, "RWKSH_0", "TP1", false);
-                string l_Message = RunReqWorksheet(main, "WZ_TransferIN", "TI1");
+                string l_Message = RunReqWorksheet(main, "WZ_TransferIN", "TI1", false);
+                var l_Wksh = (frmReqWksh)main.Master.ActiveMdiChild;
+                main.Then(f =>
+                {
+                    MainWindow.Find<UltraButton>(f, "cmdNext").PerformClick();
+                    Filter(f, "Supplier", "TI1");
+                    Finish(f);
+                });
+                MainWindow.Tool(l_Wksh, "INIT").PerformClick();
+                Application.DoEvents();
+                var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                System.Drawing.Rectangle l_Selector = l_Grid.GetCellDisplayRectangle(-1, 0, false);
+                POP.Tests.OrderJobs.UserDriver.ClickAt(l_Grid, l_Selector.Left + l_Selector.Width / 2, l_Selector.Top + l_Selector.Height / 2);
+                Assert.True(MainWindow.Tool(l_Wksh, "SHOW1").Enabled);
+                l_Wksh.Close();
                 Assert.Empty(main.Unexpected);
                 Assert.Contains("1", l_Message);
                 Assert.Equal("1:18", OrderOf(main, "TI1"));
