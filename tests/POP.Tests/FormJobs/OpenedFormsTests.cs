@@ -718,8 +718,9 @@ namespace POP.Tests.FormJobs
         /// J84: the invoice GL accounts of the store configuration's GL Accounts page (their tools
         /// show when that tab is clicked) take an account added through New (of a type the dialog
         /// offers; it opens again for the next until Cancel); after Save it is listed with its
-        /// type when the configuration opens again. Deleted there with another added in one Save,
-        /// it is gone and the other listed.
+        /// type when the configuration opens again. Deleted there with two others added in one Save,
+        /// it is gone and the others listed; an Edit of a stored account that changes only its
+        /// description, and one that changes only its number, are saved with the account's type.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -759,22 +760,49 @@ namespace POP.Tests.FormJobs
                     Click(f, "DELETE");
                     Click(f, "NEW");
                     Click(f, "SAVE1");
-                }).Then(add => l_Add(add, "Stock", "1200", "Inventory")).Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
+                }).Then(add => l_Add(add, "Stock", "1200", "Inventory")).Then(add => l_Add(add, "Non Stock", "5000", "Supplies"))
+                  .Then(again => MainWindow.Find<UltraButton>(again, "btnCancel").PerformClick())
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Rows = null;
+                // the stored accounts edited without choosing their type again: the first's description, the second's number
+                Action<Form, string, string> l_Edit = (edit, no, text) =>
+                {
+                    MainWindow.Find<UltraTextEditor>(edit, no == null ? "txtDescription" : "txtAccNumber").Text = no ?? text;
+                    MainWindow.Find<UltraButton>(edit, "btnOK").PerformClick();
+                    // an edit refused leaves no dialog open
+                    if (edit.DialogResult != DialogResult.OK) edit.DialogResult = DialogResult.Cancel;
+                };
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
-                    l_Rows = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    var l_Gl = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraGLAccount");
+                    ClickTab(l_Gl, l_Gl.Tabs["INVOICE"]);
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdGLAcc");
+                    l_Rows = l_Grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    l_Grid.ActiveRow = l_Grid.Rows[0];
+                    Click(f, "EDIT");
+                    l_Grid.ActiveRow = l_Grid.Rows[1];
+                    Click(f, "EDIT");
+                    Click(f, "SAVE1");
+                    Click(f, "CLOSE");
+                }).Then(edit => l_Edit(edit, null, "Stock on hand")).Then(edit => l_Edit(edit, "5100", null))
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
+                main.ClickItem("DB", "STORE_CONFIG");
+                string[] l_Edited = null;
+                main.Then(f =>
+                {
+                    ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
+                    l_Edited = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
                     Click(f, "CLOSE");
                 });
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
-                Assert.Equal(new[] { "Stock 1200 Inventory" }, l_Rows);
+                Assert.Equal(new[] { "Stock 1200 Inventory", "Non Stock 5000 Supplies" }, l_Rows);
+                Assert.Equal(new[] { "Stock 1200 Stock on hand", "Non Stock 5100 Supplies" }, l_Edited);
                 Assert.All(l_Said, said => Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, said));
-                Assert.Equal(2, l_Said.Count);
+                Assert.Equal(3, l_Said.Count);
             }
         }
     }
