@@ -550,6 +550,16 @@ namespace POP.Tests.CardJobs
                 });
                 UserDriver.Press(card, "cmdMatch");
                 Assert.Equal(new[] { 2d }, card.CBO.Current.Items.Select(i => i.Quantity).ToArray());
+                // Right after Match line 1, active, shows its delivery and figures below the lines and Item > Order opens its order.
+                Action line1 = () =>
+                {
+                    Assert.Equal(new[] { Convert.ToString(_store.Scalar("SELECT Number FROM POD_Receipt WHERE ID = " + receipt)), "2" },
+                        new[] { "lblReceiptNo1", "lblQtyReceived1" }.Select(l => card.Controls.Find(l, true)[0].Text).ToArray());
+                    Assert.True(UserDriver.Tool(card, "ITEM").Enabled);
+                    user.On<frmOrderCard>(order => { seen.Add("order " + order.RecordID); order.DialogResult = DialogResult.Cancel; });
+                    UserDriver.Click(card, "ITEMORD");
+                };
+                line1();
                 // The delivery's row: its open lines, the one taken already once.
                 user.On<frmReceiptLines>(lines =>
                 {
@@ -559,6 +569,7 @@ namespace POP.Tests.CardJobs
                     UserDriver.Press(lines, "cmdSelect");
                 });
                 UserDriver.Press(card, "cmdMatch");
+                line1();
                 // The tax card (the button right of Sales Tax): its tax line edited, then saved.
                 Action<Action<Infragistics.Win.UltraWinGrid.UltraGrid>> taxCard = edit =>
                 {
@@ -608,7 +619,7 @@ namespace POP.Tests.CardJobs
             int invoice = Convert.ToInt32(_store.Scalar("SELECT InvoiceID FROM POD_InvoiceEntry WHERE ReceiptID = " + receipt));
             Assert.Equal(1.5m, Convert.ToDecimal(_store.Scalar("SELECT TotalTax FROM POD_Invoice WHERE ID = " + invoice)));
             Assert.Equal("SI-7", _store.Scalar("SELECT SupplierInvNo FROM POD_Invoice WHERE ID = " + invoice));
-            Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt }, seen.ToArray());
+            Assert.Equal(new[] { "frmInvoiceLines", "receipt " + receipt, "order " + bo.Current.ID, "order " + bo.Current.ID }, seen.ToArray());
             // Opened again and posted, the invoice keeps the tax entered.
             boInvoice posted = Global.BRule.Activator.CreateInvoice();
             Assert.True(posted.Load(invoice));

@@ -695,13 +695,14 @@ namespace MELDADEX.POP.BO
                 return row != null && Load(Convert.ToInt32(row["ID"]));
             }
 
-            /// <summary>Adds a new line and makes it current.</summary>
-            public bool Init(int lineNumber)
+            /// <summary>Adds a new line, filled first by <paramref name="fill"/> (a grid shows it as it is added), and makes it current.</summary>
+            public bool Init(int lineNumber, Action<DataRow> fill = null)
             {
                 DataRow r = Table.NewRow();
                 r["InvoiceID"] = _invoice.ID;
                 r["LineNumber"] = lineNumber > 0 ? lineNumber : Rows.Select(x => Convert.ToInt32(x["LineNumber"])).DefaultIfEmpty(0).Max() + 1;
                 r["EntryType"] = (int)(_table == TBL_CHARGE ? OrderEntryType.Charge : OrderEntryType.Item);
+                if (fill != null) fill(r);
                 Table.Rows.Add(r);
                 _current = _create(r);
                 return true;
@@ -762,30 +763,31 @@ namespace MELDADEX.POP.BO
                 int reId = Convert.ToInt32(r["ID"]);
                 if (cur.Items.Any(x => x.ReceiptEntryID == reId)) continue;
                 if (cur.SupplierID == 0) cur.SetSupplierID(Convert.ToInt32(r["SupplierID"]));
-                cur.Items.Init(0);
-                DataRow e = cur.Items.Current.Row;
-                e["EntryType"] = r["EntryType"];
-                double open = Convert.ToDouble(r["Quantity"]) - Convert.ToDouble(r["QtyInvoiced"]);
-                e["EntryID"] = r["EntryID"];
-                e["EntryCode"] = Convert.ToString(r["ItemLookupCode"]);
-                e["ItemType"] = r["ItemType"] == DBNull.Value ? 0 : Convert.ToInt32(r["ItemType"]);
-                e["OrderID"] = r["OrderID"];
-                e["ReceiptID"] = r["ReceiptID"];
-                e["ReceiptEntryID"] = reId;
-                e["ReceiptNumber"] = r["ReceiptNumber"];
-                e["OrderNumber"] = r["OrderNumberDoc"];
-                e["Description"] = r["Description"];
-                e["UOMID"] = r["UOMID"];
-                e["Quantity"] = open;
-                e["QtyRecNotInv"] = open;
-                e["UnitCost"] = r["UnitCost"];
-                e["UnitCostRMSRec"] = r["UnitCost"];
-                e["UnitCostRMS"] = r["ItemCost"] == DBNull.Value ? 0m : Convert.ToDecimal(r["ItemCost"]);
-                e["LineDiscRate"] = r["LineDiscRate"];
-                e["BIDPrice"] = r["BIDPrice"];
-                e["ItemTaxID"] = r["ItemTaxID"];
-                e["ItemTaxCode"] = Convert.ToString(r["ItemTaxCode"]);
-                e["TaxRate"] = r["TaxRate"];
+                cur.Items.Init(0, e =>
+                {
+                    e["EntryType"] = r["EntryType"];
+                    double open = Convert.ToDouble(r["Quantity"]) - Convert.ToDouble(r["QtyInvoiced"]);
+                    e["EntryID"] = r["EntryID"];
+                    e["EntryCode"] = Convert.ToString(r["ItemLookupCode"]);
+                    e["ItemType"] = r["ItemType"] == DBNull.Value ? 0 : Convert.ToInt32(r["ItemType"]);
+                    e["OrderID"] = r["OrderID"];
+                    e["ReceiptID"] = r["ReceiptID"];
+                    e["ReceiptEntryID"] = reId;
+                    e["ReceiptNumber"] = r["ReceiptNumber"];
+                    e["OrderNumber"] = r["OrderNumberDoc"];
+                    e["Description"] = r["Description"];
+                    e["UOMID"] = r["UOMID"];
+                    e["Quantity"] = open;
+                    e["QtyRecNotInv"] = open;
+                    e["UnitCost"] = r["UnitCost"];
+                    e["UnitCostRMSRec"] = r["UnitCost"];
+                    e["UnitCostRMS"] = r["ItemCost"] == DBNull.Value ? 0m : Convert.ToDecimal(r["ItemCost"]);
+                    e["LineDiscRate"] = r["LineDiscRate"];
+                    e["BIDPrice"] = r["BIDPrice"];
+                    e["ItemTaxID"] = r["ItemTaxID"];
+                    e["ItemTaxCode"] = Convert.ToString(r["ItemTaxCode"]);
+                    e["TaxRate"] = r["TaxRate"];
+                });
                 n++;
             }
             cur.CalcTotal();
