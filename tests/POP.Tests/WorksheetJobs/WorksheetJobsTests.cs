@@ -301,8 +301,8 @@ namespace POP.Tests.WorksheetJobs
         }
 
         /// <summary>
-        /// J66: the inventory worksheet marks the items of a supplier "do not order"; an item
-        /// added from the item lookup keeps its own value.
+        /// J66: the inventory worksheet marks the items of a supplier "do not order" (Delete acts on no
+        /// line while none is active); an item added from the item lookup keeps its own value.
         /// </summary>
         [Fact]
         public void InventoryWorksheetCommitsDoNotOrder()
@@ -324,6 +324,11 @@ namespace POP.Tests.WorksheetJobs
                 main.ClickItem("DB", "DB_INVTWKSH");
                 var l_Wksh = Assert.IsType<frmInvtWksh>(main.Master.ActiveMdiChild);
                 var l_Grid = MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                Assert.Equal(2, l_Grid.Rows.Count);
+                // The wizard leaves no line active: Delete acts on none (asks nothing).
+                MainWindow.Tool(l_Wksh, "RecDel").PerformClick();
+                Application.DoEvents();
+                Assert.Empty(main.Unexpected);
                 Assert.Equal(2, l_Grid.Rows.Count);
                 // An item added from the item lookup joins the worksheet as it is.
                 main.Then(f =>

@@ -216,8 +216,6 @@ namespace MELDADEX.RMSPOP.Forms.Base
         {
             if (ultraGrid.ActiveRow != null && ultraGrid.ActiveRow.ListObject is DataRowView)
                 return (DataRowView)ultraGrid.ActiveRow.ListObject;
-            if (_listMng != null && _listMng.Count > 0 && _listMng.Position >= 0)
-                return _listMng.Current as DataRowView;
             return null;
         }
 
