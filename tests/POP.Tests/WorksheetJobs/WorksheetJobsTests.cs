@@ -213,8 +213,9 @@ namespace POP.Tests.WorksheetJobs
     
         /// <summary>
         /// J44: the cost-adjustment worksheet gives an item the cost of the posted supplier
-        /// invoice of its receipt, and an open order's lines the supplier's cost (with the order's
-        /// total); its grid scrolls sideways to every column of the lines.
+        /// invoice of its receipt (a click on its document line enables Show > Document), and an
+        /// open order's lines the supplier's cost (with the order's total); its grid scrolls
+        /// sideways to every column of the lines.
         /// </summary>
         [Fact]
         public void CostAdjustmentGivesTheItemItsInvoicedCost()
@@ -256,6 +257,15 @@ namespace POP.Tests.WorksheetJobs
                 main.ClickItem("ORDER", "COSTADJ");
                 var l_Wksh = Assert.IsType<frmInvWksh>(main.Master.ActiveMdiChild);
                 Assert.Equal(1, MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid").Rows.Count);
+                // A click on the item's document line enables Show > Document, a click back on the item greys it.
+                bool ClickLine(int row)
+                {
+                    var l_Lines = (DataGridView)MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
+                    System.Drawing.Rectangle l_Selector = l_Lines.GetCellDisplayRectangle(-1, row, false);
+                    POP.Tests.OrderJobs.UserDriver.ClickAt(l_Lines, l_Selector.Left + l_Selector.Width / 2, l_Selector.Top + l_Selector.Height / 2);
+                    return MainWindow.Tool(l_Wksh, "SHOW3").Enabled;
+                }
+                Assert.Equal(new[] { true, false }, new[] { ClickLine(1), ClickLine(0) });
                 // The item's and its line's Invoice Cost columns show the cost Commit writes.
                 var l_Shown = (DataGridView)MainWindow.Find<UltraGrid>(l_Wksh, "ultraGrid");
                 Assert.Equal(new[] { 3.6m, 3.6m }, l_Shown.Columns.Cast<DataGridViewColumn>()

@@ -78,6 +78,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
             ultraGrid.InitializeLayout += new InitializeLayoutEventHandler(ultraGrid_InitializeLayout);
             ultraGrid.DoubleClick += new EventHandler(ultraGrid_DoubleClick);
+            ultraGrid.AfterRowActivate += new EventHandler(CM_PositionChanged);
             ((ISupportInitialize)ultraGrid).EndInit();
             ClientSize = new Size(640, 480);
             ResumeLayout(false);
@@ -187,7 +188,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         }
 
         /// <summary>
-        /// Follows the current row of the worksheet data.
+        /// Follows the current row of the worksheet data and the grid's active row (of any band).
         /// </summary>
         protected void CM_PositionChanged(object sender, EventArgs e)
         {
