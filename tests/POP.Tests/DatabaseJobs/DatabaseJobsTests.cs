@@ -349,7 +349,9 @@ namespace POP.Tests.DatabaseJobs
         /// <summary>
         /// J67: a new supplier card closed at once, nothing typed, closes without asking to save.
         /// A currency added to the store after logon, accepted on a supplier card and saved, opens
-        /// the card again with Minimum Order in that currency's format.
+        /// the card again with Minimum Order in that currency's format. With CHF and EUR beside it,
+        /// a new card and a supplier saved without a currency show it in the store's own (USD), one
+        /// saved in CHF in CHF.
         /// </summary>
         [Fact]
         public void NewSupplierCardClosedUntouchedAsksNothing()
@@ -364,6 +366,8 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Empty(driver.Messages);
 
                 Scalar("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('GBP', 'Pound Sterling', 1.5, 2057)");
+                Scalar("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('CHF', 'Swiss Franc', 0.9, 2055)");
+                Scalar("INSERT INTO Currency (Code, Description, ExchangeRate, LocaleID) VALUES ('EUR', 'Euro', 0.9, 1031)");
                 string l_MinOrder = null;
                 driver.Then("frmSupplierCard", f =>
                 {
@@ -377,6 +381,24 @@ namespace POP.Tests.DatabaseJobs
                 });
                 ClickTool(master.ActiveMdiChild, "RecAdd");
                 Assert.Equal(25m.ToString("C", new System.Globalization.CultureInfo(2057)), l_MinOrder);
+
+                var l_Shown = new List<string>();
+                driver.Then("frmSupplierCard", f =>
+                {
+                    l_Shown.Add(Find(f, "numMinAmount").Text);
+                    Find(f, "txtCode").Text = "LOCS";
+                    Find(f, "txtName").Text = "Local supplier";
+                    ((Infragistics.Win.UltraWinEditors.UltraCurrencyEditor)Find(f, "numMinAmount")).Value = 25m;
+                    ClickTool(f, "SAVE3");
+                    l_Shown.Add(Find(f, "numMinAmount").Text);
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)Find(f, "cmbCurrency")).Value = Convert.ToInt32(Scalar("SELECT ID FROM Currency WHERE Code = 'CHF'"));
+                    ClickTool(f, "SAVE3");
+                    l_Shown.Add(Find(f, "numMinAmount").Text);
+                    ClickTool(f, "CLOSE");
+                });
+                ClickTool(master.ActiveMdiChild, "RecAdd");
+                Assert.Equal(new[] { 0m.ToString("C", new System.Globalization.CultureInfo(1033)), 25m.ToString("C", new System.Globalization.CultureInfo(1033)),
+                    25m.ToString("C", new System.Globalization.CultureInfo(2055)) }, l_Shown);
             }
         }
 
