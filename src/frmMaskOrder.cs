@@ -140,6 +140,7 @@ namespace MELDADEX.POP
         {
             InitializeComponent();
             this.strMask = Mask;
+            this.objOrderType = objType;
             // Separator and constants come from the stored settings for this type rather than from
             // the caller.
             this.GetInfo(objType);
@@ -433,7 +434,7 @@ namespace MELDADEX.POP
         {
             // The first row cannot move up. The mask is recalculated in any case, because row
             // order defines the mask.
-            if (this.grdMask.ActiveRow.Index >= 1)
+            if (this.grdMask.ActiveRow != null && this.grdMask.ActiveRow.Index >= 1)
                 this.grdMask.Rows.Move(this.grdMask.ActiveRow, this.grdMask.ActiveRow.Index - 1);
             UpdateMask();
         }
@@ -442,7 +443,7 @@ namespace MELDADEX.POP
         private void cmdDown_Click(object sender, System.EventArgs e)
         {
             // The last row cannot move down.
-            if (this.grdMask.ActiveRow.Index < this.grdMask.Rows.Count - 1)
+            if (this.grdMask.ActiveRow != null && this.grdMask.ActiveRow.Index < this.grdMask.Rows.Count - 1)
                 this.grdMask.Rows.Move(this.grdMask.ActiveRow, this.grdMask.ActiveRow.Index + 1);
             UpdateMask();
         }
@@ -481,6 +482,12 @@ namespace MELDADEX.POP
         //This is used to update the mask
         private void cmdOk_Click(object sender, System.EventArgs e)
         {
+            if (this.objOrderType != MaskOrderType.ARCreditInvoice && this.objOrderType != MaskOrderType.SupplierInvoice && lblExample.Text.Length > 20)
+            {
+                GlobalRMS.HandleError(this, new ValidationException("Order number length can not be greater than 20 !!", null));
+                return;
+            }
+
             this.DialogResult = DialogResult.OK;
 
             // With no selection, SelectedItem would be null; falling back to index 0 gives the
