@@ -1450,6 +1450,7 @@ namespace MELDADEX.POP
             try
             {
                 if (e.Cell.Column.Key != "Accepted") e.Cancel = true;
+                if (e.Cell.Column.Key == "Accepted") return;
                 UltraGridRow cRow = this.ultraGrid.ActiveRow;
                 if (cRow == null) return;
                 if (System.Convert.IsDBNull(e.NewValue)) return;
