@@ -518,5 +518,44 @@ namespace POP.Tests.DatabaseJobs
                 Assert.True(l_ListClosedAlone);
             }
         }
+
+        /// <summary>
+        /// J86: the store configuration opened for order settings (as the host opens it) edits the
+        /// purchase-order mask: Up with no field chosen moves nothing, and OK is refused while the
+        /// separator chosen makes the example number longer than the 20 characters an order number
+        /// holds; the mask stays as it was.
+        /// </summary>
+        [Fact]
+        public void OrderMaskRefusesANumberLongerThanAnOrderNumber()
+        {
+            Scalar("DELETE FROM POP_Mask WHERE Type = 0; INSERT INTO POP_Mask (Type, MaskS, Seperator, Constant1, Constant2, Constant3, StartNo) VALUES (0, 'C1SNDATI', '', 'PO', '', '', 1)");
+            using (var master = OpenMaster())
+            using (var driver = new DialogDriver())
+            {
+                string l_Example = null;
+                bool l_Refused = false;
+                driver.Then("frmStoreConfiguration", f =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "ultraTabOrder");
+                    tabs.SelectedTab = tabs.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(Find(f, "btnPurchaseOrder1")));
+                    Application.DoEvents();
+                    ((Button)Find(f, "btnPurchaseOrder1")).PerformClick();
+                    ClickTool(f, "CLOSE");
+                }).Then("frmMaskOrder", f =>
+                {
+                    ((Button)Find(f, "cmdUp")).PerformClick();
+                    ((ComboBox)Find(f, "cmbSeparator")).SelectedItem = "/";
+                    l_Example = Find(f, "lblExample").Text;
+                    ((Button)Find(f, "cmdOk")).PerformClick();
+                    l_Refused = f.Visible && driver.Messages.Count == 1;
+                    ((Button)Find(f, "cmdCancel")).PerformClick();
+                });
+                Global.FormApp.OpenStoreConfiguration(master, null, null, FormMngApp.EnumDisplayStoreDetails.Order);
+                Assert.True(driver.Done, string.Join(" | ", driver.Messages));
+                Assert.Equal(21, l_Example.Length);
+                Assert.True(l_Refused, string.Join(" | ", driver.Messages));
+                Assert.Equal("C1SNDATI", Scalar("SELECT MaskS FROM POP_Mask WHERE Type = 0"));
+            }
+        }
     }
 }
