@@ -100,7 +100,7 @@ namespace MELDADEX.POP
             _toolBar.Tools["RecEdit"].SharedProps.Visible = true;
 
             // A store under central control keeps its master data from the head office.
-            if (((SessionRMS)Global.Session).Store.IsHQControlled)
+            if (Global.Session.Store.IsHQControlled)
             {
                 _toolBar.Tools["RecAdd"].SharedProps.Visible = false;
                 _toolBar.Tools["RecCopy"].SharedProps.Visible = false;

@@ -63,7 +63,7 @@ namespace MELDADEX.POP
 
         private void Reload()
         {
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)_brule.Session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(_brule.Session.ConnectionString))
             {
                 cn.Open();
                 _filters = SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT ID, Name FROM POP_ItemUpdateFilter ORDER BY Name").Tables[0];

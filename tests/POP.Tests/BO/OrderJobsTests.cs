@@ -194,7 +194,7 @@ namespace POP.Tests.BO
         public void DeliveryWritesReceiptsAndCompletesTheOrder()
         {
             BusinessRule rule = _db.NewRule();
-            ((SessionRMS)rule.Session).Store.CostUpdateMethod = 1; // Last Cost
+            rule.Session.Store.CostUpdateMethod = 1; // Last Cost
             boOrder bo = NewOrder(rule, PurchaseOrderType.PurchaseOrder);
             double apples = Stock("A1");
             bo.Release(false);

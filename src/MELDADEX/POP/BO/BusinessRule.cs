@@ -164,7 +164,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public LogonResult Logon(string cashier, string password)
         {
-            CashierModel c = CashierLogon.Verify(((SessionRMS)_session).ConnectionString, cashier, password);
+            CashierModel c = CashierLogon.Verify(_session.ConnectionString, cashier, password);
             if (c == null)
                 return LogonResult.Failed;
             SetUser(c);
@@ -187,7 +187,7 @@ namespace MELDADEX.POP.BO
         private void SetUser(CashierModel c)
         {
             _login.SetUser(c);
-            ((SessionRMS)_session).UserID = c.ID;
+            _session.UserID = c.ID;
             AccessManager = new ContextAccessManagerRms(c);
         }
 
@@ -195,7 +195,7 @@ namespace MELDADEX.POP.BO
         public void ReadConfig()
         {
             _configuration.Load();
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)_session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(_session.ConnectionString))
             {
                 cn.Open();
                 _dbApp.Config.ReadConfig(_session.Config, cn);

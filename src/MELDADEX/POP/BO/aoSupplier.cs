@@ -15,7 +15,7 @@ namespace MELDADEX.POP.BO
         /// <summary>The store's currencies (ID, Code, Description), by code.</summary>
         public static DataTable FillCurrrency(boSupplier supplier)
         {
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)supplier.BRule.Session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(supplier.BRule.Session.ConnectionString))
             {
                 cn.Open();
                 return SqlHelper.ExecuteDataset(cn, CommandType.Text, "SELECT ID, Code, Description FROM Currency ORDER BY Code").Tables[0];
@@ -29,7 +29,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public static DataTable GetCustomCaption(boSupplier supplier)
         {
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)supplier.BRule.Session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(supplier.BRule.Session.ConnectionString))
             {
                 cn.Open();
                 object n = SqlHelper.ExecuteScalar(cn, CommandType.Text,

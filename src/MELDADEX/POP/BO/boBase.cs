@@ -86,7 +86,7 @@ namespace MELDADEX.POP.BO
         /// <summary>Connection string of the store database.</summary>
         protected string ConnectionString
         {
-            get { return ((SessionRMS)_brule.Session).ConnectionString; }
+            get { return _brule.Session.ConnectionString; }
         }
 
         #endregion

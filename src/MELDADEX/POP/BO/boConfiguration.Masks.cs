@@ -92,7 +92,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public void LoadMask()
         {
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)_brule.Session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(_brule.Session.ConnectionString))
             {
                 cn.Open();
                 LoadMask(cn);

@@ -742,7 +742,7 @@ namespace MELDADEX.POP.BO
             List<int> list = ids.Cast<object>().Select(o => Convert.ToInt32(o)).ToList();
             if (list.Count == 0) return 0;
             DataTable rows = null;
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)invoice.BRule.Session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(invoice.BRule.Session.ConnectionString))
             {
                 cn.Open();
                 foreach (int id in list.Distinct())

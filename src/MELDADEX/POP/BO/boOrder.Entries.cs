@@ -181,7 +181,7 @@ namespace MELDADEX.POP.BO
             {
                 borOrderItemEntry e = Rows.Where(x => Convert.ToInt32(x["ID"]) == entryId).Select(r => _create(r)).OfType<borOrderItemEntry>().FirstOrDefault();
                 if (e == null || e.EntryID == 0) return;
-                MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
+                MELDADEX.RMSPOP.DB.GMROI.LoadGMROI(_order.BO.BRule.Session, e.EntryID);
                 e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
                 e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
                 e.OrderHistory = Figures(new DataTable("OrderHistory"));

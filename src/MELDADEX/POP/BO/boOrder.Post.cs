@@ -205,7 +205,7 @@ namespace MELDADEX.POP.BO
                 decimal oldCost = ds.Tables[0].Rows[0]["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(ds.Tables[0].Rows[0]["Cost"]);
                 double newQty = onHand + qty;
                 // The store's cost update method: None keeps the cost, Last Cost takes the received cost.
-                int method = ((SessionRMS)BRule.Session).Store.CostUpdateMethod;
+                int method = BRule.Session.Store.CostUpdateMethod;
                 decimal avg = method == 0 ? oldCost : method == 2 && newQty > 0 && onHand > 0
                     ? Math.Round(((decimal)onHand * oldCost + (decimal)qty * cost) / (decimal)newQty, 4)
                     : cost;

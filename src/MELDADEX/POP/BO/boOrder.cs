@@ -405,7 +405,7 @@ namespace MELDADEX.POP.BO
         {
             if (StoreId != 0)
                 return StoreId;
-            SessionRMS s = BRule.Session as SessionRMS;
+            SessionRMS s = BRule.Session;
             return s != null && s.Store != null ? s.Store.ID : 0;
         }
 

@@ -481,7 +481,7 @@ namespace MELDADEX.POP.BO
                     case SupplierDiscountEntryType.Category: sql = "SELECT ID, Code, Name FROM Category WHERE Code = @C"; break;
                     default: SetEntry(0, "", ""); return;
                 }
-                using (SqlConnection cn = new SqlConnection(((SessionRMS)_parent.Parent.BRule.Session).ConnectionString))
+                using (SqlConnection cn = new SqlConnection(_parent.Parent.BRule.Session.ConnectionString))
                 {
                     cn.Open();
                     DataTable t = SqlHelper.ExecuteDataset(cn, CommandType.Text, sql, new SqlParameter("@C", code)).Tables[0];

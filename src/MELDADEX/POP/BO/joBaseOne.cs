@@ -28,7 +28,7 @@ namespace MELDADEX.POP.BO
         public BusinessRule BRule { get { return _brule; } }
 
         /// <summary>Connection string of the store database.</summary>
-        protected string ConnectionString { get { return ((SessionRMS)_brule.Session).ConnectionString; } }
+        protected string ConnectionString { get { return _brule.Session.ConnectionString; } }
 
         /// <summary>Runs the job; returns the number of records it wrote.</summary>
         public abstract int Run();

@@ -103,7 +103,7 @@ namespace MELDADEX.POP.Helpers
         private readonly List<CustomerPolicyOption> _customerOptions;
 
         /// <summary>Reads the policy of the signed-on store.</summary>
-        public CustomerPolicyHolder() : this(((SessionRMS)MELDADEX.POP.BO.BusinessRule.Current.Session).ConnectionString) { }
+        public CustomerPolicyHolder() : this(MELDADEX.POP.BO.BusinessRule.Current.Session.ConnectionString) { }
 
         /// <summary>Reads the policy from a store database.</summary>
         public CustomerPolicyHolder(string connectionString)

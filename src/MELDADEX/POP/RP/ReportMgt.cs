@@ -82,7 +82,7 @@ namespace MELDADEX.POP.RP
         /// <summary>The connection string of the store database.</summary>
         public string ConnectionString
         {
-            get { return ((SessionRMS)_brule.Session).ConnectionString; }
+            get { return _brule.Session.ConnectionString; }
         }
 
         /// <summary>

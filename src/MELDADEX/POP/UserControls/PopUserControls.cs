@@ -104,7 +104,7 @@ namespace MELDADEX.POP.UserControls
             DataTable t = new DataTable();
             if (MELDADEX.POP.BO.BusinessRule.Current != null)
             {
-                using (SqlConnection cn = new SqlConnection(((SessionRMS)MELDADEX.POP.BO.BusinessRule.Current.Session).ConnectionString))
+                using (SqlConnection cn = new SqlConnection(MELDADEX.POP.BO.BusinessRule.Current.Session.ConnectionString))
                 {
                     cn.Open();
                     if (SqlHelper.ExecuteScalar(cn, CommandType.Text, "SELECT OBJECT_ID('MELDADEX_ItemProfile')") is int)
