@@ -81,7 +81,7 @@ namespace POP.Tests.Data
                 Assert.Equal("s3cret", config.Database.Password);
                 Assert.True(MELDADEX.RMSPOP.DB.DataAccess.TestConnection(config.Database));
 
-                Assert.False(WithDialog(() => ConfigManagement.ShowSetup(app), f => ((Form)f).DialogResult = DialogResult.Cancel));
+                Assert.False(WithDialog(() => ConfigManagement.ShowSetup(app), f => f.DialogResult = DialogResult.Cancel));
             }
             finally
             {

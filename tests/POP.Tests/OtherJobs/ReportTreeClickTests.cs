@@ -45,7 +45,7 @@ namespace POP.Tests.OtherJobs
             {
                 main.Execute("INSERT INTO Supplier (Code, SupplierName) VALUES ('ACME', 'Acme Tools')");
                 main.ClickTool("PrintSet1");
-                main.Then(f => ((Form)f).AcceptButton.PerformClick());
+                main.Then(f => f.AcceptButton.PerformClick());
                 ClickNode(main.Master, "SUP_LIST");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
@@ -55,7 +55,7 @@ namespace POP.Tests.OtherJobs
 
                 DateTime since = DateTime.UtcNow;
                 main.ClickTool("PrintSet3");
-                main.Then(f => ((Form)f).AcceptButton.PerformClick())
+                main.Then(f => f.AcceptButton.PerformClick())
                     .Then(preview =>
                     {
                         MainWindow.All(preview).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Print").PerformClick();

@@ -41,18 +41,18 @@ namespace POP.Tests.OtherJobs
                 main.Then(f =>
                 {
                     MainWindow.Find<RadioButton>(f, "optItemType").Checked = true;
-                    Click((Form)f, "cmdNext");
+                    Click(f, "cmdNext");
                     log += "items:" + MainWindow.Find<UltraGrid>(f, "grdSelLblItems").Rows.Count + ";";
-                    Click((Form)f, "cmdAddAllLbl");
+                    Click(f, "cmdAddAllLbl");
                     log += "chosen:" + MainWindow.Find<UltraGrid>(f, "grdShowLblItems").Rows.Count + ";";
-                    Click((Form)f, "cmdNext");
+                    Click(f, "cmdNext");
                     var labels = MainWindow.Find<UltraGrid>(f, "grdLabelPath");
                     log += "labels:" + (labels.Rows.Count > 0) + ";";
                     if (labels.Rows.Count > 0) labels.ActiveRow = labels.Rows[0];
-                    Click((Form)f, "cmdPreview");
+                    Click(f, "cmdPreview");
                     // Direct Print, then Finish: the print dialog asks for the printer.
                     MainWindow.Find<RadioButton>(f, "OptPrint").Checked = true;
-                    Click((Form)f, "cmdNext");
+                    Click(f, "cmdNext");
                     if (!f.IsDisposed && f.Visible) f.Close();
                 }).Then(preview =>
                 {
@@ -102,7 +102,7 @@ namespace POP.Tests.OtherJobs
                     MainWindow.Find<RadioButton>(f, "optFilter").Checked = true;
                     MainWindow.All(MainWindow.Find<UltraTextEditor>(f, "cmbFilter")).OfType<Button>().First().PerformClick();
                     log += "filter:" + MainWindow.Find<UltraTextEditor>(f, "cmbFilter").Text + ";";
-                    Click((Form)f, "cmdNext");
+                    Click(f, "cmdNext");
                     items = MainWindow.Find<UltraGrid>(f, "grdSelLblItems").Rows.Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
                     f.Close();
                 }).Then(filter =>

@@ -80,7 +80,7 @@ namespace POP.Tests.ReportJobs
                 }).Then(filter =>
                 {
                     MainWindow.All(filter).OfType<DataGridView>().Single().Rows.Add("City", "equal to", "Lyon", null);
-                    ((Form)filter).AcceptButton.PerformClick();
+                    filter.AcceptButton.PerformClick();
                 }).Then(designer =>
                 {
                     var tree = MainWindow.All(designer).OfType<TreeView>().Single();

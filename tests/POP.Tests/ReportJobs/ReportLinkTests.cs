@@ -48,7 +48,7 @@ namespace POP.Tests.ReportJobs
                 var opened = new System.Collections.Generic.List<string>();
                 foreach (var link in new[] { new { Report = "PO_LIST", Texts = new[] { "RP-OPEN", "RP-REC" } }, new { Report = "RC_LIST", Texts = new[] { receipt, receipt } }, new { Report = "SUP_LIST", Texts = new[] { "RPS", "RPS" } } })
                 {
-                    main.Then(f => ((Form)f).AcceptButton.PerformClick())
+                    main.Then(f => f.AcceptButton.PerformClick())
                         .Then(viewer =>
                         {
                             foreach (string text in link.Texts)

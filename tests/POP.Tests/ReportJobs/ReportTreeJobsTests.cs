@@ -35,7 +35,7 @@ namespace POP.Tests.ReportJobs
                 foreach (string key in reports)
                 {
                     string before = Global.Report.LastOutputFile;
-                    main.Then(f => ((Form)f).AcceptButton.PerformClick());
+                    main.Then(f => f.AcceptButton.PerformClick());
                     ReportStore.ClickNode(main.Master, key);
                     Assert.True(main.Unexpected.Count == 0, key + ": " + string.Join("|", main.Unexpected));
                     Assert.True(Global.Report.LastOutputFile != before && File.Exists(Global.Report.LastOutputFile), key);

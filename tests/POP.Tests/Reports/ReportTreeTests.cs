@@ -165,7 +165,7 @@ namespace POP.Tests.Reports
         public void CustomReportFiltersTheColumnsOfItsQuery()
         {
             var rep = new roCustomReport(_db.Report, "customReport", " * From (select Code, City from Supplier)A", string.Empty);
-            var city = (rrTableColumn)rep.TableView.Table.Columns.GetValueList().Cast<rrTableColumn>().Single(c => c.Name == "City");
+            var city = rep.TableView.Table.Columns.GetValueList().Cast<rrTableColumn>().Single(c => c.Name == "City");
             rep.Filters.Add(new rrFilterCondition(city, rrFilterComparisionOperator.EqualTo, "Nice"));
 
             Assert.True(rep.GetData());
