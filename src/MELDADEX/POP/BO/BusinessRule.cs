@@ -31,18 +31,6 @@ namespace MELDADEX.POP.BO
         /// <summary>Number mask types (POP_Mask.Type).</summary>
         internal const int MASK_PURCHASE = 0, MASK_TRANSFER_IN = 1, MASK_TRANSFER_OUT = 2, MASK_INVOICE = 3, MASK_CREDIT = 4, MASK_RECEIPT = 5;
 
-        /// <summary>Delivery status of an order received in part.</summary>
-        internal static POAndTransferOrderDeliveryStatus DeliveryPartial
-        {
-            get
-            {
-                POAndTransferOrderDeliveryStatus s;
-                if (Enum.TryParse("Partial", out s) || Enum.TryParse("InProgress", out s))
-                    return s;
-                return (POAndTransferOrderDeliveryStatus)1;
-            }
-        }
-
         #endregion
 
         #region Variables

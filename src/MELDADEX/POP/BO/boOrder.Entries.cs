@@ -391,9 +391,9 @@ namespace MELDADEX.POP.BO
             public borOrderItemEntry(DataRow row, borOrder parent) : base(row, parent) { }
 
             public bool BIDPrice { get { return GetBool("BIDPrice"); } }
-            public ItemClassType ClassType { get { return (ItemClassType)0; } }
+            public ItemClassType ClassType { get { return ItemClassType.ClassMatrix; } }
             public ItemType ItemType { get { return (ItemType)GetInt("ItemType"); } }
-            public bool IsItemEntry { get { int t = GetInt("EntryType"); return t == (int)OrderEntryType.Item; } }
+            public bool IsItemEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Item; } }
             public bool IsMatrixEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Matrix; } }
             public bool IsWholeNumber { get { return GetBool("WholeNumber"); } }
             public override double LineDiscRate { get { return GetDbl("LineDiscRate"); } }

@@ -76,7 +76,7 @@ namespace MELDADEX.POP.BO
                 object open = Scalar(cn, trn, "SELECT COUNT(*) FROM POD_OrderEntry WHERE OrderID = @ID AND QtyReceived < Quantity AND EntryType NOT IN (" +
                     ChargeTypeList() + ")", P("@ID", _current.ID));
                 bool full = Convert.ToInt32(open) == 0;
-                int del = (int)(full ? POAndTransferOrderDeliveryStatus.Complete : BusinessRule.DeliveryPartial);
+                int del = (int)(full ? POAndTransferOrderDeliveryStatus.Complete : POAndTransferOrderDeliveryStatus.Partial);
                 int status = full ? (int)POAndTransferOrderStatus.Complete : (int)st;
                 Exec(trn, "UPDATE POD_Order SET DelStatus = @D, Status = @S WHERE ID = @ID", P("@D", del), P("@S", status), P("@ID", _current.ID));
                 trn.Commit();

@@ -144,8 +144,7 @@ namespace MELDADEX.RMSPOP.DB
             {
                 using (SqlCommand l_Cmd = PrepareCommand(l_Cn, null, commandType, commandText, commandParameters))
                 {
-                    SqlDataReader l_Rd = l_Cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    return l_Rd;
+                    return l_Cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 }
             }
             catch
