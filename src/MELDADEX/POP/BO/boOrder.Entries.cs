@@ -596,7 +596,7 @@ namespace MELDADEX.POP.BO
                     : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"])));
                 if (r.Table.Columns.Contains("ItemType"))
                 {
-                    if (Convert.ToInt32(r["EntryType"]) == 0 || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)
+                    if (Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Unassigned || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)
                         r["EntryType"] = (int)OrderEntryType.Item;
                     r["ItemType"] = Convert.ToInt32(i["ItemType"]);
                     r["SerialNumberCount"] = Convert.ToInt32(i["SerialNumberCount"]);

@@ -280,7 +280,7 @@ namespace MELDADEX.POP.BO
             h["Number"] = "";
             h["Status"] = (int)POAndTransferOrderStatus.Open;
             h["DelStatus"] = (int)POAndTransferOrderDeliveryStatus.Open;
-            h["InvStatus"] = 0;
+            h["InvStatus"] = (int)InvoiceStatus.Active;
             h["DatePlaced"] = DBNull.Value;
             h["DateCreated"] = DateTime.Now;
             _storage.Tables[TBL_ORDER].Rows.Add(h);
