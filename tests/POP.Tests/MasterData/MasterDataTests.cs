@@ -121,7 +121,7 @@ namespace POP.Tests.MasterData
             BusinessRule rule = _db.NewRule();
             boGlAccount bo = rule.Activator.CreateAccount();
             bo.InitRec();
-            bo.Current.AccountType = (NominalAccountType)1;
+            bo.Current.AccountType = NominalAccountType.NonStock;
             bo.Current.Description = "Purchases";
             Assert.Throws<ValidationException>(() => bo.Save());
             bo.Current.AccountNo = "4000";
