@@ -31,18 +31,6 @@ namespace MELDADEX.POP.BO
         /// <summary>Number mask types (POP_Mask.Type).</summary>
         internal const int MASK_PURCHASE = 0, MASK_TRANSFER_IN = 1, MASK_TRANSFER_OUT = 2, MASK_INVOICE = 3, MASK_CREDIT = 4, MASK_RECEIPT = 5;
 
-        /// <summary>Delivery status of an order received in part.</summary>
-        internal static POAndTransferOrderDeliveryStatus DeliveryPartial
-        {
-            get
-            {
-                POAndTransferOrderDeliveryStatus s;
-                if (Enum.TryParse("Partial", out s) || Enum.TryParse("InProgress", out s))
-                    return s;
-                return (POAndTransferOrderDeliveryStatus)1;
-            }
-        }
-
         #endregion
 
         #region Variables
@@ -164,7 +152,7 @@ namespace MELDADEX.POP.BO
         /// </summary>
         public LogonResult Logon(string cashier, string password)
         {
-            CashierModel c = CashierLogon.Verify(((SessionRMS)_session).ConnectionString, cashier, password);
+            CashierModel c = CashierLogon.Verify(_session.ConnectionString, cashier, password);
             if (c == null)
                 return LogonResult.Failed;
             SetUser(c);
@@ -187,7 +175,7 @@ namespace MELDADEX.POP.BO
         private void SetUser(CashierModel c)
         {
             _login.SetUser(c);
-            ((SessionRMS)_session).UserID = c.ID;
+            _session.UserID = c.ID;
             AccessManager = new ContextAccessManagerRms(c);
         }
 
@@ -195,7 +183,7 @@ namespace MELDADEX.POP.BO
         public void ReadConfig()
         {
             _configuration.Load();
-            using (SqlConnection cn = new SqlConnection(((SessionRMS)_session).ConnectionString))
+            using (SqlConnection cn = new SqlConnection(_session.ConnectionString))
             {
                 cn.Open();
                 _dbApp.Config.ReadConfig(_session.Config, cn);

@@ -181,7 +181,7 @@ namespace MELDADEX.POP.BO
             {
                 borOrderItemEntry e = Rows.Where(x => Convert.ToInt32(x["ID"]) == entryId).Select(r => _create(r)).OfType<borOrderItemEntry>().FirstOrDefault();
                 if (e == null || e.EntryID == 0) return;
-                MELDADEX.RMSPOP.DB.GMROI.LoadGMROI((SessionRMS)_order.BO.BRule.Session, e.EntryID);
+                MELDADEX.RMSPOP.DB.GMROI.LoadGMROI(_order.BO.BRule.Session, e.EntryID);
                 e.OrderingGuidance = Figures(MELDADEX.RMSPOP.DB.GMROI.OrderingGuidance);
                 e.SalesHistory = Figures(MELDADEX.RMSPOP.DB.GMROI.SalesHistory);
                 e.OrderHistory = Figures(new DataTable("OrderHistory"));
@@ -391,9 +391,9 @@ namespace MELDADEX.POP.BO
             public borOrderItemEntry(DataRow row, borOrder parent) : base(row, parent) { }
 
             public bool BIDPrice { get { return GetBool("BIDPrice"); } }
-            public ItemClassType ClassType { get { return (ItemClassType)0; } }
+            public ItemClassType ClassType { get { return ItemClassType.ClassMatrix; } }
             public ItemType ItemType { get { return (ItemType)GetInt("ItemType"); } }
-            public bool IsItemEntry { get { int t = GetInt("EntryType"); return t == (int)OrderEntryType.Item; } }
+            public bool IsItemEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Item; } }
             public bool IsMatrixEntry { get { return GetInt("EntryType") == (int)OrderEntryType.Matrix; } }
             public bool IsWholeNumber { get { return GetBool("WholeNumber"); } }
             public override double LineDiscRate { get { return GetDbl("LineDiscRate"); } }
@@ -596,7 +596,7 @@ namespace MELDADEX.POP.BO
                     : (i["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(i["Cost"])));
                 if (r.Table.Columns.Contains("ItemType"))
                 {
-                    if (Convert.ToInt32(r["EntryType"]) == 0 || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)
+                    if (Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Unassigned || Convert.ToInt32(r["EntryType"]) == (int)OrderEntryType.Matrix)
                         r["EntryType"] = (int)OrderEntryType.Item;
                     r["ItemType"] = Convert.ToInt32(i["ItemType"]);
                     r["SerialNumberCount"] = Convert.ToInt32(i["SerialNumberCount"]);

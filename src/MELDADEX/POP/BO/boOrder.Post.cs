@@ -76,7 +76,7 @@ namespace MELDADEX.POP.BO
                 object open = Scalar(cn, trn, "SELECT COUNT(*) FROM POD_OrderEntry WHERE OrderID = @ID AND QtyReceived < Quantity AND EntryType NOT IN (" +
                     ChargeTypeList() + ")", P("@ID", _current.ID));
                 bool full = Convert.ToInt32(open) == 0;
-                int del = (int)(full ? POAndTransferOrderDeliveryStatus.Complete : BusinessRule.DeliveryPartial);
+                int del = (int)(full ? POAndTransferOrderDeliveryStatus.Complete : POAndTransferOrderDeliveryStatus.Partial);
                 int status = full ? (int)POAndTransferOrderStatus.Complete : (int)st;
                 Exec(trn, "UPDATE POD_Order SET DelStatus = @D, Status = @S WHERE ID = @ID", P("@D", del), P("@S", status), P("@ID", _current.ID));
                 trn.Commit();
@@ -205,7 +205,7 @@ namespace MELDADEX.POP.BO
                 decimal oldCost = ds.Tables[0].Rows[0]["Cost"] == DBNull.Value ? 0m : Convert.ToDecimal(ds.Tables[0].Rows[0]["Cost"]);
                 double newQty = onHand + qty;
                 // The store's cost update method: None keeps the cost, Last Cost takes the received cost.
-                int method = ((SessionRMS)BRule.Session).Store.CostUpdateMethod;
+                int method = BRule.Session.Store.CostUpdateMethod;
                 decimal avg = method == 0 ? oldCost : method == 2 && newQty > 0 && onHand > 0
                     ? Math.Round(((decimal)onHand * oldCost + (decimal)qty * cost) / (decimal)newQty, 4)
                     : cost;

@@ -280,7 +280,7 @@ namespace MELDADEX.POP.BO
             h["Number"] = "";
             h["Status"] = (int)POAndTransferOrderStatus.Open;
             h["DelStatus"] = (int)POAndTransferOrderDeliveryStatus.Open;
-            h["InvStatus"] = 0;
+            h["InvStatus"] = (int)InvoiceStatus.Active;
             h["DatePlaced"] = DBNull.Value;
             h["DateCreated"] = DateTime.Now;
             _storage.Tables[TBL_ORDER].Rows.Add(h);
@@ -405,7 +405,7 @@ namespace MELDADEX.POP.BO
         {
             if (StoreId != 0)
                 return StoreId;
-            SessionRMS s = BRule.Session as SessionRMS;
+            SessionRMS s = BRule.Session;
             return s != null && s.Store != null ? s.Store.ID : 0;
         }
 
