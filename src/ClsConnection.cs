@@ -104,7 +104,7 @@ namespace MELDADEX.POP
                     GlobalRMS.HandleError(ex.Message);
                 }
             }
-            return ds.Tables[0];
+            return (ds != null && ds.Tables.Count > 0) ? ds.Tables[0] : new DataTable();
         }
 
         /// <summary>
