@@ -141,6 +141,7 @@ namespace MELDADEX.POP.FormDlg
                         // The extension follows the chosen type, so "order" becomes "order.csv"
                         // for comma delimited.
                         txtFileName.Text += GetFileExtension();
+                        fileInfo = new FileInfo(txtFileName.Text);
                     }
 
                     if (Directory.Exists(fileInfo.DirectoryName))
@@ -579,7 +580,7 @@ namespace MELDADEX.POP.FormDlg
                     // 14 characters: "12345678901.25" passes and "1.255" fails on the fraction.
                     var numberOfDigitsBeforeDecimal = 11;
                     var totalLength = numberOfDigitsBeforeDecimal + currentDigitsAfterDecimal + 1;
-                    if (int.TryParse(importedValue, out int intImportedValue))
+                    if (long.TryParse(importedValue, out long intImportedValue))
                     {
                         if (importedValue.Length > numberOfDigitsBeforeDecimal)
                         {
@@ -592,9 +593,10 @@ namespace MELDADEX.POP.FormDlg
                         {
                             throw new Exception("");
                         }
-                        // With no point, IndexOf returns -1 and the whole string is measured as
-                        // the fraction part.
-                        var leftNumberString = importedValue.IndexOf(".");
+                        // The last point or comma is taken as the decimal separator. With neither,
+                        // LastIndexOfAny returns -1 and the whole string is measured as the
+                        // fraction part.
+                        var leftNumberString = importedValue.LastIndexOfAny(new[] { '.', ',' });
                         var rightNumberString = importedValue.Substring(leftNumberString + 1);
                         if (rightNumberString.Length > currentDigitsAfterDecimal)
                         {
