@@ -500,10 +500,10 @@ namespace MELDADEX.POP
 
             if (TagAlongItem != null)
             {
-                // TagAlongItem needs at least three elements. The first two are converted to
-                // Int16, so values outside the short range throw.
+                // TagAlongItem needs at least three elements. The first is converted to Int16
+                // and the second to Int32, so values outside those ranges throw.
                 frmCreateItem.ItemTypeforComponentItem = Convert.ToInt16(TagAlongItem[0]);
-                frmCreateItem.Matrix_AssemblyItemID = Convert.ToInt16(TagAlongItem[1]);
+                frmCreateItem.Matrix_AssemblyItemID = Convert.ToInt32(TagAlongItem[1]);
                 frmCreateItem.Matrix_AssemblyItemCode = Convert.ToString(TagAlongItem[2]);
             }
 
