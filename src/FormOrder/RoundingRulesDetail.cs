@@ -181,7 +181,14 @@ namespace MELDADEX.POP.FormOrder
             txtEndPrice.Add(txtEndPrice4);
             txtEndPrice.Add(txtEndPrice5);
 
-            _priceRounding = await InitializeAsync();
+            try
+            {
+                _priceRounding = await InitializeAsync();
+            }
+            catch (Exception)
+            {
+                _priceRounding = new PriceRoundingModel[0];
+            }
 
             LoadPriceRounding(_priceRounding);
         }
@@ -360,7 +367,15 @@ namespace MELDADEX.POP.FormOrder
             // The rows are reloaded just before saving so that each slot carries its stored ID,
             // which the UPDATE matches on. If the table is empty, an empty array comes back and
             // SetValueToSave gives every row ID 0.
-            _priceRounding = await InitializeAsync();
+            try
+            {
+                _priceRounding = await InitializeAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, CentralResource.LBL_CENTRAL_OPR_MANAGER, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetValueToSave();
             var message = await TrySaveOrGetErrorMessageAsync(_priceRounding);
             // A null message counts as success, and the dialog closes with OK.
@@ -451,6 +466,7 @@ namespace MELDADEX.POP.FormOrder
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             // A zero-length array means there are no rows. LoadPriceRounding then skips copying
@@ -487,8 +503,9 @@ namespace MELDADEX.POP.FormOrder
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    return ex.Message;
                 }
             }
             return null;

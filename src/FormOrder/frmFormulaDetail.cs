@@ -188,7 +188,14 @@ namespace MELDADEX.POP.FormOrder
             FillCombo();
             // The combos are filled before the rounding rules load. Any preview raised while
             // filling uses the initial five-slot array.
-            _priceRounding = await roundingRulesDetail.InitializeAsync();
+            try
+            {
+                _priceRounding = await roundingRulesDetail.InitializeAsync();
+            }
+            catch (Exception ex)
+            {
+                MELDADEX.RMSPOP.Forms.GlobalRMS.HandleError(this, ex);
+            }
         }
 
         private void FillCombo()
@@ -247,7 +254,14 @@ namespace MELDADEX.POP.FormOrder
             {
                 // Rules are reloaded only when the rules dialog returns OK, and then the preview
                 // is recalculated with them.
-                _priceRounding = await roundingRulesDetail.InitializeAsync();
+                try
+                {
+                    _priceRounding = await roundingRulesDetail.InitializeAsync();
+                }
+                catch (Exception ex)
+                {
+                    MELDADEX.RMSPOP.Forms.GlobalRMS.HandleError(this, ex);
+                }
                 DisplayCalculationOnLabel();
             }
         }
