@@ -405,17 +405,19 @@ namespace MELDADEX.POP.FormOther
                         this.DialogResult = DialogResult.None;
                         return;
                     }
-                    catch (InvalidOperationException)
+                    catch (InvalidOperationException ex)
                     {
                         tran.Rollback();
                         con.Close();
+                        GlobalRMS.HandleError(this, ex);
 
                         this.DialogResult = DialogResult.None;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         tran.Rollback();
                         con.Close();
+                        GlobalRMS.HandleError(this, ex);
 
                         this.DialogResult = DialogResult.None;
                     }
