@@ -275,7 +275,21 @@ namespace MELDADEX.POP.FormOther
                         // ADO.NET returns -1 for statements that report no affected-row count,
                         // such as SELECT. So a count of zero or more shows the label, and only -1
                         // leads to the grid being bound.
-                        int rowsAffected = cmd1.ExecuteNonQuery();
+                        int rowsAffected;
+                        if (check)
+                        {
+                            // The statement runs once; its result sets are loaded while the
+                            // affected-row count is taken from the same reader.
+                            using (SqlDataReader reader = cmd1.ExecuteReader())
+                            {
+                                while (!reader.IsClosed && reader.FieldCount > 0)
+                                    ds.Tables.Add(ds.Tables.Count == 0 ? "Table" : "Table" + ds.Tables.Count).Load(reader);
+                                reader.Close();
+                                rowsAffected = reader.RecordsAffected;
+                            }
+                        }
+                        else
+                            rowsAffected = cmd1.ExecuteNonQuery();
                         //result
                         if (rowsAffected >= 0)
                         {
@@ -286,8 +300,6 @@ namespace MELDADEX.POP.FormOther
                         }
                         else
                         {
-                            if(check)
-                                da.Fill(ds);
                             // The whole DataSet is bound, so each result table becomes a band.
                             // Band 0, used by InitSortOrder, is the first table.
                             gridQryResult.DataSource = ds;
