@@ -222,6 +222,7 @@ namespace MELDADEX.POP.FormWksh
             // icon can only show once Load has run.
             txtDocument.ButtonsRight["FL"].Appearance.Image = 0;
             txtSupplier.ButtonsRight["FL"].Appearance.Image = 0;
+            txtSupplier.ValueChanged += new EventHandler(txtSupplier_ValueChanged);
 
             AssingLabel();
         }
@@ -363,8 +364,20 @@ namespace MELDADEX.POP.FormWksh
                     rrFilterComparisionOperator.txtLike, txtDocument.Text));
             // supplier
             if ((_mode == 0 || _mode == 4) && txtSupplier.Text != string.Empty)
+            {
+                if (txtSupplier.Tag == null)
+                {
+                    recSupplierLookup result = new recSupplierLookup();
+                    result.Code = txtSupplier.Text;
+                    if (Global.LookupApp.Supplier(result, _lastStamp))
+                    {
+                        txtSupplier.Value = result.Code;
+                        txtSupplier.Tag = result.ID;
+                    }
+                }
                 _filters.Add(new rrFilterCondition(_table["SupplierID"],
                     rrFilterComparisionOperator.eq, Convert.ToInt32(txtSupplier.Tag)));
+            }
         }
 
         /// <summary>
@@ -440,6 +453,14 @@ namespace MELDADEX.POP.FormWksh
                 // click.
                 GlobalRMS.HandleError(this, err);
             }
+        }
+
+        /// <summary>
+        /// Any edit of the supplier text drops the ID from the previous lookup
+        /// </summary>
+        private void txtSupplier_ValueChanged(object sender, EventArgs e)
+        {
+            txtSupplier.Tag = null;
         }
 
         /// <summary>
