@@ -51,6 +51,7 @@ namespace MELDADEX.POP
         public frmItemQuickScan(DataSet ds, frmPhysicalInventoryCount owner)
         {
             _owner = owner;
+            _dsItem = ds;
             InitializeComponent();
             AssignLabel();
         }
@@ -125,6 +126,7 @@ namespace MELDADEX.POP
         {
             Double matcode = Convert.ToDouble(numQuantity.Value);
             AddItemInList(LookupID);
+            LookupID = 0;
             if (_dsItem != null)
             {
                 errPRV.Clear();
