@@ -339,12 +339,12 @@ namespace MELDADEX.POP
                 // transaction that no other row of that transaction holds yet. With serials 11 and
                 // 12 for two entries of item 7 in transaction 500, the first row gets 11 and the
                 // second gets 12, because 11 is then excluded.
-                strUpdate = " Update RRBB_sale set Serialid = " + " (" + "  select top 1 id from RR_SerialEntry "
+                strUpdate = " Update RRBB_sale set Serialid = " + " isnull(" + "  (select top 1 id from RR_SerialEntry "
                             + " where " + " Transactionentryid=@TRNO  "
                             + " and RR_SerialEntry.itemid=@IID  "
                             + " and RR_SerialEntry.id not in  "
                             + " ( select Serialid from RRBB_sale where  "
-                            + " TrNo=@TRNO) " + " ) "
+                            + " TrNo=@TRNO) " + " ), 0) "
                             + "  where TrNo=@TRNO and TrEntry=@TREN ";
                 strQuery = "";
                 // Adds one row, with SerialID left at 0, for every entry of an item in
@@ -497,6 +497,8 @@ namespace MELDADEX.POP
                 // With _skipTableCheck set, logon uses no cashier credentials and the schema
                 // install, the upgrade and InitSession are all skipped.
                 if (_skipTableCheck) res = brule.Logon(); else res = brule.Logon(CashieruserId, CashierPassword);
+                if (res != LogonResult.Ok)
+                    return false;
                 AppDb dbadm = MELDADEX.POP.BO.BusinessRule.DbAdm;
                 MELDADEX.RMS.AddOn.DataAccess dadm = new MELDADEX.RMS.AddOn.DataAccess(session.ConnectionString);
                 SqlTransaction trn = null;
