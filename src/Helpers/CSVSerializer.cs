@@ -197,9 +197,9 @@ namespace MELDADEX.POP.Helpers {
 
                 // With row numbers, field 0 holds the row number and is not mapped.
                 var startField = UseLineNumbers ? 1 : 0;
-                for (var j = startField; j < fields.Length; j++) {
+                for (var j = startField; j < fields.Length && j - startField < columns.Length; j++) {
                     var value = fields[j];
-                    var column = columns[j];
+                    var column = columns[j - startField];
                     
                     // Restore special characters in CSV file and trim any spaces or return
                     value = value.Replace(Replacement, Separator.ToString()).Replace(NewlineReplacement, Environment.NewLine).Trim();
@@ -210,14 +210,14 @@ namespace MELDADEX.POP.Helpers {
                     // Use index if no match with header was found
                     // WARNING: using index instead of header to get the property can cause erorr if the csv contain the column headers but shuffled in random order 
                     if (property == null || (!UseLineNumbers && _properties.IndexOf(property) != j) || (UseLineNumbers && (_properties.IndexOf(property) + 1) != j))
-                        property = _properties[j];
+                        property = _properties[j - startField];
 
                     if (property == null)
                         continue;
 
                     if (UseTextQualifier) {
                         if (value.IndexOf("\"") == 0) value = value.Substring(1);
-                        if (value[value.Length - 1].ToString() == "\"") value = value.Substring(0, value.Length - 1);
+                        if (value.Length > 0 && value[value.Length - 1].ToString() == "\"") value = value.Substring(0, value.Length - 1);
                     }
 
                     // Use type converter to get type from string value
@@ -307,18 +307,21 @@ namespace MELDADEX.POP.Helpers {
                     value = value.Replace(Replacement, Separator.ToString()).Replace(NewlineReplacement, Environment.NewLine).Trim();
 
                     // Convert special header column to hgetter header
+                    string mappedName;
+                    if (ColumnMappingDictionary == null || !ColumnMappingDictionary.TryGetValue(column.ToUpper(), out mappedName))
+                        mappedName = column;
                     var property = _properties
-                        .FirstOrDefault(a => a.Name.Equals(ColumnMappingDictionary[column.ToUpper()], StringComparison.InvariantCultureIgnoreCase));
+                        .FirstOrDefault(a => a.Name.Equals(mappedName, StringComparison.InvariantCultureIgnoreCase));
 
                     if (property == null || (!UseLineNumbers && _properties.IndexOf(property) != j) || (UseLineNumbers && (_properties.IndexOf(property) + 1) != j))
-                        property = _properties[_properties.IndexOf(property)];
+                        property = _properties.ElementAtOrDefault(_properties.IndexOf(property));
 
                     if (property == null)
                         continue;
 
                     if (UseTextQualifier) {
                         if (value.IndexOf("\"") == 0) value = value.Substring(1);
-                        if (value[value.Length - 1].ToString() == "\"") value = value.Substring(0, value.Length - 1);
+                        if (value.Length > 0 && value[value.Length - 1].ToString() == "\"") value = value.Substring(0, value.Length - 1);
                     }
 
                     // Use type converter to get type from string value
