@@ -301,11 +301,11 @@ namespace MELDADEX.POP
 				// DialogResult unchanged.
 				DialogResult = DialogResult.OK;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				// Errors are reported and not rethrown. Committing or rolling back the transaction
-				// is left to the caller that passed it in.
-				GlobalRMS.HandleError(this, ex);
+				// Errors are rethrown. Reporting them and committing or rolling back the
+				// transaction is left to the caller that passed it in.
+				throw;
 			}
 		}
 
