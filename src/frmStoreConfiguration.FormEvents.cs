@@ -486,7 +486,7 @@ namespace MELDADEX.POP
 
         private void DeleteGLAccount()
         {
-            if (grdGLAcc.Rows.Count > 0)
+            if (grdGLAcc.Rows.Count > 0 && grdGLAcc.ActiveRow != null)
             {
                 // Rows that already have an ID are recorded in deleteGLAcc so that SaveGLAccount
                 // can delete them from storage. They are then marked deleted in the dataset.
