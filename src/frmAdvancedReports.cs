@@ -253,9 +253,9 @@ namespace MELDADEX.POP
             // Templates from CreateNewReport keep their query only in a parameter default, because
             // no data source is added to the document. Each parameter overwrites the last, so the
             // last parameter's default wins.
+            Parameter mParameter = null;
             if (String.IsNullOrEmpty(reportQuery))
             {
-                Parameter mParameter = null;
                 foreach (object p in doc.Parameters)
                 {
                     mParameter = p as Parameter;
@@ -269,11 +269,15 @@ namespace MELDADEX.POP
                 // The document is saved under the path returned by the edit dialog, which may
                 // differ from the one it was loaded from.
                 reportSource.FilePath = frm1.ReportFullPath;
+                reportQuery = frm1.ReportQuery;
+                if (mParameter != null) mParameter.DefaultValue = reportQuery;
+                else if (sqlDataSource != null) sqlDataSource.SelectQuery = reportQuery;
                 reportSource.SaveReport(doc);
 
                 DataTable source = FillDataTable(reportQuery);
                 // The key "DataSource1" must match the data band's DataSource name given in
                 // CreateNewReport.
+                reportManager1.DataSources.Clear();
                 reportManager1.DataSources.Add("DataSource1", source);
 
                 // The list is cleared so that only this slot is in the manager when the designer
@@ -290,7 +294,7 @@ namespace MELDADEX.POP
         {
             // An empty string means no row is active. Delete returns on it.
             if (ultraGrid.ActiveRow == null) return string.Empty;
-            else return Path.Combine(_customReportsFullPath, Path.ChangeExtension(ultraGrid.ActiveRow.Cells[0].Text, ".rst"));
+            else return Path.Combine(_customReportsFullPath, ultraGrid.ActiveRow.Cells[0].Text + ".rst");
         }
 
         private void Delete()
@@ -388,6 +392,7 @@ namespace MELDADEX.POP
             param1.DefaultValue = reportQuery;
 
             DataTable source = FillDataTable(reportQuery);
+            reportManager1.DataSources.Clear();
             reportManager1.DataSources.Add("DataSource1", source);
             // The query is stored as the parameter default. Redesign reads it back from there when
             // the document has no SQL data source.
