@@ -380,8 +380,8 @@ namespace MELDADEX.POP
             // Create a lookup class
             recLookup lookup = new recLookup();
             lookup.ID = (int)dw[cm.Position][_listView.Table.Key];
-            lookup.Code = (string)dw[cm.Position]["Code"];
-            lookup.Name = (string)dw[cm.Position]["SupplierName"];
+            lookup.Code = Convert.ToString(dw[cm.Position]["ID"]);
+            lookup.Name = Convert.ToString(dw[cm.Position]["ID"]);
             // Create the card form
             InitCardForm();
             // Send the edit request to the form
