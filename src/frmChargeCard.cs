@@ -340,6 +340,7 @@ namespace MELDADEX.POP
                     // shared tax codes.
                     BO.BRule.Shared.InitTax();
                     cmbItemTax.Items.Clear();
+                    cmbItemTax.Items.Add("<None>");
                     foreach (horItemTax tax in BO.BRule.Shared.ItemTax)
                         cmbItemTax.Items.Add(tax.Code);
                 }
