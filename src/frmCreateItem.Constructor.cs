@@ -382,13 +382,13 @@ namespace MELDADEX.POP
                     if (itemEx.WholeNumber)
                     {
                         txtAvailable.MaskInput = "nnnnnnnnnnn";
-                        // Only the text before the first '.' is kept, so 12.75 becomes 12. This
+                        // The fractional part is dropped, so 12.75 becomes 12. This
                         // truncates rather than rounds.
-                        txtAvailable.Value = double.Parse(txtAvailable.Value.ToString().Split('.')[0]);
+                        txtAvailable.Value = TruncateToWholeNumber(txtAvailable.Value);
                         txtOnHand.MaskInput = "nnnnnnnnnnn";
-                        txtOnHand.Value = double.Parse(txtOnHand.Value.ToString().Split('.')[0]);
+                        txtOnHand.Value = TruncateToWholeNumber(txtOnHand.Value);
                         txtBuydownqty.MaskInput = "nnnnnnnnnnn";
-                        txtBuydownqty.Value = double.Parse(txtBuydownqty.Value.ToString().Split('.')[0]);
+                        txtBuydownqty.Value = TruncateToWholeNumber(txtBuydownqty.Value);
 
                         var grdWholeNumberColumn = grdPriceTable.DisplayLayout.Bands[0].Columns["Quantity"];
                         grdWholeNumberColumn.MaskInput = "nnnnnnnnnnn";
@@ -417,6 +417,13 @@ namespace MELDADEX.POP
                     txtUOM.ReadOnly = itemEx.DoNotAllowEditUnitOfMeasure;
                     break;
             }
+        }
+
+        private static object TruncateToWholeNumber(object value)
+        {
+            if (value == null || value == DBNull.Value || string.IsNullOrWhiteSpace(value.ToString()))
+                return value;
+            return Math.Truncate(Convert.ToDouble(value));
         }
 
         private void FrmCreateItem_FormatExtendedGrid(UltraGrid obj)
