@@ -57,7 +57,7 @@ namespace MELDADEX.POP
             var currentRow = e.Cell.Row.ListObject as borPresetTareDetails;
             // The edit is cancelled when no row passing the current filter has the edited row's
             // TareConfigID. A row that is not a borPresetTareDetails is never blocked here.
-            e.Cancel = currentRow != null && filteredRows.FirstOrDefault(
+            e.Cancel |= currentRow != null && filteredRows.FirstOrDefault(
                 g =>
                 {
                     var config = g.ListObject as borPresetTareDetails;
