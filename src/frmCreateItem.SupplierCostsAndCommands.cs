@@ -268,7 +268,10 @@ namespace MELDADEX.POP
             {
                 InitUltraGridBeforeSave();
                 if (!SaveRecord(action))
+                {
+                    isSaving = false;
                     return false;
+                }
                 // Set before the extended properties are saved, so a SQL or concurrency failure
                 // there is reported yet the save still counts as successful and the parent is
                 // notified.
