@@ -57,6 +57,7 @@ namespace MELDADEX.POP
 						// and an empty grid returns false.
 						if (Convert.ToDecimal((dr["Cost"])) != Convert.ToDecimal(row.Cells[12].Value))
 						{
+							dr.Close();
 							return true;
 						}
 					}
