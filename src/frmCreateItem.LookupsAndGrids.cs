@@ -152,7 +152,7 @@ namespace MELDADEX.POP
                         }
 
                         // double check validation of parent item
-                        if (myItemLookedup.ID == _borItem.ID)
+                        if (parentItemID == _borItem.ID)
                         {
                             GlobalRMS.HandleValidation(AppResource.VAL_CANNOTPOINTTOITSELFPARENT);
                             return;
@@ -383,6 +383,7 @@ namespace MELDADEX.POP
                       if (e.NewValue.ToString() == txtItemlookupcode.Text.Trim())
                       {
                           GlobalRMS.HandleValidation(AppResource.VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE);
+                          e.Cancel = true;
                           pendingChanges = true;
                           return;
                       }
