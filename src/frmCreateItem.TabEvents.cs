@@ -179,11 +179,14 @@ namespace MELDADEX.POP
         private void btnPrimary_Click(object sender, EventArgs e)
         {
             UltraGridRow row = grdSupplier.ActiveRow;
+            if (row == null)
+                return;
 
             // The old primary is cleared before the new one is set, so at most one supplier is
             // primary. Choosing the current primary clears it and then sets it again.
             Supplier oldPrimary = GetPrimarySupplier();
-            oldPrimary.Primary = false;
+            if (oldPrimary != null)
+                oldPrimary.Primary = false;
 
             Supplier newPrimary = _borItem.Suppliers.Search(Convert.ToString(row.Cells["Key"].Value));
             newPrimary.Primary = true;
