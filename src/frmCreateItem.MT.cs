@@ -486,7 +486,7 @@ namespace MELDADEX.POP
             // The item counts as on sale for any sale type other than Noduration.
             chkItemOnSale.Checked = (_borItem.SaleType == enumSaleType.Noduration) ? false : true;
             optPeriod.Checked = (_borItem.SaleType == enumSaleType.Period) ? true : false;
-            optSchedule.Checked = (_borItem.SaleType == enumSaleType.Period) ? true : false;
+            optSchedule.Checked = (_borItem.SaleType == enumSaleType.Schedule) ? true : false;
             txtSalePrice.Value = _borItem.SalePrice;
             SetDate(dtpSaleStartDate, _borItem.SaleStartDate);
             SetDate(dtpSaleEndDate, _borItem.SaleEndDate);
