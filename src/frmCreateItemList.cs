@@ -291,7 +291,8 @@ namespace MELDADEX.POP
                     DataView _dataview = (DataView)cm.List;
                     _dataview.Table.Clear();
                     _dataview.RowFilter = String.Empty;
-                    _dataview.Table.Merge(result.CopyToDataTable());
+                    if (result.Any())
+                        _dataview.Table.Merge(result.CopyToDataTable());
                     DatasetChanged();
                     return 0;
                 }
@@ -611,6 +612,9 @@ namespace MELDADEX.POP
                 this._listView.Query = sqlListQuery;
             }
 
+            if ((ItemTypeforComponentItem == 2) || (ItemTypeforComponentItem == 8)||(ItemTypeforComponentItem == 4))
+                this._listView.Query.Filters = "A.ItemID in(select Itemid from ItemClassComponent where itemclassid = (select IC.ID from itemclass IC where IC.ID = " + Matrix_AssemblyItemID + "))";
+
             //Fill data to DataSet CACHE
             FillCachedDataset();
 
@@ -794,13 +798,18 @@ namespace MELDADEX.POP
                 var id = Convert.ToInt32(e.Row.Cells["ItemID"].Value);
                 var type = Convert.ToInt16(e.Row.Cells["ItemType"].Value);
                 var key = $"{id}-{type}";
-                if (items.TryGetValue(key, out var index))
+                var rows = _listGrid.Rows;
+                if (items.TryGetValue(key, out var index) && index < e.Row.Index && index < rows.Count
+                    && Convert.ToInt32(rows[index].Cells["ItemID"].Value) == id
+                    && Convert.ToInt16(rows[index].Cells["ItemType"].Value) == type)
                 {
-                    if (index < e.Row.Index)
-                        e.Row.Hidden = true;
+                    e.Row.Hidden = true;
                 }
                 else
+                {
                     items[key] = e.Row.Index;
+                    e.Row.Hidden = false;
+                }
             }
         }
 
@@ -1232,11 +1241,12 @@ namespace MELDADEX.POP
         {
             InitMatrixForm();
             if (_formMatrix.OpenRecord(CardFormAction.Add, 0))
+            {
                 _formCard.CashierID = CashierID;
-            if (_formMatrix.ShowDialog() == DialogResult.OK)
-                return true;
-            else
-                return false;
+                if (_formMatrix.ShowDialog() == DialogResult.OK)
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
