@@ -509,6 +509,7 @@ namespace MELDADEX.POP
 						foreach (UltraGridRow row in grdKit.Rows)
 							_tcost += (Convert.ToDecimal(row.Cells["Cost"].Value) * Convert.ToDecimal(row.Cells["Quantity"].Value));
 						txtPCost.Value = txtGCost.Value = _tcost;
+						boreRmsItem.Cost = _tcost;
 					}
 
 
