@@ -399,7 +399,8 @@ namespace MELDADEX.POP
                 {
                     if (string.IsNullOrWhiteSpace(txtLookupCode.Text))
                     {
-                        SqlConnection oCon = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
+                        using (SqlConnection oCon = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+                        {
                         oCon.Open();
                         var useAutoNumberConfig = false;
 
@@ -435,6 +436,7 @@ namespace MELDADEX.POP
                             // The assigned code goes into the text box so that later reads of
                             // txtLookupCode pick it up.
                             txtLookupCode.Text = resultFromProc.Item2;
+                        }
                         }
 
                     }
@@ -622,7 +624,7 @@ namespace MELDADEX.POP
             // seen for the rest of the check.
             List<string> dim = new List<string>();
 
-            foreach (var item in _ClassComponents)
+            foreach (var item in _ClassComponents.GroupBy(c => c.ItemLookupCode).Select(g => g.First()))
             {
                 var row = from CC in _ClassComponents
                           where CC.ItemLookupCode == item.ItemLookupCode
