@@ -486,7 +486,7 @@ namespace MELDADEX.POP
                     break;
 
                 case enumDimensionCount.Two:
-                    components = _ClassComponents.Where(c => c.Dimension1 == Convert.ToString(Dim1) && c.Dimension2 == Dim2 && c.Deleted == 0);
+                    components = _ClassComponents.Where(c => c.Dimension1 == Convert.ToString(Dim1) && (c.Dimension2 ?? "") == Dim2 && c.Deleted == 0);
                     break;
 
                 case enumDimensionCount.Three:
@@ -533,7 +533,7 @@ namespace MELDADEX.POP
                     }
                     break;
                 case enumDimensionCount.Two:
-                    componets = GetComponentItem(Convert.ToString(activeRow.Cells["Dimension1"].Value), cap, "");
+                    componets = GetComponentItem(Convert.ToString(activeRow.Cells["Dimension1"].Value), cap == "(none)" ? "" : cap, "");
                     foreach (borClassComponent item in componets)
                     {
                         AssignQtytoComponent(item, Convert.ToDouble(activeRow.Cells[cap].Value));
