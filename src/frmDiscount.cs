@@ -108,6 +108,7 @@ namespace MELDADEX.POP
             this.ultraGridMixAndMatchPercentOff.AfterExitEditMode += new System.EventHandler(this.ultraGridMixAndMatchPercentOff_AfterExitEditMode);
             this.ultraGridMixAndMatchPercentOff.InitializeRow += UltraGridMixAndMatchPercentOff_InitializeRow;
             this.ultraGridMixAndMatchUnitPrice.InitializeRow += UltraGridMixAndMatchUnitPrice_InitializeRow;
+            this.ultraGridMixAndMatchUnitPrice.AfterExitEditMode += new System.EventHandler(this.ultraGridMixAndMatchUnitPrice_AfterExitEditMode);
             // Needs the four option items that InitializeComponent creates.
             AssignLabel();
         }
@@ -1123,6 +1124,21 @@ namespace MELDADEX.POP
                 if (string.IsNullOrEmpty(ultraGridMixAndMatchPercentOff.ActiveCell.Text))
                 { 
                      ultraGridMixAndMatchPercentOff.ActiveCell.Value = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// An emptied cell is set back to 0 so that FillDetailsForOption0 never converts an empty
+        /// value when the record is saved.
+        /// </summary>
+        private void ultraGridMixAndMatchUnitPrice_AfterExitEditMode(object sender, EventArgs e)
+        {
+            if (ultraGridMixAndMatchUnitPrice.ActiveCell != null)
+            {
+                if (string.IsNullOrEmpty(ultraGridMixAndMatchUnitPrice.ActiveCell.Text))
+                {
+                    ultraGridMixAndMatchUnitPrice.ActiveCell.Value = 0;
                 }
             }
         }
