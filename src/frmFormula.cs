@@ -86,6 +86,7 @@ namespace MELDADEX.POP
 				Global.BRule.Formula.SetFormula = strFormula;
 				// phan tich cac thanh phan
 				Global.BRule.Formula.DeparseFormula();
+				txtValue.NumericType = NumericType.Double;
 				txtValue.Value = Global.BRule.Formula.displayValue();
 				optRounding.CheckedIndex = Global.BRule.Formula.RoundingIndex;
 				optOperation.CheckedIndex = Global.BRule.Formula.OperationIndex;
