@@ -153,7 +153,7 @@ namespace MELDADEX.POP
         /// <param name="strDescription"></param>
         public void EditRow(int ID, string strAccountType, string strAccountNo, string strDescription)
         {
-            // Matches the item by display text, whereas CopyRow assigns Value.
+            // Matches the item by display text, as CopyRow does.
             this.cmbAccType.SelectedText = strAccountType;
             this.txtAccNumber.Text = strAccountNo;
             this.txtDescription.Text = strDescription;
@@ -198,7 +198,7 @@ namespace MELDADEX.POP
         /// </summary>
         public void CopyRow(int ID, string intAccountType, string strAccountNo, string strDescription)
         {
-            this.cmbAccType.Value = intAccountType;
+            this.cmbAccType.SelectedText = intAccountType;
             this.txtAccNumber.Text = strAccountNo;
             this.txtDescription.Text = strDescription;
 
