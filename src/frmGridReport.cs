@@ -119,8 +119,8 @@ namespace MELDADEX.POP
                         });
                         //Replace the DateTime values with predefined when memorizing report
                         //Rather than having preset DateTime values, it would be by keyword
-                        if (filterCond.Value.GetType() == typeof(DateTime) &&
-                            filterCond.Value2.GetType() == typeof(DateTime) &&
+                        if (filterCond.Value is DateTime &&
+                            filterCond.Value2 is DateTime &&
                             filterCond.Value != DBNull.Value &&
                             filterCond.Value2 != DBNull.Value)
                             this.SetDateTimeFieldValue(userFilters[userFilters.Count - 1], (DateTime)filterCond.Value, (DateTime)filterCond.Value2);
@@ -353,7 +353,7 @@ namespace MELDADEX.POP
                                 // way would be picked.
                                 var manual = splitter.Where(v => v.EndsWith(Convert.ToString(filterValue1)));
                                 var recExact = manual.FirstOrDefault(v => v.Split(':')[0].Trim() == keyManualAdjustment)?.Split(':')[0];
-                                filterValue1 = recExact ?? manual.FirstOrDefault().Split(':')[0] ;
+                                filterValue1 = recExact ?? manual.FirstOrDefault()?.Split(':')[0] ;
                             }
                             else
                             {
@@ -529,7 +529,7 @@ namespace MELDADEX.POP
             // zeroDigitFormat is "00", the summary format is "{0:#,#.00}", and 1234.5 shows as
             // "1,234.50".
             var zeroDigitCount = Enumerable.Repeat("0", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalDigits);
-            var zeroDigitFormat = zeroDigitCount.Aggregate((n1, n2) => n1 + n2);
+            var zeroDigitFormat = zeroDigitCount.Aggregate(string.Empty, (n1, n2) => n1 + n2);
 
             foreach (UltraGridColumn col in e.Layout.Bands[0].Columns)
             {
