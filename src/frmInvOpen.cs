@@ -879,8 +879,10 @@ namespace MELDADEX.POP
         {
             if (keyData == Keys.Escape)
             {
-                // Escape closes the form at any step.
-                this.Close();
+                // Escape closes the form outside a job. During a job it requests a cancel, as the
+                // Cancel button does.
+                if (_jobactive) _cancelled = true;
+                else this.Close();
                 return true;
             }
             else
