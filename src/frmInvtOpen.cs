@@ -390,6 +390,8 @@ namespace MELDADEX.POP
 			// Set progress step
 			//
 			SetStep(frmReqOpenStep.Progress, frmReqOpenDirection.Next);
+			if (_currentStep != frmReqOpenStep.Progress)
+				return;
 			//
 			// Perform calculation
 			//
