@@ -715,7 +715,12 @@ namespace MELDADEX.POP
 			// With no supplier, or with the ENABLE state checked, every item is shown with its own
 			// supplier's reorder number and the record limit applies. Otherwise only the chosen
 			// supplier's items are shown, with no limit, and the caption shows the supplier code.
-			if (_supplier == null || tbsEnable.Checked)
+			if (_CHECK_INVOFFLINEFORM)
+			{
+				// Transfer mode keeps its own select and InventoryOffline join.
+				_listView.Query.Join = xtraJoin;
+			}
+			else if (_supplier == null || tbsEnable.Checked)
 			{
 				xtraQuery = SQL_QUERY3 + xtraJoin;
 
