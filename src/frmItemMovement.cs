@@ -215,7 +215,8 @@ namespace MELDADEX.POP {
 
         private void _listGrid_BeforeRowFilterDropDownPopulate(object sender, Infragistics.Win.UltraWinGrid.BeforeRowFilterDropDownPopulateEventArgs e) {
 			// Suppresses the grid's own value list and fills it with the movement types instead.
-			// The column is not checked, so every filter drop-down gets this list.
+			// Only the Type column gets this list; other columns keep their own values.
+			if (e.Column.Key != "Type") return;
 			e.Handled = true;
 			e.ValueList.ValueListItems.Clear();
 
