@@ -1100,7 +1100,7 @@ namespace MELDADEX.POP {
 			// Dates are kept only for a Period sale and are null for the other types.
 			_borItem.SaleStartDate = optPeriod.Checked ? (DateTime?)dtpSaleStartDate.Value : null;
 			_borItem.SaleEndDate = optPeriod.Checked ? (DateTime?)dtpSaleEndDate.Value : null;
-			_borItem.SaleScheduleID = cmbSchedule.SelectedIndex;
+			_borItem.SaleScheduleID = Convert.ToInt32(cmbSchedule.Value);
 			_borItem.BuydownPrice = Convert.ToDecimal(txtBuydownprice.Value);
 			_borItem.BuydownQuantity = Convert.ToDouble(txtBuydownqty.Value);
 		}
@@ -1120,9 +1120,11 @@ namespace MELDADEX.POP {
 					break;
 				case enumSaleType.Period:
 					chkItemOnSale.Checked = true; optPeriod.Checked = true; txtSalePrice.Enabled = true; optPeriod.Enabled = true; optSchedule.Enabled = true; dtpSaleStartDate.Enabled = true; dtpSaleEndDate.Enabled = true;
+					cmbSchedule.Enabled = true;
 					break;
 				case enumSaleType.Schedule:
 					chkItemOnSale.Checked = true; optSchedule.Checked = true; optSchedule.Enabled = true; txtSalePrice.Enabled = true; optPeriod.Enabled = true;
+					cmbSchedule.Enabled = true;
 					break;
 			}
 		}//End of Enable/Disable Sale Type
@@ -1419,6 +1421,7 @@ namespace MELDADEX.POP {
                         if (!(cIndex < 0))
                         {
                         	MessageBox.Show(AppResource.VAL_FOR_DUPLICATE_SUPPLIER, AppResource.STORE_OPR_MANAGER, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							ugSupl.ResumeRowSynchronization();
 							return;
 						}
 					}
