@@ -259,7 +259,7 @@ namespace MELDADEX.POP
             // The control values are written into BO.current before the profile is returned for
             // validation.
             ReadProperties();
-            return _borItemProfile;
+            return BO.current;
         }
         /// <summary>
         /// This event is fired when data are validated during the save
@@ -304,6 +304,12 @@ namespace MELDADEX.POP
             catch (ValidationException e)
             {
                 ActiveControl = this.txtCode;
+
+                GlobalRMS.HandleError(e.Message);
+            }
+            catch (FormatException e)
+            {
+                ActiveControl = this.txtSuppTaxRateDefaults;
 
                 GlobalRMS.HandleError(e.Message);
             }
