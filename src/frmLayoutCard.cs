@@ -229,9 +229,10 @@ namespace MELDADEX.POP
                             string _StringData = op.FileName;
                             try
                             {
-                                 // Unlike the lookup button, this puts the whole file text into
-                                 // the field. A failed read leaves it as it was.
-                                 txtData.Text = File.ReadAllText(_StringData);
+                                 // Like the lookup button, this stores the file text as the data
+                                 // and shows the file name. A failed read leaves both as they were.
+                                 _borLayout.Data = File.ReadAllText(_StringData);
+                                 txtData.Text = op.SafeFileName;
                             }
                             catch (IOException)
                             {
