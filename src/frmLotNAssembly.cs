@@ -470,7 +470,7 @@ namespace MELDADEX.POP
                 case "edit":
                     if (_lotItem.IsDirty)
                     {
-                        DialogResult _dlgRes = DialogResult.Cancel;
+                        DialogResult _dlgRes = MessageBox.Show(AppResource.MSG_LOTM_ATTRIBUTE, AppResource.STORE_OPR_MANAGER, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                         ConfirmActionEventArgs confirm = new ConfirmActionEventArgs(AppResource.MSG_LOTM_ATTRIBUTE, MessageBoxButtons.OKCancel, _dlgRes);
                         if (_dlgRes == DialogResult.OK)
                             SaveRecord(0);
@@ -549,8 +549,8 @@ namespace MELDADEX.POP
 
         /// <summary>
         /// Replaces _lotItem with a fresh object for this ID. If no header row comes back, the text
-        /// boxes and checkbox keep their previous values. The grid is rebound after each component
-        /// row is added.
+        /// boxes and checkbox keep their previous values. The grid is rebound after the component
+        /// rows are added.
         /// </summary>
         private void ItemClassComp(int ID)
         {
@@ -576,11 +576,11 @@ namespace MELDADEX.POP
                     {
                         DataRow row = decs.Tables[0].Rows[i];
                         _lotItem.AddItemClassComp(row);
-                        ultraGrid1.DataSource = null;
-                        ultraGrid1.DataSource = _lotItem.Items;
-                        ultraGrid1.Refresh();
                     }
                 }
+                ultraGrid1.DataSource = null;
+                ultraGrid1.DataSource = _lotItem.Items;
+                ultraGrid1.Refresh();
             }
             catch (Exception exp)
             {
@@ -676,6 +676,7 @@ namespace MELDADEX.POP
         /// </summary>
         private void SetCheckDetails(borLotMatrixNAssembly _lotItem)
         {
+            _ClassComponents = new ClassComponents();
             foreach (borClassComponent _borClassComponentList in _lotItem.Items)
             {
                 _ClassComponents.Add(_borClassComponentList);
