@@ -135,18 +135,21 @@ namespace MELDADEX.POP
                 case "save1":
                     this.SetDimensionDetail();
                     // SaveDetail runs only when DetailValidation returns false; the card closes
-                    // either way.
+                    // only after saving.
                     if (!this.BO.Current.DetailValidation())
+                    {
                         this.BO.SaveDetail(this.BO.Current);
-                    
-                    this.Close();
+                        this.Close();
+                    }
                     break;
                 // Same steps as save1.
                 case "edit":
                     this.SetDimensionDetail();
                     if (!this.BO.Current.DetailValidation())
+                    {
                         this.BO.SaveDetail(this.BO.Current);
-                    this.Close();
+                        this.Close();
+                    }
                     break;
                 case "close":
                     this.Close();
