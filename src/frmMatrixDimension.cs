@@ -262,7 +262,9 @@ namespace MELDADEX.POP
                         this.grdStyle.ActiveRow = this.grdStyle.Rows[0];
                     break;
                 case "FN_EDIT1":
-                    // Needs an active dimension row; ActiveRow is not checked for null here.
+                    // Needs an active dimension row; without one nothing is done.
+                    if (grdStyle.ActiveRow == null)
+                        break;
                     intID = Convert.ToInt32(grdStyle.ActiveRow.Cells["ID"].Value);
                     if (FORM.OpenRecord(CardFormAction.edit, intID))
                         FORM.ShowDialog();
@@ -272,6 +274,8 @@ namespace MELDADEX.POP
 
                     break;
                 case "FN_DELETE1":
+                    if (grdStyle.ActiveRow == null)
+                        break;
                     intID = Convert.ToInt32(grdStyle.ActiveRow.Cells["ID"].Value);
                     if (MessageBox.Show(AppResource.ATN_Delete, AppResource.STORE_OPR_MANAGER, MessageBoxButtons.YesNo,
                          MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -283,12 +287,21 @@ namespace MELDADEX.POP
                         this.grdStyle.DataSource = ds.Tables[0];
                     else
                         this.grdStyle.DataSource = FillDimension();
+                    if (this.grdStyle.Rows.Count > 0)
+                    {
+                        this.grdStyle.ActiveRow = this.grdStyle.Rows[0];
+                        grdStyle_AfterRowActivate(this, EventArgs.Empty);
+                    }
+                    else
+                        this.grdDimension.DataSource = FillDetail();
                     break;
                 case "NEW":
                     // A value needs a parent dimension. Its title and ID come from the active
                     // dimension row.
                     if (grdStyle.Rows.Count > 0)
                     {
+                        if (grdStyle.ActiveRow == null)
+                            grdStyle.ActiveRow = grdStyle.Rows[0];
                         frmDetail.strTitle = Convert.ToString(grdStyle.ActiveRow.Cells["Title"].Value);
                         frmDetail.intDimID = Convert.ToInt32(grdStyle.ActiveRow.Cells["ID"].Value);
                         if (frmDetail.OpenRecord(CardFormAction.add, 0))
@@ -320,6 +333,8 @@ namespace MELDADEX.POP
                     break;
                 case "DELETE":
                     // Unlike FN_DELETE1, this path shows no confirmation before deleting.
+                    if (grdDimension.ActiveRow == null)
+                        break;
                     intID = Convert.ToInt32(grdDimension.ActiveRow.Cells["ID"].Value);
                     this.BO.DeleteDimDetail(intID);
                     // The values are reloaded for the dimension still active in grdStyle.
