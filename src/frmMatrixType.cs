@@ -140,7 +140,8 @@ namespace MELDADEX.POP
                     // is part of the saved data.
                     BO.Current.Type = cmbType.SelectedIndex;
 
-                    if (!BO.Current.Validation()) BO.Save(BO.Current);
+                    if (BO.Current.Validation()) return;
+                    BO.Save(BO.Current);
 
                     Close();
                     break;
