@@ -161,11 +161,10 @@ namespace MELDADEX.POP
             switch (tabItem.SelectedTab.Key)
             { 
                 case "Complete":
-                    // The save result gates only the plain-finish branch below. The rbNew and
-                    // rbEdit branches are checked separately, and the CheckedChanged handlers keep
-                    // at most one of them ticked.
+                    // The save result gates every branch below, and the CheckedChanged handlers
+                    // keep at most one of rbNew and rbEdit ticked.
                     Boolean sel=SaveRecord();
-                    if (rbNew.Checked)
+                    if (sel && rbNew.Checked)
                     {
                         // The saved item is kept in the session list before the fields are cleared
                         // for the next one. Next stays disabled until EnableNextButton sees a
@@ -177,7 +176,7 @@ namespace MELDADEX.POP
                         btnNext.Text = AppResource.BTN_NEXT;
                         btnNext.Enabled = false;
                     }
-                    if (rbEdit.Checked)
+                    if (sel && rbEdit.Checked)
                     {
                         frmCreateItem frm = new frmCreateItem();
                         if (frm.OpenRecord(RMSPOP.Forms.Base.CardFormAction.Edit, _borItemCC.ID))
@@ -234,8 +233,12 @@ namespace MELDADEX.POP
             txtPrice.Value = 0;
             txtCost.Value = 0;
             txtDepartment.Text = String.Empty;
+            txtDepartment.Tag = 0;
             txtCategory.Text = String.Empty;
+            txtCategory.Tag = 0;
             txtSupplier.Text = String.Empty;
+            txtSupplier.Tag = 0;
+            SetCategory();
             txtBinLocation.Text = String.Empty;
             tabItem.Tabs["ItemProp"].Selected = true;
         }
