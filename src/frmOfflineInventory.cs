@@ -273,8 +273,8 @@ namespace MELDADEX.POP
                 ultraGrid.DisplayLayout.Override.CellClickAction = CellClickAction.CellSelect;
                 ultraGrid.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
 
-            // Overrides the Extended row selection set in the designer.
-            e.Layout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.SingleAutoDrag;
+            // Keeps the Extended row selection set in the designer.
+            e.Layout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
             
             foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
             {
