@@ -351,9 +351,10 @@ namespace MELDADEX.POP
                             // and not from the previous row's amount.
                             _Fieldamount = default;
 
-                            // UnitCost is taken from the grid row itself. Every other price type
-                            // is read from the database for the row's EntryID.
-                            if (PriceType.Equals("UnitCost"))
+                            // UnitCost, and an extra entry such as the PO cost (no price field, so
+                            // PriceType is null), are taken from the grid row itself. Every other
+                            // price type is read from the database for the row's EntryID.
+                            if (PriceType == null || PriceType.Equals("UnitCost"))
                             {
                                 _Fieldamount = Convert.ToDecimal(rw.Cells["UnitCost"].Value);
                             }
