@@ -883,8 +883,8 @@ namespace MELDADEX.POP
                                         // Pushes the lookup's quantity and price through the same
                                         // handlers used on leaving those fields, so the line
                                         // applies its own rules to them.
-                                        numQuantity_Validating(null, null);
-                                        numUnitCost_Validating(null, null);
+                                        numQuantity_Validating(null, new CancelEventArgs());
+                                        numUnitCost_Validating(null, new CancelEventArgs());
                                         ok = true;
                                     }
 						}
