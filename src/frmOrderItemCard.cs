@@ -852,7 +852,7 @@ namespace MELDADEX.POP
 
                 case "UOM": InitItemUOM(); break;
                 // With ItemCheckMPQ on, a zero quantity is shown as 1 and any other value as is.
-                // With it off, the editor is set to 1.
+                // With it off, the quantity is shown as is.
                 case "Quantity":
                     if (BO.BRule.Session.Config.ItemCheckMPQ)
                     {
@@ -862,7 +862,7 @@ namespace MELDADEX.POP
                             numQuantity.Value = CBOE.Quantity;
                     }
                     else
-                        numQuantity.Value = 1;
+                        numQuantity.Value = CBOE.Quantity;
                     break;
                 case "UnitCost": numUnitCost.Value = CBOE.UnitCost; break;
                 case "LineDiscRate": numLineDiscount.Value = CBOE.LineDiscRate; break;
@@ -1025,7 +1025,7 @@ namespace MELDADEX.POP
             else
             {
                 numQuantity.NumericType = NumericType.Double;
-                numQuantity.MaskInput = MELDADEX.APP.Forms.FormHelper.GetWindowSetting_NumberMask(decimalAllowed: false);
+                numQuantity.MaskInput = MELDADEX.APP.Forms.FormHelper.GetWindowSetting_NumberMask(decimalAllowed: true);
             }
 
 
