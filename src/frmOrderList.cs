@@ -1338,6 +1338,7 @@ namespace MELDADEX.POP
                     {
                         _toolBar.Tools["RecAdd"].SharedProps.Visible = true;
                         _toolBar.Tools["RecDel"].SharedProps.Visible = true;
+                        _toolBar.Tools["DELIVER"].SharedProps.Visible = true;
                     }
                     else
                     {
