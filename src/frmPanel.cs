@@ -230,7 +230,8 @@ namespace MELDADEX.POP
                         string strFileName = dialog1.FileName;
                         try
                         {
-                            txtData.Text = File.ReadAllText(strFileName);
+                            _borPanel.Data = File.ReadAllText(strFileName);
+                            txtData.Text = dialog1.SafeFileName;
                         }
                         catch (IOException)
                         {
