@@ -133,6 +133,9 @@ namespace MELDADEX.POP
             txtRequ_UpperCaseLetter.Validating += new CancelEventHandler(txtRequ_UpperCaseLetter_Validating);
             txtRequ_NumericDigit.Validating += new CancelEventHandler(txtRequ_NumericDigit_Validating);
             txtRequ_SpecialCharacter.Validating += new CancelEventHandler(txtRequ_SpecialCharacter_Validating);
+            txtRequ_UpperCaseLetter.ValueChanged += new EventHandler(txtRequ_UpperCaseLetter_ValueChanged);
+            txtRequ_NumericDigit.ValueChanged += new EventHandler(txtRequ_NumericDigit_ValueChanged);
+            txtRequ_SpecialCharacter.ValueChanged += new EventHandler(txtRequ_SpecialCharacter_ValueChanged);
             txtPasswordNum.Validating += new CancelEventHandler(txtPasswordNum_Validating);
         }
         private void txtPasswordNum_Validating(object sender, CancelEventArgs e)
