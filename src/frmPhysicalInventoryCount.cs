@@ -594,7 +594,7 @@ namespace MELDADEX.POP
                 if (validateResult == 3)
                 {
                     txtRefnumber.Focus();
-                    return true;
+                    return false;
                 }
                 BO.Save(_borPhysicalInventory, ds);
                 _RecordID = _borPhysicalInventory.ID;
@@ -776,10 +776,12 @@ namespace MELDADEX.POP
             lblEntries.Text = AppResource.LBL_ENTRIES + " : " + grdPhysicalInventoryCount.Rows.Count;
             lblEntries1.Text = AppResource.LBL_ENTRIES + " : " + grdPhysicalInventoryCount.Rows.Count;
             if (grdPhysicalInventoryCount.Rows.Count == 0)
+            {
                 _toolBar.Tools["DELETE"].SharedProps.Enabled = false;
-            _toolBar.Tools["FN_SETDATES"].SharedProps.Enabled = false;
-            _toolBar.Tools["FN_CALC"].SharedProps.Enabled = false;
-            _toolBar.Tools["FN_PRINT"].SharedProps.Enabled = false;
+                _toolBar.Tools["FN_SETDATES"].SharedProps.Enabled = false;
+                _toolBar.Tools["FN_CALC"].SharedProps.Enabled = false;
+                _toolBar.Tools["FN_PRINT"].SharedProps.Enabled = false;
+            }
         }
 
         public void AssignCountDateAndTime(string cntDt, string cntTm)
@@ -949,7 +951,7 @@ namespace MELDADEX.POP
                                        where (d.Field<DateTime?>("CountTime") == null
                                            || d.Field<DateTime?>("CountTime") >= _dr.Max(dt => dt.Field<DateTime?>("CountTime")))
                                        select d).FirstOrDefault<DataRow>();
-                    foreach (DataRow _row in _dr)
+                    foreach (DataRow _row in _dr.Take(1))
                     {
                         ProgressBar1.IncrementValue(1); ProgressBar1.Value = iRow + 1; ProgressBar1.PerformStep(); this.Refresh();
                         string _itemCode = _maxRow.Field<string>("ItemLookupCode");
@@ -991,7 +993,7 @@ namespace MELDADEX.POP
                         }
                         else
                         {
-                            dExpectedQua = dExpectedQua + Convert.ToDouble(_ds.Tables[0].Rows[iRow]["Quantity"]);
+                            dExpectedQua = dExpectedQua + qtyScanned;
                             if (deltas > 0)
                             {
                                 // Over value is cost times surplus, e.g. 3 extra at 2.50 gives
@@ -1031,16 +1033,18 @@ namespace MELDADEX.POP
 
                 lblExpectedValue.Text = "$" + String.Format("{0:0.00}", Math.Round(dExpectedValue,2));
                 lblOverValue1.Text = "$" + String.Format("{0:0.00}", dOverValue);
-                if (double.IsNaN(perU) || double.IsInfinity(perU) || perU == 0)
+                double perOV = Convert.ToDouble((dOverValue * 100) / dExpectedValue);
+                if (double.IsNaN(perOV) || double.IsInfinity(perOV) || perOV == 0)
                     lblPerValue.Text = String.Format("{0:0.000}", 0) + "%";
                 else
-                    lblPerValue.Text = String.Format("{0:0.000}", Convert.ToString(Math.Round(perU, 3))) + "%";
+                    lblPerValue.Text = String.Format("{0:0.000}", Convert.ToString(Math.Round(perOV, 3))) + "%";
 
                 lblUnderValue.Text = "$" + String.Format("{0:0.00}", Math.Round(Math.Abs(dUnderValue), 2));
-                if (double.IsNaN(perU) || double.IsInfinity(perU) || perU == 0)
+                double perUV = Convert.ToDouble((Math.Abs(dUnderValue) * 100) / dExpectedValue);
+                if (double.IsNaN(perUV) || double.IsInfinity(perUV) || perUV == 0)
                     lblPerUValue.Text = String.Format("{0:0.000}", 0) + "%";
                 else
-                    lblPerUValue.Text = Convert.ToString(Math.Round(perU, 3)) + "%";
+                    lblPerUValue.Text = Convert.ToString(Math.Round(perUV, 3)) + "%";
                 grdCalculate.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(grdCalculate_InitializeLayout);
                 // Setting the check fires chkHideItems_CheckedChanged only when the state actually
                 // changes. The DataSource line below binds the discrepancy table either way.
@@ -1155,10 +1159,10 @@ namespace MELDADEX.POP
                         this.Close();
                         return;
                     }
-                    else if (validateResult == 2)
+                    else if (validateResult == 2 || validateResult == 3)
                     {
-                        // Result 2 comes from a declined confirmation. Nothing is committed and
-                        // the form stays open.
+                        // Result 2 comes from a declined confirmation and 3 from a reference-number
+                        // problem. Nothing is committed and the form stays open.
                         txtRefnumber.Focus();
                         return;
                     }
@@ -1290,9 +1294,10 @@ namespace MELDADEX.POP
             // Print checks this flag to offer a save before printing.
             gridValueChange = true;
             // The handler is detached while it writes CountTime, so its own write cannot re-enter
-            // it. Any cell edit therefore stamps the active row with the current time.
+            // it. Any other cell edit therefore stamps the active row with the current time.
             grdPhysicalInventoryCount.AfterCellUpdate -= new CellEventHandler(grdPhysicalInventoryCount_AfterCellUpdate);
-            grdPhysicalInventoryCount.ActiveRow.Cells["CountTime"].Value = DateTime.Now;
+            if (e.Cell.Column.Key != "CountTime")
+                grdPhysicalInventoryCount.ActiveRow.Cells["CountTime"].Value = DateTime.Now;
             grdPhysicalInventoryCount.AfterCellUpdate += new CellEventHandler(grdPhysicalInventoryCount_AfterCellUpdate);
             grdPhysicalInventoryCount.DataBind();
         }
