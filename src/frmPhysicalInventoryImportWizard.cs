@@ -181,8 +181,8 @@ namespace MELDADEX.POP
         }
         
         /// <summary>
-        /// Positions and lengths start at 0, which ValidateFields rejects, so the user must fill
-        /// them in. Fixed-length mode adds a Length column.
+        /// Positions and lengths start at 0, which ValidateFields rejects except for a fixed-length
+        /// item code position, so the user must fill them in. Fixed-length mode adds a Length column.
         /// </summary>
         private void BindGrid()
         {
@@ -371,8 +371,7 @@ namespace MELDADEX.POP
                             if (countDate >= 0 && !(strFields.Length < countDate))
                             {
                                 bool isConverted = DateTime.TryParse(strFields[countDate], out conDate);
-                                if (isConverted)
-                                    CountTime =conDate;
+                                CountTime = isConverted ? conDate : (DateTime?)null;
                             }
                         }
                         catch
@@ -544,12 +543,12 @@ namespace MELDADEX.POP
         }
         
         /// <summary>
-        /// Positions, and for fixed-length files also lengths, must be above 0. Only the first
-        /// failing field is reported.
+        /// Positions, and for fixed-length files also lengths, must be above 0, except that a
+        /// fixed-length item code may start at offset 0. Only the first failing field is reported.
         /// </summary>
         private bool ValidateFields()
         {
-            if (!(_importFile.ItemLookUpFieldPosition > 0))
+            if (!(_importFile.ItemLookUpFieldPosition > 0 || (_importFile.FileType == borImportFile.enumFileType.fixed_length_field && _importFile.ItemLookUpFieldPosition == 0)))
             {
                 MessageBox.Show(string.Format(MELDADEX.APP.Resources.AppResource.ERR_MSG_PHY_INV_WIZARD, MELDADEX.APP.Resources.AppResource.ITEM_COLCAP_ITEMLC),MELDADEX.APP.Resources.AppResource.STORE_OPR_MANAGER);
                 return false;
