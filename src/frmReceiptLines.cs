@@ -243,8 +243,8 @@ namespace MELDADEX.POP
             qv.Filters = SQL_FILTER;
             _listView.Query = qv;
             _listView.SortColumn = "Number";
-            // Quick search works on the receipt number.
-            _listView.FilterColumn = "Number";
+            // Quick search works on the item lookup code.
+            _listView.FilterColumn = "ItemLookupCode";
         }
 
         protected override bool InitSortOrder()
