@@ -130,7 +130,7 @@ namespace MELDADEX.POP
                         ArrayList listRecords = new ArrayList();
                         foreach (UltraGridRow row in this.grdReqBatch.Rows)
                         {
-                            if (row.Cells["Select"].Value.ToString() == "True")
+                            if (!row.Hidden && row.Cells["Select"].Value.ToString() == "True")
                                 listRecords.Add(row.Cells["ID"].Value);
                         }
                         if (listRecords.Count > 0)
