@@ -163,8 +163,8 @@ namespace MELDADEX.POP
                     DateTime from = Convert.ToDateTime(dtpFrom.Value);
                     DateTime to = Convert.ToDateTime(dtpTo.Value);
                     // The range is widened to whole days: picking 5 March for both dates gives 5
-                    // March 00:00:01 to 5 March 23:59:59.
-                    from = new DateTime(from.Year, from.Month, from.Day, 0, 0, 1);
+                    // March 00:00:00 to 5 March 23:59:59.
+                    from = new DateTime(from.Year, from.Month, from.Day, 0, 0, 0);
                     to = new DateTime(to.Year, to.Month, to.Day, 23, 59, 59);
                     dtFromDate = from;
                     dtToDate = to;
