@@ -656,7 +656,7 @@ namespace MELDADEX.POP
             rawDV.RowFilter = strExpr;
 
             System.Data.DataView dv = new DataView(BO1.dsSelectGLAcc.Tables[0]);
-            if (rawDV.Count >= 1)
+            if (rawDV.Count >= 1 && ID == 0)
                 strExpr = string.Format("{0} = {1}", "AccountType", System.Convert.ToInt16(AccountType));
             else
                 strExpr = string.Format("{0} = {1} and {2} <> '{3}'", "AccountType", System.Convert.ToInt16(AccountType), "ID", ID);

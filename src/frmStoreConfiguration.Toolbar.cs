@@ -229,10 +229,9 @@ namespace MELDADEX.POP
                                 frmGLAccount.EditRow(lID, Convert.ToString(grdGLAcc.ActiveRow.Cells["Type"].Value), Convert.ToString(grdGLAcc.ActiveRow.Cells["AccountNo"].Value), Convert.ToString(grdGLAcc.ActiveRow.Cells["Description"].Value));
                                 if (frmGLAccount.ShowDialog() == DialogResult.OK)
                                 {
-                                    // The duplicate check only runs for rows whose ID is 0,
-                                    // meaning rows not yet saved. Rows that are already stored
-                                    // skip it.
-                                    if (grdGLAcc.Rows.Count > 0 && Convert.ToInt32(grdGLAcc.ActiveRow.Cells["ID"].Value) == 0)
+                                    // The duplicate check runs for saved and unsaved rows alike;
+                                    // a saved row leaves itself out by its ID.
+                                    if (grdGLAcc.Rows.Count > 0)
                                         if (CheckDuplicateGLAcc_AccountType(frmGLAccount.intAccountType, lID) == false) return;
 
                                     grdGLAcc.ActiveRow.Cells["ID"].Value = lID;
@@ -271,7 +270,7 @@ namespace MELDADEX.POP
                                 ulgUOM.ActiveRow = ulgUOM.Rows[0];
                         }
 
-                        if (utbItemCreate.Tabs[7].Selected == true)
+                        if (ultraTabControlConfiguration.SelectedTab.Key == "ADVITEMSETUP" && utbItemCreate.Tabs[7].Selected == true)
                         {
                             ItemProfile frmItemProfile = new ItemProfile();
                             // A row with ID 0 has no stored profile, so nothing is deleted and
@@ -315,9 +314,9 @@ namespace MELDADEX.POP
                             frmGLAccount frmGLAccount = new frmGLAccount();
                             Int32 lID = Convert.ToInt32(grdGLAcc.ActiveRow.Cells["ID"].Value);
                             frmGLAccount.CopyRow(lID, Convert.ToString(grdGLAcc.ActiveRow.Cells["Type"].Value), Convert.ToString(grdGLAcc.ActiveRow.Cells["AccountNo"].Value), Convert.ToString(grdGLAcc.ActiveRow.Cells["Description"].Value));
-                            frmGLAccount.ShowDialog();
+                            if (frmGLAccount.ShowDialog() == DialogResult.Cancel) return;
                             if (grdGLAcc.Rows.Count > 0)
-                                if (CheckDuplicateGLAcc_AccountType(frmGLAccount.intAccountType, lID) == false) return;
+                                if (CheckDuplicateGLAcc_AccountType(frmGLAccount.intAccountType, 0) == false) return;
 
                             DataRow drow = BO1.dsSelectGLAcc.Tables[0].NewRow();
                             drow["ID"] = 0;
