@@ -28,6 +28,8 @@ namespace MELDADEX.POP
         {
             // Keys are matched exactly, including case. A key not listed here leaves the previous
             // explanation on screen.
+            if (ultraTreeOptions.ActiveNode == null)
+                return;
             switch (ultraTreeOptions.ActiveNode.Key)
             {
                 case "Customer":
