@@ -171,8 +171,16 @@ namespace MELDADEX.POP
                         break;
                 }
             }
-            // Runs on cancel too, and it also reloads the start number boxes; see FillPOPMask.
+            // Runs on cancel too. It also reloads the start number boxes (see FillPOPMask), so the
+            // typed start numbers are put back afterwards.
+            object startPO = txtNumebrPO.Value, startTI = txtNumebrTI.Value, startTO = txtNumebrTo.Value;
+            object startInv = txtNumebrInv.Value, startCredit = txtNumebrCredit.Value;
             FillPOPMask();
+            txtNumebrPO.Value = startPO;
+            txtNumebrTI.Value = startTI;
+            txtNumebrTo.Value = startTO;
+            txtNumebrInv.Value = startInv;
+            txtNumebrCredit.Value = startCredit;
         }
 
         /// <summary>
@@ -224,8 +232,8 @@ namespace MELDADEX.POP
                 objMaskCreditConfig.Constant3, 0);
 
             // Start numbers come from the mask objects, which take the typed values only in
-            // SaveOrder. A number typed but not yet saved is replaced whenever this runs,
-            // including after the mask dialog closes.
+            // SaveOrder. A number typed but not yet saved is replaced whenever this runs;
+            // ShowOrderMaskForm puts the typed values back after the mask dialog closes.
             txtNumebrPO.Value = objMaskPurchaseConfig.StartNo;
             txtNumebrTI.Value = objMaskTransferInConfig.StartNo;
             txtNumebrTo.Value = objMaskTransferOutConfig.StartNo;
