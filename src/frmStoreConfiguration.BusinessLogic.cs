@@ -88,7 +88,7 @@ namespace MELDADEX.POP
                             SaveData(tran);
                             Global.BRule.ReadConfig();
 
-                            SaveUOM(tran);
+                            if (!SaveUOM(tran)) { tran.Rollback(); con.Close(); this.DialogResult = DialogResult.None; return; }
                             SaveGLAccount(tran);
 
                             SaveItemCreate(tran);
@@ -147,8 +147,9 @@ namespace MELDADEX.POP
                 }
                 catch (ValidationException ex)
                 {
-                    // A ValidationException shows its text and rolls back. Other exceptions roll
-                    // back without any message, and the form stays open because DialogResult is
+                    // A ValidationException shows its text and rolls back. An
+                    // InvalidOperationException rolls back without any message; other exceptions
+                    // are logged and their text shown. The form stays open because DialogResult is
                     // None.
                     GlobalRMS.HandleValidation(ex.Message);
                     tran.Rollback();
@@ -158,7 +159,7 @@ namespace MELDADEX.POP
                     return;
                 }
                 catch (InvalidOperationException) { tran.Rollback(); con.Close(); this.DialogResult = DialogResult.None; }
-                catch (Exception) { tran.Rollback(); con.Close(); this.DialogResult = DialogResult.None; }
+                catch (Exception ex) { tran.Rollback(); con.Close(); Logger.WriteException(ex); GlobalRMS.HandleValidation(ex.Message); this.DialogResult = DialogResult.None; }
             }
         }
 
@@ -321,7 +322,7 @@ namespace MELDADEX.POP
                 // transaction.
                 this.BO.SaveData(dsUOM, tran);
                 this.BO.DeleteData(this.deleteUOM, tran);
-                return result;
+                return true;
             }
             catch (Exception ex)
             {
@@ -333,8 +334,8 @@ namespace MELDADEX.POP
         #region - Getter/Setter Methods -
         /// <summary>
         /// Copies form fields into config. Convert throws on non-numeric or empty text, such as a
-        /// blank store ID, and that reaches SaveStoreConfig's general catch, which rolls back
-        /// without a message.
+        /// blank store ID, and that reaches SaveStoreConfig's general catch, which rolls back,
+        /// logs it and shows its text.
         /// </summary>
         private void FillObject()
         {
