@@ -1348,6 +1348,10 @@ namespace MELDADEX.POP
                 this.ActiveControl = txtCode;
                 GlobalRMS.HandleError(e.Message);
             }
+            catch (FormatException e)
+            {
+                GlobalRMS.HandleError(e.Message);
+            }
             return _result;
         }
       
