@@ -259,8 +259,8 @@ namespace MELDADEX.POP
                 total.TenderType = (TenderType)Convert.ToInt16(dr["AdditionalDetailType"]);
                 if (_action == UpdateBatchEnum.enterOpeningAmount)
                 {
-                    total.Open = dr["OPEN"] == DBNull.Value ? 0 : Convert.ToInt32(dr["OPEN"]);
-                    total.OpenForeign = dr["OPENFOREIGN"] == DBNull.Value ? 0 : Convert.ToInt32(dr["OPENFOREIGN"]);
+                    total.Open = dr["OPEN"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["OPEN"]);
+                    total.OpenForeign = dr["OPENFOREIGN"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["OPENFOREIGN"]);
                     total.NewOpenForeignAmount = dr["TAmount"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["TAmount"]);
                     // The new base amount is the entered amount divided by the rate, as in the
                     // running total. For example, 100 at rate 1.25 saves 80.

@@ -151,8 +151,8 @@ namespace MELDADEX.POP.BO
         public int ID { get; set; }
         public int TenderID { get; set; }
         public TenderType TenderType { get; set; }
-        public int Open { get; set; }
-        public int OpenForeign { get; set; }
+        public decimal Open { get; set; }
+        public decimal OpenForeign { get; set; }
         public decimal Close { get; set; }
         public decimal CloseForeign { get; set; }
         public decimal NewOpeningAmount { get; set; }
