@@ -155,6 +155,7 @@ namespace MELDADEX.POP {
                 // parameterless constructor was used.
                 if (this.ItemId != 0 ) {
                     this._owner?.MergeQuickScanItem(this.ItemId);
+                    this.ItemId = 0;
 
                 }
                 #endregion RMInit( result .. )
