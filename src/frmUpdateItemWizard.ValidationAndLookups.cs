@@ -198,7 +198,7 @@ namespace MELDADEX.POP
                     boLayoutField = _bo.Layout.LayoutFields.Search(_listGrid.ActiveCell.Column.Key.ToString());
                     // Formulas apply only to columns whose layout field is editable and marked
                     // FormulaBase. Both flags are evaluated because a non-short-circuit & is used.
-                    if (!boLayoutField.ReadOnly & boLayoutField.FormulaBase)
+                    if (boLayoutField != null && !boLayoutField.ReadOnly & boLayoutField.FormulaBase)
                     {
                         frmUpdateItemformula f = new frmUpdateItemformula(_bo);
                         // DBNull becomes 0 so Convert.ToDecimal below can run. The cell keeps the
