@@ -384,7 +384,7 @@ namespace MELDADEX.POP
             // Keeps the Z/ZZ report flag on the options in step with the grid while the user
             // edits.
             _borUserRoles.PrivilegesOptions.Allowed_ToGenerateZAndZZReports = IsAllowed(UserPrivilegesEnum.Allowed_ToGenerateZAndZZReports);
-            ultraGroupBox2.Enabled = !_borUserRoles.PrivilegesOptions.Allowed_ToGenerateZAndZZReports;
+            ultraGroupBox2.Enabled = _borUserRoles.PrivilegesOptions.Allowed_ToGenerateZAndZZReports;
         }
 
         private void ultraGridSecurity_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e)
