@@ -349,6 +349,9 @@ namespace MELDADEX.POP {
 
 		private void cmdFinish_Click(object sender, System.EventArgs e) {
 			this.SetStep(frmReqOpenStep.Progress, frmReqOpenDirection.Next);
+			if(this._currentStep != frmReqOpenStep.Progress){
+				return;
+			}
 			if(this.Calculate()){
 				this.DialogResult = DialogResult.OK;
 			}
