@@ -156,20 +156,20 @@ namespace MELDADEX.POP {
 			foreach (UltraGridColumn col in layout.Bands[0].Columns) {
 				switch (col.Key) {
 					case "Code":
-						// In the read-only task the identifying columns are hidden.
-						col.Hidden = (cmd == MELDADEX.POP.BO.boSupplierWkshTask.stwtReadOnly);
+						// The identifying columns are shown in every task.
+						col.Hidden = false;
 						col.Width = Convert.ToInt32(first * 0.25);
 						break;
 					case "SupplierName":
-						col.Hidden = (cmd == MELDADEX.POP.BO.boSupplierWkshTask.stwtReadOnly);
+						col.Hidden = false;
 						col.Width = Convert.ToInt32(first * 0.3);
 						break;
 					case "ContactName":
-						col.Hidden = (cmd == MELDADEX.POP.BO.boSupplierWkshTask.stwtReadOnly);
+						col.Hidden = false;
 						col.Width = Convert.ToInt32(first * 0.25);
 						break;
 					case "PhoneNumber":
-						col.Hidden = (cmd == MELDADEX.POP.BO.boSupplierWkshTask.stwtReadOnly);
+						col.Hidden = false;
 						col.Width = Convert.ToInt32(first * 0.2);
 						break;
 					case "City":
