@@ -299,9 +299,9 @@ namespace MELDADEX.POP.Helpers {
                 T obj = Activator.CreateInstance<T>();
 
                 var startField = UseLineNumbers ? 1 : 0;
-                for (var j = startField; j < fields.Length; j++) {
+                for (var j = startField; j < fields.Length && j - startField < columns.Length; j++) {
                     var value = fields[j];
-                    var column = columns[j];
+                    var column = columns[j - startField];
 
                     // Restore special characters in CSV file and trim any spaces or return
                     value = value.Replace(Replacement, Separator.ToString()).Replace(NewlineReplacement, Environment.NewLine).Trim();
