@@ -44,6 +44,20 @@ namespace POP.Tests.Import
         }
 
         [Fact]
+        public void ImportPassesOverAnUnmappedColumnAndATrailingSeparator()
+        {
+            string text = "Code,Notes,Qty On Ord,Cost,\r\nA100,fresh,5,1.25,";
+            IList<PurchaseOrderEntry> read;
+            using (var reader = new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(text))))
+            {
+                read = NewSerializer().DeserializePartial(reader, PurchaseOrderEntry.MappingDictionary, PurchaseOrderEntry.MandatoryColumns);
+            }
+
+            Assert.Equal("A100", Assert.Single(read).EntryCode);
+            Assert.Equal(5, read[0].Quantity);
+        }
+
+        [Fact]
         public void ImportWithoutMandatoryColumnIsRefused()
         {
             string text = "Code,Description,Dept\r\nA100,Apple,Fruit";
