@@ -115,6 +115,41 @@ namespace POP.Tests.ReportJobs
             }
         }
 
+        [Fact]
+        public void DeleteRemovesTheListedReportWhoseNameHoldsADot()
+        {
+            string name = "RP dotted " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom");
+            string plain = Path.Combine(folder, name + ".rst"), dotted = Path.Combine(folder, name + ".v2.rst");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(plain, "");
+            File.WriteAllText(dotted, "");
+            try
+            {
+                using (var main = new MainWindow(_server))
+                {
+                    main.Then(reports =>
+                    {
+                        var grid = MainWindow.All(reports).OfType<UltraGrid>().First();
+                        grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells[0].Text == name + ".v2");
+                        MainWindow.Tool(reports, "Delete").PerformClick();
+                        MainWindow.Tool(reports, "Cancel").PerformClick();
+                    }).Then(confirm => confirm.DialogResult = DialogResult.Yes);
+
+                    ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                    Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                    Assert.False(File.Exists(dotted));
+                    Assert.True(File.Exists(plain));
+                }
+            }
+            finally
+            {
+                File.Delete(plain);
+                File.Delete(dotted);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
