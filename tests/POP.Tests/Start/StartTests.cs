@@ -74,6 +74,14 @@ namespace POP.Tests.Start
         }
 
         [Fact]
+        public void LoadRefusesAWrongPassword()
+        {
+            var config = new RmsAppConfig();
+            config.Database = new DbConnectionParam { Server = "127.0.0.1," + _server.Port, Database = _server.Database, User = "sa", Password = "sa" };
+            Assert.False(new Global().LoadAppForUtility("1", "2", config, false));
+        }
+
+        [Fact]
         public void MainWindowRunsItsExplorerItemsAndApplicationMenu()
         {
             Load();
