@@ -630,7 +630,7 @@ namespace MELDADEX.POP.FormDlg
                             throw new Exception("");
                         }
                         string rightFormatString = stringFormat.Substring(index + 1);
-                        var leftNumberString = importedValue.IndexOf(".");
+                        var leftNumberString = importedValue.LastIndexOfAny(new[] { '.', ',' });
                         var rightNumberString = importedValue.Substring(leftNumberString + 1);
                         if (rightNumberString.Length > rightFormatString.Length)
                         {
