@@ -293,7 +293,7 @@ namespace MELDADEX.POP
                             frmUnitOfMeasure frmUnitOfMeasure = new frmUnitOfMeasure();
                             Int32 lID = Convert.ToInt32(ulgUOM.ActiveRow.Cells["ID"].Value);
                             frmUnitOfMeasure.CopyRow(lID, Convert.ToString(ulgUOM.ActiveRow.Cells["Code"].Value), Convert.ToString(ulgUOM.ActiveRow.Cells["Name"].Value));
-                            frmUnitOfMeasure.ShowDialog();
+                            if (frmUnitOfMeasure.ShowDialog() == DialogResult.Cancel) return;
 
                             if (ulgUOM.Rows.Count > 0)
                                 if (CheckDuplicateUOM_Code(frmUnitOfMeasure.strCode, 0) == false) return;
