@@ -720,7 +720,8 @@ namespace POP.Tests.FormJobs
         /// offers; it opens again for the next until Cancel); after Save it is listed with its
         /// type when the configuration opens again. Deleted there with two others added in one Save,
         /// it is gone and the others listed; an Edit of a stored account that changes only its
-        /// description, and one that changes only its number, are saved with the account's type.
+        /// description, and one that changes only its number, are saved with the account's type. A
+        /// copy cancelled adds no account, and an Edit to the type of another account is refused.
         /// </summary>
         [Fact]
         public void StoreConfigurationGlAccountAddedIsListedAgain()
@@ -790,19 +791,31 @@ namespace POP.Tests.FormJobs
                   .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
                 string[] l_Edited = null;
+                string l_Refused = null;
                 main.Then(f =>
                 {
                     ClickTab(l_Tabs(f), l_Tabs(f).Tabs["GLAccount"]);
-                    l_Edited = MainWindow.Find<UltraGrid>(f, "grdGLAcc").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    var l_Gl = MainWindow.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraGLAccount");
+                    ClickTab(l_Gl, l_Gl.Tabs["INVOICE"]);
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdGLAcc");
+                    l_Edited = l_Grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Type"].Value + " " + r.Cells["AccountNo"].Value + " " + r.Cells["Description"].Value).ToArray();
+                    l_Grid.ActiveRow = l_Grid.Rows[1];
+                    Click(f, "COPY");
+                    Click(f, "EDIT");
+                    Click(f, "SAVE1");
                     Click(f, "CLOSE");
-                });
+                }).Then(copy => MainWindow.Find<UltraButton>(copy, "btnCancel").PerformClick()).Then(edit => l_Add(edit, "Stock", "5100", "Supplies"))
+                  .Then(box => { l_Refused = MainWindow.Describe(box); box.DialogResult = DialogResult.OK; })
+                  .Then(box => { l_Said.Add(MainWindow.Describe(box)); box.DialogResult = DialogResult.OK; });
                 main.ClickItem("DB", "STORE_CONFIG");
 
                 Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
                 Assert.Equal(new[] { "Stock 1200 Inventory", "Non Stock 5000 Supplies" }, l_Rows);
                 Assert.Equal(new[] { "Stock 1200 Stock on hand", "Non Stock 5100 Supplies" }, l_Edited);
+                Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_VAL_DUPLICATE, l_Refused);
+                Assert.Equal(2L, Convert.ToInt64(main.Scalar("SELECT COUNT(DISTINCT AccountType) FROM POE_Accounting")));
                 Assert.All(l_Said, said => Assert.Contains(MELDADEX.APP.Resources.AppResource.MSG_CHANGES_TO_TAKE_EFFECT, said));
-                Assert.Equal(3, l_Said.Count);
+                Assert.Equal(4, l_Said.Count);
             }
         }
     }
