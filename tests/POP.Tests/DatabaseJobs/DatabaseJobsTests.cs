@@ -523,7 +523,7 @@ namespace POP.Tests.DatabaseJobs
         /// J86: the store configuration opened for order settings (as the host opens it) edits the
         /// purchase-order mask: Up with no field chosen moves nothing, and OK is refused while the
         /// separator chosen makes the example number longer than the 20 characters an order number
-        /// holds; the mask stays as it was.
+        /// holds; the mask stays as it was, and a start number typed before stays typed.
         /// </summary>
         [Fact]
         public void OrderMaskRefusesANumberLongerThanAnOrderNumber()
@@ -534,12 +534,15 @@ namespace POP.Tests.DatabaseJobs
             {
                 string l_Example = null;
                 bool l_Refused = false;
+                object l_StartNo = null;
                 driver.Then("frmStoreConfiguration", f =>
                 {
                     var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find(f, "ultraTabOrder");
                     tabs.SelectedTab = tabs.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(Find(f, "btnPurchaseOrder1")));
                     Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)Find(f, "txtNumebrPO")).Value = 500;
                     ((Button)Find(f, "btnPurchaseOrder1")).PerformClick();
+                    l_StartNo = ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)Find(f, "txtNumebrPO")).Value;
                     ClickTool(f, "CLOSE");
                 }).Then("frmMaskOrder", f =>
                 {
@@ -555,6 +558,7 @@ namespace POP.Tests.DatabaseJobs
                 Assert.Equal(21, l_Example.Length);
                 Assert.True(l_Refused, string.Join(" | ", driver.Messages));
                 Assert.Equal("C1SNDATI", Scalar("SELECT MaskS FROM POP_Mask WHERE Type = 0"));
+                Assert.Equal(500, Convert.ToInt32(l_StartNo));
             }
         }
     }
