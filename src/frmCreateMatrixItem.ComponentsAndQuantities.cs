@@ -490,7 +490,7 @@ namespace MELDADEX.POP
                     break;
 
                 case enumDimensionCount.Three:
-                    components = _ClassComponents.Where(c => c.Dimension1 == Convert.ToString(Dim1) && c.Dimension2 == Convert.ToString(Dim2) && c.Dimension3 == Dim3 && c.Deleted == 0);
+                    components = _ClassComponents.Where(c => c.Dimension1 == Convert.ToString(Dim1) && c.Dimension2 == Convert.ToString(Dim2) && (c.Dimension3 ?? "") == Dim3 && c.Deleted == 0);
                     break;
             }
 
@@ -544,7 +544,7 @@ namespace MELDADEX.POP
                     break;
 
                 case enumDimensionCount.Three:
-                    componets = GetComponentItem(Convert.ToString(activeRow.Cells["Dimension1"].Value), Convert.ToString(activeRow.Cells["Dimension2"].Value), cap);
+                    componets = GetComponentItem(Convert.ToString(activeRow.Cells["Dimension1"].Value), Convert.ToString(activeRow.Cells["Dimension2"].Value), cap == "(none)" ? "" : cap);
                     foreach (borClassComponent item in componets)
                     {
                         AssignQtytoComponent(item, Convert.ToDouble(activeRow.Cells[cap].Value));
