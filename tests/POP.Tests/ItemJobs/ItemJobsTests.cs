@@ -280,6 +280,29 @@ namespace POP.Tests.ItemJobs
         }
 
         /// <summary>
+        /// J59: the item lookup of a matrix's members (the second lookup of a parent item that is
+        /// a matrix) lists only the matrix's components.
+        /// </summary>
+        [Fact]
+        public void MemberLookupOfAMatrixListsOnlyItsComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('MEM1', 'Member')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('NONMEM', 'Not a member')");
+            Execute("INSERT INTO ItemClass (ItemLookupCode, Description, Dimensions, Title1) VALUES ('MCLS', 'Members class', 1, 'Size')");
+            Execute("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) SELECT C.ID, I.ID, 'S' FROM ItemClass C, Item I WHERE C.ItemLookupCode = 'MCLS' AND I.ItemLookupCode = 'MEM1'");
+            int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'MCLS'"));
+            string[] listed = null;
+            using (var user = new UserDriver())
+            {
+                user.On<frmCreateItemList>(f => { listed = MainGrid(f).Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray(); f.Close(); });
+                Global.FormApp.LookupRMSItem(new recLookup(), DateTime.Now, new object[] { 2, matrix, "MCLS" });
+                Assert.Null(user.Fault);
+                Assert.Contains("MEM1", listed);
+                Assert.DoesNotContain("NONMEM", listed);
+            }
+        }
+
+        /// <summary>
         /// J59, J64: a new assembly gets two existing items through New (existing item, picked on
         /// the item lookup) and is saved; reopened it lists both, shows them on the preview (Edit),
         /// and Delete takes one out for good.
