@@ -316,7 +316,7 @@ namespace MELDADEX.POP
 
                     break;
                 case "EDIT":
-                    if (grdDimension.Rows.Count > 0)
+                    if (grdDimension.ActiveRow != null && grdStyle.ActiveRow != null)
                     {
                         // The value's own ID selects the record, and the parent dimension comes
                         // from grdStyle.
@@ -333,7 +333,7 @@ namespace MELDADEX.POP
                     break;
                 case "DELETE":
                     // Unlike FN_DELETE1, this path shows no confirmation before deleting.
-                    if (grdDimension.ActiveRow == null)
+                    if (grdDimension.ActiveRow == null || grdStyle.ActiveRow == null)
                         break;
                     intID = Convert.ToInt32(grdDimension.ActiveRow.Cells["ID"].Value);
                     this.BO.DeleteDimDetail(intID);
