@@ -1084,6 +1084,27 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(new[] { "PO-S1" }, shown);
             }
         }
+
+        /// <summary>
+        /// The item lookup of an order made from offline inventory lists the items held offline for
+        /// no order.
+        /// </summary>
+        [Fact]
+        public void ItemLookupOfAnOfflineInventoryOrderListsTheItemsHeldOffline()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('OFF1', 'Held offline')");
+            Execute("INSERT INTO InventoryOffline (ItemID, Quantity, PurchaseOrderID) SELECT ID, 3, 0 FROM Item WHERE ItemLookupCode = 'OFF1'");
+            using (var user = new UserDriver())
+            using (var list = new frmItemList(null, true, false))
+            {
+                Assert.True(list.Initialize(MELDADEX.RMSPOP.Forms.GlobalRMS.TableSchema["Item"], true));
+                Assert.True(list.Open(DateTime.Now));
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "OFF1" }, MainGrid(list).Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray());
+            }
+        }
+
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
         /// card; the item saved using it shows it used when it opens again.
