@@ -1105,6 +1105,47 @@ namespace POP.Tests.ItemJobs
             }
         }
 
+        /// <summary>
+        /// A matrix dimension and a value saved without their title or code are refused, and their
+        /// cards stay open with what was typed; completed, both are saved.
+        /// </summary>
+        [Fact]
+        public void MatrixDimensionAndValueRefusedOnTheirCardsAreSavedOnceCompleted()
+        {
+            using (var user = new UserDriver())
+            using (var dims = new frmMatrixDimension())
+            {
+                var kept = new System.Collections.Generic.List<bool>();
+                Assert.True(dims.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.NewRow, 0));
+                dims.Show();
+                user.On<frmMatrixType>(type =>
+                {
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(type, "SAVE1");
+                    kept.Add(type.DialogResult == DialogResult.None);
+                    ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Colour";
+                    UserDriver.Click(type, "SAVE1");
+                });
+                UserDriver.Click(dims, "FN_NEW1");
+                var styles = Find<UltraGrid>(dims, "grdStyle");
+                styles.ActiveRow = styles.Rows.Single(r => Convert.ToString(r.Cells["Title"].Value) == "Colour");
+                user.On<frmMatrixDetail>(value =>
+                {
+                    ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Red";
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(value, "SAVE1");
+                    kept.Add(value.DialogResult == DialogResult.None);
+                    ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "R";
+                    UserDriver.Click(value, "SAVE1");
+                });
+                UserDriver.Click(dims, "NEW");
+                Assert.Null(user.Fault);
+                Assert.Equal(2, user.Messages.Count);
+                Assert.Equal(new[] { true, true }, kept);
+                Assert.Equal("Red", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Colour' AND D.Code = 'R'")));
+            }
+        }
+
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
         /// card; the item saved using it shows it used when it opens again.
