@@ -1146,6 +1146,37 @@ namespace POP.Tests.ItemJobs
             }
         }
 
+        /// <summary>
+        /// Edit on a lot matrix not saved yet asks to save it, saves it and shows its components.
+        /// </summary>
+        [Fact]
+        public void EditOnAnUnsavedLotMatrixSavesItAndShowsItsComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('HAM', 'Ham')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                int previewed = -1;
+                user.On<frmItemType>(f => ChooseType(f, 2));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "HAM-2";
+                    Find<Control>(card, "txtDescription").Text = "Two hams";
+                    user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                    user.On<frmCreateItemList>(f => PickItem(f, "HAM"));
+                    UserDriver.Click(card, "NEW");
+                    user.OnMessage(DialogResult.OK);
+                    user.On<frmLotMatrixItemPreiview>(f => { previewed = MainGrid(f).Rows.Count; f.Close(); });
+                    UserDriver.Click(card, "EDIT");
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Equal(1, previewed);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'HAM-2'")));
+            }
+        }
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
         /// card; the item saved using it shows it used when it opens again.
