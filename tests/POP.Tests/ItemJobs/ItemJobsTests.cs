@@ -892,6 +892,83 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(6d, counted);
             }
         }
+
+        /// <summary>Opens a new count of all items from the physical inventory list; <paramref name="work"/> runs on its card, which is then closed.</summary>
+        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work)
+        {
+            using (var master = OpenMaster())
+            {
+                Global.FormApp.OpenPhysicalInventory(master);
+                Form list = master.ActiveMdiChild;
+                user.On<frmCreatePhysicalInventoryCount>(f =>
+                {
+                    user.On<frmPhysicalInventoryCount>(card =>
+                    {
+                        work(card, Find<UltraGrid>(card, "grdPhysicalInventoryCount"));
+                        card.DialogResult = DialogResult.Cancel;
+                    });
+                    UserDriver.Press(f, "btnOk");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+            }
+        }
+
+        /// <summary>Physical inventory: a count saved under another count's reference number is not saved, and its card stays open.</summary>
+        [Fact]
+        public void PhysicalInventoryCountWithATakenReferenceNumberStaysOpen()
+        {
+            Execute("INSERT INTO PhysicalInventory (Code, Description) VALUES ('PI-TAKEN', 'Spring')");
+            bool closed = true;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    Find<Control>(card, "txtRefnumber").Text = "PI-TAKEN";
+                    UserDriver.Click(card, "SAVE1");
+                    closed = card.DialogResult == DialogResult.OK;
+                });
+            Assert.False(closed);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PhysicalInventory WHERE Code = 'PI-TAKEN'")));
+        }
+
+        /// <summary>Physical inventory: after one line of a count is deleted, the others can still be calculated, dated and printed.</summary>
+        [Fact]
+        public void PhysicalInventoryCountLineDeletedLeavesTheOthersToCalculate()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-A', 'Pad', 2)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-B', 'Pin', 3)");
+            bool[] enabled = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    grid.ActiveRow = grid.Rows[0];
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(card, "DELETE");
+                    enabled = new[] { "FN_CALC", "FN_SETDATES", "FN_PRINT" }.Select(k => UserDriver.Tool(card, k).Enabled).ToArray();
+                });
+            Assert.Equal(new[] { true, true, true }, enabled);
+        }
+
+        /// <summary>Physical inventory: Set Dates gives the count's lines the date chosen.</summary>
+        [Fact]
+        public void PhysicalInventoryCountLinesTakeTheDateSet()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-C', 'Cap', 1)");
+            DateTime[] dates = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmCountDate>(d =>
+                    {
+                        Find<DateTimePicker>(d, "dtpDate").Value = new DateTime(2026, 1, 5);
+                        UserDriver.Press(d, "cmdOK");
+                    });
+                    UserDriver.Click(card, "FN_SETDATES");
+                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value).Date).Distinct().ToArray();
+                });
+            Assert.Equal(new[] { new DateTime(2026, 1, 5) }, dates);
+        }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
