@@ -969,6 +969,36 @@ namespace POP.Tests.ItemJobs
                 });
             Assert.Equal(new[] { new DateTime(2026, 1, 5) }, dates);
         }
+
+        /// <summary>Physical inventory: a count file's line without a date does not take the date of the line before it.</summary>
+        [Fact]
+        public void PhysicalInventoryCountFileLineWithoutADateIsImportedUndated()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-D', 'Dish', 1)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-E', 'Egg', 1)");
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "PI-D,4,2026-01-05\r\nPI-E,6,none\r\n");
+            object[] times = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    user.On<frmPhysicalInventoryImportWizard>(w =>
+                    {
+                        UserDriver.Press(w, "cmdNext");
+                        Find<Control>(w, "txtImportFile").Text = file;
+                        Find<Control>(w, "cmdNext").Enabled = true;
+                        UserDriver.Press(w, "cmdNext");
+                        UltraGrid fields = Find<UltraGrid>(w, "grdFieldMatch");
+                        for (int i = 0; i < 3; i++) fields.Rows[i].Cells[1].Value = i + 1;
+                        for (int i = 0; i < 3; i++) UserDriver.Press(w, "cmdNext");
+                    });
+                    UserDriver.Click(card, "FN_IMPFILE");
+                    times = new[] { "PI-D", "PI-E" }.Select(c => grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == c).Cells["CountTime"].Value).ToArray();
+                });
+            System.IO.File.Delete(file);
+            Assert.Equal(new DateTime(2026, 1, 5), times[0]);
+            Assert.Equal(DBNull.Value, times[1]);
+        }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
