@@ -30,8 +30,8 @@ namespace POP.Tests.Records
 
         // The cards with their save reachable, as the SAVE tools reach it.
         private sealed class TareCard : frmTareCard { public bool Save() { return SaveRecordBase(0); } }
-        private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } }
-        private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } }
+        private sealed class PanelCard : frmPanelCard { public bool Save() { return SaveRecordBase(0); } public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
+        private sealed class LayoutCard : frmLayoutCard { public bool Save() { return SaveRecordBase(0); } public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
         private sealed class ProfileCard : frmItemProfile { public bool Save() { return SaveRecordBase(0); } }
         private sealed class MatrixTypeCard : frmMatrixType { public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
         private sealed class MatrixDetailCard : frmMatrixDetail { public void Click(string key) { ToolbarClicked(new ToolClickEventArgs(new ButtonTool(key))); } }
@@ -112,6 +112,40 @@ namespace POP.Tests.Records
             }
             Assert.True(new Layout().Delete(id));
             Assert.False(new Layout().Load(id));
+        }
+
+        [Fact]
+        public void PanelAndLayoutLoadedFromAFileKeepTheFileNameAndItsText()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Keys.xml");
+            System.IO.File.WriteAllText(file, "<Keys />");
+            // The file chosen in the open dialog the LOAD tool shows.
+            Action<Form> choose = f =>
+            {
+                var dialog = (FileDialog)f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            };
+            int panel, layout;
+            using (var user = new POP.Tests.OrderJobs.UserDriver())
+            using (PanelCard panelCard = new PanelCard())
+            using (LayoutCard layoutCard = new LayoutCard())
+            {
+                Assert.True(panelCard.OpenRecord(CardFormAction.New, 0));
+                user.On<Form>(choose);
+                panelCard.Click("LOAD");
+                Assert.True(panelCard.Save());
+                panel = panelCard.RecordID;
+                Assert.True(layoutCard.OpenRecord(CardFormAction.New, 0));
+                user.On<Form>(choose);
+                layoutCard.Click("LOAD");
+                Assert.True(layoutCard.Save());
+                layout = layoutCard.RecordID;
+                Assert.Null(user.Fault);
+            }
+            System.IO.File.Delete(file);
+            Assert.Equal("Keys.xml|<Keys />", Convert.ToString(_db.Scalar("SELECT Name + '|' + Data FROM MELDADEX_Panel WHERE ID = " + panel)));
+            Assert.Equal("Keys.xml|<Keys />", Convert.ToString(_db.Scalar("SELECT Name + '|' + Data FROM MELDADEX_Layout WHERE ID = " + layout)));
         }
 
         [Fact]
