@@ -646,11 +646,12 @@ namespace MELDADEX.POP
 		
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// Escape closes the form at any step; returning true stops further handling of the
-			// key.
+			// Escape closes the form outside a job; during a job it asks for a cancel, as the Cancel
+			// button does. Returning true stops further handling of the key.
 			if (keyData == Keys.Escape)
 			{
-				this.Close();
+				if (_jobactive) _cancelled = true;
+				else this.Close();
                 return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
