@@ -534,7 +534,8 @@ namespace MELDADEX.POP {
 		/// <param name="msg">Message, passed by reference.</param>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData){
 			if(keyData == Keys.Escape){
-				this.Close();
+				if(this._jobactive) this._cancelled = true;
+				else this.Close();
 				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
