@@ -611,7 +611,8 @@ namespace MELDADEX.POP
         {
             if (keyData == Keys.Escape)
             {
-                Close();
+                if (this._jobactive) this._cancelled = true;
+                else Close();
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
