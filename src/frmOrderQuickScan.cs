@@ -215,7 +215,7 @@ namespace MELDADEX.POP
             else
             {
                 this.numQuantity.NumericType = NumericType.Double; //do not allow negatives
-                this.numQuantity.MaskInput = FormHelper.GetWindowSetting_NumberMask(false);
+                this.numQuantity.MaskInput = FormHelper.GetWindowSetting_NumberMask(true);
             }
         }
 
