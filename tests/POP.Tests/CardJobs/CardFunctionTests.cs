@@ -298,6 +298,35 @@ namespace POP.Tests.CardJobs
             Assert.Equal(5.5m, Convert.ToDecimal(_store.Scalar("SELECT UnitCost FROM POD_OrderEntry WHERE OrderID = " + bo.Current.ID)));
         }
     
+        [Fact]
+        public void FormulaOnTheDeliveryCardPricesEveryLineFromItsPoCost()
+        {
+            boOrder bo = Order(1, 1, 2, 1);
+            using (var user = new UserDriver())
+            using (frmOrderDelCard card = Delivery(bo))
+            {
+                var lines = (Infragistics.Win.UltraWinGrid.UltraGrid)card.Controls.Find("ugItem", true)[0];
+                Func<string, decimal[]> values = c => lines.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => Convert.ToDecimal(r.Cells[c].Value)).ToArray();
+                decimal[] plusOne = values("UnitCost").Select(c => c + 1).ToArray();
+                // New prices of PO cost + 1, on all lines.
+                lines.ActiveCell = lines.Rows[0].Cells["NewPrice"];
+                bool answered = false;
+                user.On<MELDADEX.POP.FormOrder.frmFormulaDetail>(dlg =>
+                {
+                    Until(() => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbAction", true)[0]).SelectedIndex == 0);
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dlg.Controls.Find("cmbPriceType", true)[0]).Text = "Cost(PO Cost)";
+                    ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)dlg.Controls.Find("txtValue", true)[0]).Value = 1d;
+                    ((Infragistics.Win.UltraWinEditors.UltraOptionSet)dlg.Controls.Find("optOrderType", true)[0]).CheckedIndex = 1;
+                    UserDriver.Press(dlg, "btnOK");
+                    answered = true;
+                });
+                UserDriver.Press(card, "cmdformula");
+                Until(() => answered && values("NewPrice").SequenceEqual(plusOne));
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+            }
+        }
+
         /// <summary>The delivery card of a released order, opened as the order list's Receive opens it.</summary>
         private static frmOrderDelCard Delivery(boOrder bo)
         {
