@@ -510,6 +510,39 @@ namespace POP.Tests.WorksheetJobs
                 Assert.Equal("RQ1", Convert.ToString(main.Scalar("SELECT S.Code FROM POD_Order O JOIN Supplier S ON S.ID = O.SupplierID WHERE O.ID = (SELECT MAX(ID) FROM POD_Order)")));
             }
         }
+
+        /// <summary>J78: Delete leaves in the batch a ticked request line that its order type's box hides.</summary>
+        [Fact]
+        public void DeleteKeepsHiddenRequestLines()
+        {
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('RD-A', 'Rye')");
+                main.Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('RD-B', 'Oats')");
+                main.Execute("INSERT INTO POH_ReqBatch (Code, Name) VALUES ('RQD', 'Mill requests')");
+                main.Execute("INSERT INTO POP_ReqEntry (BatchID, DocType, ItemID, Quantity) SELECT B.ID, CASE I.ItemLookupCode WHEN 'RD-A' THEN 0 ELSE 1 END, I.ID, 2 FROM POH_ReqBatch B, Item I WHERE B.Code = 'RQD' AND I.ItemLookupCode LIKE 'RD-%'");
+                main.Then(f =>
+                {
+                    var l_Batch = MainWindow.Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtBatch");
+                    MainWindow.All(l_Batch).OfType<Button>().First().PerformClick();
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "grdReqBatch");
+                    foreach (UltraGridRow l_Row in l_Grid.Rows.Cast<UltraGridRow>().ToList())
+                        Assert.True(ClickCheck(l_Grid, l_Row, "Select"));
+                    MainWindow.Find<CheckBox>(f, "chkTI").Checked = false;
+                    MainWindow.Find<Button>(f, "btnDelete").PerformClick();
+                    f.Close();
+                }).Then(f =>
+                {
+                    var l_Grid = MainWindow.Find<UltraGrid>(f, "ultraGrid");
+                    l_Grid.ActiveRow = l_Grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["Code"].Value) == "RQD");
+                    MainWindow.Find<Button>(f, "cmdSelect").PerformClick();
+                }).Then(f => f.DialogResult = DialogResult.Yes);
+                main.ClickItem("DB", "DB_REQPUR");
+                Assert.Empty(main.Unexpected);
+                Assert.Equal("RD-B", Convert.ToString(main.Scalar("SELECT I.ItemLookupCode FROM POP_ReqEntry R JOIN Item I ON I.ID = R.ItemID WHERE I.ItemLookupCode LIKE 'RD-%'")));
+                Assert.Equal(1, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM POP_ReqEntry R JOIN Item I ON I.ID = R.ItemID WHERE I.ItemLookupCode LIKE 'RD-%'")));
+            }
+        }
     
         /// <summary>
         /// J24: order lines read from a tab-delimited file land on the new order; the log of the
