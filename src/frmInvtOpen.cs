@@ -390,6 +390,8 @@ namespace MELDADEX.POP
 			// Set progress step
 			//
 			SetStep(frmReqOpenStep.Progress, frmReqOpenDirection.Next);
+			if (_currentStep != frmReqOpenStep.Progress)
+				return;
 			//
 			// Perform calculation
 			//
@@ -644,11 +646,12 @@ namespace MELDADEX.POP
 		
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// Escape closes the form at any step; returning true stops further handling of the
-			// key.
+			// Escape closes the form outside a job; during a job it asks for a cancel, as the Cancel
+			// button does. Returning true stops further handling of the key.
 			if (keyData == Keys.Escape)
 			{
-				this.Close();
+				if (_jobactive) _cancelled = true;
+				else this.Close();
                 return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);

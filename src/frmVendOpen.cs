@@ -349,6 +349,9 @@ namespace MELDADEX.POP {
 
 		private void cmdFinish_Click(object sender, System.EventArgs e) {
 			this.SetStep(frmReqOpenStep.Progress, frmReqOpenDirection.Next);
+			if(this._currentStep != frmReqOpenStep.Progress){
+				return;
+			}
 			if(this.Calculate()){
 				this.DialogResult = DialogResult.OK;
 			}
@@ -531,7 +534,8 @@ namespace MELDADEX.POP {
 		/// <param name="msg">Message, passed by reference.</param>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData){
 			if(keyData == Keys.Escape){
-				this.Close();
+				if(this._jobactive) this._cancelled = true;
+				else this.Close();
 				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);

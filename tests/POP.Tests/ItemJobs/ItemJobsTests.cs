@@ -280,6 +280,29 @@ namespace POP.Tests.ItemJobs
         }
 
         /// <summary>
+        /// J59: the item lookup of a matrix's members (the second lookup of a parent item that is
+        /// a matrix) lists only the matrix's components.
+        /// </summary>
+        [Fact]
+        public void MemberLookupOfAMatrixListsOnlyItsComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('MEM1', 'Member')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('NONMEM', 'Not a member')");
+            Execute("INSERT INTO ItemClass (ItemLookupCode, Description, Dimensions, Title1) VALUES ('MCLS', 'Members class', 1, 'Size')");
+            Execute("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Detail1) SELECT C.ID, I.ID, 'S' FROM ItemClass C, Item I WHERE C.ItemLookupCode = 'MCLS' AND I.ItemLookupCode = 'MEM1'");
+            int matrix = Convert.ToInt32(Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'MCLS'"));
+            string[] listed = null;
+            using (var user = new UserDriver())
+            {
+                user.On<frmCreateItemList>(f => { listed = MainGrid(f).Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray(); f.Close(); });
+                Global.FormApp.LookupRMSItem(new recLookup(), DateTime.Now, new object[] { 2, matrix, "MCLS" });
+                Assert.Null(user.Fault);
+                Assert.Contains("MEM1", listed);
+                Assert.DoesNotContain("NONMEM", listed);
+            }
+        }
+
+        /// <summary>
         /// J59, J64: a new assembly gets two existing items through New (existing item, picked on
         /// the item lookup) and is saved; reopened it lists both, shows them on the preview (Edit),
         /// and Delete takes one out for good.
@@ -869,6 +892,113 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal(6d, counted);
             }
         }
+
+        /// <summary>Opens a new count of all items from the physical inventory list; <paramref name="work"/> runs on its card, which is then closed.</summary>
+        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work)
+        {
+            using (var master = OpenMaster())
+            {
+                Global.FormApp.OpenPhysicalInventory(master);
+                Form list = master.ActiveMdiChild;
+                user.On<frmCreatePhysicalInventoryCount>(f =>
+                {
+                    user.On<frmPhysicalInventoryCount>(card =>
+                    {
+                        work(card, Find<UltraGrid>(card, "grdPhysicalInventoryCount"));
+                        card.DialogResult = DialogResult.Cancel;
+                    });
+                    UserDriver.Press(f, "btnOk");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+            }
+        }
+
+        /// <summary>Physical inventory: a count saved under another count's reference number is not saved, and its card stays open.</summary>
+        [Fact]
+        public void PhysicalInventoryCountWithATakenReferenceNumberStaysOpen()
+        {
+            Execute("INSERT INTO PhysicalInventory (Code, Description) VALUES ('PI-TAKEN', 'Spring')");
+            bool closed = true;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    Find<Control>(card, "txtRefnumber").Text = "PI-TAKEN";
+                    UserDriver.Click(card, "SAVE1");
+                    closed = card.DialogResult == DialogResult.OK;
+                });
+            Assert.False(closed);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PhysicalInventory WHERE Code = 'PI-TAKEN'")));
+        }
+
+        /// <summary>Physical inventory: after one line of a count is deleted, the others can still be calculated, dated and printed.</summary>
+        [Fact]
+        public void PhysicalInventoryCountLineDeletedLeavesTheOthersToCalculate()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-A', 'Pad', 2)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-B', 'Pin', 3)");
+            bool[] enabled = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    grid.ActiveRow = grid.Rows[0];
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(card, "DELETE");
+                    enabled = new[] { "FN_CALC", "FN_SETDATES", "FN_PRINT" }.Select(k => UserDriver.Tool(card, k).Enabled).ToArray();
+                });
+            Assert.Equal(new[] { true, true, true }, enabled);
+        }
+
+        /// <summary>Physical inventory: Set Dates gives the count's lines the date chosen.</summary>
+        [Fact]
+        public void PhysicalInventoryCountLinesTakeTheDateSet()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-C', 'Cap', 1)");
+            DateTime[] dates = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    grid.ActiveRow = grid.Rows[0];
+                    user.On<frmCountDate>(d =>
+                    {
+                        Find<DateTimePicker>(d, "dtpDate").Value = new DateTime(2026, 1, 5);
+                        UserDriver.Press(d, "cmdOK");
+                    });
+                    UserDriver.Click(card, "FN_SETDATES");
+                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value).Date).Distinct().ToArray();
+                });
+            Assert.Equal(new[] { new DateTime(2026, 1, 5) }, dates);
+        }
+
+        /// <summary>Physical inventory: a count file's line without a date does not take the date of the line before it.</summary>
+        [Fact]
+        public void PhysicalInventoryCountFileLineWithoutADateIsImportedUndated()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-D', 'Dish', 1)");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-E', 'Egg', 1)");
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "PI-D,4,2026-01-05\r\nPI-E,6,none\r\n");
+            object[] times = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    user.On<frmPhysicalInventoryImportWizard>(w =>
+                    {
+                        UserDriver.Press(w, "cmdNext");
+                        Find<Control>(w, "txtImportFile").Text = file;
+                        Find<Control>(w, "cmdNext").Enabled = true;
+                        UserDriver.Press(w, "cmdNext");
+                        UltraGrid fields = Find<UltraGrid>(w, "grdFieldMatch");
+                        for (int i = 0; i < 3; i++) fields.Rows[i].Cells[1].Value = i + 1;
+                        for (int i = 0; i < 3; i++) UserDriver.Press(w, "cmdNext");
+                    });
+                    UserDriver.Click(card, "FN_IMPFILE");
+                    times = new[] { "PI-D", "PI-E" }.Select(c => grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == c).Cells["CountTime"].Value).ToArray();
+                });
+            System.IO.File.Delete(file);
+            Assert.Equal(new DateTime(2026, 1, 5), times[0]);
+            Assert.Equal(DBNull.Value, times[1]);
+        }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened
@@ -1059,6 +1189,99 @@ namespace POP.Tests.ItemJobs
                 UserDriver.Click(list, "RecEdit");
                 Assert.Empty(user.Messages);
                 Assert.Equal(new[] { "PO-S1" }, shown);
+            }
+        }
+
+        /// <summary>
+        /// The item lookup of an order made from offline inventory lists the items held offline for
+        /// no order.
+        /// </summary>
+        [Fact]
+        public void ItemLookupOfAnOfflineInventoryOrderListsTheItemsHeldOffline()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('OFF1', 'Held offline')");
+            Execute("INSERT INTO InventoryOffline (ItemID, Quantity, PurchaseOrderID) SELECT ID, 3, 0 FROM Item WHERE ItemLookupCode = 'OFF1'");
+            using (var user = new UserDriver())
+            using (var list = new frmItemList(null, true, false))
+            {
+                Assert.True(list.Initialize(MELDADEX.RMSPOP.Forms.GlobalRMS.TableSchema["Item"], true));
+                Assert.True(list.Open(DateTime.Now));
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+                Assert.Equal(new[] { "OFF1" }, MainGrid(list).Rows.Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A matrix dimension and a value saved without their title or code are refused, and their
+        /// cards stay open with what was typed; completed, both are saved.
+        /// </summary>
+        [Fact]
+        public void MatrixDimensionAndValueRefusedOnTheirCardsAreSavedOnceCompleted()
+        {
+            using (var user = new UserDriver())
+            using (var dims = new frmMatrixDimension())
+            {
+                var kept = new System.Collections.Generic.List<bool>();
+                Assert.True(dims.OpenRecord(MELDADEX.RMSPOP.Forms.Base.CardFormAction.NewRow, 0));
+                dims.Show();
+                user.On<frmMatrixType>(type =>
+                {
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(type, "SAVE1");
+                    kept.Add(type.DialogResult == DialogResult.None);
+                    ((UltraTextEditor)Find<Control>(type, "txtTitle")).Value = "Colour";
+                    UserDriver.Click(type, "SAVE1");
+                });
+                UserDriver.Click(dims, "FN_NEW1");
+                var styles = Find<UltraGrid>(dims, "grdStyle");
+                styles.ActiveRow = styles.Rows.Single(r => Convert.ToString(r.Cells["Title"].Value) == "Colour");
+                user.On<frmMatrixDetail>(value =>
+                {
+                    ((UltraTextEditor)Find<Control>(value, "txtDetail")).Value = "Red";
+                    user.OnMessage(DialogResult.OK);
+                    UserDriver.Click(value, "SAVE1");
+                    kept.Add(value.DialogResult == DialogResult.None);
+                    ((UltraTextEditor)Find<Control>(value, "txtCode")).Value = "R";
+                    UserDriver.Click(value, "SAVE1");
+                });
+                UserDriver.Click(dims, "NEW");
+                Assert.Null(user.Fault);
+                Assert.Equal(2, user.Messages.Count);
+                Assert.Equal(new[] { true, true }, kept);
+                Assert.Equal("Red", Convert.ToString(Scalar("SELECT D.Detail FROM MELDADEX_MatrixDimensionDetail D INNER JOIN MELDADEX_MatrixDimension M ON M.ID = D.DimID WHERE M.Title = 'Colour' AND D.Code = 'R'")));
+            }
+        }
+
+        /// <summary>
+        /// Edit on a lot matrix not saved yet asks to save it, saves it and shows its components.
+        /// </summary>
+        [Fact]
+        public void EditOnAnUnsavedLotMatrixSavesItAndShowsItsComponents()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description) VALUES ('HAM', 'Ham')");
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                int previewed = -1;
+                user.On<frmItemType>(f => ChooseType(f, 2));
+                user.On<frmLotNAssembly>(card =>
+                {
+                    Find<Control>(card, "txtLookupCode").Text = "HAM-2";
+                    Find<Control>(card, "txtDescription").Text = "Two hams";
+                    user.On<frmAddMatrixComp>(f => UserDriver.Press(f, "cmdOK"));
+                    user.On<frmCreateItemList>(f => PickItem(f, "HAM"));
+                    UserDriver.Click(card, "NEW");
+                    user.OnMessage(DialogResult.OK);
+                    user.On<frmLotMatrixItemPreiview>(f => { previewed = MainGrid(f).Rows.Count; f.Close(); });
+                    UserDriver.Click(card, "EDIT");
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Equal(1, previewed);
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ItemClass WHERE ItemLookupCode = 'HAM-2'")));
             }
         }
             /// <summary>
