@@ -457,21 +457,13 @@ namespace MELDADEX.POP.FormOrder
         {
             using (var con = new SqlConnection(((SessionRMS)Global.BRule.Session).ConnectionString))
             {
-                try
-                {
-                    con.Open();
-                    var priceRounding = await GetPriceRounding(con);
-                    // The loaded rows are also stored in the field, not just returned.
-                    return _priceRounding = priceRounding.ToArray();
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                con.Open();
+                var priceRounding = await GetPriceRounding(con);
+                // The loaded rows are also stored in the field, not just returned. A zero-length
+                // array means there are no rows. LoadPriceRounding then skips copying values into
+                // the editors.
+                return _priceRounding = priceRounding.ToArray();
             }
-            // A zero-length array means there are no rows. LoadPriceRounding then skips copying
-            // values into the editors.
-            return new PriceRoundingModel[0];
         }
 
         public async Task<string> TrySaveOrGetErrorMessageAsync(PriceRoundingModel[] _priceRounding)
