@@ -196,9 +196,9 @@ namespace MELDADEX.POP
         /// Fills the controls from an existing account and forces the add path, so OK creates a new
         /// record.
         /// </summary>
-        public void CopyRow(int ID, string intAccountType, string strAccountNo, string strDescription)
+        public void CopyRow(int ID, string strAccountType, string strAccountNo, string strDescription)
         {
-            this.cmbAccType.SelectedText = intAccountType;
+            this.cmbAccType.SelectedText = strAccountType;
             this.txtAccNumber.Text = strAccountNo;
             this.txtDescription.Text = strDescription;
 
