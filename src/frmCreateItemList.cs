@@ -597,6 +597,8 @@ namespace MELDADEX.POP
                     ",[Alias].[Alias]",
                     "LEFT OUTER JOIN [Alias] ON [Alias].[ItemID]=[A].[ID]",
                     ",null AS [Alias]");
+            // The new query keeps the filter InitForm set, such as the components of a class.
+            string filters = this._listView.Query?.Filters;
             // string.Replace changes both %1 occurrences, so each half of the union gets the same
             // [Select] column and the column counts still match.
             if (this.multiSelect)
@@ -611,9 +613,7 @@ namespace MELDADEX.POP
 
                 this._listView.Query = sqlListQuery;
             }
-
-            if ((ItemTypeforComponentItem == 2) || (ItemTypeforComponentItem == 8)||(ItemTypeforComponentItem == 4))
-                this._listView.Query.Filters = "A.ItemID in(select Itemid from ItemClassComponent where itemclassid = (select IC.ID from itemclass IC where IC.ID = " + Matrix_AssemblyItemID + "))";
+            this._listView.Query.Filters = filters;
 
             //Fill data to DataSet CACHE
             FillCachedDataset();
