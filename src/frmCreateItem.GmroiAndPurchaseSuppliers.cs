@@ -78,12 +78,13 @@ namespace MELDADEX.POP
                     }
                 default:
                     {
-                        await _gmroiViewer.LoadGMROIAsync(BO.Current.ID, ((SessionRMS)Global.BRule.Session).Store.TaxSystem, GMROIViewOption.All);
-                        // Reset the completion counter and lock the refresh button.
+                        // Reset the completion counter and lock the refresh button before the
+                        // load, as workers may report back while it is awaited.
                         // _gmroiViewer_onCompleted unlocks it once enough workers have reported
                         // back.
                         _tasksCount = 0;
                         btnRefreshOG.Enabled = false;
+                        await _gmroiViewer.LoadGMROIAsync(BO.Current.ID, ((SessionRMS)Global.BRule.Session).Store.TaxSystem, GMROIViewOption.All);
                         break;
                     }
             }

@@ -15,7 +15,7 @@ namespace POP.Tests.Items
 {
     /// <summary>
     /// The item card: an item made on it and saved with its own save tool is in the store's item
-    /// table.
+    /// table; the inventory tab's Refresh All is locked while the views load.
     /// </summary>
     [Collection("Forms")]
     public class ItemCardTests
@@ -66,6 +66,38 @@ namespace POP.Tests.Items
                 All(card).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "SAVE1").PerformClick();
             }
             Assert.Equal("New item", Convert.ToString(_db.Scalar("SELECT Description FROM Item WHERE ItemLookupCode = 'NEW1'")));
+        }
+
+        [Fact]
+        public void RefreshAllOfTheInventoryTabIsLockedWhileTheViewsLoad()
+        {
+            // As the logon finds the store's database fit for GMROI: the inventory tab shows its views.
+            Global.BRule.Session.GMROIViewable = true;
+            using (var card = new frmCreateItem())
+            {
+                Assert.True(card.OpenRecord(CardFormAction.Edit, Convert.ToInt32(_db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'A1'"))));
+                card.Show();
+                All(card).OfType<Infragistics.Win.UltraWinTabControl.UltraTabControl>().Single(t => t.Name == "TabItem").Tabs["Inventory"].Selected = true;
+                var refresh = (Button)typeof(frmCreateItem).GetField("btnRefreshOG", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card);
+                Pump(() => refresh.Parent != null && refresh.Enabled);
+                refresh.PerformClick();
+                // Locked from the click on, so that no second refresh starts beside it; usable again
+                // once all nine views have reported back.
+                Assert.False(refresh.Enabled);
+                Pump(() => refresh.Enabled);
+                Assert.True(refresh.Enabled);
+            }
+        }
+
+        /// <summary>Runs the card's messages until the condition holds, or 10 seconds.</summary>
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }
