@@ -1330,5 +1330,39 @@ namespace POP.Tests.ItemJobs
                 Assert.True(used);
             }
         }
+
+        /// <summary>
+        /// J59: on the item card's Aliases tab an alias typed over with the item's own lookup code
+        /// is refused with a warning and keeps its text.
+        /// </summary>
+        [Fact]
+        public void AliasTypedOverWithTheLookupCodeIsRefused()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                string kept = null;
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "MUG";
+                    Find<Control>(card, "txtDescription").Text = "Mug";
+                    ShowTab(card, "Aliases");
+                    user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "MUG-A"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    var grid = (DataGridView)Find<UltraGrid>(card, "grdAlias");
+                    UserDriver.ClickCell(grid, 0, "Alias");
+                    UserDriver.TypeInCell(grid, "MUG");
+                    kept = Convert.ToString(Find<UltraGrid>(card, "grdAlias").Rows[0].Cells["Alias"].Value);
+                    user.OnMessage(DialogResult.No);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Equal(MELDADEX.APP.Resources.AppResource.VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE, user.Messages.First());
+                Assert.Equal("MUG-A", kept);
+            }
+        }
     }
 }
