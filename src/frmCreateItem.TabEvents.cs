@@ -722,13 +722,12 @@ namespace MELDADEX.POP
             //Combine Poppulated Text Fields
             string formCombinedGet = Path.Combine(pics, fileName);
 
-            // When the folder is missing it is only created on this call. The copy is written the
-            // next time a picture is set.
+            // When the folder is missing it is created first, so the copy is written on this call.
             if (!Directory.Exists(pics))
             {
                 DirectoryInfo di = System.IO.Directory.CreateDirectory(pics);
             }
-            else if (this.picItem.BackgroundImage != null && !File.Exists(formCombinedGet))
+            if (this.picItem.BackgroundImage != null && !File.Exists(formCombinedGet))
             {
                 // The copy is always written in PNG format, whatever the source extension, and an
                 // existing file with that name is never overwritten.

@@ -1364,5 +1364,55 @@ namespace POP.Tests.ItemJobs
                 Assert.Equal("MUG-A", kept);
             }
         }
+
+        /// <summary>
+        /// J59: a picture chosen with the Special tab's picture button on a computer without a
+        /// pictures folder yet is shown again when the saved item's card opens again.
+        /// </summary>
+        [Fact]
+        public void PictureChosenOnTheItemCardIsShownAgainWithTheItem()
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pop-lamp.png");
+            using (var bitmap = new System.Drawing.Bitmap(4, 4)) bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "LAMP";
+                    Find<Control>(card, "txtDescription").Text = "Lamp";
+                    ShowTab(card, "Special");
+                    // The file chosen in the open dialog the picture button shows.
+                    user.On<Form>(f =>
+                    {
+                        var dialog = (FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    });
+                    var pick = Find<UltraTextEditor>(card, "txtPicture").Controls.OfType<ButtonBase>().Single(b => ((Infragistics.Win.UltraWinEditors.EditorButtonBase)b.Tag).Key == "lookupPic");
+                    UserDriver.ClickAt(pick, pick.Width / 2, pick.Height / 2);
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                bool shown = false;
+                user.On<frmCreateItem>(card =>
+                {
+                    shown = Find<PictureBox>(card, "picItem").BackgroundImage != null;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "LAMP");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal("pop-lamp.png", Convert.ToString(Scalar("SELECT PictureName FROM Item WHERE ItemLookupCode = 'LAMP'")));
+                Assert.True(shown);
+            }
+        }
     }
 }
