@@ -1286,7 +1286,8 @@ namespace POP.Tests.ItemJobs
         }
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
-        /// card; the item saved using it shows it used when it opens again.
+        /// card; the item saved using it, with open tares allowed and their rounding, shows them
+        /// when it opens again.
         /// </summary>
         [Fact]
         public void TareMadeOnAPresetTareItemIsUsedByTheItem()
@@ -1311,23 +1312,30 @@ namespace POP.Tests.ItemJobs
                     UserDriver.Click(card, "NEW");
                     Application.DoEvents();
                     Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value = true;
+                    Find<UltraCheckEditor>(card, "chkAllowOpenTare").Checked = true;
+                    UserDriver.Enter(card, "numOpenTareRouding", 2);
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
 
-                bool used = false;
+                bool used = false, openTare = false;
+                object rounding = null;
                 user.On<frmCreateItem>(card =>
                 {
                     ShowTab(card, "WAM");
                     used = Convert.ToBoolean(Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value);
+                    openTare = Find<UltraCheckEditor>(card, "chkAllowOpenTare").Checked;
+                    rounding = Find<UltraNumericEditor>(card, "numOpenTareRouding").Value;
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CHEESE");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.True(used);
+                Assert.True(openTare);
+                Assert.Equal(2, Convert.ToInt32(rounding));
             }
         }
 
