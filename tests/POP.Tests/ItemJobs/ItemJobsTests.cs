@@ -999,6 +999,29 @@ namespace POP.Tests.ItemJobs
             Assert.Equal(new DateTime(2026, 1, 5), times[0]);
             Assert.Equal(DBNull.Value, times[1]);
         }
+
+        /// <summary>Physical inventory: an item scanned is added as a line of the count.</summary>
+        [Fact]
+        public void PhysicalInventoryCountQuickScanAddsTheItem()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-F', 'Fan', 4)");
+            object[] line = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    user.On<frmItemQuickScan>(s =>
+                    {
+                        Find<Control>(s, "txtCode").Text = "PI-F";
+                        Find<UltraNumericEditor>(s, "numQuantity").Value = 3;
+                        UserDriver.Press(s, "cmdAccept");
+                        UserDriver.Press(s, "cmdCancel");
+                    });
+                    UserDriver.Click(card, "NEW");
+                    UltraGridRow added = grid.Rows[grid.Rows.Count - 1];
+                    line = new[] { "ItemLookupCode", "Description" }.Select(c => added.Cells[c].Value).ToArray();
+                });
+            Assert.Equal(new object[] { "PI-F", "Fan" }, line);
+        }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
         /// costs; a new cost saved there is the supplier's cost of the item, and the card opened

@@ -108,14 +108,17 @@ namespace MELDADEX.POP.BO
 
     /// <summary>
     /// Item look-ups (the rows carry ItemID, ItemLookupCode, Description, ItemType, Cost and the
-    /// supplier line of the item's main supplier as ItemSupplierID).
+    /// supplier line of the item's main supplier as ItemSupplierID; by ID or code also BinLocation
+    /// and the Department and Category names, which the physical inventory quick scan reads).
     /// </summary>
     public class CommandItems
     {
         private const string SELECT =
             "SELECT I.ID, I.ID AS ItemID, I.ItemLookupCode, I.Description, I.ItemType, I.Quantity, I.Cost, I.Price, I.SupplierID, " +
-            "I.SerialNumberCount, I.Inactive, I.DoNotOrder, SL.SupplierID AS ItemSupplierID FROM Item I " +
-            "LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = I.SupplierID ";
+            "I.SerialNumberCount, I.Inactive, I.DoNotOrder, SL.SupplierID AS ItemSupplierID, I.BinLocation, " +
+            "ISNULL(D.Name, '') AS Department, ISNULL(C.Name, '') AS Category FROM Item I " +
+            "LEFT JOIN SupplierList SL ON SL.ItemID = I.ID AND SL.SupplierID = I.SupplierID " +
+            "LEFT JOIN Department D ON D.ID = I.DepartmentID LEFT JOIN Category C ON C.ID = I.CategoryID ";
 
         /// <summary>As SELECT, one row for each supplier the item is listed with (ItemSupplierID).</summary>
         private const string SELECT_SUPPLIERS =
