@@ -125,7 +125,7 @@ namespace MELDADEX.POP
         private void cmdAccept_Click(object sender, System.EventArgs e)
         {
             Double matcode = Convert.ToDouble(numQuantity.Value);
-            AddItemInList(LookupID);
+            AddItemInList(LookupID, matcode);
             LookupID = 0;
             if (_dsItem != null)
             {
@@ -164,7 +164,7 @@ namespace MELDADEX.POP
             numQuantity.Value = 1;
         }
 
-        private void AddItemInList(int lkupID)
+        private void AddItemInList(int lkupID, double quantity)
         {
             // Nothing is fetched or added when there is neither a lookup ID nor a typed code.
             if(lkupID == 0 && String.IsNullOrEmpty(txtCode.Text))
@@ -222,9 +222,9 @@ namespace MELDADEX.POP
 					drSelect["Department"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Department"]);
 					drSelect["Category"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Category"]);
 					drSelect["BinLocation"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["BinLocation"]);
-					// Every accepted scan records a count of one, in both the QuantityCounted and
-					// Quantity columns.
-					drSelect["QuantityCounted"] = "1";
+					// Every accepted scan records the quantity entered as QuantityCounted, and a
+					// Quantity of one.
+					drSelect["QuantityCounted"] = quantity;
 					drSelect["Quantity"] = 1;
 					drSelect["Cost"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Cost"]);
 					// The count time is stored as text of the local time, formatted with the

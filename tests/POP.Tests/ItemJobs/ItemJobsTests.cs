@@ -1000,9 +1000,9 @@ namespace POP.Tests.ItemJobs
             Assert.Equal(DBNull.Value, times[1]);
         }
 
-        /// <summary>Physical inventory: an item scanned is added as a line of the count.</summary>
+        /// <summary>Physical inventory: an item scanned is added as a line of the count, counted at the quantity entered.</summary>
         [Fact]
-        public void PhysicalInventoryCountQuickScanAddsTheItem()
+        public void PhysicalInventoryCountQuickScanAddsTheItemAtTheQuantityEntered()
         {
             Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-F', 'Fan', 4)");
             object[] line = null;
@@ -1018,9 +1018,9 @@ namespace POP.Tests.ItemJobs
                     });
                     UserDriver.Click(card, "NEW");
                     UltraGridRow added = grid.Rows[grid.Rows.Count - 1];
-                    line = new[] { "ItemLookupCode", "Description" }.Select(c => added.Cells[c].Value).ToArray();
+                    line = new[] { "ItemLookupCode", "Description", "QuantityCounted" }.Select(c => added.Cells[c].Value).ToArray();
                 });
-            Assert.Equal(new object[] { "PI-F", "Fan" }, line);
+            Assert.Equal(new object[] { "PI-F", "Fan", 3d }, line);
         }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
