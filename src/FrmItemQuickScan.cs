@@ -222,10 +222,10 @@ namespace MELDADEX.POP
 					drSelect["Department"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Department"]);
 					drSelect["Category"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Category"]);
 					drSelect["BinLocation"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["BinLocation"]);
-					// Every accepted scan records the quantity entered as QuantityCounted, and a
-					// Quantity of one.
+					// Every accepted scan records the quantity entered as QuantityCounted, and the
+					// item's quantity on hand as Quantity (the quantity expected).
 					drSelect["QuantityCounted"] = quantity;
-					drSelect["Quantity"] = 1;
+					drSelect["Quantity"] = _dsTemp.Tables[0].Rows[0]["Quantity"];
 					drSelect["Cost"] = Convert.ToString(_dsTemp.Tables[0].Rows[0]["Cost"]);
 					// The count time is stored as text of the local time, formatted with the
 					// current culture.

@@ -1000,7 +1000,7 @@ namespace POP.Tests.ItemJobs
             Assert.Equal(DBNull.Value, times[1]);
         }
 
-        /// <summary>Physical inventory: an item scanned is added as a line of the count, counted at the quantity entered.</summary>
+        /// <summary>Physical inventory: an item scanned is added as a line of the count, counted at the quantity entered against its quantity on hand.</summary>
         [Fact]
         public void PhysicalInventoryCountQuickScanAddsTheItemAtTheQuantityEntered()
         {
@@ -1018,9 +1018,9 @@ namespace POP.Tests.ItemJobs
                     });
                     UserDriver.Click(card, "NEW");
                     UltraGridRow added = grid.Rows[grid.Rows.Count - 1];
-                    line = new[] { "ItemLookupCode", "Description", "QuantityCounted" }.Select(c => added.Cells[c].Value).ToArray();
+                    line = new[] { "ItemLookupCode", "Description", "QuantityCounted", "Quantity" }.Select(c => added.Cells[c].Value).ToArray();
                 });
-            Assert.Equal(new object[] { "PI-F", "Fan", 3d }, line);
+            Assert.Equal(new object[] { "PI-F", "Fan", 3d, 4d }, line);
         }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
