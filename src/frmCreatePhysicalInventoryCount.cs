@@ -116,7 +116,10 @@ namespace MELDADEX.POP
                 grpSelectedGroupItems.Text = AppResource.LBL_GROUP_SELECTION;
                 btnNone.Text = AppResource.TXT_ACTION_NONE;
                 btnAll.Text = AppResource.CMD_ALL;
-                parameter = "AllInv";
+                // The group option and its checked rows are kept while another option is shown, so
+                // its key comes back with them (AllInv, SelDpt, SelCat, SelSup or SelPriSup; AllInv
+                // while the constructor has not yet filled the group option, whose Value is null).
+                parameter = new[] { "AllInv", "SelDpt", "SelCat", "SelSup", "SelPriSup" }[Convert.ToInt32(optItemType.Value)];
             }
             else if (enumType == EnumItemSelectionOption.For_Manual_Entry_Items) { grpSelectedGroupItems.Text = ""; parameter = "BlankInv"; }
             else if (enumType == EnumItemSelectionOption.For_Specified_Date)

@@ -893,8 +893,11 @@ namespace POP.Tests.ItemJobs
             }
         }
 
-        /// <summary>Opens a new count of all items from the physical inventory list; <paramref name="work"/> runs on its card, which is then closed.</summary>
-        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work)
+        /// <summary>
+        /// Opens a new count from the physical inventory list, of all items unless <paramref name="choose"/>
+        /// makes other choices on the creation dialog; <paramref name="work"/> runs on its card, which is then closed.
+        /// </summary>
+        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work, Action<Form> choose = null)
         {
             using (var master = OpenMaster())
             {
@@ -902,6 +905,7 @@ namespace POP.Tests.ItemJobs
                 Form list = master.ActiveMdiChild;
                 user.On<frmCreatePhysicalInventoryCount>(f =>
                 {
+                    choose?.Invoke(f);
                     user.On<frmPhysicalInventoryCount>(card =>
                     {
                         work(card, Find<UltraGrid>(card, "grdPhysicalInventoryCount"));
@@ -1021,6 +1025,27 @@ namespace POP.Tests.ItemJobs
                     line = new[] { "ItemLookupCode", "Description", "QuantityCounted", "Quantity" }.Select(c => added.Cells[c].Value).ToArray();
                 });
             Assert.Equal(new object[] { "PI-F", "Fan", 3d, 4d }, line);
+        }
+
+        /// <summary>Physical inventory: a category checked stays the count's choice after another option was shown and all items chosen again.</summary>
+        [Fact]
+        public void PhysicalInventoryCountOfACheckedCategoryOutlastsSwitchingTheOption()
+        {
+            Execute("INSERT INTO Category (Code, Name) VALUES ('PIG', 'Pigments')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, CategoryID) SELECT 'PI-G', 'Gum', 1, ID FROM Category WHERE Code = 'PIG'");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-H', 'Hat', 1)");
+            string[] codes = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) => codes = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray(),
+                    f =>
+                    {
+                        UltraOptionSet selection = Find<UltraOptionSet>(f, "optItemSelection");
+                        Find<UltraOptionSet>(f, "optItemType").CheckedIndex = 2;
+                        Find<UltraGrid>(f, "grdItem").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["Name"].Value) == "Pigments").Cells["ID1"].Value = true;
+                        selection.CheckedIndex = 1;
+                        selection.CheckedIndex = 0;
+                    });
+            Assert.Equal(new[] { "PI-G" }, codes);
         }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
