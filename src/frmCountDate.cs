@@ -27,7 +27,7 @@ namespace MELDADEX.POP
                 frmPhysicalInventoryCount l_Count = l_Form as frmPhysicalInventoryCount;
                 if (l_Count != null)
                 {
-                    l_Count.AssignCountDateAndTime(dtpDate.Value.ToString("MM/dd/yyyy"), dtpTime.Value.ToString("hh:mm:ss"));
+                    l_Count.AssignCountDateAndTime(dtpDate.Value.ToString("MM/dd/yyyy"), dtpTime.Value.ToString("HH:mm:ss"));
                     return true;
                 }
             }

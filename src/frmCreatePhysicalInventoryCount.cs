@@ -213,8 +213,8 @@ namespace MELDADEX.POP
                 _frmPhysicalInventoryCount.LoadFilters(_listView.UserFilters);
             }
             _frmPhysicalInventoryCount.date = dtpDate.Value.ToString(("MM/dd/yyyy"));
-            // This uses a 12-hour clock with no AM/PM marker, so 2:05:00 PM is sent as "02:05:00".
-            _frmPhysicalInventoryCount.time = dtpTime.Value.ToString(("hh:mm:ss"));
+            // A 24-hour clock, as the grid load reads it: 2:05:00 PM is sent as "14:05:00".
+            _frmPhysicalInventoryCount.time = dtpTime.Value.ToString(("HH:mm:ss"));
             // If OpenRecord returns false, _DialogResult keeps its value from an earlier call. On
             // the first call it is DialogResult.None.
             if (_frmPhysicalInventoryCount.OpenRecord(CardFormAction.New_Form, 0)) _DialogResult = _frmPhysicalInventoryCount.ShowDialog();

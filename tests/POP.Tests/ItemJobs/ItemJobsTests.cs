@@ -953,7 +953,7 @@ namespace POP.Tests.ItemJobs
             Assert.Equal(new[] { true, true, true }, enabled);
         }
 
-        /// <summary>Physical inventory: Set Dates gives the count's lines the date chosen.</summary>
+        /// <summary>Physical inventory: Set Dates gives the count's lines the date and the afternoon time chosen.</summary>
         [Fact]
         public void PhysicalInventoryCountLinesTakeTheDateSet()
         {
@@ -966,12 +966,13 @@ namespace POP.Tests.ItemJobs
                     user.On<frmCountDate>(d =>
                     {
                         Find<DateTimePicker>(d, "dtpDate").Value = new DateTime(2026, 1, 5);
+                        Find<DateTimePicker>(d, "dtpTime").Value = new DateTime(2026, 1, 5, 14, 5, 0);
                         UserDriver.Press(d, "cmdOK");
                     });
                     UserDriver.Click(card, "FN_SETDATES");
-                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value).Date).Distinct().ToArray();
+                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value)).Distinct().ToArray();
                 });
-            Assert.Equal(new[] { new DateTime(2026, 1, 5) }, dates);
+            Assert.Equal(new[] { new DateTime(2026, 1, 5, 14, 5, 0) }, dates);
         }
 
         /// <summary>Physical inventory: a count file's line without a date does not take the date of the line before it.</summary>

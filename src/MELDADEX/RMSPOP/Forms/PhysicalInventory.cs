@@ -104,7 +104,7 @@ namespace MELDADEX.RMSPOP.Forms
                     "LEFT OUTER JOIN Department ON Item.DepartmentID = Department.ID LEFT OUTER JOIN Category ON Item.CategoryID = Category.ID " +
                     "WHERE E.PhysicalInventoryID = @ID ORDER BY E.ID", new SqlParameter("@ID", id));
             DateTime l_When;
-            if (!DateTime.TryParseExact((date ?? string.Empty) + " " + (time ?? string.Empty), "MM/dd/yyyy hh:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out l_When))
+            if (!DateTime.TryParseExact((date ?? string.Empty) + " " + (time ?? string.Empty), "MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out l_When))
                 l_When = DateTime.Now;
             string l_Where = "WHERE Item.ItemType <> 7";
             List<SqlParameter> l_Params = new List<SqlParameter> { new SqlParameter("@When", l_When) };
