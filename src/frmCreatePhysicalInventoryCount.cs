@@ -244,9 +244,9 @@ namespace MELDADEX.POP
 
         private void btnAll_Click(object sender, EventArgs e)
         {
-            // The mode is read from the button caption. This literal must equal the text of
-            // AppResource.LBL_SET_FILTER, or the grid branch runs instead.
-            if (btnNone.Text == "Set Filter")
+            // The mode is read from the button caption, which ControlDisEnable sets to
+            // AppResource.LBL_SET_FILTER in the filter mode.
+            if (btnNone.Text == AppResource.LBL_SET_FILTER)
             {
                 lstManualEntry.Items.Clear();
             }
@@ -264,7 +264,7 @@ namespace MELDADEX.POP
         private void btnNone_Click(object sender, EventArgs e)
         {
             // Same caption check as in btnAll_Click.
-            if (btnNone.Text == "Set Filter")
+            if (btnNone.Text == AppResource.LBL_SET_FILTER)
             {
                 // Clearing the list before adding keeps at most one filter in it. AddRow reads
                 // only Items[0].
