@@ -244,21 +244,30 @@ namespace MELDADEX.POP
         }
 
         /// <summary>
-        /// The query text is executed against the session database as entered. Any exception shows
-        /// the query syntax message and returns false.
+        /// The query text is executed against the session database as entered, inside a transaction
+        /// that is rolled back, so the check changes no data. A statement that returns no columns
+        /// (an UPDATE or DELETE, which frmAdvancedReports.FillDataTable would then run for real) or
+        /// any exception shows the query syntax message and returns false.
         /// </summary>
         private bool checkSQLQuery()
         {
             try
             {
+                bool isQuery;
                 using (SqlConnection conn = new SqlConnection(((SessionRMS)Global.BRule.Session).ConnectionString))
                 {
                     SqlCommand myCommand = new SqlCommand(this.txtDataSource.Text.Trim(), conn);
                     conn.Open();
+                    myCommand.Transaction = conn.BeginTransaction();
                     SqlDataReader Reader = myCommand.ExecuteReader();
+                    isQuery = Reader.FieldCount > 0;
+                    Reader.Close();
+                    myCommand.Transaction.Rollback();
                     conn.Close();
                 }
-                return true;
+                if (!isQuery)
+                    MessageBox.Show(AppResource.LBL_QUERYSYNTAX);
+                return isQuery;
             }
             catch (System.InvalidOperationException)
             {

@@ -150,6 +150,40 @@ namespace POP.Tests.ReportJobs
             }
         }
 
+        [Fact]
+        public void OkOnAStatementThatIsNoQueryChangesNoDataAndKeepsTheEditorOpen()
+        {
+            string name = "RP delete " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName, City) VALUES ('RPD', 'Kept Supplies', 'Nice')");
+                string log = "";
+                main.Then(reports =>
+                {
+                    MainWindow.Tool(reports, "New").PerformClick();
+                    MainWindow.Tool(reports, "Cancel").PerformClick();
+                }).Then(edit =>
+                {
+                    MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name;
+                    MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text = "DELETE FROM Supplier WHERE Code = 'RPD'";
+                    Press(MainWindow.Find<Control>(edit, "btnOK"));
+                    log += "edit=" + edit.DialogResult + ";";
+                    edit.Close();
+                }).Then(box =>
+                {
+                    log += MainWindow.Describe(box) + ";";
+                    box.Close();
+                });
+
+                ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(1, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Supplier WHERE Code = 'RPD'")));
+                Assert.Equal("The query has a syntax error.;edit=None;", log);
+                Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst")));
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
