@@ -339,9 +339,9 @@ namespace MELDADEX.POP
                     frmEditReport frm = new frmEditReport(_customReportsFullPath, null);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        // ChangeExtension adds the dot itself, so "Sales" becomes "Sales.rst" and
-                        // "Sales.txt" also becomes "Sales.rst".
-                        CreateNewReport(frm.ReportQuery, Path.Combine(_customReportsFullPath, Path.ChangeExtension(frm.ReportName, "rst")));
+                        // The editor's full path adds ".rst" to the whole name, so "Sales" becomes
+                        // "Sales.rst" and "Sales.v2" becomes "Sales.v2.rst".
+                        CreateNewReport(frm.ReportQuery, frm.ReportFullPath);
                     }
                     break;
                 case "Cancel":

@@ -47,9 +47,10 @@ namespace MELDADEX.POP
         {
             get
             {
-                // No extension is added here. With fullPath "C:\Reports" and name "Sales", this
-                // gives "C:\Reports\Sales", and ValidateData appends ".rst".
-                return Path.Combine(fullPath, txtReportName.Text);
+                // ".rst" is added unless the name ends with it. With fullPath "C:\Reports", the
+                // names "Sales" and "Sales.rst" give "C:\Reports\Sales.rst", and "Sales.v2" gives
+                // "C:\Reports\Sales.v2.rst".
+                return Path.Combine(fullPath, txtReportName.Text.EndsWith(".rst", StringComparison.OrdinalIgnoreCase) ? txtReportName.Text : txtReportName.Text + ".rst");
             }
         }
 
@@ -137,7 +138,7 @@ namespace MELDADEX.POP
                     File.Delete(Path.ChangeExtension(ReportFullPath, "rst"));
                     // Filter files are stored per report name under common application data, so an
                     // old filter file would otherwise carry over to the replacement.
-                    string xmlFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", Path.ChangeExtension(txtReportName.Text, "xml"));
+                    string xmlFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", Path.ChangeExtension(Path.GetFileName(ReportFullPath), "xml"));
                     if (File.Exists(xmlFileName))
                         File.Delete(xmlFileName);
                 }
@@ -336,9 +337,9 @@ namespace MELDADEX.POP
 
                     if (Directory.Exists(path) == false) Directory.CreateDirectory(path);
 
-                    // ChangeExtension replaces an existing extension, so the name "Sales.rst"
-                    // saves as "Sales.xml".
-                    using (StreamWriter sw = new StreamWriter(Path.ChangeExtension(Path.Combine(path, this.txtReportName.Text), ".xml")))
+                    // ChangeExtension replaces the report file's ".rst", so the report "Sales.v2.rst"
+                    // saves as "Sales.v2.xml", the name ReportMgt.SavedFilters reads.
+                    using (StreamWriter sw = new StreamWriter(Path.ChangeExtension(Path.Combine(path, Path.GetFileName(ReportFullPath)), ".xml")))
                     {
                         sw.Write(aFilters.ToString());
                         sw.Close();

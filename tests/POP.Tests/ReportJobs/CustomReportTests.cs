@@ -184,6 +184,52 @@ namespace POP.Tests.ReportJobs
             }
         }
 
+        [Fact]
+        public void NewReportNamedWithADotKeepsItsWholeNameAndTheOtherReport()
+        {
+            string name = "RP dot " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom");
+            string plain = Path.Combine(folder, name + ".rst"), dotted = Path.Combine(folder, name + ".v2.rst");
+            string filters = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", name + ".v2.xml");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(plain, "kept");
+            try
+            {
+                using (var main = new MainWindow(_server))
+                {
+                    main.Then(reports =>
+                    {
+                        MainWindow.Tool(reports, "New").PerformClick();
+                        MainWindow.Tool(reports, "Cancel").PerformClick();
+                    }).Then(edit =>
+                    {
+                        MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name + ".v2";
+                        MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text = "SELECT Code, City FROM Supplier";
+                        Press(MainWindow.Find<Control>(edit, "btnDefine"));
+                        Press(MainWindow.Find<Control>(edit, "btnOK"));
+                        if (edit.DialogResult != DialogResult.OK) edit.Close();
+                    }).Then(filter =>
+                    {
+                        MainWindow.All(filter).OfType<DataGridView>().Single().Rows.Add("City", "equal to", "Lyon", null);
+                        filter.AcceptButton.PerformClick();
+                    }).Then(designer => ClickTool(designer, "Close"));
+
+                    ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                    Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                    Assert.Equal("kept", File.ReadAllText(plain));
+                    Assert.True(File.Exists(dotted));
+                    Assert.True(File.Exists(filters));
+                }
+            }
+            finally
+            {
+                File.Delete(plain);
+                File.Delete(dotted);
+                File.Delete(filters);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
