@@ -33,6 +33,7 @@ namespace MELDADEX.POP
 
         private string fullPath;
         private bool newReport;
+        private string openedFile;
 
         #region Properties
         public string ReportQuery
@@ -77,6 +78,7 @@ namespace MELDADEX.POP
                 fullPath = Path.GetDirectoryName(fullName);
                 txtReportName.Text = Path.GetFileName(fullName);
                 txtDataSource.Text = reportQry;
+                openedFile = ReportFullPath;
             }
             else
             {
@@ -129,7 +131,9 @@ namespace MELDADEX.POP
         {
             if (String.IsNullOrEmpty(txtReportName.Text))
                 throw new RMSPOP.Common.ValidationException("Report name cannot left blank");
-            if (newReport && File.Exists(Path.ChangeExtension(ReportFullPath, "rst")))
+            // A new report, or an opened one saved under another name, asks before replacing the
+            // file of that name.
+            if (!String.Equals(ReportFullPath, openedFile, StringComparison.OrdinalIgnoreCase) && File.Exists(Path.ChangeExtension(ReportFullPath, "rst")))
             {
                 if (MELDADEX.RMSPOP.Forms.GlobalRMS.Confirm(String.Format("{0} already exists,do you wish to replace it?", txtReportName.Text), false))
                 {

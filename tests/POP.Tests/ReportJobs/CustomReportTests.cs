@@ -185,7 +185,7 @@ namespace POP.Tests.ReportJobs
         }
 
         [Fact]
-        public void NewReportNamedWithADotKeepsItsWholeNameAndTheOtherReport()
+        public void NewReportNamedWithADotAndAReportRenamedKeepTheOtherReport()
         {
             string name = "RP dot " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom");
@@ -200,6 +200,11 @@ namespace POP.Tests.ReportJobs
                     main.Then(reports =>
                     {
                         MainWindow.Tool(reports, "New").PerformClick();
+                        // Renamed to the other report's name, the new one asks before replacing it.
+                        MainWindow.Tool(reports, "Refresh").PerformClick();
+                        var grid = MainWindow.All(reports).OfType<UltraGrid>().First();
+                        grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells[0].Text == name + ".v2");
+                        MainWindow.Tool(reports, "Redesign").PerformClick();
                         MainWindow.Tool(reports, "Cancel").PerformClick();
                     }).Then(edit =>
                     {
@@ -212,7 +217,12 @@ namespace POP.Tests.ReportJobs
                     {
                         MainWindow.All(filter).OfType<DataGridView>().Single().Rows.Add("City", "equal to", "Lyon", null);
                         filter.AcceptButton.PerformClick();
-                    }).Then(designer => ClickTool(designer, "Close"));
+                    }).Then(designer => ClickTool(designer, "Close")).Then(edit =>
+                    {
+                        MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name + ".rst";
+                        Press(MainWindow.Find<Control>(edit, "btnOK"));
+                        if (edit.DialogResult != DialogResult.OK) edit.Close();
+                    }).Then(confirm => confirm.DialogResult = DialogResult.No);
 
                     ReportStore.ClickNode(main.Master, "CUSTOM");
 
