@@ -371,7 +371,7 @@ namespace MELDADEX.POP
             BO.current.FormulaOrder = txtCalc.Text;
             #endregion
             #region Default Values
-            BO.current.ItemTaxID = cmbDefaultItemTax.SelectedIndex;
+            BO.current.ItemTaxID = Convert.ToInt32(cmbDefaultItemTax.Value);
             BO.current.ItemBarcodeFormat = Convert.ToInt16(cmbBarCodeDeafults.SelectedIndex);
             BO.current.SupplierTaxRate = float.Parse(txtSuppTaxRateDefaults.Text);
             #endregion
@@ -417,7 +417,7 @@ namespace MELDADEX.POP
             txtPrB.Text = borItemProfile.PriceBFormula;
             txtPrC.Text = borItemProfile.PriceCFormula;
             txtCalc.Text = borItemProfile.FormulaOrder;
-            cmbDefaultItemTax.SelectedIndex = borItemProfile.ItemTaxID;
+            cmbDefaultItemTax.Value = borItemProfile.ItemTaxID;
             cmbBarCodeDeafults.SelectedIndex = borItemProfile.ItemBarcodeFormat;
             txtSuppTaxRateDefaults.Text = borItemProfile.SupplierTaxRate.ToString();
 

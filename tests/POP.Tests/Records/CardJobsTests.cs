@@ -173,20 +173,26 @@ namespace POP.Tests.Records
         [Fact]
         public void ItemProfileCardSavesAndReopensTheProfile()
         {
+            // a deleted tax leaves a gap in the tax IDs, so the chosen tax's list position is not its ID
+            int vat = Convert.ToInt32(_db.Scalar("INSERT INTO ItemTax (Code, Description) VALUES ('GONE', 'Gone'); INSERT INTO ItemTax (Code, Description) VALUES ('VAT', 'Value added tax'); "
+                + "DELETE FROM ItemTax WHERE Code = 'GONE'; SELECT ID FROM ItemTax WHERE Code = 'VAT'"));
             using (ProfileCard card = new ProfileCard())
             {
                 Assert.True(card.OpenRecord(CardFormAction.New, 0));
                 Field(card, "txtCode").Text = "KIDS";
                 Field(card, "txtDesc").Text = "Kids shoes";
                 Field(card, "txtLookupCodeMask").Text = "K-[SEQ]";
+                ((UltraComboEditor)Field(card, "cmbDefaultItemTax")).Value = vat;
                 Assert.True(card.Save());
             }
             int id = Convert.ToInt32(_db.Scalar("SELECT ID FROM MELDADEX_ItemProfile WHERE Code = 'KIDS'"));
+            Assert.Equal(vat, Convert.ToInt32(_db.Scalar("SELECT ItemTaxID FROM MELDADEX_ItemProfile WHERE ID = " + id)));
             using (ProfileCard card = new ProfileCard())
             {
                 Assert.True(card.OpenRecord(CardFormAction.Edit, id));
                 Assert.Equal("Kids shoes", Field(card, "txtDesc").Text);
                 Assert.Equal("K-[SEQ]", Field(card, "txtLookupCodeMask").Text);
+                Assert.Equal("Value added tax", Field(card, "cmbDefaultItemTax").Text);
             }
         }
 
