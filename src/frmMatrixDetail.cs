@@ -114,9 +114,8 @@ namespace MELDADEX.POP
             // Convert.ToString turns a null Value into an empty string.
             this.BO.Current.Code = System.Convert.ToString(this.txtCode.Value);
             this.BO.Current.Detail = System.Convert.ToString(this.txtDetail.Value);
-            // An empty editor gives 0. Values outside -32768..32767 throw OverflowException, for
-            // example 40000.
-            this.BO.Current.Sequence = (int)System.Convert.ToInt16(this.txtSequence.Value);
+            // An empty editor gives 0.
+            this.BO.Current.Sequence = System.Convert.ToInt32(this.txtSequence.Value);
             this.BO.Current.Description = System.Convert.ToString(this.txtDescription.Value);
         }
 

@@ -212,10 +212,11 @@ namespace POP.Tests.Records
                 Assert.True(card.OpenRecord(CardFormAction.New, 0));
                 ((UltraTextEditor)Field(card, "txtCode")).Value = "RED";
                 ((UltraTextEditor)Field(card, "txtDetail")).Value = "Red";
-                ((UltraNumericEditor)Field(card, "txtSequence")).Value = 1;
+                ((UltraNumericEditor)Field(card, "txtSequence")).Value = 40000;
                 card.Click("save1");
             }
             DataRow value = new borMatrixDimension().LoadDimDetail(dimId).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(40000, Convert.ToInt32(value["Sequence"]));
             using (MatrixDetailCard card = new MatrixDetailCard { strTitle = "Colour", intDimID = dimId })
             {
                 Assert.True(card.OpenRecord(CardFormAction.Edit, Convert.ToInt32(value["ID"])));
