@@ -154,7 +154,7 @@ namespace MELDADEX.POP
         public void EditRow(int ID, string strAccountType, string strAccountNo, string strDescription)
         {
             // Matches the item by display text, as CopyRow does.
-            this.cmbAccType.SelectedText = strAccountType;
+            this.cmbAccType.Text = strAccountType;
             this.txtAccNumber.Text = strAccountNo;
             this.txtDescription.Text = strDescription;
         }
@@ -198,7 +198,7 @@ namespace MELDADEX.POP
         /// </summary>
         public void CopyRow(int ID, string strAccountType, string strAccountNo, string strDescription)
         {
-            this.cmbAccType.SelectedText = strAccountType;
+            this.cmbAccType.Text = strAccountType;
             this.txtAccNumber.Text = strAccountNo;
             this.txtDescription.Text = strDescription;
 

@@ -161,8 +161,8 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>The selected part of the text; set, the text it makes selects the item of that display text.</summary>
-        public string SelectedText { get { return _comboBox.SelectedText; } set { _comboBox.SelectedText = value; ComboBox_TextUpdate(_comboBox, EventArgs.Empty); } }
+        /// <summary>The selected part of the text; set in edit mode (the editor focused), the text it makes selects the item of that display text, as typing does; set outside edit mode, nothing changes.</summary>
+        public string SelectedText { get { return _comboBox.SelectedText; } set { if (!ContainsFocus) return; _comboBox.SelectedText = value; ComboBox_TextUpdate(_comboBox, EventArgs.Empty); } }
 
         /// <summary>Longest text the user may type.</summary>
         public int MaxLength { get { return _comboBox.MaxLength; } set { _comboBox.MaxLength = value; } }
