@@ -116,7 +116,10 @@ namespace MELDADEX.POP
                 grpSelectedGroupItems.Text = AppResource.LBL_GROUP_SELECTION;
                 btnNone.Text = AppResource.TXT_ACTION_NONE;
                 btnAll.Text = AppResource.CMD_ALL;
-                parameter = "AllInv";
+                // The group option and its checked rows are kept while another option is shown, so
+                // its key comes back with them (AllInv, SelDpt, SelCat, SelSup or SelPriSup; AllInv
+                // while the constructor has not yet filled the group option, whose Value is null).
+                parameter = new[] { "AllInv", "SelDpt", "SelCat", "SelSup", "SelPriSup" }[Convert.ToInt32(optItemType.Value)];
             }
             else if (enumType == EnumItemSelectionOption.For_Manual_Entry_Items) { grpSelectedGroupItems.Text = ""; parameter = "BlankInv"; }
             else if (enumType == EnumItemSelectionOption.For_Specified_Date)
@@ -210,8 +213,8 @@ namespace MELDADEX.POP
                 _frmPhysicalInventoryCount.LoadFilters(_listView.UserFilters);
             }
             _frmPhysicalInventoryCount.date = dtpDate.Value.ToString(("MM/dd/yyyy"));
-            // This uses a 12-hour clock with no AM/PM marker, so 2:05:00 PM is sent as "02:05:00".
-            _frmPhysicalInventoryCount.time = dtpTime.Value.ToString(("hh:mm:ss"));
+            // A 24-hour clock, as the grid load reads it: 2:05:00 PM is sent as "14:05:00".
+            _frmPhysicalInventoryCount.time = dtpTime.Value.ToString(("HH:mm:ss"));
             // If OpenRecord returns false, _DialogResult keeps its value from an earlier call. On
             // the first call it is DialogResult.None.
             if (_frmPhysicalInventoryCount.OpenRecord(CardFormAction.New_Form, 0)) _DialogResult = _frmPhysicalInventoryCount.ShowDialog();
@@ -241,9 +244,9 @@ namespace MELDADEX.POP
 
         private void btnAll_Click(object sender, EventArgs e)
         {
-            // The mode is read from the button caption. This literal must equal the text of
-            // AppResource.LBL_SET_FILTER, or the grid branch runs instead.
-            if (btnNone.Text == "Set Filter")
+            // The mode is read from the button caption, which ControlDisEnable sets to
+            // AppResource.LBL_SET_FILTER in the filter mode.
+            if (btnNone.Text == AppResource.LBL_SET_FILTER)
             {
                 lstManualEntry.Items.Clear();
             }
@@ -261,7 +264,7 @@ namespace MELDADEX.POP
         private void btnNone_Click(object sender, EventArgs e)
         {
             // Same caption check as in btnAll_Click.
-            if (btnNone.Text == "Set Filter")
+            if (btnNone.Text == AppResource.LBL_SET_FILTER)
             {
                 // Clearing the list before adding keeps at most one filter in it. AddRow reads
                 // only Items[0].

@@ -33,6 +33,7 @@ namespace MELDADEX.POP
 
         private string fullPath;
         private bool newReport;
+        private string openedFile;
 
         #region Properties
         public string ReportQuery
@@ -47,9 +48,10 @@ namespace MELDADEX.POP
         {
             get
             {
-                // No extension is added here. With fullPath "C:\Reports" and name "Sales", this
-                // gives "C:\Reports\Sales", and ValidateData appends ".rst".
-                return Path.Combine(fullPath, txtReportName.Text);
+                // ".rst" is added unless the name ends with it. With fullPath "C:\Reports", the
+                // names "Sales" and "Sales.rst" give "C:\Reports\Sales.rst", and "Sales.v2" gives
+                // "C:\Reports\Sales.v2.rst".
+                return Path.Combine(fullPath, txtReportName.Text.EndsWith(".rst", StringComparison.OrdinalIgnoreCase) ? txtReportName.Text : txtReportName.Text + ".rst");
             }
         }
 
@@ -76,6 +78,7 @@ namespace MELDADEX.POP
                 fullPath = Path.GetDirectoryName(fullName);
                 txtReportName.Text = Path.GetFileName(fullName);
                 txtDataSource.Text = reportQry;
+                openedFile = ReportFullPath;
             }
             else
             {
@@ -128,7 +131,9 @@ namespace MELDADEX.POP
         {
             if (String.IsNullOrEmpty(txtReportName.Text))
                 throw new RMSPOP.Common.ValidationException("Report name cannot left blank");
-            if (newReport && File.Exists(Path.ChangeExtension(ReportFullPath, "rst")))
+            // A new report, or an opened one saved under another name, asks before replacing the
+            // file of that name.
+            if (!String.Equals(ReportFullPath, openedFile, StringComparison.OrdinalIgnoreCase) && File.Exists(Path.ChangeExtension(ReportFullPath, "rst")))
             {
                 if (MELDADEX.RMSPOP.Forms.GlobalRMS.Confirm(String.Format("{0} already exists,do you wish to replace it?", txtReportName.Text), false))
                 {
@@ -137,7 +142,7 @@ namespace MELDADEX.POP
                     File.Delete(Path.ChangeExtension(ReportFullPath, "rst"));
                     // Filter files are stored per report name under common application data, so an
                     // old filter file would otherwise carry over to the replacement.
-                    string xmlFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", Path.ChangeExtension(txtReportName.Text, "xml"));
+                    string xmlFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", Path.ChangeExtension(Path.GetFileName(ReportFullPath), "xml"));
                     if (File.Exists(xmlFileName))
                         File.Delete(xmlFileName);
                 }
@@ -244,21 +249,30 @@ namespace MELDADEX.POP
         }
 
         /// <summary>
-        /// The query text is executed against the session database as entered. Any exception shows
-        /// the query syntax message and returns false.
+        /// The query text is executed against the session database as entered, inside a transaction
+        /// that is rolled back, so the check changes no data. A statement that returns no columns
+        /// (an UPDATE or DELETE, which frmAdvancedReports.FillDataTable would then run for real) or
+        /// any exception shows the query syntax message and returns false.
         /// </summary>
         private bool checkSQLQuery()
         {
             try
             {
+                bool isQuery;
                 using (SqlConnection conn = new SqlConnection(((SessionRMS)Global.BRule.Session).ConnectionString))
                 {
                     SqlCommand myCommand = new SqlCommand(this.txtDataSource.Text.Trim(), conn);
                     conn.Open();
+                    myCommand.Transaction = conn.BeginTransaction();
                     SqlDataReader Reader = myCommand.ExecuteReader();
+                    isQuery = Reader.FieldCount > 0;
+                    Reader.Close();
+                    myCommand.Transaction.Rollback();
                     conn.Close();
                 }
-                return true;
+                if (!isQuery)
+                    MessageBox.Show(AppResource.LBL_QUERYSYNTAX);
+                return isQuery;
             }
             catch (System.InvalidOperationException)
             {
@@ -327,9 +341,9 @@ namespace MELDADEX.POP
 
                     if (Directory.Exists(path) == false) Directory.CreateDirectory(path);
 
-                    // ChangeExtension replaces an existing extension, so the name "Sales.rst"
-                    // saves as "Sales.xml".
-                    using (StreamWriter sw = new StreamWriter(Path.ChangeExtension(Path.Combine(path, this.txtReportName.Text), ".xml")))
+                    // ChangeExtension replaces the report file's ".rst", so the report "Sales.v2.rst"
+                    // saves as "Sales.v2.xml", the name ReportMgt.SavedFilters reads.
+                    using (StreamWriter sw = new StreamWriter(Path.ChangeExtension(Path.Combine(path, Path.GetFileName(ReportFullPath)), ".xml")))
                     {
                         sw.Write(aFilters.ToString());
                         sw.Close();

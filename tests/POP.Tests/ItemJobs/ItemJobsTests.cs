@@ -893,8 +893,11 @@ namespace POP.Tests.ItemJobs
             }
         }
 
-        /// <summary>Opens a new count of all items from the physical inventory list; <paramref name="work"/> runs on its card, which is then closed.</summary>
-        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work)
+        /// <summary>
+        /// Opens a new count from the physical inventory list, of all items unless <paramref name="choose"/>
+        /// makes other choices on the creation dialog; <paramref name="work"/> runs on its card, which is then closed.
+        /// </summary>
+        private static void OnNewCount(UserDriver user, Action<Form, UltraGrid> work, Action<Form> choose = null)
         {
             using (var master = OpenMaster())
             {
@@ -902,6 +905,7 @@ namespace POP.Tests.ItemJobs
                 Form list = master.ActiveMdiChild;
                 user.On<frmCreatePhysicalInventoryCount>(f =>
                 {
+                    choose?.Invoke(f);
                     user.On<frmPhysicalInventoryCount>(card =>
                     {
                         work(card, Find<UltraGrid>(card, "grdPhysicalInventoryCount"));
@@ -949,7 +953,7 @@ namespace POP.Tests.ItemJobs
             Assert.Equal(new[] { true, true, true }, enabled);
         }
 
-        /// <summary>Physical inventory: Set Dates gives the count's lines the date chosen.</summary>
+        /// <summary>Physical inventory: Set Dates gives the count's lines the date and the afternoon time chosen.</summary>
         [Fact]
         public void PhysicalInventoryCountLinesTakeTheDateSet()
         {
@@ -962,12 +966,13 @@ namespace POP.Tests.ItemJobs
                     user.On<frmCountDate>(d =>
                     {
                         Find<DateTimePicker>(d, "dtpDate").Value = new DateTime(2026, 1, 5);
+                        Find<DateTimePicker>(d, "dtpTime").Value = new DateTime(2026, 1, 5, 14, 5, 0);
                         UserDriver.Press(d, "cmdOK");
                     });
                     UserDriver.Click(card, "FN_SETDATES");
-                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value).Date).Distinct().ToArray();
+                    dates = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToDateTime(r.Cells["CountTime"].Value)).Distinct().ToArray();
                 });
-            Assert.Equal(new[] { new DateTime(2026, 1, 5) }, dates);
+            Assert.Equal(new[] { new DateTime(2026, 1, 5, 14, 5, 0) }, dates);
         }
 
         /// <summary>Physical inventory: a count file's line without a date does not take the date of the line before it.</summary>
@@ -998,6 +1003,50 @@ namespace POP.Tests.ItemJobs
             System.IO.File.Delete(file);
             Assert.Equal(new DateTime(2026, 1, 5), times[0]);
             Assert.Equal(DBNull.Value, times[1]);
+        }
+
+        /// <summary>Physical inventory: an item scanned is added as a line of the count, counted at the quantity entered against its quantity on hand.</summary>
+        [Fact]
+        public void PhysicalInventoryCountQuickScanAddsTheItemAtTheQuantityEntered()
+        {
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-F', 'Fan', 4)");
+            object[] line = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) =>
+                {
+                    user.On<frmItemQuickScan>(s =>
+                    {
+                        Find<Control>(s, "txtCode").Text = "PI-F";
+                        Find<UltraNumericEditor>(s, "numQuantity").Value = 3;
+                        UserDriver.Press(s, "cmdAccept");
+                        UserDriver.Press(s, "cmdCancel");
+                    });
+                    UserDriver.Click(card, "NEW");
+                    UltraGridRow added = grid.Rows[grid.Rows.Count - 1];
+                    line = new[] { "ItemLookupCode", "Description", "QuantityCounted", "Quantity" }.Select(c => added.Cells[c].Value).ToArray();
+                });
+            Assert.Equal(new object[] { "PI-F", "Fan", 3d, 4d }, line);
+        }
+
+        /// <summary>Physical inventory: a category checked stays the count's choice after another option was shown and all items chosen again.</summary>
+        [Fact]
+        public void PhysicalInventoryCountOfACheckedCategoryOutlastsSwitchingTheOption()
+        {
+            Execute("INSERT INTO Category (Code, Name) VALUES ('PIG', 'Pigments')");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity, CategoryID) SELECT 'PI-G', 'Gum', 1, ID FROM Category WHERE Code = 'PIG'");
+            Execute("INSERT INTO Item (ItemLookupCode, Description, Quantity) VALUES ('PI-H', 'Hat', 1)");
+            string[] codes = null;
+            using (var user = new UserDriver())
+                OnNewCount(user, (card, grid) => codes = grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells["ItemLookupCode"].Value)).ToArray(),
+                    f =>
+                    {
+                        UltraOptionSet selection = Find<UltraOptionSet>(f, "optItemSelection");
+                        Find<UltraOptionSet>(f, "optItemType").CheckedIndex = 2;
+                        Find<UltraGrid>(f, "grdItem").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["Name"].Value) == "Pigments").Cells["ID1"].Value = true;
+                        selection.CheckedIndex = 1;
+                        selection.CheckedIndex = 0;
+                    });
+            Assert.Equal(new[] { "PI-G" }, codes);
         }
             /// <summary>
         /// J70: from a supplier's item list (Suppliers, Item List), Edit opens the item's supplier
@@ -1286,7 +1335,8 @@ namespace POP.Tests.ItemJobs
         }
             /// <summary>
         /// Tares, J59: on a preset-tare item's card, New on the tares tab makes a tare in the tare
-        /// card; the item saved using it shows it used when it opens again.
+        /// card; the item saved using it, with open tares allowed and their rounding, shows them
+        /// when it opens again.
         /// </summary>
         [Fact]
         public void TareMadeOnAPresetTareItemIsUsedByTheItem()
@@ -1311,23 +1361,114 @@ namespace POP.Tests.ItemJobs
                     UserDriver.Click(card, "NEW");
                     Application.DoEvents();
                     Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value = true;
+                    Find<UltraCheckEditor>(card, "chkAllowOpenTare").Checked = true;
+                    UserDriver.Enter(card, "numOpenTareRouding", 2);
                     UserDriver.Click(card, "SAVE1");
                 });
                 UserDriver.Click(list, "RecAdd");
                 Assert.Null(user.Fault);
                 Assert.Empty(user.Messages);
 
-                bool used = false;
+                bool used = false, openTare = false;
+                object rounding = null;
                 user.On<frmCreateItem>(card =>
                 {
                     ShowTab(card, "WAM");
                     used = Convert.ToBoolean(Find<UltraGrid>(card, "grdWAM").Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "Box").Cells["Select"].Value);
+                    openTare = Find<UltraCheckEditor>(card, "chkAllowOpenTare").Checked;
+                    rounding = Find<UltraNumericEditor>(card, "numOpenTareRouding").Value;
                     UserDriver.Click(card, "CLOSE");
                 });
                 SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "CHEESE");
                 UserDriver.Click(list, "RecEdit");
                 Assert.Null(user.Fault);
                 Assert.True(used);
+                Assert.True(openTare);
+                Assert.Equal(2, Convert.ToInt32(rounding));
+            }
+        }
+
+        /// <summary>
+        /// J59: on the item card's Aliases tab an alias typed over with the item's own lookup code
+        /// is refused with a warning and keeps its text.
+        /// </summary>
+        [Fact]
+        public void AliasTypedOverWithTheLookupCodeIsRefused()
+        {
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                string kept = null;
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "MUG";
+                    Find<Control>(card, "txtDescription").Text = "Mug";
+                    ShowTab(card, "Aliases");
+                    user.On<MELDADEX.RMSPOP.Forms.frmAlias>(f => { Find<Control>(f, "txtAlias").Text = "MUG-A"; UserDriver.Press(f, "cmdOK"); });
+                    UserDriver.Click(card, "NEW");
+                    var grid = (DataGridView)Find<UltraGrid>(card, "grdAlias");
+                    UserDriver.ClickCell(grid, 0, "Alias");
+                    UserDriver.TypeInCell(grid, "MUG");
+                    kept = Convert.ToString(Find<UltraGrid>(card, "grdAlias").Rows[0].Cells["Alias"].Value);
+                    user.OnMessage(DialogResult.No);
+                    UserDriver.Click(card, "CLOSE");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Equal(MELDADEX.APP.Resources.AppResource.VAL_ALIAS_DIFFERENT_THAN_LOOKUPCODE, user.Messages.First());
+                Assert.Equal("MUG-A", kept);
+            }
+        }
+
+        /// <summary>
+        /// J59: a picture chosen with the Special tab's picture button on a computer without a
+        /// pictures folder yet is shown again when the saved item's card opens again.
+        /// </summary>
+        [Fact]
+        public void PictureChosenOnTheItemCardIsShownAgainWithTheItem()
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pictures");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pop-lamp.png");
+            using (var bitmap = new System.Drawing.Bitmap(4, 4)) bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            using (var master = OpenMaster())
+            using (var user = new UserDriver())
+            {
+                Form list = OpenFromExplorer(master, "DB_ITEM");
+                user.On<frmItemType>(f => ChooseType(f, 0));
+                user.On<frmCreateItem>(card =>
+                {
+                    Find<Control>(card, "txtItemlookupcode").Text = "LAMP";
+                    Find<Control>(card, "txtDescription").Text = "Lamp";
+                    ShowTab(card, "Special");
+                    // The file chosen in the open dialog the picture button shows.
+                    user.On<Form>(f =>
+                    {
+                        var dialog = (FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    });
+                    var pick = Find<UltraTextEditor>(card, "txtPicture").Controls.OfType<ButtonBase>().Single(b => ((Infragistics.Win.UltraWinEditors.EditorButtonBase)b.Tag).Key == "lookupPic");
+                    UserDriver.ClickAt(pick, pick.Width / 2, pick.Height / 2);
+                    UserDriver.Click(card, "SAVE1");
+                });
+                UserDriver.Click(list, "RecAdd");
+                Assert.Null(user.Fault);
+                Assert.Empty(user.Messages);
+
+                bool shown = false;
+                user.On<frmCreateItem>(card =>
+                {
+                    shown = Find<PictureBox>(card, "picItem").BackgroundImage != null;
+                    UserDriver.Click(card, "CLOSE");
+                });
+                SelectRow(list, r => Convert.ToString(r.Cells["ItemLookupCode"].Value) == "LAMP");
+                UserDriver.Click(list, "RecEdit");
+                Assert.Null(user.Fault);
+                Assert.Equal("pop-lamp.png", Convert.ToString(Scalar("SELECT PictureName FROM Item WHERE ItemLookupCode = 'LAMP'")));
+                Assert.True(shown);
             }
         }
     }

@@ -150,6 +150,96 @@ namespace POP.Tests.ReportJobs
             }
         }
 
+        [Fact]
+        public void OkOnAStatementThatIsNoQueryChangesNoDataAndKeepsTheEditorOpen()
+        {
+            string name = "RP delete " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var main = new MainWindow(_server))
+            {
+                main.Execute("INSERT INTO Supplier (Code, SupplierName, City) VALUES ('RPD', 'Kept Supplies', 'Nice')");
+                string log = "";
+                main.Then(reports =>
+                {
+                    MainWindow.Tool(reports, "New").PerformClick();
+                    MainWindow.Tool(reports, "Cancel").PerformClick();
+                }).Then(edit =>
+                {
+                    MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name;
+                    MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text = "DELETE FROM Supplier WHERE Code = 'RPD'";
+                    Press(MainWindow.Find<Control>(edit, "btnOK"));
+                    log += "edit=" + edit.DialogResult + ";";
+                    edit.Close();
+                }).Then(box =>
+                {
+                    log += MainWindow.Describe(box) + ";";
+                    box.Close();
+                });
+
+                ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                Assert.Equal(1, Convert.ToInt32(main.Scalar("SELECT COUNT(*) FROM Supplier WHERE Code = 'RPD'")));
+                Assert.Equal("The query has a syntax error.;edit=None;", log);
+                Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom", name + ".rst")));
+            }
+        }
+
+        [Fact]
+        public void NewReportNamedWithADotAndAReportRenamedKeepTheOtherReport()
+        {
+            string name = "RP dot " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Custom");
+            string plain = Path.Combine(folder, name + ".rst"), dotted = Path.Combine(folder, name + ".v2.rst");
+            string filters = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SelneRia", "ReportData", name + ".v2.xml");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(plain, "kept");
+            try
+            {
+                using (var main = new MainWindow(_server))
+                {
+                    main.Then(reports =>
+                    {
+                        MainWindow.Tool(reports, "New").PerformClick();
+                        // Renamed to the other report's name, the new one asks before replacing it.
+                        MainWindow.Tool(reports, "Refresh").PerformClick();
+                        var grid = MainWindow.All(reports).OfType<UltraGrid>().First();
+                        grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells[0].Text == name + ".v2");
+                        MainWindow.Tool(reports, "Redesign").PerformClick();
+                        MainWindow.Tool(reports, "Cancel").PerformClick();
+                    }).Then(edit =>
+                    {
+                        MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name + ".v2";
+                        MainWindow.Find<UltraTextEditor>(edit, "txtDataSource").Text = "SELECT Code, City FROM Supplier";
+                        Press(MainWindow.Find<Control>(edit, "btnDefine"));
+                        Press(MainWindow.Find<Control>(edit, "btnOK"));
+                        if (edit.DialogResult != DialogResult.OK) edit.Close();
+                    }).Then(filter =>
+                    {
+                        MainWindow.All(filter).OfType<DataGridView>().Single().Rows.Add("City", "equal to", "Lyon", null);
+                        filter.AcceptButton.PerformClick();
+                    }).Then(designer => ClickTool(designer, "Close")).Then(edit =>
+                    {
+                        MainWindow.Find<UltraTextEditor>(edit, "txtReportName").Text = name + ".rst";
+                        Press(MainWindow.Find<Control>(edit, "btnOK"));
+                        if (edit.DialogResult != DialogResult.OK) edit.Close();
+                    }).Then(confirm => confirm.DialogResult = DialogResult.No);
+
+                    ReportStore.ClickNode(main.Master, "CUSTOM");
+
+                    Assert.True(main.Unexpected.Count == 0, string.Join("|", main.Unexpected));
+                    Assert.Equal("kept", File.ReadAllText(plain));
+                    Assert.True(File.Exists(dotted));
+                    Assert.True(File.Exists(filters));
+                }
+            }
+            finally
+            {
+                File.Delete(plain);
+                File.Delete(dotted);
+                File.Delete(filters);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
