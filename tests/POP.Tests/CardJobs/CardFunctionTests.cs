@@ -223,7 +223,7 @@ namespace POP.Tests.CardJobs
         }
     
         /// <summary>Runs the program's messages until the condition holds (async handlers finish).</summary>
-        private static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < end)

@@ -79,24 +79,12 @@ namespace POP.Tests.Items
                 card.Show();
                 All(card).OfType<Infragistics.Win.UltraWinTabControl.UltraTabControl>().Single(t => t.Name == "TabItem").Tabs["Inventory"].Selected = true;
                 var refresh = (Button)typeof(frmCreateItem).GetField("btnRefreshOG", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card);
-                Pump(() => refresh.Parent != null && refresh.Enabled);
+                CardJobs.CardFunctionTests.Until(() => refresh.Parent != null && refresh.Enabled);
                 refresh.PerformClick();
                 // Locked from the click on, so that no second refresh starts beside it; usable again
                 // once all nine views have reported back.
                 Assert.False(refresh.Enabled);
-                Pump(() => refresh.Enabled);
-                Assert.True(refresh.Enabled);
-            }
-        }
-
-        /// <summary>Runs the card's messages until the condition holds, or 10 seconds.</summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                CardJobs.CardFunctionTests.Until(() => refresh.Enabled);
             }
         }
     }
